@@ -1,0 +1,202 @@
+using GeneXus.Application;
+using GeneXus.Cryptography;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.Http;
+using GeneXus.Http.Server;
+using GeneXus.Procedure;
+using GeneXus.Reorg;
+using GeneXus.Resources;
+using GeneXus.Search;
+using GeneXus.Services;
+using GeneXus.Printer;
+using GeneXus.Utils;
+using System;
+using System.Threading;
+using System.Xml.Serialization;
+namespace GeneXus.Programs
+{
+	/// <summary>
+	/// Returns the server name and the database user and password. It reads them from the session
+	/// when they are cached there; otherwise it reads humano.ini and caches them. retN is 0 on
+	/// success and 1 when the first file read fails.
+	/// </summary>
+	public class leeservidor : GXProcedure
+	{
+		public leeservidor( )
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("Humano");
+		}
+
+		public leeservidor( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( out string aP0_servidor ,
+							 out string aP1_UsuarioBD ,
+							 out string aP2_contraseniaBD ,
+							 out short aP3_retN )
+		{
+			this.AV11servidor = "" ;
+			this.AV12UsuarioBD = "" ;
+			this.AV8contraseniaBD = "" ;
+			this.AV9retN = 0 ;
+			initialize();
+			executePrivate();
+			aP0_servidor=this.AV11servidor;
+			aP1_UsuarioBD=this.AV12UsuarioBD;
+			aP2_contraseniaBD=this.AV8contraseniaBD;
+			aP3_retN=this.AV9retN;
+		}
+
+		public short executeUdp( out string aP0_servidor ,
+								 out string aP1_UsuarioBD ,
+								 out string aP2_contraseniaBD )
+		{
+			execute(out aP0_servidor, out aP1_UsuarioBD, out aP2_contraseniaBD, out aP3_retN);
+			return AV9retN ;
+		}
+
+		public void executeSubmit( out string aP0_servidor ,
+								   out string aP1_UsuarioBD ,
+								   out string aP2_contraseniaBD ,
+								   out short aP3_retN )
+		{
+			leeservidor objleeservidor;
+			objleeservidor = new leeservidor();
+			objleeservidor.AV11servidor = "" ;
+			objleeservidor.AV12UsuarioBD = "" ;
+			objleeservidor.AV8contraseniaBD = "" ;
+			objleeservidor.AV9retN = 0 ;
+			objleeservidor.context.SetSubmitInitialConfig(context);
+			objleeservidor.initialize();
+			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objleeservidor);
+			aP0_servidor=this.AV11servidor;
+			aP1_UsuarioBD=this.AV12UsuarioBD;
+			aP2_contraseniaBD=this.AV8contraseniaBD;
+			aP3_retN=this.AV9retN;
+		}
+
+		void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((leeservidor)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog( "PlanCapacitacion",  e);
+				throw ;
+			}
+		}
+
+		void executePrivate( )
+		{
+			new get_sdtglobal(context ).execute( out  AV10SdtGlobal) ;
+			// An empty Servidor in the session is taken to mean nothing is cached yet.
+			if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
+			{
+				new leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
+				if ( AV9retN == 0 )
+				{
+					// The return codes from the "usuario" and "contrasenia" reads are not checked.
+					// The last one is overwritten by retN = 0 below.
+					new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+					GXt_char1 = AV13valor;
+					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
+					AV13valor = GXt_char1;
+					// The first two characters of the decrypted value are dropped, then up to 100
+					// are kept. For example, a decrypted "xxsa" gives "sa".
+					AV12UsuarioBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100))
+					;
+					new leeini(context ).execute(  "contrasenia", out  AV13valor, out  AV9retN) ;
+					GXt_char1 = AV13valor;
+					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
+					AV13valor = GXt_char1;
+					AV8contraseniaBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100))
+					;
+					// A host:port value becomes the host,port form that SQL Server uses. For
+					// example, "srv:1433" becomes "srv,1433".
+					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","))
+					;
+					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+					GXt_char1 = "";
+					// The session keeps only encrypted copies of the login. The else branch
+					// decrypts them on the way out.
+					new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+					GXt_char1 = "";
+					new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+					// Everything is cached only on this path, so later calls take the else branch
+					// and never touch the file.
+					new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+					AV9retN = 0;
+				}
+				else
+				{
+					GX_msglist.addItem("Error: No existe el archivo humano.ini o no se puede acceder.");
+					AV9retN = 1;
+				}
+			}
+			else
+			{
+				AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV10SdtGlobal.gxTpr_Servidor, ":", ","))
+				;
+				GXt_char1 = AV12UsuarioBD;
+				new pdecryp64(context ).execute(  AV10SdtGlobal.gxTpr_Usuariobd, out  GXt_char1) ;
+				AV12UsuarioBD = GXt_char1;
+				GXt_char1 = AV8contraseniaBD;
+				new pdecryp64(context ).execute(  AV10SdtGlobal.gxTpr_Contraseniabd, out  GXt_char1) ;
+				AV8contraseniaBD = GXt_char1;
+				AV9retN = 0;
+			}
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV11servidor = "" ;
+			AV12UsuarioBD = "" ;
+			AV8contraseniaBD = "" ;
+			AV10SdtGlobal = new SdtsdtGlobal(context);
+			AV13valor = "" ;
+			GXt_char1 = "" ;
+			/* GeneXus formulas. */
+			context.Gx_err = 0;
+		}
+
+		private short AV9retN ;
+		private string GXt_char1 ;
+		private string AV11servidor ;
+		private string AV12UsuarioBD ;
+		private string AV8contraseniaBD ;
+		private string AV13valor ;
+		private string aP0_servidor ;
+		private string aP1_UsuarioBD ;
+		private string aP2_contraseniaBD ;
+		private short aP3_retN ;
+		private SdtsdtGlobal AV10SdtGlobal ;
+	}
+
+}

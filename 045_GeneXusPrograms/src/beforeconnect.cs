@@ -1,0 +1,131 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Resources;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+   public class beforeconnect : GXProcedure {
+      public beforeconnect( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+         context.SetDefaultTheme("Humano");
+      }
+
+      public beforeconnect( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( ref GxDataStore aP0_DBConnection )
+      {
+         this.AV9DBConnection = aP0_DBConnection;
+         initialize();
+         executePrivate();
+         aP0_DBConnection=this.AV9DBConnection;
+      }
+
+      public GxDataStore executeUdp( )
+      {
+         execute(ref aP0_DBConnection);
+         return AV9DBConnection ;
+      }
+
+      public void executeSubmit( ref GxDataStore aP0_DBConnection )
+      {
+         beforeconnect objbeforeconnect;
+         objbeforeconnect = new beforeconnect();
+         objbeforeconnect.AV9DBConnection = aP0_DBConnection;
+         objbeforeconnect.context.SetSubmitInitialConfig(context);
+         objbeforeconnect.initialize();
+         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objbeforeconnect);
+         aP0_DBConnection=this.AV9DBConnection;
+      }
+
+      private void executePrivateCatch( Object stateInfo )
+      {
+         try
+         {
+            ((beforeconnect)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog("Design", e);
+            throw;
+         }
+      }
+
+      void executePrivate( )
+      {
+         new leeservidor(context ).execute( out  AV18servidor, out  AV19usuarioBD, out  AV17contraseniaBD, out  AV14retN) ;
+         new get_sdtglobal(context ).execute( out  AV16SdtGlobal) ;
+         // The data store name picks the database: DEFAULT uses the base from the global settings,
+         // MASTER and TELLAVIO_MASTER fixed names; any other store keeps an empty base.
+         if ( StringUtil.StrCmp(StringUtil.Upper( AV9DBConnection.Id), "DEFAULT") == 0 )
+         {
+            AV8base = AV16SdtGlobal.gxTpr_Base;
+         }
+         else if ( StringUtil.StrCmp(StringUtil.Upper( AV9DBConnection.Id), "MASTER") == 0 )
+         {
+            AV8base = "master";
+         }
+         else if ( StringUtil.StrCmp(StringUtil.Upper( AV9DBConnection.Id), "TELLAVIO_MASTER") == 0 )
+         {
+            AV8base = "TELLAVIO_MASTER";
+         }
+         // Server, user and password come from the server reader for every data store; its return
+         // code is not checked.
+         AV9DBConnection.Connection.UserId = AV19usuarioBD;
+         AV9DBConnection.Connection.UserPassword = AV17contraseniaBD;
+         // Connection data is set even when the base is empty, and the problem is only reported as
+         // a message below.
+         AV9DBConnection.Connection.Data = "Database=" + AV8base + ";Server=" + AV18servidor + ";";
+         // A ShowPrompt value of 2 is passed to the connection as is.
+         AV9DBConnection.Connection.ShowPrompt = 2 ;
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8base)) )
+         {
+            GX_msglist.addItem( "Error en rutina BeforeConnect, base en blanco para datastore: " + AV9DBConnection.Id);
+         }
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV18servidor = "" ;
+         AV19usuarioBD = "" ;
+         AV17contraseniaBD = "" ;
+         AV16SdtGlobal = new GeneXus.Programs.SdtsdtGlobal(context);
+         AV8base = "" ;
+         context.Gx_err = 0;
+      }
+
+      private short AV14retN ;
+      private string AV18servidor ;
+      private string AV19usuarioBD ;
+      private string AV17contraseniaBD ;
+      private string AV8base ;
+      private GxDataStore aP0_DBConnection ;
+      private GxDataStore AV9DBConnection ;
+      private GeneXus.Programs.SdtsdtGlobal AV16SdtGlobal ;
+   }
+
+}

@@ -1,0 +1,511 @@
+using GeneXus.Mail;
+using System;
+using System.Threading;
+using GeneXus.Application;
+using GeneXus.Utils;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+namespace GeneXus.Programs {
+
+	public class envioemail : GXProcedure
+	{
+		public envioemail( )
+		{
+			context = new GeneXus.Application.GxContext( ) ;
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true ;
+			context.SetDefaultTheme("Humano");
+		}
+
+		public envioemail( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false ;
+		}
+
+		public void execute( string aP0_metodoEnvio ,
+                           string aP1_comando ,
+                           string aP2_NombreRemitente ,
+                           string aP3_CorreoRemitente ,
+                           string aP4_ServidorUsuario ,
+                           string aP5_ServidorContrasenia ,
+                           string aP6_ServidorSMTP ,
+                           short aP7_ServidorReqAut ,
+                           short aP8_PuertoSMTP ,
+                           short aP9_SSL_TLS ,
+                           SdtSDTEnvioEmail aP10_SDTEnvioEmail ,
+                           string aP11_Asunto ,
+                           string aP12_Text ,
+                           string aP13_HTML ,
+                           string aP14_adjunto ,
+                           out short aP15_retN ,
+                           out string aP16_retMsg )
+		{
+			this.AV43metodoEnvio = aP0_metodoEnvio;
+			this.AV40comando = aP1_comando;
+			this.AV24NombreRemitente = aP2_NombreRemitente;
+			this.AV23CorreoRemitente = aP3_CorreoRemitente;
+			this.AV19ServidorUsuario = aP4_ServidorUsuario;
+			this.AV16ServidorContrasenia = aP5_ServidorContrasenia;
+			this.AV21ServidorSMTP = aP6_ServidorSMTP;
+			this.AV20ServidorReqAut = aP7_ServidorReqAut;
+			this.AV26PuertoSMTP = aP8_PuertoSMTP;
+			this.AV27SSL_TLS = aP9_SSL_TLS;
+			this.AV11SDTEnvioEmail = aP10_SDTEnvioEmail;
+			this.AV13Asunto = aP11_Asunto;
+			this.AV22Text = aP12_Text;
+			this.AV15HTML = aP13_HTML;
+			this.AV48adjunto = aP14_adjunto;
+			this.AV10retN = 0 ;
+			this.AV37retMsg = "" ;
+			initialize();
+			executePrivate();
+			aP15_retN=this.AV10retN;
+			aP16_retMsg=this.AV37retMsg;
+		}
+
+		public string executeUdp( string aP0_metodoEnvio ,
+                                string aP1_comando ,
+                                string aP2_NombreRemitente ,
+                                string aP3_CorreoRemitente ,
+                                string aP4_ServidorUsuario ,
+                                string aP5_ServidorContrasenia ,
+                                string aP6_ServidorSMTP ,
+                                short aP7_ServidorReqAut ,
+                                short aP8_PuertoSMTP ,
+                                short aP9_SSL_TLS ,
+                                SdtSDTEnvioEmail aP10_SDTEnvioEmail ,
+                                string aP11_Asunto ,
+                                string aP12_Text ,
+                                string aP13_HTML ,
+                                string aP14_adjunto ,
+                                out short aP15_retN )
+		{
+			execute(aP0_metodoEnvio, aP1_comando, aP2_NombreRemitente, aP3_CorreoRemitente, aP4_ServidorUsuario, aP5_ServidorContrasenia, aP6_ServidorSMTP, aP7_ServidorReqAut, aP8_PuertoSMTP, aP9_SSL_TLS, aP10_SDTEnvioEmail, aP11_Asunto, aP12_Text, aP13_HTML, aP14_adjunto, out aP15_retN, out aP16_retMsg);
+			return AV37retMsg ;
+		}
+
+		public void executeSubmit( string aP0_metodoEnvio ,
+                                  string aP1_comando ,
+                                  string aP2_NombreRemitente ,
+                                  string aP3_CorreoRemitente ,
+                                  string aP4_ServidorUsuario ,
+                                  string aP5_ServidorContrasenia ,
+                                  string aP6_ServidorSMTP ,
+                                  short aP7_ServidorReqAut ,
+                                  short aP8_PuertoSMTP ,
+                                  short aP9_SSL_TLS ,
+                                  SdtSDTEnvioEmail aP10_SDTEnvioEmail ,
+                                  string aP11_Asunto ,
+                                  string aP12_Text ,
+                                  string aP13_HTML ,
+                                  string aP14_adjunto ,
+                                  out short aP15_retN ,
+                                  out string aP16_retMsg )
+		{
+			envioemail objenvioemail;
+			objenvioemail = new envioemail();
+			objenvioemail.AV43metodoEnvio = aP0_metodoEnvio;
+			objenvioemail.AV40comando = aP1_comando;
+			objenvioemail.AV24NombreRemitente = aP2_NombreRemitente;
+			objenvioemail.AV23CorreoRemitente = aP3_CorreoRemitente;
+			objenvioemail.AV19ServidorUsuario = aP4_ServidorUsuario;
+			objenvioemail.AV16ServidorContrasenia = aP5_ServidorContrasenia;
+			objenvioemail.AV21ServidorSMTP = aP6_ServidorSMTP;
+			objenvioemail.AV20ServidorReqAut = aP7_ServidorReqAut;
+			objenvioemail.AV26PuertoSMTP = aP8_PuertoSMTP;
+			objenvioemail.AV27SSL_TLS = aP9_SSL_TLS;
+			objenvioemail.AV11SDTEnvioEmail = aP10_SDTEnvioEmail;
+			objenvioemail.AV13Asunto = aP11_Asunto;
+			objenvioemail.AV22Text = aP12_Text;
+			objenvioemail.AV15HTML = aP13_HTML;
+			objenvioemail.AV48adjunto = aP14_adjunto;
+			objenvioemail.AV10retN = 0 ;
+			objenvioemail.AV37retMsg = "" ;
+			objenvioemail.context.SetSubmitInitialConfig(context);
+			objenvioemail.initialize();
+			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objenvioemail);
+			aP15_retN=this.AV10retN;
+			aP16_retMsg=this.AV37retMsg;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((envioemail)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("Design", e);
+				throw;
+			}
+		}
+
+		void executePrivate( )
+		{
+			new get_sdtglobal(context ).execute( out  AV34sdtGlobal) ;
+			AV10retN = 0 ;
+			AV37retMsg = "" ;
+			AV49metodoEnvioAux = AV43metodoEnvio ;
+			if ( StringUtil.StrCmp(StringUtil.RTrim( AV49metodoEnvioAux), "") == 0 )
+			{
+				AV49metodoEnvioAux = "INT" ;
+			}
+			if ( StringUtil.StrCmp(AV49metodoEnvioAux, "INT") == 0 )
+			{
+				S111 ();
+				if (returnInSub) { cleanup(); return; }
+			}
+			else
+			{
+				if ( StringUtil.StrCmp(AV49metodoEnvioAux, "CMDL") == 0 )
+				{
+					S121 ();
+					if (returnInSub) { cleanup(); return; }
+				}
+				else
+				{
+					if ( StringUtil.StrCmp(AV49metodoEnvioAux, "CMD") == 0 )
+					{
+						S141 ();
+						if (returnInSub) { cleanup(); return; }
+					}
+				}
+			}
+			cleanup();
+		}
+
+		protected void S111( )
+		{
+			/* 'ENVIAPORINTERFACE' Routine */
+			returnInSub = false;
+			AV8MailMessage.To.Clear();
+			AV52GXV1 = 1;
+			while ( AV52GXV1 <= AV11SDTEnvioEmail.gxTpr_Destinatarios.Count )
+			{
+				AV14DestinatariosItem = ((SdtSDTEnvioEmail_DestinatariosItem)AV11SDTEnvioEmail.gxTpr_Destinatarios.Item(AV52GXV1));
+				AV9MailRecipient.Address = StringUtil.Trim( AV14DestinatariosItem.gxTpr_Correo);
+				AV9MailRecipient.Name = StringUtil.Trim( AV14DestinatariosItem.gxTpr_Nombre);
+				AV8MailMessage.To.Add(AV9MailRecipient);
+				AV52GXV1 = (int)(AV52GXV1+1);
+			}
+			AV8MailMessage.Subject = StringUtil.Trim( AV13Asunto);
+			if ( !String.IsNullOrEmpty(StringUtil.RTrim( AV22Text)) )
+			{
+				AV8MailMessage.Text = StringUtil.Trim( AV22Text);
+			}
+			else
+			{
+				if ( !String.IsNullOrEmpty(StringUtil.RTrim( AV15HTML)) )
+				{
+					AV8MailMessage.HTMLText = StringUtil.Trim( AV15HTML);
+				}
+			}
+			/* Clear the attachments */
+			AV8MailMessage.Attachments.Clear();
+			if ( StringUtil.StrCmp(AV48adjunto, "") != 0 )
+			{
+				AV8MailMessage.Attachments.Add(AV48adjunto);
+			}
+			AV12SMTPSession.Host = StringUtil.Trim( AV21ServidorSMTP);
+			AV12SMTPSession.Authentication = AV20ServidorReqAut;
+			AV12SMTPSession.UserName = StringUtil.Trim( AV19ServidorUsuario);
+			AV12SMTPSession.Password = StringUtil.Trim( AV16ServidorContrasenia);
+			AV12SMTPSession.Sender.Name = StringUtil.Trim( AV24NombreRemitente);
+			AV12SMTPSession.Sender.Address = StringUtil.Trim( AV23CorreoRemitente);
+			AV12SMTPSession.Port = AV26PuertoSMTP;
+			if ( AV27SSL_TLS == 1 )
+			{
+				AV12SMTPSession.Secure = 1;
+			}
+			AV12SMTPSession.Login();
+			if ( AV12SMTPSession.ErrCode != 0 )
+			{
+				AV37retMsg = "Error en login: " + AV12SMTPSession.ErrDescription;
+				AV10retN = 1;
+				new debug(context ).execute(  AV37retMsg) ;
+				returnInSub = true;
+				if (true) return;
+			}
+			AV12SMTPSession.Send(AV8MailMessage);
+			if ( AV12SMTPSession.ErrCode != 0 )
+			{
+				AV37retMsg = AV12SMTPSession.ErrDescription;
+				AV10retN = 1;
+				new debug(context ).execute(  AV37retMsg) ;
+			}
+			AV12SMTPSession.Logout();
+		}
+
+		protected void S121( )
+		{
+			/* 'ENVIAPORLINEADECOMANDOS' Routine */
+			returnInSub = false;
+			AV53GXV2 = 1;
+			while ( AV53GXV2 <= AV11SDTEnvioEmail.gxTpr_Destinatarios.Count )
+			{
+				AV14DestinatariosItem = ((SdtSDTEnvioEmail_DestinatariosItem)AV11SDTEnvioEmail.gxTpr_Destinatarios.Item(AV53GXV2));
+				AV42IdUnico = "";
+				new idunico(context ).execute( out  AV42IdUnico) ;
+				AV31arch_cuerpo = "";
+				new gettemp(context ).execute( out  AV31arch_cuerpo) ;
+				AV31arch_cuerpo = AV31arch_cuerpo + "\\" + AV42IdUnico + "-cuerpo.txt";
+				AV38arch_log = "";
+				new gettemp(context ).execute( out  AV38arch_log) ;
+				AV38arch_log = AV38arch_log + "\\" + AV42IdUnico + ".log";
+				AV33File2.Source = AV31arch_cuerpo;
+				AV33File2.Create();
+				AV33File2.OpenWrite("");
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV15HTML)) )
+				{
+					AV33File2.WriteLine(AV22Text);
+				}
+				else
+				{
+					AV33File2.WriteLine(AV15HTML);
+				}
+				AV33File2.Close();
+				AV41comandoAux = AV40comando;
+				new getpathapplication(context ).execute( out  GXt_char1) ;
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%carpeta_webapp%", GXt_char1);
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%remitente%", StringUtil.Trim( AV23CorreoRemitente));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%usuario%", StringUtil.Trim( AV19ServidorUsuario));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%contrasenia%", StringUtil.Trim( AV16ServidorContrasenia));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%servidor%", StringUtil.Trim( AV21ServidorSMTP));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%puerto%", StringUtil.Trim( StringUtil.Str( (decimal)(AV26PuertoSMTP), 4, 0)));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%autenticacion%", StringUtil.Str( (decimal)(AV20ServidorReqAut), 1, 0));
+				if ( AV27SSL_TLS == 1 )
+				{
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%tls%", "yes");
+				}
+				else
+				{
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%tls%", "no");
+				}
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%destinatario%", StringUtil.Trim( AV14DestinatariosItem.gxTpr_Correo));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%asunto%", StringUtil.Trim( AV13Asunto));
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%cuerpo%", AV31arch_cuerpo);
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%log%", AV38arch_log);
+				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%adjunto%", AV48adjunto);
+				AV10retN = (short)(GXUtil.Shell( AV41comandoAux, 1, 0));
+				if ( AV10retN == 0 )
+				{
+					/* Execute user subroutine: 'INTERPRETARRESPUESTADELLOG' */
+					S131 ();
+					if (returnInSub) return;
+					if ( AV10retN == 0 )
+					{
+						AV33File2.Delete();
+					}
+				}
+				else
+				{
+					/* Execute user subroutine: 'INTERPRETARRESPUESTADELLOG' */
+					S131 ();
+					if (returnInSub) return;
+					AV10retN = 1;
+				}
+				AV33File2.Source = AV31arch_cuerpo;
+				AV33File2.Delete();
+				AV53GXV2 = (int)(AV53GXV2+1);
+			}
+		}
+
+		protected void S131( )
+		{
+			/* 'INTERPRETARRESPUESTADELLOG' Routine */
+			returnInSub = false;
+			AV33File2.Source = AV38arch_log;
+			if ( AV33File2.Exists() )
+			{
+				AV46lineas = AV33File2.ReadAllLines("");
+				AV54GXV3 = 1;
+				while ( AV54GXV3 <= AV46lineas.Count )
+				{
+					AV35Linea = AV46lineas.GetString(AV54GXV3);
+					if ( StringUtil.StringSearch( AV35Linea, "Email was sent successfully!", 1) > 0 )
+					{
+						if (true) break;
+					}
+					if ( StringUtil.StringSearch( AV35Linea, "ERROR => ERROR =>", 1) > 0 )
+					{
+						AV10retN = 1;
+						AV47pos = (short)(StringUtil.StringSearch( AV35Linea, "ERROR => ERROR =>", 1)+18);
+						AV37retMsg = StringUtil.Substring( AV35Linea, (int)(AV47pos), 1024);
+						if (true) break;
+					}
+					AV54GXV3 = (int)(AV54GXV3+1);
+				}
+			}
+		}
+
+		protected void S141( )
+		{
+			/* 'ENVIAMEDIANTECMD' Routine */
+			returnInSub = false;
+			AV30arch_cmd_Original = "";
+			new getpathapplication(context ).execute( out  AV30arch_cmd_Original) ;
+			AV30arch_cmd_Original = AV30arch_cmd_Original + "\\envio-correo-hu.cmd";
+			AV28File.Source = AV30arch_cmd_Original;
+			if ( ! AV28File.Exists() )
+			{
+				AV10retN = 1;
+				AV37retMsg = "Falta el archivo " + AV30arch_cmd_Original;
+				returnInSub = true;
+				if (true) return;
+			}
+			AV55GXV4 = 1;
+			while ( AV55GXV4 <= AV11SDTEnvioEmail.gxTpr_Destinatarios.Count )
+			{
+				AV14DestinatariosItem = ((SdtSDTEnvioEmail_DestinatariosItem)AV11SDTEnvioEmail.gxTpr_Destinatarios.Item(AV55GXV4));
+				AV42IdUnico = "";
+				new idunico(context ).execute( out  AV42IdUnico) ;
+				AV29arch_cmd = "";
+				new gettemp(context ).execute( out  AV29arch_cmd) ;
+				AV29arch_cmd = AV29arch_cmd + "\\" + AV42IdUnico + "-envio-correo-hu.cmd";
+				AV31arch_cuerpo = "";
+				new gettemp(context ).execute( out  AV31arch_cuerpo) ;
+				AV31arch_cuerpo = AV31arch_cuerpo + "\\" + AV42IdUnico + "-cuerpo.txt";
+				AV32arch_err = AV29arch_cmd + ".err";
+				AV36File3.Source = AV32arch_err;
+				AV36File3.Create();
+				AV33File2.Source = AV31arch_cuerpo;
+				AV33File2.Create();
+				AV33File2.OpenWrite("");
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV15HTML)) )
+				{
+					AV33File2.WriteLine(AV22Text);
+				}
+				else
+				{
+					AV33File2.WriteLine(AV15HTML);
+				}
+				AV33File2.Close();
+				AV28File.OpenRead("");
+				AV33File2.Source = AV29arch_cmd;
+				AV33File2.Create();
+				AV33File2.OpenWrite("");
+				while ( ! AV28File.Eof )
+				{
+					AV35Linea = "";
+					AV35Linea = AV28File.ReadLine();
+					new getpathapplication(context ).execute( out  Gx_msg) ;
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%carpeta_webapp%", StringUtil.Trim( Gx_msg));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%remitente%", StringUtil.Trim( AV23CorreoRemitente));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%usuario%", StringUtil.Trim( AV19ServidorUsuario));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%contrasenia%", StringUtil.Trim( AV16ServidorContrasenia));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%servidor%", StringUtil.Trim( AV21ServidorSMTP));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%puerto%", StringUtil.Trim( StringUtil.Str( (decimal)(AV26PuertoSMTP), 4, 0)));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%autenticacion%", StringUtil.Str( (decimal)(AV20ServidorReqAut), 1, 0));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%ssl/tls%", StringUtil.Str( (decimal)(AV27SSL_TLS), 1, 0));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%destinatario%", StringUtil.Trim( AV14DestinatariosItem.gxTpr_Correo));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%asunto%", StringUtil.Trim( AV13Asunto));
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%cuerpo%", AV31arch_cuerpo);
+					AV35Linea = StringUtil.StringReplace( AV35Linea, "%adjunto%", AV48adjunto);
+					AV33File2.WriteLine(AV35Linea);
+				}
+				AV28File.Close();
+				AV33File2.Close();
+				AV44ret = (short)(GXUtil.Shell( "\"" + AV29arch_cmd + "\"", 1, 0));
+				AV33File2.Source = AV32arch_err;
+				if ( AV33File2.Exists() )
+				{
+					AV10retN = 1;
+					AV37retMsg = "Error en envío";
+					AV33File2.Delete();
+				}
+				AV55GXV4 = (int)(AV55GXV4+1);
+			}
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV37retMsg = "";
+			AV34sdtGlobal = new SdtsdtGlobal(context);
+			AV49metodoEnvioAux = "";
+			AV8MailMessage = new GeneXus.Mail.GXMailMessage();
+			AV14DestinatariosItem = new SdtSDTEnvioEmail_DestinatariosItem(context);
+			AV9MailRecipient = new GeneXus.Mail.GXMailRecipient();
+			AV12SMTPSession = new GeneXus.Mail.GXSMTPSession(context.GetPhysicalPath());
+			AV42IdUnico = "";
+			AV31arch_cuerpo = "";
+			AV38arch_log = "";
+			AV33File2 = new GxFile(context.GetPhysicalPath());
+			AV41comandoAux = "";
+			AV46lineas = new GxSimpleCollection<string>();
+			AV35Linea = "";
+			AV30arch_cmd_Original = "";
+			AV28File = new GxFile(context.GetPhysicalPath());
+			AV29arch_cmd = "";
+			AV32arch_err = "";
+			AV36File3 = new GxFile(context.GetPhysicalPath());
+			Gx_msg = "";
+			GXt_char1 = "";
+			context.Gx_err = 0;
+		}
+
+		private short AV20ServidorReqAut ;
+		private short AV26PuertoSMTP ;
+		private short AV27SSL_TLS ;
+		private short AV10retN ;
+		private short AV47pos ;
+		private short AV44ret ;
+		private int AV52GXV1 ;
+		private int AV53GXV2 ;
+		private int AV54GXV3 ;
+		private int AV55GXV4 ;
+		private string AV43metodoEnvio ;
+		private string AV40comando ;
+		private string AV24NombreRemitente ;
+		private string AV23CorreoRemitente ;
+		private string AV19ServidorUsuario ;
+		private string AV16ServidorContrasenia ;
+		private string AV21ServidorSMTP ;
+		private string AV13Asunto ;
+		private string AV22Text ;
+		private string AV15HTML ;
+		private string AV48adjunto ;
+		private string AV37retMsg ;
+		private string AV49metodoEnvioAux ;
+		private string AV42IdUnico ;
+		private string AV31arch_cuerpo ;
+		private string AV38arch_log ;
+		private string AV41comandoAux ;
+		private string AV35Linea ;
+		private string AV30arch_cmd_Original ;
+		private string AV29arch_cmd ;
+		private string AV32arch_err ;
+		private string Gx_msg ;
+		private string GXt_char1 ;
+		private bool returnInSub ;
+		private short aP15_retN ;
+		private string aP16_retMsg ;
+		private GeneXus.Mail.GXMailMessage AV8MailMessage ;
+		private GeneXus.Mail.GXMailRecipient AV9MailRecipient ;
+		private GeneXus.Mail.GXSMTPSession AV12SMTPSession ;
+		private GxSimpleCollection<string> AV46lineas ;
+		private GxFile AV33File2 ;
+		private GxFile AV28File ;
+		private GxFile AV36File3 ;
+		private SdtSDTEnvioEmail AV11SDTEnvioEmail ;
+		private SdtSDTEnvioEmail_DestinatariosItem AV14DestinatariosItem ;
+		private SdtsdtGlobal AV34sdtGlobal ;
+	}
+
+}

@@ -1,0 +1,187 @@
+using System;
+using System.Threading;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+   public class leeservidor : GXProcedure
+   {
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      public leeservidor( )
+      {
+         context = new GeneXus.Application.GxContext();
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+         context.SetDefaultTheme("Humano");
+      }
+
+      public leeservidor( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( out string aP0_servidor ,
+                           out string aP1_UsuarioBD ,
+                           out string aP2_contraseniaBD ,
+                           out short aP3_retN )
+      {
+         this.AV11servidor = "" ;
+         this.AV12UsuarioBD = "" ;
+         this.AV8contraseniaBD = "" ;
+         this.AV9retN = 0 ;
+         initialize();
+         executePrivate();
+         aP0_servidor=this.AV11servidor;
+         aP1_UsuarioBD=this.AV12UsuarioBD;
+         aP2_contraseniaBD=this.AV8contraseniaBD;
+         aP3_retN=this.AV9retN;
+      }
+
+      public short executeUdp( out string aP0_servidor ,
+                               out string aP1_UsuarioBD ,
+                               out string aP2_contraseniaBD )
+      {
+         execute(out aP0_servidor, out aP1_UsuarioBD, out aP2_contraseniaBD, out aP3_retN );
+         return AV9retN ;
+      }
+
+      public void executeSubmit( out string aP0_servidor ,
+                                 out string aP1_UsuarioBD ,
+                                 out string aP2_contraseniaBD ,
+                                 out short aP3_retN )
+      {
+         leeservidor objleeservidor;
+         objleeservidor = new leeservidor();
+         objleeservidor.AV11servidor = "" ;
+         objleeservidor.AV12UsuarioBD = "" ;
+         objleeservidor.AV8contraseniaBD = "" ;
+         objleeservidor.AV9retN = 0 ;
+         objleeservidor.context.SetSubmitInitialConfig(context);
+         objleeservidor.initialize();
+         // The copy runs on a pool thread, so the out values below are this instance's current
+         // fields, not what the copy produces.
+         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objleeservidor);
+         aP0_servidor=this.AV11servidor;
+         aP1_UsuarioBD=this.AV12UsuarioBD;
+         aP2_contraseniaBD=this.AV8contraseniaBD;
+         aP3_retN=this.AV9retN;
+      }
+
+      private void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((leeservidor)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog( "Design", e);
+            throw;
+         }
+      }
+
+      void executePrivate( )
+      {
+         // The session-cached global object is checked first; an empty server field means the
+         // settings file has not been read yet in this session.
+         new GeneXus.Programs.get_sdtglobal(context ).execute(out  AV10SdtGlobal) ;
+         if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
+         {
+            // Only a zero return from the server read lets the user and password be read; any
+            // other value is reported as a missing or unreadable settings file.
+            new GeneXus.Programs.leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
+            if ( AV9retN == 0 )
+            {
+               new GeneXus.Programs.leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               GXt_char1 = AV13valor;
+               new GeneXus.Programs.pdecryp64(context ).execute( AV13valor, out  GXt_char1) ;
+               AV13valor = GXt_char1;
+               // Decrypted values carry a three-character prefix that is dropped here; at most 100
+               // characters after it are kept and then trimmed.
+               AV12UsuarioBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100)) ;
+               new GeneXus.Programs.leeini(context ).execute( "contrasenia", out  AV13valor, out  AV9retN) ;
+               GXt_char1 = AV13valor;
+               new GeneXus.Programs.pdecryp64(context ).execute( AV13valor, out  GXt_char1) ;
+               AV13valor = GXt_char1;
+               AV8contraseniaBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100)) ;
+               // A colon in the server entry becomes a comma, so "host:1433" is returned as
+               // "host,1433"; the cached copy stores the converted form.
+               AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
+               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+               GXt_char1 = "";
+               // The cache keeps user and password re-encrypted, never in plain text, and the
+               // cached branch below decrypts them again.
+               new GeneXus.Programs.pencryp64(context ).execute( AV12UsuarioBD, out  GXt_char1) ;
+               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+               GXt_char1 = "";
+               new GeneXus.Programs.pencryp64(context ).execute( AV8contraseniaBD, out  GXt_char1) ;
+               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+               // Writing the object back fills the cache, so later calls in the same session take
+               // the cached branch and skip the file.
+               new GeneXus.Programs.set_sdtglobal(context ).execute(ref  AV10SdtGlobal) ;
+               // The return code is reset because the password read overwrote it and its result is
+               // not checked.
+               AV9retN = 0 ;
+            }
+            else
+            {
+               GX_msglist.addItem("Error: No existe el archivo humano.ini o no se puede acceder.");
+               AV9retN = 1 ;
+            }
+         }
+         else
+         {
+            // Cached values are not prefix-stripped; only the file path removes the three leading
+            // characters.
+            AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV10SdtGlobal.gxTpr_Servidor, ":", ",")) ;
+            GXt_char1 = AV12UsuarioBD;
+            new GeneXus.Programs.pdecryp64(context ).execute( AV10SdtGlobal.gxTpr_Usuariobd, out  GXt_char1) ;
+            AV12UsuarioBD = GXt_char1;
+            GXt_char1 = AV8contraseniaBD;
+            new GeneXus.Programs.pdecryp64(context ).execute( AV10SdtGlobal.gxTpr_Contraseniabd, out  GXt_char1) ;
+            AV8contraseniaBD = GXt_char1;
+            AV9retN = 0 ;
+         }
+         cleanup();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV11servidor = "";
+         AV12UsuarioBD = "";
+         AV8contraseniaBD = "";
+         AV10SdtGlobal = new GeneXus.Programs.SdtsdtGlobal(context);
+         AV13valor = "";
+         GXt_char1 = "";
+         context.Gx_err = 0;
+      }
+
+      private short AV9retN ;
+      private string AV11servidor ;
+      private string AV12UsuarioBD ;
+      private string AV8contraseniaBD ;
+      private string AV13valor ;
+      private string GXt_char1 ;
+      private string aP0_servidor ;
+      private string aP1_UsuarioBD ;
+      private string aP2_contraseniaBD ;
+      private short aP3_retN ;
+      private GeneXus.Programs.SdtsdtGlobal AV10SdtGlobal ;
+   }
+
+}

@@ -1,0 +1,110 @@
+using GeneXus;
+using System;
+using System.Threading;
+using GeneXus.Programs;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.Data.NTier;
+namespace GeneXus.Programs {
+	/// <summary>
+	/// Decodes an encoded text with Decrypt64 and a fixed key. Returns the plain text through the
+	/// out parameter or through executeUdp.
+	/// </summary>
+	public class pdecryp64 : GXProcedure
+	{
+		public pdecryp64( )
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("Humano");
+		}
+
+		public pdecryp64( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( string aP0_textoEnc ,
+							 out string aP1_Texto )
+		{
+			this.AV9textoEnc = aP0_textoEnc;
+			this.AV8Texto = "" ;
+			initialize();
+			executePrivate();
+			aP1_Texto=this.AV8Texto;
+		}
+
+		/// <summary>
+		/// Returns the result as a value, for use inside expressions. The out field aP1_Texto is
+		/// only a placeholder.
+		/// </summary>
+		public string executeUdp( string aP0_textoEnc )
+		{
+			execute(aP0_textoEnc, out aP1_Texto);
+			return AV8Texto ;
+		}
+
+		public void executeSubmit( string aP0_textoEnc ,
+								   out string aP1_Texto )
+		{
+			pdecryp64 objpdecryp64;
+			objpdecryp64 = new pdecryp64();
+			objpdecryp64.AV9textoEnc = aP0_textoEnc;
+			objpdecryp64.AV8Texto = "" ;
+			objpdecryp64.context.SetSubmitInitialConfig(context);
+			objpdecryp64.initialize();
+			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objpdecryp64);
+			// The work runs on a pool thread, so this copies this instance's AV8Texto, not the
+			// result of that run.
+			aP1_Texto=this.AV8Texto;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((pdecryp64)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog( "Design", e);
+				throw;
+			}
+		}
+
+		private void executePrivate( )
+		{
+			// The key is passed as a literal. Anything that reads these texts must use the same
+			// key.
+			AV8Texto = this.Decrypt64( AV9textoEnc, "<DECRYPTION_KEY>") ;
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if (IsMain)
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV8Texto = "";
+			context.Gx_err = 0;
+		}
+
+		private string AV9textoEnc ;
+		private string AV8Texto ;
+		private string aP1_Texto ;
+	}
+}

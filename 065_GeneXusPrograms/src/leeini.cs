@@ -1,0 +1,177 @@
+using GeneXus.Application;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using System;
+namespace GeneXus.Programs {
+	/// <summary>
+	/// Looks up a key in humano.ini in the application folder. The return code is 0 when the key is
+	/// found, 1 when the file is missing, and 2 when the key is not present.
+	/// </summary>
+	public class leeini : GXProcedure {
+		public leeini( )
+		{
+			context = new GxContext( ) ;
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("Humano");
+		}
+
+		public leeini( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( string aP0_pclave ,
+                          out string aP1_pvalor ,
+                          out short aP2_retN )
+		{
+			this.AV16pclave = aP0_pclave;
+			this.AV17pvalor = "" ;
+			this.AV8retN = 0 ;
+			initialize();
+			executePrivate();
+			aP1_pvalor=this.AV17pvalor;
+			aP2_retN=this.AV8retN;
+		}
+
+		public short executeUdp( string aP0_pclave ,
+                               out string aP1_pvalor )
+		{
+			execute(aP0_pclave, out aP1_pvalor, out aP2_retN);
+			return AV8retN ;
+		}
+
+		public void executeSubmit( string aP0_pclave ,
+                                 out string aP1_pvalor ,
+                                 out short aP2_retN )
+		{
+			leeini objleeini;
+			objleeini = new leeini();
+			objleeini.AV16pclave = aP0_pclave;
+			objleeini.AV17pvalor = "" ;
+			objleeini.AV8retN = 0 ;
+			objleeini.context.SetSubmitInitialConfig(context);
+			objleeini.initialize();
+			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objleeini);
+			/* Skip Cursors, or if their execution is not necessary. */
+			aP1_pvalor=this.AV17pvalor;
+			aP2_retN=this.AV8retN;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((leeini)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("PlanCapacitacion", e);
+				throw;
+			}
+		}
+
+		void executePrivate( )
+		{
+			GXt_char1 = AV11ini;
+			new getpathapplication(context ).execute( out  GXt_char1) ;
+			AV11ini = GXt_char1 + "\\humano.ini";
+			AV8retN = 0;
+			// Keys are compared in lower case on both sides, so the lookup ignores case. Values
+			// keep their case.
+			AV18pclaveAux = StringUtil.Lower( AV16pclave);
+			AV17pvalor = "";
+			if ( context.FileExists( AV11ini) != 0 )
+			{
+				// The file is opened as delimited text, but each line is read whole as text, so
+				// commas in a value are kept.
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfrnext();
+				while ( AV8retN == 0 )
+				{
+					GXt_int2 = context.FileIOInstance.dfrgtxt(out AV12Linea, 1024);
+					AV8retN = GXt_int2;
+					AV13primIgual = (short)(StringUtil.StringSearch( AV12Linea, "=", 1));
+					// A line with no "=" is treated entirely as a key with an empty value. For
+					// example, searching for "debug" matches a line reading "debug".
+					if ( AV13primIgual == 0 )
+					{
+						AV10clave = StringUtil.Lower( AV12Linea);
+						AV15valor = "";
+					}
+					else
+					{
+						// The key is the text before the first "=", so later "=" signs stay in the
+						// value. For example, "a=b=c" gives key "a" and value "b=c".
+						AV10clave = StringUtil.Lower( StringUtil.Substring( AV12Linea, 1, AV13primIgual-1));
+						AV15valor = StringUtil.Substring( AV12Linea, AV13primIgual+1, StringUtil.Len( AV12Linea)-1);
+					}
+					if ( StringUtil.StrCmp(AV10clave, AV18pclaveAux) == 0 )
+					{
+						// The first matching line wins, and its value is trimmed of surrounding
+						// spaces.
+						AV17pvalor = StringUtil.Trim( AV15valor);
+						AV8retN = context.FileIOInstance.dfrclose();
+						cleanup();
+						if (true) return;
+					}
+					AV8retN = context.FileIOInstance.dfrnext();
+				}
+				AV8retN = context.FileIOInstance.dfrclose();
+				// When no key matches, the code is forced to 2 after the close call, overwriting
+				// the close result.
+				AV8retN = 2;
+			}
+			else
+			{
+				AV8retN = 1;
+			}
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV17pvalor = "";
+			AV11ini = "";
+			GXt_char1 = "";
+			AV18pclaveAux = "";
+			AV12Linea = "";
+			AV10clave = "";
+			AV15valor = "";
+			/* GeneXus formulas. */
+			context.Gx_err = 0;
+		}
+
+		private short AV8retN ;
+		private short GXt_int2 ;
+		private short AV13primIgual ;
+		private string AV16pclave ;
+		private string AV17pvalor ;
+		private string AV11ini ;
+		private string GXt_char1 ;
+		private string AV18pclaveAux ;
+		private string AV12Linea ;
+		private string AV10clave ;
+		private string AV15valor ;
+		private string aP1_pvalor ;
+		private short aP2_retN ;
+	}
+
+}

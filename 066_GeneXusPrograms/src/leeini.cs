@@ -1,0 +1,180 @@
+using System;
+using System.Threading;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Web.Security;
+using GeneXus.Http.Client;
+using GeneXus.Storage;
+namespace GeneXus.Programs
+{
+/// <summary>
+/// leeini
+/// </summary>
+public class leeini : GXProcedure
+{
+	public leeini( )
+	{
+		context = new GxContext( ) ;
+		DataStoreUtil.LoadDataStores( context);
+		IsMain = true;
+		context.SetDefaultTheme("Humano");
+	}
+
+	public leeini( IGxContext context )
+	{
+		this.context = context;
+		IsMain = false;
+	}
+
+	public void execute( string aP0_pclave ,
+                        out string aP1_pvalor ,
+                        out short aP2_retN )
+	{
+		this.AV16pclave = aP0_pclave;
+		this.AV17pvalor = "" ;
+		this.AV8retN = 0 ;
+		initialize();
+		executePrivate();
+		aP1_pvalor=this.AV17pvalor;
+		aP2_retN=this.AV8retN;
+	}
+
+	public short executeUdp( string aP0_pclave ,
+                             out string aP1_pvalor )
+	{
+		execute(aP0_pclave, out aP1_pvalor, out aP2_retN);
+		return AV8retN ;
+	}
+
+	public void executeSubmit( string aP0_pclave ,
+                              out string aP1_pvalor ,
+                              out short aP2_retN )
+	{
+		leeini objleeini;
+		objleeini = new leeini();
+		objleeini.AV16pclave = aP0_pclave;
+		objleeini.AV17pvalor = "" ;
+		objleeini.AV8retN = 0 ;
+		// The worker runs on its own context, so the values copied back below are this instance's
+		// initial values, not its result.
+		objleeini.context.SetSubmitInitialConfig(context);
+		objleeini.initialize();
+		ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objleeini);
+		aP1_pvalor=this.AV17pvalor;
+		aP2_retN=this.AV8retN;
+	}
+
+	private void executePrivateCatch( object stateInfo )
+	{
+		try
+		{
+			((leeini)stateInfo).executePrivate();
+		}
+		catch ( Exception e )
+		{
+			GXUtil.SaveToEventLog("Design", e);
+			throw;
+		}
+	}
+
+	void executePrivate( )
+	{
+		GXt_char1 = AV11ini;
+		new getpathapplication(context ).execute( out  GXt_char1) ;
+		// The settings file is looked for in the application's folder under a fixed name.
+		AV11ini = GXt_char1 + "\\humano.ini";
+		AV8retN = 0;
+		// Keys are compared in lower case on both sides, so lookups ignore case.
+		AV18pclaveAux = StringUtil.Lower( AV16pclave);
+		AV17pvalor = "";
+		if ( context.FileExists( AV11ini) == 0 )
+		{
+			// Each line is read as a single text field of up to 1024 characters.
+			AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
+			AV8retN = (short)(context.FileIOInstance.dfrnext());
+			while ( AV8retN == 0 )
+			{
+				GXt_int2 = context.FileIOInstance.dfrgtxt( out AV12Linea, 1024);
+				AV8retN = (short)(GXt_int2);
+				// Only the first '=' splits the line, so later '=' signs stay in the value. A line
+				// with no '=' becomes a key with an empty value.
+				AV13primIgual = (short)(StringUtil.StringSearch( AV12Linea, "=", 1));
+				if ( AV13primIgual == 0 )
+				{
+					AV10clave = StringUtil.Lower( AV12Linea);
+					AV15valor = "";
+				}
+				else
+				{
+					AV10clave = StringUtil.Lower( StringUtil.Substring( AV12Linea, 1, AV13primIgual - 1));
+					// The length passed runs past the end of the line, so the value is everything
+					// after the '='. For "Server=abc", the split is at 7 and the value is "abc".
+					AV15valor = StringUtil.Substring( AV12Linea, AV13primIgual + 1, StringUtil.Len( AV12Linea) - 1);
+				}
+				if ( StringUtil.StrCmp(AV10clave, AV18pclaveAux) == 0 )
+				{
+					// On the first matching key, the value is trimmed and returned with retN left
+					// as the close result. Later duplicates of the key are ignored.
+					AV17pvalor = StringUtil.Trim( AV15valor);
+					AV8retN = (short)(context.FileIOInstance.dfrclose());
+					cleanup();
+					if (true) return;
+				}
+				AV8retN = (short)(context.FileIOInstance.dfrnext());
+			}
+			AV8retN = (short)(context.FileIOInstance.dfrclose());
+			// Not found gives 2, a missing file gives 1, and a found key gives whatever the close
+			// call returned.
+			AV8retN = 2;
+		}
+		else
+		{
+			AV8retN = 1;
+		}
+		cleanup();
+	}
+
+	public override void cleanup( )
+	{
+      CloseOpenCursors();
+      if ( IsMain )
+      {
+         context.CloseConnections() ;
+      }
+      ExitApp();
+	}
+
+	protected void CloseOpenCursors( )
+	{
+	}
+
+	public override void initialize( )
+	{
+		AV17pvalor = "";
+		AV11ini = "";
+		GXt_char1 = "";
+		AV18pclaveAux = "";
+		AV12Linea = "";
+		AV10clave = "";
+		AV15valor = "";
+		context.Gx_err = 0;
+	}
+
+	private short AV8retN ;
+	private short GXt_int2 ;
+	private short AV13primIgual ;
+	private string AV16pclave ;
+	private string AV17pvalor ;
+	private string AV11ini ;
+	private string GXt_char1 ;
+	private string AV18pclaveAux ;
+	private string AV12Linea ;
+	private string AV10clave ;
+	private string AV15valor ;
+	private string aP1_pvalor ;
+	private short aP2_retN ;
+}
+}

@@ -1,0 +1,191 @@
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Search;
+using GeneXus.Utils;
+using System;
+using System.Threading;
+namespace GeneXus.Programs {
+   /// <summary>
+   /// Returns the database server, user and password, from the session copy when present, otherwise
+   /// from humano.ini; retN is 0 on success and 1 when the file cannot be read.
+   /// </summary>
+   public class leeservidor : GXProcedure
+   {
+      public leeservidor( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+         context.SetDefaultTheme("Humano");
+      }
+
+      public leeservidor( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( out string aP0_servidor ,
+                           out string aP1_UsuarioBD ,
+                           out string aP2_contraseniaBD ,
+                           out short aP3_retN )
+      {
+         this.AV11servidor = "" ;
+         this.AV12UsuarioBD = "" ;
+         this.AV8contraseniaBD = "" ;
+         this.AV9retN = 0 ;
+         initialize();
+         executePrivate();
+         aP0_servidor=this.AV11servidor;
+         aP1_UsuarioBD=this.AV12UsuarioBD;
+         aP2_contraseniaBD=this.AV8contraseniaBD;
+         aP3_retN=this.AV9retN;
+      }
+
+      public short executeUdp( out string aP0_servidor ,
+                               out string aP1_UsuarioBD ,
+                               out string aP2_contraseniaBD )
+      {
+         // aP3_retN is this instance's field, used only as a sink; the result is returned from
+         // AV9retN.
+         execute(out aP0_servidor, out aP1_UsuarioBD, out aP2_contraseniaBD, out aP3_retN);
+         return AV9retN ;
+      }
+
+      public void executeSubmit( out string aP0_servidor ,
+                                 out string aP1_UsuarioBD ,
+                                 out string aP2_contraseniaBD ,
+                                 out short aP3_retN )
+      {
+         leeservidor objleeservidor;
+         objleeservidor = new leeservidor();
+         objleeservidor.AV11servidor = "" ;
+         objleeservidor.AV12UsuarioBD = "" ;
+         objleeservidor.AV8contraseniaBD = "" ;
+         objleeservidor.AV9retN = 0 ;
+         objleeservidor.context.SetSubmitInitialConfig(context);
+         objleeservidor.initialize();
+         // The work runs on a pool thread, so the out values below are this instance's values, not
+         // the queued one's.
+         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objleeservidor);
+         aP0_servidor=this.AV11servidor;
+         aP1_UsuarioBD=this.AV12UsuarioBD;
+         aP2_contraseniaBD=this.AV8contraseniaBD;
+         aP3_retN=this.AV9retN;
+      }
+
+      private void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((leeservidor)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog("PlanCapacitacion", e);
+            throw;
+         }
+      }
+
+      void executePrivate( )
+      {
+         new get_sdtglobal(context ).execute( out  AV10SdtGlobal) ;
+         // An empty server in the session means the settings have not been loaded yet.
+         if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
+         {
+            new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
+            // Only a missing server key or file stops the load; failures reading user or password
+            // are overwritten below.
+            if ( AV9retN == 0 )
+            {
+               new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               GXt_char1 = AV13valor;
+               new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
+               AV13valor = GXt_char1;
+               // The decrypted value is taken from its third character on, trimmed, at most 100
+               // characters.
+               AV12UsuarioBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100));
+               new leeini(context ).execute( "contrasenia", out  AV13valor, out  AV9retN) ;
+               GXt_char1 = AV13valor;
+               new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
+               AV13valor = GXt_char1;
+               AV8contraseniaBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100));
+               // "host:port" becomes "host,port", the form SQL Server accepts for a port.
+               AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
+               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+               GXt_char1 = "";
+               // Credentials are re-encrypted before they go into the session, so the session
+               // never holds them in plain text.
+               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+               GXt_char1 = "";
+               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+               AV9retN = 0;
+            }
+            else
+            {
+               GX_msglist.addItem("Error: No existe el archivo humano.ini o no se puede acceder.");
+               AV9retN = 1;
+            }
+         }
+         else
+         {
+            // Applied again on the cached server, so values stored in either form come out with a
+            // comma.
+            AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV10SdtGlobal.gxTpr_Servidor, ":", ","));
+            GXt_char1 = AV12UsuarioBD;
+            new pdecryp64(context ).execute(  AV10SdtGlobal.gxTpr_Usuariobd, out  GXt_char1) ;
+            AV12UsuarioBD = GXt_char1;
+            GXt_char1 = AV8contraseniaBD;
+            new pdecryp64(context ).execute(  AV10SdtGlobal.gxTpr_Contraseniabd, out  GXt_char1) ;
+            AV8contraseniaBD = GXt_char1;
+            AV9retN = 0;
+         }
+         cleanup();
+      }
+
+      /// <summary>
+      /// Connections are closed only when this procedure created its own context.
+      /// </summary>
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV11servidor = "";
+         AV12UsuarioBD = "";
+         AV8contraseniaBD = "";
+         AV10SdtGlobal = new SdtsdtGlobal(context);
+         AV13valor = "";
+         GXt_char1 = "";
+         context.Gx_err = 0;
+      }
+
+      private short AV9retN ;
+      private string AV11servidor ;
+      private string AV12UsuarioBD ;
+      private string AV8contraseniaBD ;
+      private string AV13valor ;
+      private string GXt_char1 ;
+      private string aP0_servidor ;
+      private string aP1_UsuarioBD ;
+      private string aP2_contraseniaBD ;
+      private short aP3_retN ;
+      private SdtsdtGlobal AV10SdtGlobal ;
+   }
+
+}

@@ -1,0 +1,192 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Reorg;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+   /// <summary>
+   /// Returns the database server, user and password, taken from the session cache when it is
+   /// filled and from humano.ini otherwise. retN is 0 on success and 1 when the ini file cannot be
+   /// read.
+   /// </summary>
+   public class leeservidor : GXProcedure
+   {
+      public leeservidor( )
+      {
+         context = new GxContext( ) ;
+         DataStoreUtil.LoadDataStores( context);
+         // Only the standalone constructor owns its context, so only that path closes connections
+         // in cleanup.
+         IsMain = true;
+         context.SetDefaultTheme("Humano");
+      }
+
+      public leeservidor( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( out string aP0_servidor ,
+                           out string aP1_UsuarioBD ,
+                           out string aP2_contraseniaBD ,
+                           out short aP3_retN )
+      {
+         this.AV11servidor = "" ;
+         this.AV12UsuarioBD = "" ;
+         this.AV8contraseniaBD = "" ;
+         this.AV9retN = 0 ;
+         initialize();
+         executePrivate();
+         aP0_servidor=this.AV11servidor;
+         aP1_UsuarioBD=this.AV12UsuarioBD;
+         aP2_contraseniaBD=this.AV8contraseniaBD;
+         aP3_retN=this.AV9retN;
+      }
+
+      public short executeUdp( out string aP0_servidor ,
+                               out string aP1_UsuarioBD ,
+                               out string aP2_contraseniaBD )
+      {
+         execute(out aP0_servidor, out aP1_UsuarioBD, out aP2_contraseniaBD, out aP3_retN);
+         return AV9retN ;
+      }
+
+      public void executeSubmit( out string aP0_servidor ,
+                                 out string aP1_UsuarioBD ,
+                                 out string aP2_contraseniaBD ,
+                                 out short aP3_retN )
+      {
+         leeservidor objleeservidor;
+         objleeservidor = new leeservidor();
+         objleeservidor.AV11servidor = "" ;
+         objleeservidor.AV12UsuarioBD = "" ;
+         objleeservidor.AV8contraseniaBD = "" ;
+         objleeservidor.AV9retN = 0 ;
+         objleeservidor.context.SetSubmitInitialConfig(context);
+         objleeservidor.initialize();
+         // The work runs on a pool thread. The out values below are copied from this instance, not
+         // from objleeservidor, so they hold whatever this instance already contains rather than
+         // the submitted result.
+         System.Threading.ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objleeservidor);
+         aP0_servidor=this.AV11servidor;
+         aP1_UsuarioBD=this.AV12UsuarioBD;
+         aP2_contraseniaBD=this.AV8contraseniaBD;
+         aP3_retN=this.AV9retN;
+      }
+
+      private void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((leeservidor)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog( "PlanCapacitacion", e);
+            throw ;
+         }
+      }
+
+      private void executePrivate( )
+      {
+         // An empty cached server is taken to mean the cache has not been filled yet.
+         new get_sdtglobal(context ).execute( out  AV10SdtGlobal) ;
+         if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
+         {
+            new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
+            if ( AV9retN == 0 )
+            {
+               // The retN values from reading usuario and contrasenia are overwritten later, so a
+               // missing key leaves an empty credential and no error.
+               new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               GXt_char1 = AV13valor;
+               new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
+               AV13valor = GXt_char1;
+               // The first two characters of the decrypted text are dropped and at most 100 are
+               // kept; for example, a decrypted "xxsa" gives the user "sa".
+               AV12UsuarioBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100)) ;
+               new leeini(context ).execute( "contrasenia", out  AV13valor, out  AV9retN) ;
+               GXt_char1 = AV13valor;
+               new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
+               AV13valor = GXt_char1;
+               AV8contraseniaBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100)) ;
+               // A colon in the server name becomes a comma, so "db01:1433" turns into
+               // "db01,1433", the host,port form SQL Server connection strings use.
+               AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
+               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+               GXt_char1 = "";
+               // User and password are cached only in encrypted form; the cached branch below
+               // decrypts them again on every call.
+               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+               GXt_char1 = "";
+               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+               // Written back to the session so that later calls take the cached branch.
+               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+               AV9retN = 0;
+            }
+            else
+            {
+               GX_msglist.addItem("Error: No existe el archivo humano.ini o no se puede acceder.");
+               AV9retN = 1;
+            }
+         }
+         else
+         {
+            // Repeats the colon-to-comma replacement, so a value cached in either form comes out
+            // the same. No two-character prefix is stripped here, because the cached text was
+            // encrypted after stripping.
+            AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV10SdtGlobal.gxTpr_Servidor, ":", ",")) ;
+            GXt_char1 = AV12UsuarioBD;
+            new pdecryp64(context ).execute(  AV10SdtGlobal.gxTpr_Usuariobd, out  GXt_char1) ;
+            AV12UsuarioBD = GXt_char1;
+            GXt_char1 = AV8contraseniaBD;
+            new pdecryp64(context ).execute(  AV10SdtGlobal.gxTpr_Contraseniabd, out  GXt_char1) ;
+            AV8contraseniaBD = GXt_char1;
+            AV9retN = 0;
+         }
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV11servidor = "" ;
+         AV12UsuarioBD = "" ;
+         AV8contraseniaBD = "" ;
+         AV10SdtGlobal = new SdtsdtGlobal(context);
+         AV13valor = "";
+         GXt_char1 = "";
+         context.Gx_err = 0;
+      }
+
+      private short AV9retN ;
+      private string AV11servidor ;
+      private string AV12UsuarioBD ;
+      private string AV8contraseniaBD ;
+      private string AV13valor ;
+      private string GXt_char1 ;
+      private string aP0_servidor ;
+      private string aP1_UsuarioBD ;
+      private string aP2_contraseniaBD ;
+      private short aP3_retN ;
+      private SdtsdtGlobal AV10SdtGlobal ;
+   }
+
+}

@@ -1,0 +1,106 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Http;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+   /// <summary>
+   /// Stores sdtGlobal in the web session under the key "global", serialized as XML.
+   /// </summary>
+   public class set_sdtglobal : GXProcedure
+   {
+      public set_sdtglobal( )
+      {
+         context = new GxContext( ) ;
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+         context.SetDefaultTheme("Humano");
+      }
+
+      public set_sdtglobal( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      /// <summary>
+      /// The object is passed by ref only for the generated signature; executePrivate does not
+      /// change it, so the caller gets the same reference back.
+      /// </summary>
+      public void execute( ref SdtsdtGlobal aP0_SdtGlobal )
+      {
+         this.AV8SdtGlobal = aP0_SdtGlobal;
+         initialize();
+         executePrivate();
+         aP0_SdtGlobal=this.AV8SdtGlobal;
+      }
+
+      public SdtsdtGlobal executeUdp( )
+      {
+         execute(ref aP0_SdtGlobal);
+         return AV8SdtGlobal ;
+      }
+
+      /// <summary>
+      /// Runs on a pool thread with a copied context, so the session written there may not be the
+      /// caller's session.
+      /// </summary>
+      public void executeSubmit( ref SdtsdtGlobal aP0_SdtGlobal )
+      {
+         set_sdtglobal objset_sdtglobal;
+         objset_sdtglobal = new set_sdtglobal();
+         objset_sdtglobal.AV8SdtGlobal = aP0_SdtGlobal;
+         objset_sdtglobal.context.SetSubmitInitialConfig(context);
+         objset_sdtglobal.initialize();
+         System.Threading.ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objset_sdtglobal);
+         aP0_SdtGlobal=this.AV8SdtGlobal;
+      }
+
+      private void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((set_sdtglobal)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog( "PlanCapacitacion", e);
+            throw ;
+         }
+      }
+
+      private void executePrivate( )
+      {
+         // Any earlier "global" value is replaced completely, not merged; get_sdtglobal is
+         // expected to read this same key.
+         AV9WebSession.Set("global", AV8SdtGlobal.ToXml(false, true, "", ""));
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV9WebSession = context.GetSession();
+         context.Gx_err = 0;
+      }
+
+      private IGxSession AV9WebSession ;
+      private SdtsdtGlobal aP0_SdtGlobal ;
+      private SdtsdtGlobal AV8SdtGlobal ;
+   }
+
+}
