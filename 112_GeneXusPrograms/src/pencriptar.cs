@@ -188,7 +188,7 @@ namespace GeneXus.Programs
 				{
 					AV9cuento = (short)(AV9cuento-255);
 				}
-				AV8c = Encoding.Default.GetString(new byte[] {(byte)(AV9cuento)});
+				AV8c = Encoding.GetEncoding(1252).GetString(new byte[] {(byte)(AV9cuento)});
 				AV17salida += AV8c;
 				AV15ind = (short)(AV15ind+1);
 				AV14i = (short)(AV14i+1);
@@ -209,7 +209,7 @@ namespace GeneXus.Programs
 				{
 					AV8c = " ";
 				}
-				AV15ind = Encoding.Default.GetBytes(AV8c)[0];
+				AV15ind = Encoding.GetEncoding(1252).GetBytes(AV8c)[0];
 				AV9cuento = (short)(AV9cuento+AV15ind);
 				if ( AV9cuento > 250 )
 				{

@@ -1,0 +1,137 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Http;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+   /// <summary>
+   /// The master page that frames every page: it runs the page's start and events, then writes the
+   /// page inside a frame that shows menubardp's menu for the session's permissions. A menu id
+   /// opens the page that it names where that page is in the program.
+   /// </summary>
+   public class appmasterpage : GXMasterPage
+   {
+      public appmasterpage( )
+      {
+         context = new GxContext( ) ;
+         IsMain = true ;
+      }
+
+      public appmasterpage( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public override void webExecute( )
+      {
+         initialize();
+         if ( dataArea == null )
+         {
+            return  ;
+         }
+         if ( dataArea.ExecuteStartEvent( ) == 0 )
+         {
+            dataArea.DispatchEvents( ) ;
+         }
+         if ( context.WillRedirect( ) )
+         {
+            return  ;
+         }
+         context.HttpContext.Response.ContentType = "text/html; charset=utf-8";
+         dataArea.RenderHtmlHeaders( ) ;
+         dataArea.RenderHtmlOpenForm( ) ;
+         WB0( ) ;
+         dataArea.RenderHtmlContent( ) ;
+         context.WriteHtmlTextNl( "</div>") ;
+         dataArea.RenderHtmlCloseForm( ) ;
+      }
+
+      /// <summary>
+      /// The page starts hidden for a client script to fade it in; without one it shows at once.
+      /// </summary>
+      public override void master_styles( )
+      {
+         context.WriteHtmlText( "<style>body{opacity:1 !important;-moz-opacity:1 !important}</style>") ;
+      }
+
+      /// <summary>
+      /// Writes the menu of the session's permissions, as menubardp builds it.
+      /// </summary>
+      protected void WB0( )
+      {
+         new get_sdtglobal(context ).execute( out  AV5SdtGlobal) ;
+         new menubardp(context ).execute(  AV5SdtGlobal, out  AV6Toolbar) ;
+         context.WriteHtmlTextNl( "<div class=\"MasterMenu\" id=\"MENU\">") ;
+         WriteItems( AV6Toolbar.gxTpr_Buttons) ;
+         context.WriteHtmlTextNl( "</div>") ;
+         context.WriteHtmlTextNl( "<div class=\"DataArea\" id=\"DATAAREA\">") ;
+      }
+
+      protected void WriteItems( GXBaseCollection<SdtgxuiToolbarItem> items )
+      {
+         context.WriteHtmlText( "<ul>") ;
+         foreach ( SdtgxuiToolbarItem item in items )
+         {
+            if ( StringUtil.StrCmp(item.gxTpr_Type, "Fill") == 0 )
+            {
+               continue;
+            }
+            context.WriteHtmlText( "<li id=\""+item.gxTpr_Id+"\">") ;
+            AV7Page = Page( item.gxTpr_Id) ;
+            if ( StringUtil.Len( AV7Page) > 0 )
+            {
+               context.WriteHtmlText( "<a href=\""+formatLink(AV7Page+".aspx")+"\">") ;
+               context.SendWebValue( item.gxTpr_Text) ;
+               context.WriteHtmlText( "</a>") ;
+            }
+            else
+            {
+               context.SendWebValue( item.gxTpr_Text) ;
+            }
+            if ( item.gxTpr_Items.Count > 0 )
+            {
+               WriteItems( item.gxTpr_Items) ;
+            }
+            context.WriteHtmlTextNl( "</li>") ;
+         }
+         context.WriteHtmlTextNl( "</ul>") ;
+      }
+
+      /// <summary>
+      /// The page that a menu id names, or "" when that page is not in the program.
+      /// </summary>
+      protected static string Page( string id )
+      {
+         string page;
+         switch ( id )
+         {
+            case "FICFUN" : page = "ficfuncional"; break;
+            case "BUSCAR" : page = "funbuscar"; break;
+            case "DOCVENC" : page = "vencdoc"; break;
+            case "DOCVENCCUMPLE" : page = "venccumple"; break;
+            case "ATRADIC" : page = "atribadicionales"; break;
+            case "CARGOS" : page = "cargos"; break;
+            case "DESCCARGO" : page = "desccargos"; break;
+            case "ORGANIGRAMA" : page = "organigrama"; break;
+            case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
+            case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
+            case "CAPACURSOS" : page = "capacurso"; break;
+            case "NOTIFICACIONES" : page = "envioalertas"; break;
+            default : return "";
+         }
+         return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;
+      }
+
+      public override void initialize( )
+      {
+         AV5SdtGlobal = new SdtsdtGlobal(context);
+         AV6Toolbar = new SdtgxuiToolbar(context);
+         AV7Page = "";
+      }
+
+      private string AV7Page ;
+      private SdtsdtGlobal AV5SdtGlobal ;
+      private SdtgxuiToolbar AV6Toolbar ;
+   }
+
+}

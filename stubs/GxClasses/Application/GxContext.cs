@@ -1,0 +1,295 @@
+// Stand-in for the generator's runtime library: the request context that every program shares
+// (session, messages, data stores, the web response and the settings that the program reads).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Web;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Utils;
+
+namespace GeneXus.Application
+{
+   public interface IGxContext
+   {
+      short Gx_err { get; set; }
+      msglist GX_msglist { get; set; }
+      GxFileIO FileIOInstance { get; }
+      LocalUtil localUtil { get; }
+      GxHttpAjaxContext httpAjaxContext { get; }
+      GxHttpResponse GX_webresponse { get; }
+      HttpContext HttpContext { get; set; }
+      string wjLoc { get; set; }
+      int wjLocDisableFrm { get; set; }
+      short nUserReturn { get; set; }
+      int wbGlbDoneStart { get; set; }
+      IGxDataStore GetDataStore(string id);
+      List<IGxDataStore> DataStores { get; }
+      void CloseConnections();
+      void CommitDataStores(string callerName = "", IDataStoreProvider provider = null);
+      void RollbackDataStores(string callerName = "", IDataStoreProvider provider = null);
+      IGxSession GetSession();
+      void SetDefaultTheme(string theme);
+      string GetTheme();
+      string GetImagePath(string id, string kbId, string theme);
+      string convertURL(string url);
+      int FileExists(string path);
+      void SetSubmitInitialConfig(IGxContext callerContext);
+      string GetCookie(string name);
+      string GetMessage(string id, string lang);
+      string BuildHTMLColor(int color);
+      string GetBuildNumber(int number);
+      int GetBrowserType();
+      string GetBrowserVersion();
+      string GetRequestMethod();
+      bool isAjaxRequest();
+      bool isSpaRequest();
+      bool IsLocalStorageSupported();
+      void PushCurrentUrl();
+      void Redirect(string url);
+      bool WillRedirect();
+      void WriteHtmlText(string s);
+      void WriteHtmlTextNl(string s);
+      void SendWebValue(string s);
+      void CloseHtmlHeader();
+      void AddJavascriptSource(string file, string query, bool userDefined, bool isInlined);
+      void skipLines(int n);
+      void DispatchAjaxCommands();
+      void DoAjaxLoad(int gridId, object row);
+      void DoAjaxSetFocus(string control);
+      string getJSONResponse();
+      void setWebReturnParms(object[] parms);
+      void setWebReturnParmsMetadata(object[] names);
+      object[] WebReturnParms { get; }
+   }
+
+   public class GxContext : IGxContext
+   {
+      HttpContext _httpContext;
+      IGxSession _session;
+      string _theme = "";
+      string _redirect;
+      readonly Dictionary<string, IGxDataStore> _dataStores = new Dictionary<string, IGxDataStore>(StringComparer.OrdinalIgnoreCase);
+      readonly List<IGxDataStore> _dataStoreList = new List<IGxDataStore>();
+      object[] _returnParms;
+      /// <summary>Session used where no web request is running (a procedure called by itself).</summary>
+      static readonly GxSession processSession = new GxSession(null);
+
+      public GxContext()
+      {
+         _httpContext = HttpContext.Current;
+         GX_msglist = new msglist();
+         FileIOInstance = new GxFileIO();
+         localUtil = new LocalUtil();
+         httpAjaxContext = new GxHttpAjaxContext(this);
+         GX_webresponse = new GxHttpResponse(this);
+      }
+
+      public short Gx_err { get; set; }
+      public msglist GX_msglist { get; set; }
+      public GxFileIO FileIOInstance { get; }
+      public LocalUtil localUtil { get; }
+      public GxHttpAjaxContext httpAjaxContext { get; }
+      public GxHttpResponse GX_webresponse { get; }
+      public HttpContext HttpContext { get { return _httpContext; } set { _httpContext = value; _session = null; } }
+      public string wjLoc { get; set; } = "";
+      public int wjLocDisableFrm { get; set; }
+      public short nUserReturn { get; set; }
+      public int wbGlbDoneStart { get; set; }
+      public object[] WebReturnParms => _returnParms;
+
+      /// <summary>The folder that holds the program's data files (the SQLite databases).</summary>
+      public static string DataFolder
+      {
+         get
+         {
+            string configured = Setting("DATA_FOLDER");
+            string env = Environment.GetEnvironmentVariable("GX_DATA_FOLDER");
+            string folder = !string.IsNullOrEmpty(env) ? env : (string.IsNullOrEmpty(configured) ? "App_Data" : configured);
+            if (!Path.IsPathRooted(folder))
+               folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder);
+            Directory.CreateDirectory(folder);
+            return folder;
+         }
+      }
+
+      /// <summary>A setting of web.config (read outside the request: Mono maps its path through the request).</summary>
+      public static string Setting(string key)
+      {
+         HttpContext current = HttpContext.Current;
+         HttpContext.Current = null;
+         try { return System.Configuration.ConfigurationManager.AppSettings[key]; }
+         finally { HttpContext.Current = current; }
+      }
+
+      /// <summary>The web folder, where the schema folder and the settings files are.</summary>
+      public static string WebFolder => AppDomain.CurrentDomain.BaseDirectory;
+
+      public IGxDataStore GetDataStore(string id)
+      {
+         if (!_dataStores.TryGetValue(id, out IGxDataStore ds))
+         {
+            ds = new GxDataStore(this, id);
+            _dataStores[id] = ds;
+            _dataStoreList.Add(ds);
+         }
+         return ds;
+      }
+
+      public List<IGxDataStore> DataStores => _dataStoreList;
+
+      public void CloseConnections()
+      {
+         foreach (IGxDataStore ds in _dataStoreList) ds.Close();
+      }
+
+      public void CommitDataStores(string callerName = "", IDataStoreProvider provider = null)
+      {
+         foreach (IGxDataStore ds in _dataStoreList) ds.Commit();
+      }
+
+      public void RollbackDataStores(string callerName = "", IDataStoreProvider provider = null)
+      {
+         foreach (IGxDataStore ds in _dataStoreList) ds.Rollback();
+      }
+
+      public IGxSession GetSession()
+      {
+         if (_session == null)
+         {
+            if (_httpContext != null && _httpContext.Session != null)
+               _session = new GxSession(_httpContext.Session);
+            else
+               _session = processSession;
+         }
+         return _session;
+      }
+
+      public void SetDefaultTheme(string theme) { _theme = theme; }
+      public string GetTheme() => _theme;
+      public string GetImagePath(string id, string kbId, string theme) => "Resources/" + theme + "/" + id;
+      public string convertURL(string url) => url;
+
+      public int FileExists(string path) => File.Exists(GxFileIO.LocalPath(path)) ? 1 : 0;
+
+      public void SetSubmitInitialConfig(IGxContext callerContext)
+      {
+         HttpContext = callerContext.HttpContext;
+      }
+
+      public string GetCookie(string name)
+      {
+         HttpCookie c = _httpContext?.Request.Cookies[name];
+         return c == null ? "" : c.Value;
+      }
+
+      public string GetMessage(string id, string lang) => id;
+
+      public string BuildHTMLColor(int color)
+      {
+         if (color == 0) return "";
+         return "#" + (color & 0xFFFFFF).ToString("X6");
+      }
+
+      public string GetBuildNumber(int number) => number.ToString();
+      public int GetBrowserType() => 0;
+      public string GetBrowserVersion() => "";
+      public string GetRequestMethod() => _httpContext == null ? "GET" : _httpContext.Request.HttpMethod;
+      public bool isAjaxRequest() => false;
+      public bool isSpaRequest() => false;
+      public bool IsLocalStorageSupported() => true;
+      public void PushCurrentUrl() { }
+
+      public void Redirect(string url)
+      {
+         if (!string.IsNullOrEmpty(url)) _redirect = url;
+      }
+
+      public bool WillRedirect() => !string.IsNullOrEmpty(_redirect);
+      public string RedirectUrl => _redirect;
+
+      public void WriteHtmlText(string s) { GX_webresponse.AddString(s); }
+      public void WriteHtmlTextNl(string s) { GX_webresponse.AddString(s + "\n"); }
+      public void SendWebValue(string s) { GX_webresponse.AddString(HttpUtility.HtmlEncode(s ?? "")); }
+      public void CloseHtmlHeader() { GX_webresponse.AddString("</head>\n"); }
+      public void AddJavascriptSource(string file, string query, bool userDefined, bool isInlined) { }
+      public void skipLines(int n) { for (int i = 0; i < n; i++) GX_webresponse.AddString("\n"); }
+      public void DispatchAjaxCommands() { }
+      public void DoAjaxLoad(int gridId, object row) { }
+      public void DoAjaxSetFocus(string control) { }
+      public string getJSONResponse() => "";
+      public void setWebReturnParms(object[] parms) { _returnParms = parms; }
+      public void setWebReturnParmsMetadata(object[] names) { }
+   }
+
+   /// <summary>The page's output: what is added goes to the web response when there is one.</summary>
+   public class GxHttpResponse
+   {
+      readonly GxContext _context;
+      public bool Enabled = true;
+      public GxHttpResponse(GxContext context) { _context = context; }
+      public void AddString(string s)
+      {
+         if (!Enabled || s == null) return;
+         HttpContext http = _context.HttpContext;
+         if (http != null) http.Response.Write(s);
+      }
+   }
+
+   /// <summary>Ajax answers are not written by the plain HTML stand-in; these keep the values only.</summary>
+   public class GxHttpAjaxContext
+   {
+      readonly IGxContext _context;
+      public GxHttpAjaxContext(IGxContext context) { _context = context; }
+      public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
+      public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
+      public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+   }
+
+   /// <summary>The messages that a program adds for the user to read.</summary>
+   public class msglist : List<string>
+   {
+      public short DisplayMode { get; set; }
+      public void addItem(string text) { Add(text); }
+      public void addItem(string text, int type, string att) { Add(text); }
+      public int ItemCount => Count;
+      public string getItemText(int i) => this[i - 1];
+   }
+
+   public interface IGxSession
+   {
+      string Get(string key);
+      void Set(string key, string value);
+      void Remove(string key);
+      void Destroy();
+   }
+
+   /// <summary>The user's session: ASP.NET's session state, or one kept in memory outside a request.</summary>
+   public class GxSession : IGxSession
+   {
+      readonly System.Web.SessionState.HttpSessionState _state;
+      readonly Dictionary<string, string> _memory = new Dictionary<string, string>();
+      public GxSession(System.Web.SessionState.HttpSessionState state) { _state = state; }
+      public string Get(string key)
+      {
+         if (_state != null) return (_state[key] as string) ?? "";
+         lock (_memory) return _memory.TryGetValue(key, out string v) ? v : "";
+      }
+      public void Set(string key, string value)
+      {
+         if (_state != null) _state[key] = value;
+         else lock (_memory) _memory[key] = value;
+      }
+      public void Remove(string key)
+      {
+         if (_state != null) _state.Remove(key);
+         else lock (_memory) _memory.Remove(key);
+      }
+      public void Destroy()
+      {
+         if (_state != null) _state.Clear();
+         else lock (_memory) _memory.Clear();
+      }
+   }
+}

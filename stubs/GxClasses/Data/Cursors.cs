@@ -1,0 +1,330 @@
+// Stand-in for the generator's runtime library: cursors. Each cursor runs its SQL on the data
+// store's SQLite file; SqlDialect translates, in one place, what SQLite lacks.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using GeneXus.Application;
+using GeneXus.Data.ADO;
+using Mono.Data.Sqlite;
+
+namespace GeneXus.Data
+{
+   public enum GXType { Boolean, Char, Date, DateTime, Decimal, Int16, Int32, Int64, LongVarChar, NChar, NVarChar, Number, VarChar, Byte, Blob, UniqueIdentifier }
+
+   public static class GxErrorMask
+   {
+      public const int GX_NOMASK = 0;
+      public const int GX_MASKNOTFOUND = 1;
+      public const int GX_MASKLOOPLOCK = 2;
+      public const int GX_MASKDUPKEY = 4;
+      public const int GX_MASKFOREIGNKEY = 8;
+      public const int GX_ROLLBACKSAVEPOINT = 16;
+   }
+
+   public static class GxCacheFrequency
+   {
+      public const int OFF = 0;
+      public const int TIME = 1;
+   }
+}
+
+namespace GeneXus.Data.NTier
+{
+   public class ParDef
+   {
+      public ParDef(string name, GXType type, int length, int dec) { Name = name; Type = type; Length = length; Dec = dec; }
+      public string Name { get; }
+      public GXType Type { get; }
+      public int Length { get; }
+      public int Dec { get; }
+      public bool Nullable { get; set; }
+   }
+
+   public class CursorDef
+   {
+      public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging, bool hasSingleRow)
+      { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging)
+         : this(name, stmt, hasNested, errMask, forUpdate, helper, parmBinds, blockSize, cacheFrequency, hasPaging, false) { }
+      public CursorDef(string name, string stmt, int errMask, object[] parmBinds) { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds)
+      { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      public string Name { get; }
+      public string Stmt { get; }
+      public object[] ParmBinds { get; }
+   }
+
+   public interface IFieldGetter
+   {
+      short getShort(int i);
+      int getInt(int i);
+      long getLong(int i);
+      decimal getDecimal(int i);
+      bool getBool(int i);
+      string getString(int i, int size);
+      string getVarchar(int i);
+      string getLongVarchar(int i);
+      DateTime getGXDate(int i);
+      DateTime getGXDateTime(int i);
+      bool wasNull(int i);
+   }
+
+   public interface IFieldSetter
+   {
+      void SetParameter(int i, object value);
+      void setNull(int i, SqlDbType type);
+   }
+
+   public interface IDataStoreHelper
+   {
+      ICursor[] getCursors();
+      void getResults(int cursor, IFieldGetter rslt, object[] buf);
+      void setParameters(int cursor, IFieldSetter stmt, object[] parms);
+      string getDataStoreName();
+      object[] getDynamicStatement(int cursor, IGxContext context, object[] dynConstraints);
+   }
+
+   public abstract class DataStoreHelperBase
+   {
+      protected ICursor[] cursors;
+      public virtual string getDataStoreName() => "Default";
+
+      /// <summary>Binds the values in order; a nullable parameter's value comes after its null flag.</summary>
+      public virtual void setParameters(int cursor, IFieldSetter stmt, object[] parms)
+      {
+         ParDef[] defs = ((Cursor)CurrentCursors[cursor]).Parameters;
+         int p = 0;
+         for (int i = 0; i < defs.Length && p < (parms?.Length ?? 0); i++)
+         {
+            if (defs[i].Nullable)
+            {
+               bool isNull = parms[p] is bool b && b;
+               p++;
+               if (isNull) { stmt.setNull(i + 1, SqlDbType.VarChar); p++; continue; }
+            }
+            stmt.SetParameter(i + 1, parms[p++]);
+         }
+      }
+
+      public virtual object[] getDynamicStatement(int cursor, IGxContext context, object[] dynConstraints) => null;
+
+      internal ICursor[] CurrentCursors;
+   }
+
+   public interface ICursor { }
+
+   public abstract class Cursor : ICursor
+   {
+      internal readonly CursorDef Def;
+      internal SqliteDataReader Reader;
+      internal int Status = 101;
+      internal string DynamicSql;
+      internal object[] DynamicParms;
+      protected Cursor(CursorDef def) { Def = def; }
+
+      internal ParDef[] Parameters
+      {
+         get
+         {
+            object[] binds = DynamicParms ?? Def.ParmBinds;
+            List<ParDef> list = new List<ParDef>();
+            foreach (object o in binds) if (o is ParDef pd) list.Add(pd);
+            return list.ToArray();
+         }
+      }
+
+      internal string Sql => DynamicSql ?? Def.Stmt;
+
+      internal void Close()
+      {
+         Reader?.Dispose();
+         Reader = null;
+      }
+   }
+
+   public class ForEachCursor : Cursor { public ForEachCursor(CursorDef def) : base(def) { } }
+   public class UpdateCursor : Cursor { public UpdateCursor(CursorDef def) : base(def) { } }
+
+   public interface IDataStoreProvider
+   {
+      void execute(int cursor);
+      void execute(int cursor, object[] parms);
+      void readNext(int cursor);
+      int getStatus(int cursor);
+      void close(int cursor);
+      void dynParam(int cursor, object[] parms);
+   }
+
+   /// <summary>Runs a program's cursors and fills its result buffers row by row.</summary>
+   public class DataStoreProvider : IDataStoreProvider
+   {
+      readonly IGxContext _context;
+      readonly IDataStoreHelper _helper;
+      readonly object[][] _buffers;
+      readonly ICursor[] _cursors;
+      readonly GxDataStore _ds;
+
+      public DataStoreProvider(IGxContext context, IDataStoreHelper helper, object[][] buffers)
+      {
+         _context = context;
+         _helper = helper;
+         _buffers = buffers;
+         _cursors = helper.getCursors();
+         if (helper is DataStoreHelperBase b) b.CurrentCursors = _cursors;
+         _ds = (GxDataStore)context.GetDataStore(helper.getDataStoreName());
+      }
+
+      public void dynParam(int cursor, object[] parms)
+      {
+         Cursor c = (Cursor)_cursors[cursor];
+         object[] constraints = (object[])parms[0];
+         object[] r = _helper.getDynamicStatement(cursor, _context, constraints);
+         c.DynamicSql = (string)r[0];
+         c.DynamicParms = (object[])r[1];
+      }
+
+      public void execute(int cursor) => execute(cursor, new object[0]);
+
+      public void execute(int cursor, object[] parms)
+      {
+         Cursor c = (Cursor)_cursors[cursor];
+         c.Close();
+         using (SqliteCommand cmd = _ds.Db.CreateCommand())
+         {
+            cmd.CommandText = SqlDialect.Translate(c.Sql);
+            ParameterSetter setter = new ParameterSetter(cmd, c.Parameters);
+            _helper.setParameters(cursor, setter, parms ?? new object[0]);
+            if (c is UpdateCursor)
+            {
+               try
+               {
+                  cmd.ExecuteNonQuery();
+                  c.Status = 0;
+               }
+               catch (SqliteException e) when (e.ErrorCode == SQLiteErrorCode.Constraint)
+               {
+                  c.Status = 1;
+                  _context.Gx_err = 1;
+               }
+               return;
+            }
+            c.Reader = cmd.ExecuteReader();
+         }
+         readNext(cursor);
+      }
+
+      public void readNext(int cursor)
+      {
+         Cursor c = (Cursor)_cursors[cursor];
+         if (c.Reader != null && c.Reader.Read())
+         {
+            c.Status = 0;
+            _helper.getResults(cursor, new FieldGetter(c.Reader), _buffers[cursor]);
+         }
+         else
+         {
+            c.Status = 101;
+            c.Close();
+         }
+      }
+
+      public int getStatus(int cursor) => ((Cursor)_cursors[cursor]).Status;
+
+      public void close(int cursor) => ((Cursor)_cursors[cursor]).Close();
+   }
+
+   class ParameterSetter : IFieldSetter
+   {
+      readonly SqliteCommand _cmd;
+      readonly ParDef[] _defs;
+      public ParameterSetter(SqliteCommand cmd, ParDef[] defs) { _cmd = cmd; _defs = defs; }
+
+      string Name(int i) => i <= _defs.Length ? _defs[i - 1].Name : "@p" + i;
+
+      public void SetParameter(int i, object value)
+      {
+         GXType type = i <= _defs.Length ? _defs[i - 1].Type : GXType.VarChar;
+         _cmd.Parameters.Add(new SqliteParameter(Name(i), SqlDialect.ToDb(value, type)));
+      }
+
+      public void setNull(int i, SqlDbType type)
+      {
+         _cmd.Parameters.Add(new SqliteParameter(Name(i), DBNull.Value));
+      }
+   }
+
+   class FieldGetter : IFieldGetter
+   {
+      readonly SqliteDataReader _r;
+      bool _lastNull;
+      public FieldGetter(SqliteDataReader r) { _r = r; }
+
+      object Value(int i)
+      {
+         object v = _r.GetValue(i - 1);
+         _lastNull = v == null || v is DBNull;
+         return _lastNull ? null : v;
+      }
+
+      public bool wasNull(int i) => _r.IsDBNull(i - 1);
+      public short getShort(int i) { object v = Value(i); return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture); }
+      public int getInt(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture); }
+      public long getLong(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture); }
+      public decimal getDecimal(int i) { object v = Value(i); return v == null ? 0 : Convert.ToDecimal(v, CultureInfo.InvariantCulture); }
+      public bool getBool(int i) { object v = Value(i); return v != null && Convert.ToInt64(v, CultureInfo.InvariantCulture) != 0; }
+      public string getString(int i, int size) { object v = Value(i); return v == null ? "" : Convert.ToString(v, CultureInfo.InvariantCulture); }
+      public string getVarchar(int i) => getString(i, 0);
+      public string getLongVarchar(int i) => getString(i, 0);
+      public DateTime getGXDate(int i) => getGXDateTime(i).Date;
+      public DateTime getGXDateTime(int i)
+      {
+         object v = Value(i);
+         if (v == null) return DateTime.MinValue;
+         if (v is DateTime d) return d.Year <= 1753 ? DateTime.MinValue : d;
+         if (DateTime.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime p))
+            return p.Year <= 1753 ? DateTime.MinValue : p;
+         return DateTime.MinValue;
+      }
+   }
+
+   /// <summary>What SQL Server has and SQLite lacks, translated in one place.</summary>
+   public static class SqlDialect
+   {
+      static readonly Regex Hints = new Regex(@"\s+WITH\s*\(\s*(NOLOCK|UPDLOCK|ROWLOCK|READPAST|HOLDLOCK)(\s*,\s*\w+)*\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
+      static readonly Regex Convert_ = new Regex(@"\bconvert\s*\(\s*(\w+)\s*,\s*([^(),]+)\)", RegexOptions.IgnoreCase);
+      static readonly Regex BigintMax = new Regex(@"CAST\s*\(\s*0x7FFFFFFFFFFFFFFF\s+AS\s+bigint\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex OffsetFetch = new Regex(@"\bOFFSET\s+(@?\w+)\s+ROWS\s+FETCH\s+NEXT\s+(@?\w+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
+
+      public static string Translate(string sql)
+      {
+         sql = Hints.Replace(sql, "");
+         sql = BigintMax.Replace(sql, "9223372036854775807");
+         sql = Convert_.Replace(sql, m => "CAST(" + m.Groups[2].Value + " AS " + (m.Groups[1].Value.ToLowerInvariant().Contains("char") ? "TEXT" : m.Groups[1].Value) + ")");
+         sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
+         sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
+         sql = Regex.Replace(sql, @"\bGETDATE\(\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
+         Match top = Top.Match(sql);
+         if (top.Success)
+            sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
+         return sql;
+      }
+
+      /// <summary>Values as stored: text without trailing blanks (as character columns compare), dates as ISO text.</summary>
+      public static object ToDb(object value, GXType type)
+      {
+         switch (value)
+         {
+            case null: return DBNull.Value;
+            case string s: return s.TrimEnd(' ');
+            case bool b: return b ? 1 : 0;
+            case DateTime d:
+               if (d == DateTime.MinValue) d = new DateTime(1753, 1, 1);
+               return type == GXType.Date ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            default: return value;
+         }
+      }
+   }
+}

@@ -1,0 +1,165 @@
+// Stand-in for the generator's runtime library: data stores. Each store opens a SQLite file in the
+// data folder named by the "Database=X;" part of its connection data, which the program's
+// before-connect procedure (setting BEFORE_CONNECT_PROCEDURE, a class name) fills in. A new file
+// gets the store's schema from schema/<store id>.sql in the web folder.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using Mono.Data.Sqlite;
+
+namespace GeneXus.Data.ADO
+{
+   public class GxConnection
+   {
+      public string UserId { get; set; } = "";
+      public string UserPassword { get; set; } = "";
+      public string Data { get; set; } = "";
+      public int ShowPrompt { get; set; }
+
+      /// <summary>The value of one "Key=value;" entry of Data, or "" when it isn't there.</summary>
+      public string DataEntry(string key)
+      {
+         foreach (string part in (Data ?? "").Split(';'))
+         {
+            int eq = part.IndexOf('=');
+            if (eq > 0 && string.Equals(part.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+               return part.Substring(eq + 1).Trim();
+         }
+         return "";
+      }
+   }
+
+   /// <summary>A statement built by the program at run time, run as it is.</summary>
+   public class GxCommand
+   {
+      readonly System.Data.IDbConnection _db;
+      readonly string _sql;
+      readonly IGxDataStore _ds;
+      public GxCommand(System.Data.IDbConnection db, string sql, IGxDataStore ds, int timeout, bool hasNested, bool isForFirst, object parameters)
+      { _db = db; _sql = sql; _ds = ds; }
+      public int ErrorMask { get; set; }
+      public void ExecuteStmt()
+      {
+         using (System.Data.IDbCommand cmd = _db.CreateCommand())
+         {
+            cmd.CommandText = SqlDialect.Translate(_sql);
+            cmd.ExecuteNonQuery();
+         }
+      }
+      public void Drop() { }
+   }
+
+   public class GxSmartCacheProvider
+   {
+      public void SetUpdated(string table) { }
+   }
+
+   public class GxDataStore : IGxDataStore
+   {
+      readonly IGxContext _context;
+      SqliteConnection _db;
+      bool _configured;
+
+      public GxDataStore(IGxContext context, string id)
+      {
+         _context = context;
+         Id = id;
+      }
+
+      public string Id { get; }
+      public GxConnection Connection { get; } = new GxConnection();
+      public GxSmartCacheProvider SmartCacheProvider { get; } = new GxSmartCacheProvider();
+
+      /// <summary>The file that this store's connection data points at.</summary>
+      public string DatabaseFile
+      {
+         get
+         {
+            Configure();
+            string name = Connection.DataEntry("Database");
+            return Path.Combine(GxContext.DataFolder, (string.IsNullOrEmpty(name) ? Id : name) + ".db");
+         }
+      }
+
+      void Configure()
+      {
+         if (_configured) return;
+         _configured = true;
+         string procedure = GxContext.Setting("BEFORE_CONNECT_PROCEDURE") ?? "GeneXus.Programs.beforeconnect";
+         Type t = ClassLoader.FindType(procedure);
+         if (t == null) return;
+         object p = Activator.CreateInstance(t, new object[] { _context });
+         object[] args = { this };
+         t.GetMethod("execute").Invoke(p, args);
+      }
+
+      System.Data.IDbConnection IGxDataStore.Db => Db;
+
+      public SqliteConnection Db
+      {
+         get
+         {
+            if (_db == null)
+            {
+               string file = DatabaseFile;
+               bool isNew = !File.Exists(file);
+               _db = new SqliteConnection("Data Source=" + file + ";Version=3;BusyTimeout=10000");
+               _db.Open();
+               if (isNew) ApplySchema(_db, Id);
+            }
+            return _db;
+         }
+      }
+
+      static void ApplySchema(SqliteConnection db, string id)
+      {
+         string schema = Path.Combine(GxContext.WebFolder, "schema", id + ".sql");
+         if (!File.Exists(schema)) schema = Path.Combine(GxContext.WebFolder, "..", "schema", id + ".sql");
+         if (!File.Exists(schema)) return;
+         using (SqliteCommand cmd = db.CreateCommand())
+         {
+            cmd.CommandText = File.ReadAllText(schema);
+            cmd.ExecuteNonQuery();
+         }
+      }
+
+      public void Close()
+      {
+         _db?.Dispose();
+         _db = null;
+      }
+
+      /// <summary>Statements are committed as they run.</summary>
+      public void Commit() { }
+      public void Rollback() { }
+   }
+}
+
+namespace GeneXus.Data.NTier
+{
+   using GeneXus.Data.ADO;
+
+   public interface IGxDataStore
+   {
+      string Id { get; }
+      GxConnection Connection { get; }
+      GxSmartCacheProvider SmartCacheProvider { get; }
+      System.Data.IDbConnection Db { get; }
+      void Close();
+      void Commit();
+      void Rollback();
+   }
+
+   public static class DataStoreUtil
+   {
+      /// <summary>The program's three data stores, made ready in the context.</summary>
+      public static void LoadDataStores(IGxContext context)
+      {
+         context.GetDataStore("Default");
+      }
+   }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the generator's runtime library: namespaces that the program imports with a using
+// directive but from which the parts in the build take nothing.
+namespace GeneXus.Cache { internal class NamespaceAnchor {} }
+namespace GeneXus.XML { internal class NamespaceAnchor {} }
+namespace GeneXus.Mime { internal class NamespaceAnchor {} }
+namespace GeneXus.Configuration { internal class NamespaceAnchor {} }
+namespace GeneXus.Messages { internal class NamespaceAnchor {} }
+namespace GeneXus.Metadata { internal class NamespaceAnchor {} }
+namespace GeneXus.Db { internal class NamespaceAnchor {} }
+namespace GeneXus.Search { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage { internal class NamespaceAnchor {} }
+namespace GeneXus.Services { internal class NamespaceAnchor {} }
+namespace GeneXus.Security { internal class NamespaceAnchor {} }
+namespace GeneXus.Resources { internal class NamespaceAnchor {} }
+namespace GeneXus.Printer { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail { internal class NamespaceAnchor {} }
+namespace GeneXus.Links { internal class NamespaceAnchor {} }
+namespace GeneXus.Images { internal class NamespaceAnchor {} }
+namespace GeneXus.Graphics { internal class NamespaceAnchor {} }
+namespace GeneXus.Reorg { internal class NamespaceAnchor {} }
+namespace GeneXus.Cryptography { internal class NamespaceAnchor {} }
+namespace GeneXus.WebComponents { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Server { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Client { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Security { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Session { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Controls { internal class NamespaceAnchor {} }
+namespace GeneXus.Web { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.ADO { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.ADO { internal class NamespaceAnchor {} }
+namespace GeneXus.Procedure { internal class NamespaceAnchor {} }
+namespace GxClasses.Web { internal class NamespaceAnchor {} }
+namespace GxClasses.Helpers { internal class NamespaceAnchor {} }
+namespace System.Web.Services { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.GxNamedItem { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.TablePaging { internal class NamespaceAnchor {} }

@@ -1,0 +1,125 @@
+// Stand-in for the generator's runtime library: the base of structured data types (SDTs) and their
+// collections. An SDT's properties are named gxTpr_X; ToXml and FromXml write and read them as XML
+// elements named X, collections as repeated elements.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Xml.Linq;
+using GeneXus.Application;
+
+namespace GeneXus.Utils
+{
+   public abstract class GxUserType
+   {
+      protected IGxContext context;
+      public GxUserType() { }
+      public GxUserType(IGxContext context) { this.context = context; }
+
+      protected virtual string XmlName => GetType().Name.StartsWith("Sdt") ? GetType().Name.Substring(3) : GetType().Name;
+
+      public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)
+      {
+         return ToElement(string.IsNullOrEmpty(name) ? XmlName : name).ToString(SaveOptions.DisableFormatting);
+      }
+
+      public bool FromXml(string xml, object messages, string name, string nameSpace)
+      {
+         if (string.IsNullOrWhiteSpace(xml)) return false;
+         try { FromElement(XElement.Parse(xml)); return true; }
+         catch (System.Xml.XmlException) { return false; }
+      }
+
+      internal XElement ToElement(string name)
+      {
+         XElement e = new XElement(name);
+         foreach (PropertyInfo p in Properties(GetType()))
+         {
+            object v = p.GetValue(this, null);
+            string child = p.Name.Substring(6);
+            if (v is GxUserType sdt) e.Add(sdt.ToElement(child));
+            else if (v is IGxCollection col) e.Add(col.ToElement(child));
+            else e.Add(new XElement(child, Text(v)));
+         }
+         return e;
+      }
+
+      internal void FromElement(XElement e)
+      {
+         foreach (PropertyInfo p in Properties(GetType()))
+         {
+            XElement c = e.Element(p.Name.Substring(6));
+            if (c == null) continue;
+            object current = p.GetValue(this, null);
+            if (current is GxUserType sdt) sdt.FromElement(c);
+            else if (current is IGxCollection col) col.FromElement(c);
+            else if (p.CanWrite) p.SetValue(this, Parse(c.Value, p.PropertyType), null);
+         }
+      }
+
+      static IEnumerable<PropertyInfo> Properties(Type t)
+      {
+         foreach (PropertyInfo p in t.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            if (p.Name.StartsWith("gxTpr_") && p.GetIndexParameters().Length == 0) yield return p;
+      }
+
+      static string Text(object v)
+      {
+         if (v == null) return "";
+         if (v is bool b) return b ? "true" : "false";
+         if (v is DateTime d) return d.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
+         return Convert.ToString(v, CultureInfo.InvariantCulture);
+      }
+
+      internal static object Parse(string s, Type t)
+      {
+         if (t == typeof(string)) return s;
+         if (t == typeof(bool)) return s == "true" || s == "1";
+         if (t == typeof(DateTime)) return DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d) ? d : DateTime.MinValue;
+         if (string.IsNullOrEmpty(s)) return Activator.CreateInstance(t);
+         return Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+      }
+   }
+
+   internal interface IGxCollection
+   {
+      XElement ToElement(string name);
+      void FromElement(XElement e);
+   }
+
+   /// <summary>A collection of SDT items, positions 1-based as in the program.</summary>
+   public class GXBaseCollection<T> : List<T>, IGxCollection where T : GxUserType
+   {
+      protected IGxContext context;
+      string _itemName;
+      public GXBaseCollection() { }
+      public GXBaseCollection(IGxContext context, string itemName, string nameSpace) { this.context = context; _itemName = itemName; }
+
+      /// <summary>Adds the item at a 1-based position; 0 adds it at the end.</summary>
+      public void Add(T item, int index)
+      {
+         if (index <= 0 || index > Count) Add(item); else Insert(index - 1, item);
+      }
+
+      public T Item(int index) => this[index - 1];
+
+      XElement IGxCollection.ToElement(string name)
+      {
+         XElement e = new XElement(name);
+         foreach (T item in this) e.Add(item.ToElement(_itemName ?? typeof(T).Name));
+         return e;
+      }
+
+      void IGxCollection.FromElement(XElement e)
+      {
+         Clear();
+         foreach (XElement c in e.Elements())
+         {
+            T item = (T)Activator.CreateInstance(typeof(T), new object[] { context });
+            item.FromElement(c);
+            Add(item);
+         }
+      }
+   }
+}

@@ -1,0 +1,108 @@
+// Stand-in for the generator's runtime library: the controls that pages fill (form, combo box,
+// check box, grid) and GxWebStd, which writes them as plain HTML.
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.WebControls
+{
+   public class GXWebForm
+   {
+      public string Caption = "";
+      public string Internalname = "";
+      public int Backcolor;
+      public int Textcolor;
+      public string Background = "";
+      public string Headerrawhtml = "";
+      public GXWebFormMeta Meta = new GXWebFormMeta();
+      public GXWebFormMeta Metaequiv = new GXWebFormMeta();
+      public string Class = "";
+      public string Jscriptsrc = "";
+   }
+
+   public class GXWebFormMeta
+   {
+      readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
+      public void addItem(string name, string content, int type) { _items.Add(new KeyValuePair<string, string>(name, content)); }
+      public IEnumerable<KeyValuePair<string, string>> Items => _items;
+   }
+
+   public class GXCombobox
+   {
+      readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
+      public string Name = "";
+      public string WebTags = "";
+      public string CurrentValue = "";
+      public int Visible = 1;
+      public int Enabled = 1;
+
+      public int ItemCount => _items.Count;
+
+      public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
+      public void removeAllItems() { _items.Clear(); }
+
+      /// <summary>The value when it is one of the items; else the first item's value.</summary>
+      public string getValidValue(string value)
+      {
+         foreach (var item in _items) if (StringUtil.StrCmp(item.Key, value) == 0) return item.Key;
+         return _items.Count > 0 ? _items[0].Key : value;
+      }
+
+      public string ToJavascriptSource() => "";
+      public IList<KeyValuePair<string, string>> Items => _items;
+   }
+
+   public class GXCheckbox
+   {
+      public string Name = "";
+      public string WebTags = "";
+      public string Caption = "";
+      public string CheckedValue = "";
+      public string UncheckedValue = "";
+      public int Visible = 1;
+      public int Enabled = 1;
+   }
+
+   public class GXWebColumn
+   {
+      public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
+      public void AddObjectProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
+      public void AddObjectProperty(string name, object value, bool send) { AddObjectProperty(name, value); }
+      public void AddObjectProperty(string name, object value, bool send, bool sendJs) { AddObjectProperty(name, value); }
+      public void AddColumnProperties(string type, int valueType, bool isAjax, object[] props) { }
+   }
+
+   /// <summary>A grid row: its cells as HTML, written by the page's sendrow.</summary>
+   public class GXWebRow
+   {
+      public readonly List<string> Cells = new List<string>();
+      public void AddColumnProperties(string type, int valueType, bool isAjax, object[] props)
+      {
+         Cells.Add(props != null && props.Length > 1 ? HttpUtility.HtmlEncode(Convert.ToString(props[1])) : "");
+      }
+      public void AddRenderProperties(GXWebColumn column) { }
+      public void AddObjectProperty(string name, object value) { }
+   }
+
+   public class GXWebGrid
+   {
+      readonly IGxContext _context;
+      public readonly List<GXWebRow> Rows = new List<GXWebRow>();
+      public readonly List<GXWebColumn> Columns = new List<GXWebColumn>();
+      public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
+      public int PageSize;
+
+      public GXWebGrid(IGxContext context) { _context = context; }
+      public void AddObjectProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
+      public void AddObjectProperty(string name, object value, bool send) { AddObjectProperty(name, value); }
+      public void AddColumnProperties(GXWebColumn column) { Columns.Add(column); }
+      public void AddRow(GXWebRow row) { Rows.Add(row); }
+      public void ClearRows() { Rows.Clear(); }
+      public void Clear() { Rows.Clear(); Columns.Clear(); }
+      public string GetWrapped() => "";
+      public string ToJavascriptSource() => "";
+   }
+}

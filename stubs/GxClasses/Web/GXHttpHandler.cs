@@ -1,0 +1,145 @@
+// Stand-in for the generator's runtime library: pages, master pages and web components as
+// System.Web handlers. A page is a plain HTML form that posts back to itself; the event that a
+// post names in the hidden field _EventName is run on the server. No client script is written.
+using System;
+using System.Collections.Generic;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Encryption;
+using GeneXus.Utils;
+
+namespace GeneXus.Http
+{
+   public abstract class GXHttpHandler : GXBaseObject, IHttpHandler
+   {
+      protected bool isStatic;
+      bool _ajaxCallMode;
+      bool _jsOutput = true;
+      List<string> _positional;
+      int _nextPar;
+
+      public bool IsReusable => false;
+
+      /// <summary>Runs the page for the request: the page's own webExecute writes the answer.</summary>
+      public virtual void ProcessRequest(HttpContext httpContext)
+      {
+         if (context == null) context = new GxContext();
+         context.HttpContext = httpContext;
+         httpContext.Response.ContentType = "text/html";
+         webExecute();
+         if (context is GxContext gx && gx.WillRedirect())
+            httpContext.Response.Redirect(gx.RedirectUrl, false);
+         else if (context.nUserReturn == 1 && httpContext.Request.UrlReferrer != null)
+            httpContext.Response.Redirect(httpContext.Request.UrlReferrer.ToString(), false);
+      }
+
+      public abstract void webExecute();
+
+      HttpRequest Request => context.HttpContext?.Request;
+
+      /// <summary>The URL's parameters: "page.aspx?a,b,c" by position, or "?Name=value&amp;..." by name.</summary>
+      List<string> Positional
+      {
+         get
+         {
+            if (_positional == null)
+            {
+               _positional = new List<string>();
+               string query = Request?.Url.Query ?? "";
+               if (query.StartsWith("?")) query = query.Substring(1);
+               if (query.Length > 0 && query.IndexOf('=') < 0)
+               {
+                  string plain = DecryptParameters(query);
+                  foreach (string p in plain.Split(',')) _positional.Add(HttpUtility.UrlDecode(p));
+               }
+            }
+            return _positional;
+         }
+      }
+
+      /// <summary>An encrypted query (see UriEncrypt64) gives back its parameters; a plain one stays.</summary>
+      string DecryptParameters(string query)
+      {
+         string key = Decrypt64(context.GetCookie("GX_SESSION_ID"), Crypto.GetServerKey());
+         string b64 = HttpUtility.UrlDecode(query).Replace('-', '+').Replace('_', '/');
+         string text = Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
+         if (text.Length < 6) return query;
+         string body = text.Substring(0, text.Length - 6);
+         if (Crypto.CheckSum(body, 6) != text.Substring(text.Length - 6)) return query;
+         int aspx = body.IndexOf(".aspx", StringComparison.OrdinalIgnoreCase);
+         return aspx >= 0 ? body.Substring(aspx + 5) : body;
+      }
+
+      public string GetFirstPar(string name)
+      {
+         _nextPar = 0;
+         string named = Request?.QueryString[name];
+         if (named != null) return named;
+         return GetNextPar();
+      }
+
+      public string GetNextPar()
+      {
+         return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
+      }
+
+      public string GetPar(string name)
+      {
+         return Request?.QueryString[name] ?? Request?.Form[name] ?? "";
+      }
+
+      /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
+      public string cgiGet(string name)
+      {
+         string[] values = Request?.Form.GetValues(name);
+         if (values == null) return "";
+         for (int i = values.Length - 1; i >= 0; i--)
+            if (!string.IsNullOrEmpty(values[i])) return values[i];
+         return "";
+      }
+
+      public string DecryptAjaxCall(string value) => value;
+      public bool IsValidAjaxCall(bool insideAjaxCall) => true;
+      public void setAjaxCallMode() { _ajaxCallMode = true; }
+      public void setAjaxEventMode() { _ajaxCallMode = true; }
+      public bool isAjaxCallMode() => _ajaxCallMode;
+      public bool isFullAjaxMode() => false;
+      public bool isJsOutputEnabled() => _jsOutput;
+      public void enableJsOutput() { _jsOutput = true; }
+      public void disableJsOutput() { _jsOutput = false; }
+      public void enableOutput() { ((GxContext)context).GX_webresponse.Enabled = true; }
+      public void disableOutput() { ((GxContext)context).GX_webresponse.Enabled = false; }
+      public void AddString(string s) { context.GX_webresponse.AddString(s); }
+      public void flushBuffer() { }
+
+      public string formatLink(string link) => link;
+      public static string UrlEncode(string s) => HttpUtility.UrlEncode(s ?? "");
+
+      /// <summary>Encrypts the text to URL-safe Base64 (without its '=' padding) with the session key.</summary>
+      public static string UriEncrypt64(string value, string key)
+      {
+         return Crypto.Encrypt64(value, key).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+      }
+
+      public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
+      public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+
+      /// <summary>Ajax answers are not sent by the plain HTML stand-in: these keep nothing.</summary>
+      public void AssignAttri(string component, bool sendAjax, string name, object value) { }
+      public void AssignProp(string component, bool sendAjax, string control, string property, string value, bool sendAjaxProp) { }
+      public void setEventMetadata(string eventName, string metadata) { }
+      public void SendSecurityToken(string cmpCtx) { }
+      public void SendAjaxEncryptionKey() { }
+      public void SendComponentObjects() { }
+      public void SendServerCommands() { }
+      public void ValidateSpaRequest() { }
+      public void SendState() { }
+   }
+
+   public class GxHttpRequest
+   {
+      readonly IGxContext _context;
+      public GxHttpRequest(IGxContext context) { _context = context; }
+      public string Method => _context.GetRequestMethod();
+   }
+}

@@ -1,0 +1,1 @@
+-- Schema of the TELLAVIO_MASTER data store (SQLite): no cursor of the parts in the build uses it yet.
