@@ -745,7 +745,7 @@ namespace GeneXus.Programs {
       {
          /* 'INSERTANUEVOPERFIL' Routine */
          returnInSub = false;
-         AV117TextoAudita = "Agrega perfil " + StringUtil.Trim( AV79PrfDesc);
+         AV117TextoAudita = "Agrega perfil " + StringUtil.Trim( AV76PrfClave);
          GXt_int1 = 25;
          new auditoria(context ).execute( ref  GXt_int1, ref  AV117TextoAudita) ;
       }
@@ -754,7 +754,7 @@ namespace GeneXus.Programs {
       {
          /* 'UPDATEDEPERFIL' Routine */
          returnInSub = false;
-         AV117TextoAudita = "Modifica perfil " + StringUtil.Trim( AV79PrfDesc);
+         AV117TextoAudita = "Modifica perfil " + StringUtil.Trim( AV76PrfClave);
          GXt_int1 = 25;
          new auditoria(context ).execute( ref  GXt_int1, ref  AV117TextoAudita) ;
       }

@@ -376,9 +376,9 @@ namespace GeneXus.Programs {
       private short aP3_FuncHombres ;
       private short aP4_FuncMujeres ;
       private string aP5_FuncCumple ;
-      private GeneXus.Data.IGxDataStore dsTELLAVIO_MASTER ;
-      private GeneXus.Data.IGxDataStore dsMaster;
-      private GeneXus.Data.IGxDataStore dsDefault ;
+      private IGxDataStore dsTELLAVIO_MASTER ;
+      private IGxDataStore dsMaster;
+      private IGxDataStore dsDefault ;
    }
 
    public class widget__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
@@ -428,7 +428,7 @@ namespace GeneXus.Programs {
 
       void GeneXus.Data.NTier.IDataStoreHelper.setParameters( int cursor ,
                                            IFieldSetter stmt ,
-                                           params object[] buf )
+                                           object[] buf )
       {
         base.setParameters(cursor, stmt, buf);
       }

@@ -1,6 +1,7 @@
 using System;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Data.NTier;
 namespace GeneXus.Programs {
 	public class detconversion : GXProcedure
 	{

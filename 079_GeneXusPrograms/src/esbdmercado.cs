@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using GeneXus.Data;
+using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {

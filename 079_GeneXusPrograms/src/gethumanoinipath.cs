@@ -1,6 +1,7 @@
 using System;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Data.NTier;
 namespace GeneXus.Programs {
 	/// <summary>
 	/// Returns the full path of humano.ini in the application folder, trying to put a copy there

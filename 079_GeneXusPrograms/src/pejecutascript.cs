@@ -146,8 +146,8 @@ namespace GeneXus.Programs
                      gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", (int)(context.GetHttpSecure( )));
                   }
                   GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey());
-                  GXEncryptionTmp = "adownload.aspx"+ GXUtil.UrlEncode(StringUtil.RTrim("SalidaSQL.txt")) + "," + GXUtil.UrlEncode(StringUtil.RTrim("")) + "," + GXUtil.UrlEncode(StringUtil.RTrim(AV10archSalida));
-                  CallWebObject(formatLink("adownload.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey) );
+                  GXEncryptionTmp = "download.aspx"+ GXUtil.UrlEncode(StringUtil.RTrim("SalidaSQL.txt")) + "," + GXUtil.UrlEncode(StringUtil.RTrim("")) + "," + GXUtil.UrlEncode(StringUtil.RTrim(AV10archSalida));
+                  CallWebObject(formatLink("download.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey) );
                   context.wjLocDisableFrm = 2;
                }
                AV15ret = 0;

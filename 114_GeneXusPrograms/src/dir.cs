@@ -170,7 +170,7 @@ namespace GeneXus.Programs {
          AV9directory = new global::GxDirectory(context.GetPhysicalPath());
          AV18SDTListaArchivos = new GXBaseCollection<SdtSDTListaArchivos_SDTListaArchivosItem>( context, "SDTListaArchivosItem", "HumanoV2");
          AV22GXV1 = new global::GxFileCollection();
-         AV10file = new global::GxFile(context.GetPhysicalPath());
+         AV10file = new GxFile(context.GetPhysicalPath());
          AV24GXV3 = new global::GxDirectoryCollection();
          AV8directorio = new global::GxDirectory(context.GetPhysicalPath());
          AV15dirNombre = "" ;
@@ -186,7 +186,7 @@ namespace GeneXus.Programs {
       private string AV15dirNombre ;
       private bool returnInSub ;
       private GXBaseCollection<SdtSDTListaArchivos_SDTListaArchivosItem> AV18SDTListaArchivos ;
-      private global::GxFile AV10file ;
+      private GxFile AV10file ;
       private global::GxDirectory AV9directory ;
       private global::GxDirectory AV8directorio ;
       private global::GxFileCollection AV22GXV1 ;

@@ -1,4 +1,5 @@
 using GeneXus.Application;
+using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;

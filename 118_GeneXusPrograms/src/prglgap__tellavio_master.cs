@@ -20,18 +20,18 @@ namespace GeneXus.Programs {
 		/// Cursor definitions are built once and shared by every instance; getCursors relies on
 		/// this array being filled before it indexes into it.
 		/// </summary>
-		private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+		private static CursorDef[] def;
 		public GeneXus.Data.NTier.ICursor[] getCursors( )
 		{
 			cursorDefinitions();
-			GeneXus.Data.NTier.ADO.Cursor[] cursors;
+			Cursor[] cursors;
 			// Slot order must match the definitions: 0 and 1 read rows, 2 updates and 3 inserts,
 			// and callers address cursors by these indexes.
-			cursors = new GeneXus.Data.NTier.ADO.Cursor[4];
-			cursors[0] = new GeneXus.Data.NTier.ADO.ForEachCursor(def[0]);
-			cursors[1] = new GeneXus.Data.NTier.ADO.ForEachCursor(def[1]);
-			cursors[2] = new GeneXus.Data.NTier.ADO.UpdateCursor(def[2]);
-			cursors[3] = new GeneXus.Data.NTier.ADO.UpdateCursor(def[3]);
+			cursors = new Cursor[4];
+			cursors[0] = new ForEachCursor(def[0]);
+			cursors[1] = new ForEachCursor(def[1]);
+			cursors[2] = new UpdateCursor(def[2]);
+			cursors[3] = new UpdateCursor(def[3]);
 			return cursors;
 		}
 
@@ -43,30 +43,30 @@ namespace GeneXus.Programs {
 			{
 				Object[] prmP003X2 ;
 				prmP003X2 = new Object[] {
-				new GeneXus.Data.ADO.ParDef("@AV13UClave",GeneXus.Data.GXType.NChar,50,0)
+				new ParDef("@AV13UClave",GeneXus.Data.GXType.NChar,50,0)
 				} ;
 				Object[] prmP003X3 ;
 				prmP003X3 = new Object[] {
-				new GeneXus.Data.ADO.ParDef("@AV13UClave",GeneXus.Data.GXType.NChar,50,0)
+				new ParDef("@AV13UClave",GeneXus.Data.GXType.NChar,50,0)
 				} ;
 				Object[] prmP003X4 ;
 				prmP003X4 = new Object[] {
-				new GeneXus.Data.ADO.ParDef("@UData",GeneXus.Data.GXType.NChar,500,0) ,
-				new GeneXus.Data.ADO.ParDef("@AV13UClave",GeneXus.Data.GXType.NChar,50,0)
+				new ParDef("@UData",GeneXus.Data.GXType.NChar,500,0) ,
+				new ParDef("@AV13UClave",GeneXus.Data.GXType.NChar,50,0)
 				} ;
 				Object[] prmP003X5 ;
 				prmP003X5 = new Object[] {
-				new GeneXus.Data.ADO.ParDef("@UClave",GeneXus.Data.GXType.NChar,50,0) ,
-				new GeneXus.Data.ADO.ParDef("@UData",GeneXus.Data.GXType.NChar,500,0)
+				new ParDef("@UClave",GeneXus.Data.GXType.NChar,50,0) ,
+				new ParDef("@UData",GeneXus.Data.GXType.NChar,500,0)
 				} ;
 				// The first query fetches the row whose key equals the parameter, and the second
 				// fetches keys strictly greater, in key order, so it returns the rows after a
 				// given key.
-				def= new GeneXus.Data.NTier.ADO.CursorDef[] {
-					new GeneXus.Data.NTier.ADO.CursorDef("P003X2", "SELECT [UClave], [UData] FROM [TELLAVIO_MASTER]..[U] WITH (NOLOCK) WHERE [UClave] = @AV13UClave ORDER BY [UClave] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003X2,1, GxCacheFrequency.OFF ,true,true )
-					,new GeneXus.Data.NTier.ADO.CursorDef("P003X3", "SELECT [UClave], [UData] FROM [TELLAVIO_MASTER]..[U] WITH (NOLOCK) WHERE [UClave] > @AV13UClave ORDER BY [UClave] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003X3,100, GxCacheFrequency.OFF ,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("P003X4", "UPDATE [TELLAVIO_MASTER]..[U] SET [UData]=@UData  WHERE [UClave] = @AV13UClave", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP003X4)
-					,new GeneXus.Data.NTier.ADO.CursorDef("P003X5", "INSERT INTO [TELLAVIO_MASTER]..[U]([UClave], [UData]) VALUES(@UClave, @UData)", GxErrorMask.GX_NOMASK,prmP003X5)
+				def= new CursorDef[] {
+					new CursorDef("P003X2", "SELECT [UClave], [UData] FROM [TELLAVIO_MASTER]..[U] WITH (NOLOCK) WHERE [UClave] = @AV13UClave ORDER BY [UClave] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003X2,1, GxCacheFrequency.OFF ,true,true )
+					,new CursorDef("P003X3", "SELECT [UClave], [UData] FROM [TELLAVIO_MASTER]..[U] WITH (NOLOCK) WHERE [UClave] > @AV13UClave ORDER BY [UClave] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP003X3,100, GxCacheFrequency.OFF ,true,false )
+					,new CursorDef("P003X4", "UPDATE [TELLAVIO_MASTER]..[U] SET [UData]=@UData  WHERE [UClave] = @AV13UClave", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP003X4)
+					,new CursorDef("P003X5", "INSERT INTO [TELLAVIO_MASTER]..[U]([UClave], [UData]) VALUES(@UClave, @UData)", GxErrorMask.GX_NOMASK,prmP003X5)
 				};
 			}
 		}

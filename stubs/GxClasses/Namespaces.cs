@@ -34,3 +34,8 @@ namespace GxClasses.Helpers { internal class NamespaceAnchor {} }
 namespace System.Web.Services { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.GxNamedItem { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.NTier.TablePaging { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Types { internal class NamespaceAnchor {} }
+namespace GeneXus.Searchlight { internal class NamespaceAnchor {} }
+namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
+namespace GeneXus.Win { internal class NamespaceAnchor {} }
+namespace Artech.Data { internal class NamespaceAnchor {} }

@@ -70,3 +70,109 @@ CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEPuntaje INTEGER,
    PRIMARY KEY (CoEId, CoEId1)
 );
+
+-- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
+ALTER TABLE Usuarios ADD COLUMN UsuContra TEXT;
+ALTER TABLE Usuarios ADD COLUMN UsuContErr INTEGER NOT NULL DEFAULT 0;
+
+-- Part 045: settings by table, parameter and index, as text, number or date (pparlc, pparln40,
+-- pparln90).
+CREATE TABLE IF NOT EXISTS Parametr (
+   ParTabla   TEXT COLLATE NOCASE NOT NULL,
+   ParParamet TEXT COLLATE NOCASE NOT NULL,
+   ParIndice  INTEGER NOT NULL,
+   ParValorCa TEXT COLLATE NOCASE,
+   ParValorNu NUMERIC,
+   ParValorFe DATE,
+   PRIMARY KEY (ParTabla, ParParamet, ParIndice)
+);
+
+-- Part 125: record-card codes (tcodigo__default).
+CREATE TABLE IF NOT EXISTS FicCod (
+   FicCod     TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   FicDesc    TEXT COLLATE NOCASE,
+   FicAutoges INTEGER,
+   FicReConf  INTEGER,
+   FicPerCons INTEGER
+);
+
+-- Part 074: employees, all the columns that the reorganization (part 113) creates; widget reads
+-- FunId, FunApeNom, FunSexo, FunNacim and FunActEgr.
+CREATE TABLE IF NOT EXISTS Funciona (
+   FunId      INTEGER NOT NULL,
+   FunNom1    TEXT COLLATE NOCASE,
+   FunNom2    TEXT COLLATE NOCASE,
+   FunApe1    TEXT COLLATE NOCASE,
+   FunApe2    TEXT COLLATE NOCASE,
+   FunApeNom  TEXT COLLATE NOCASE,
+   FunNomApe  TEXT COLLATE NOCASE,
+   FunDomici1 TEXT COLLATE NOCASE,
+   FunDomici2 TEXT COLLATE NOCASE,
+   FunNroCall TEXT COLLATE NOCASE,
+   FunNroDept TEXT COLLATE NOCASE,
+   FunTelef   TEXT COLLATE NOCASE,
+   FunLocalid TEXT COLLATE NOCASE,
+   FunDepto   TEXT COLLATE NOCASE,
+   FunNacim   DATETIME,
+   FunSexo    TEXT COLLATE NOCASE,
+   FunNaciona TEXT COLLATE NOCASE,
+   FunDocumNr TEXT COLLATE NOCASE,
+   FunDocumPa TEXT COLLATE NOCASE,
+   FunDocumTi TEXT COLLATE NOCASE,
+   FunCredCiv TEXT COLLATE NOCASE,
+   FunEstCivi TEXT COLLATE NOCASE,
+   FunNomCony TEXT COLLATE NOCASE,
+   FunCantHij INTEGER,
+   FunLicConN TEXT COLLATE NOCASE,
+   FunLicConC TEXT COLLATE NOCASE,
+   FunLicConV DATETIME,
+   FunSocMed  TEXT COLLATE NOCASE,
+   FunSocMedN TEXT COLLATE NOCASE,
+   FunCarSalN TEXT COLLATE NOCASE,
+   FunCarSalV DATETIME,
+   FunObs     TEXT COLLATE NOCASE,
+   FunActEgr  TEXT COLLATE NOCASE,
+   HorTraId   INTEGER,
+   LocId      INTEGER,
+   CobId      INTEGER,
+   FunTopeMon TEXT COLLATE NOCASE,
+   FunFicto   TEXT COLLATE NOCASE,
+   BanId      INTEGER,
+   FunBancoDe INTEGER,
+   FunCuenta  NUMERIC,
+   FunCuentaT INTEGER,
+   FunCuentaM INTEGER,
+   FunReciboM TEXT COLLATE NOCASE,
+   FunCtaStrA TEXT COLLATE NOCASE,
+   FunCp      INTEGER,
+   FunEmail   TEXT COLLATE NOCASE,
+   FunBIncluy TEXT COLLATE NOCASE,
+   FunBCodDep INTEGER,
+   FunBCarCar INTEGER,
+   FunBVtoCar DATETIME,
+   FunBHD     TEXT COLLATE NOCASE,
+   FunBImpMax NUMERIC,
+   FunBRetJud NUMERIC,
+   FunOrdPMov INTEGER,
+   GHId       TEXT COLLATE NOCASE,
+   FunPConId  INTEGER,
+   FunApCId   INTEGER,
+   FunRelLabo INTEGER,
+   FunFPago   INTEGER,
+   FunTxtCabR TEXT COLLATE NOCASE,
+   FunPwdAG   TEXT COLLATE NOCASE,
+   FunUsaAG   INTEGER,
+   FunSModMar INTEGER,
+   FunDomici3 TEXT COLLATE NOCASE,
+   LclDomId   INTEGER,
+   FunMedAvis TEXT COLLATE NOCASE,
+   FunMedRH   TEXT COLLATE NOCASE,
+   FunMedNota TEXT COLLATE NOCASE,
+   FunCelular TEXT COLLATE NOCASE,
+   FunDocumVt DATETIME,
+   FunUsuLDAP TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId)
+);
+
+-- Part 079: the date of the user's last password change (fechacontrasenia).
+ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;

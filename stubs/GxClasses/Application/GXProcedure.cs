@@ -24,6 +24,9 @@ namespace GeneXus.Application
          set { context.GX_msglist = value; }
       }
 
+      /// <summary>The web object to go on to: its URL is left for the page that runs to redirect to.</summary>
+      protected void CallWebObject(string url) { context.wjLoc = url; }
+
       public static string Encrypt64(string value, string key) => Crypto.Encrypt64(value, key);
       public static string Decrypt64(string value, string key) => Crypto.Decrypt64(value, key);
 
@@ -64,6 +67,12 @@ namespace GeneXus.Application
       {
          instance.GetType().GetMethod(method).Invoke(instance, args);
       }
+
+      /// <summary>Makes nameSpace.className with the constructor's arguments and runs its method; ref and out values come back in args.</summary>
+      public static void Execute(string assemblyName, string nameSpace, string className, object[] constructorArgs, string method, object[] args)
+      {
+         Execute(GetInstance(assemblyName, nameSpace + "." + className, constructorArgs), method, args);
+      }
    }
 }
 
@@ -75,6 +84,9 @@ namespace GeneXus.Procedure
       {
          if (IsMain) context.CloseConnections();
       }
+
+      protected string formatLink(string link) => link;
+      protected static string UriEncrypt64(string value, string key) => GeneXus.Http.GXHttpHandler.UriEncrypt64(value, key);
    }
 }
 
@@ -87,6 +99,7 @@ namespace GeneXus.Encryption
 
       public static string GetServerKey() => ServerKey;
       public static string GetSiteKey() => ServerKey;
+      public static string GetEncryptionKey() => Guid.NewGuid().ToString("N").ToUpperInvariant();
 
       static System.Security.Cryptography.Aes Cipher(string key)
       {

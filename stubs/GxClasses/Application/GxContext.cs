@@ -37,6 +37,10 @@ namespace GeneXus.Application
       int FileExists(string path);
       void SetSubmitInitialConfig(IGxContext callerContext);
       string GetCookie(string name);
+      short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure);
+      short GetHttpSecure();
+      string GetPhysicalPath();
+      string GetRemoteAddress();
       string GetMessage(string id, string lang);
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
@@ -183,6 +187,20 @@ namespace GeneXus.Application
          HttpCookie c = _httpContext?.Request.Cookies[name];
          return c == null ? "" : c.Value;
       }
+
+      public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
+      {
+         if (_httpContext == null) return 1;
+         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
+         if (expires != DateTime.MinValue) c.Expires = expires;
+         _httpContext.Response.Cookies.Set(c);
+         _httpContext.Request.Cookies.Set(c);
+         return 0;
+      }
+
+      public short GetHttpSecure() => (short)(_httpContext != null && _httpContext.Request.IsSecureConnection ? 1 : 0);
+      public string GetPhysicalPath() => WebFolder;
+      public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
       public string GetMessage(string id, string lang) => id;
 

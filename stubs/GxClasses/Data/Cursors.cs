@@ -21,6 +21,7 @@ namespace GeneXus.Data
       public const int GX_MASKDUPKEY = 4;
       public const int GX_MASKFOREIGNKEY = 8;
       public const int GX_ROLLBACKSAVEPOINT = 16;
+      public const int GX_MASKOBJEXIST = 32;
    }
 
    public static class GxCacheFrequency
@@ -91,13 +92,18 @@ namespace GeneXus.Data.NTier
       protected ICursor[] cursors;
       public virtual string getDataStoreName() => "Default";
 
-      /// <summary>Binds the values in order; a nullable parameter's value comes after its null flag.</summary>
+      /// <summary>
+      /// Binds the values in order; a nullable parameter's value comes after its null flag. A
+      /// parameter that a run-time statement left out (its flag 1) is passed over with its value.
+      /// </summary>
       public virtual void setParameters(int cursor, IFieldSetter stmt, object[] parms)
       {
          ParDef[] defs = ((Cursor)CurrentCursors[cursor]).Parameters;
+         short[] skip = ((Cursor)CurrentCursors[cursor]).DynamicSkip;
          int p = 0;
          for (int i = 0; i < defs.Length && p < (parms?.Length ?? 0); i++)
          {
+            if (skip != null && i < skip.Length && skip[i] == 1) { p += defs[i].Nullable ? 2 : 1; continue; }
             if (defs[i].Nullable)
             {
                bool isNull = parms[p] is bool b && b;
@@ -110,6 +116,12 @@ namespace GeneXus.Data.NTier
 
       public virtual object[] getDynamicStatement(int cursor, IGxContext context, object[] dynConstraints) => null;
 
+      /// <summary>Adds a condition to a WHERE clause being built: " WHERE c" first, " and c" after.</summary>
+      protected void AddWhere(System.Text.StringBuilder where, string condition)
+      {
+         where.Append(where.Length == 0 ? " WHERE " : " and ").Append(condition);
+      }
+
       internal ICursor[] CurrentCursors;
    }
 
@@ -121,14 +133,14 @@ namespace GeneXus.Data.NTier
       internal SqliteDataReader Reader;
       internal int Status = 101;
       internal string DynamicSql;
-      internal object[] DynamicParms;
+      internal short[] DynamicSkip;
       protected Cursor(CursorDef def) { Def = def; }
 
       internal ParDef[] Parameters
       {
          get
          {
-            object[] binds = DynamicParms ?? Def.ParmBinds;
+            object[] binds = Def.ParmBinds;
             List<ParDef> list = new List<ParDef>();
             foreach (object o in binds) if (o is ParDef pd) list.Add(pd);
             return list.ToArray();
@@ -182,7 +194,8 @@ namespace GeneXus.Data.NTier
          object[] constraints = (object[])parms[0];
          object[] r = _helper.getDynamicStatement(cursor, _context, constraints);
          c.DynamicSql = (string)r[0];
-         c.DynamicParms = (object[])r[1];
+         // The statement comes with a flag for each parameter, 1 for one that it leaves out.
+         c.DynamicSkip = r.Length > 1 ? r[1] as short[] : null;
       }
 
       public void execute(int cursor) => execute(cursor, new object[0]);
@@ -200,8 +213,9 @@ namespace GeneXus.Data.NTier
             {
                try
                {
-                  cmd.ExecuteNonQuery();
-                  c.Status = 0;
+                  int rows = cmd.ExecuteNonQuery();
+                  // An UPDATE or DELETE that touched no row answers 101 (not found), as the program expects.
+                  c.Status = rows == 0 && Regex.IsMatch(c.Sql, @"^\s*(UPDATE|DELETE)\b", RegexOptions.IgnoreCase) ? 101 : 0;
                }
                catch (SqliteException e) when (e.ErrorCode == SQLiteErrorCode.Constraint)
                {
@@ -301,7 +315,11 @@ namespace GeneXus.Data.NTier
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         // [DB]..[T]: the table of the store's own database, which is the file the store opened.
+         sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          sql = BigintMax.Replace(sql, "9223372036854775807");
+         // convert(DATETIME, 'yyyymmdd', 112): a date literal, as the store keeps dates.
+         sql = Regex.Replace(sql, @"\bconvert\s*\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", "'$1-$2-$3'", RegexOptions.IgnoreCase);
          sql = Convert_.Replace(sql, m => "CAST(" + m.Groups[2].Value + " AS " + (m.Groups[1].Value.ToLowerInvariant().Contains("char") ? "TEXT" : m.Groups[1].Value) + ")");
          sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);

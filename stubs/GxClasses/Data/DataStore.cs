@@ -19,6 +19,10 @@ namespace GeneXus.Data.ADO
       public string UserPassword { get; set; } = "";
       public string Data { get; set; } = "";
       public int ShowPrompt { get; set; }
+      internal Action Disconnected;
+
+      /// <summary>Closes the store's connection; the next use connects anew, through the before-connect procedure.</summary>
+      public void Disconnect() => Disconnected?.Invoke();
 
       /// <summary>The value of one "Key=value;" entry of Data, or "" when it isn't there.</summary>
       public string DataEntry(string key)
@@ -68,7 +72,10 @@ namespace GeneXus.Data.ADO
       {
          _context = context;
          Id = id;
+         Connection.Disconnected = () => { Close(); _configured = false; };
       }
+
+      public GxDataStore() : this(null, "") { }
 
       public string Id { get; }
       public GxConnection Connection { get; } = new GxConnection();

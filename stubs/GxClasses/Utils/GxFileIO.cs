@@ -6,7 +6,7 @@ using System.Text;
 
 namespace GeneXus.Utils
 {
-   public class GxFileIO
+   public partial class GxFileIO
    {
       StreamReader _reader;
       string[] _fields = new string[0];

@@ -104,6 +104,14 @@ namespace GeneXus.Utils
 
       public T Item(int index) => this[index - 1];
 
+      /// <summary>Reads the items from XML as ToXml writes a collection; false for text that isn't XML.</summary>
+      public bool FromXml(string xml, object messages, string name, string nameSpace)
+      {
+         if (string.IsNullOrWhiteSpace(xml)) return false;
+         try { ((IGxCollection)this).FromElement(XElement.Parse(xml)); return true; }
+         catch (System.Xml.XmlException) { return false; }
+      }
+
       XElement IGxCollection.ToElement(string name)
       {
          XElement e = new XElement(name);

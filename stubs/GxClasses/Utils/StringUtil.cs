@@ -47,6 +47,8 @@ namespace GeneXus.Utils
       {
          s = s ?? "";
          char c = string.IsNullOrEmpty(fill) ? ' ' : fill[0];
+         // Text longer than the length loses its leading blanks first: PadL(Str(7, 10, 0), 2, "0") is "07".
+         if (s.Length > length) s = s.TrimStart(' ');
          return s.Length >= length ? s : s.PadLeft(length, c);
       }
 
@@ -85,6 +87,7 @@ namespace GeneXus.Utils
       public static string BoolToStr(bool b) => b ? "true" : "false";
       public static string Chr(int c) => ((char)c).ToString();
       public static int Asc(string s) => string.IsNullOrEmpty(s) ? 0 : s[0];
+      public static string NewLine() => "\r\n";
    }
 
    public static class NumberUtil
@@ -104,7 +107,7 @@ namespace GeneXus.Utils
       public static decimal Round(decimal d, int dec) => Math.Round(d, dec, MidpointRounding.AwayFromZero);
    }
 
-   public static class DateTimeUtil
+   public static partial class DateTimeUtil
    {
       public static DateTime Today(IGxContext context) => DateTime.Today;
       public static DateTime ServerNow(IGxContext context, IGxDataStore ds) => DateTime.Now;
@@ -116,7 +119,7 @@ namespace GeneXus.Utils
       public static DateTime ResetTime(DateTime d) => d.Date;
    }
 
-   public static class GXUtil
+   public static partial class GXUtil
    {
       public static int RGB(int r, int g, int b) => (r << 16) | (g << 8) | b;
       public static void SaveToEventLog(string source, Exception e)
@@ -124,10 +127,11 @@ namespace GeneXus.Utils
          Console.Error.WriteLine(source + ": " + e);
       }
       public static bool IsNull(object o) => o == null;
+      public static string UrlEncode(string s) => System.Web.HttpUtility.UrlEncode(s ?? "");
    }
 
    /// <summary>Local formats: dates as dd/mm/yy (the program's locale), times as hh:mm:ss.</summary>
-   public class LocalUtil
+   public partial class LocalUtil
    {
       public decimal CToN(string s, string decSep, string thousandSep) => NumberUtil.Val((s ?? "").Replace(thousandSep ?? "\0", ""), decSep);
       public decimal CToN(string s) => NumberUtil.Val(s, ".");
@@ -135,7 +139,7 @@ namespace GeneXus.Utils
       public DateTime CToT(string s, int mode)
       {
          s = (s ?? "").Trim();
-         string[] formats = { "HH:mm:ss", "H:mm:ss", "HH:mm", "H:mm", "dd/MM/yyyy HH:mm:ss", "dd/MM/yy HH:mm:ss", "dd/MM/yyyy", "dd/MM/yy" };
+         string[] formats = { "HH:mm:ss", "H:mm:ss", "HH:mm", "H:mm", "dd/MM/yyyy HH:mm:ss", "dd/MM/yy HH:mm:ss", "dd/MM/yyyy HH:mm", "dd/MM/yy HH:mm", "dd/MM/yyyy", "dd/MM/yy" };
          if (DateTime.TryParseExact(s, formats, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out DateTime d)) return d;
          return DateTime.MinValue;
       }

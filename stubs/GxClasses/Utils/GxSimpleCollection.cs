@@ -1,0 +1,19 @@
+// Stand-in for the generator's runtime library: the collection of simple values (text, numbers),
+// positions 1-based as in the program.
+using System;
+using System.Collections.Generic;
+
+namespace GeneXus.Utils
+{
+   public class GxSimpleCollection<T> : List<T>
+   {
+      /// <summary>Adds the item at a 1-based position; 0 adds it at the end.</summary>
+      public void Add(T item, int index)
+      {
+         if (index <= 0 || index > Count) Add(item); else Insert(index - 1, item);
+      }
+
+      /// <summary>The item at a 1-based position, as text.</summary>
+      public string GetString(int index) => Convert.ToString(this[index - 1]);
+   }
+}
