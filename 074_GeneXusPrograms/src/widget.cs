@@ -428,7 +428,7 @@ namespace GeneXus.Programs {
 
       void GeneXus.Data.NTier.IDataStoreHelper.setParameters( int cursor ,
                                            IFieldSetter stmt ,
-                                           object[] buf )
+                                           params object[] buf )
       {
         base.setParameters(cursor, stmt, buf);
       }

@@ -82,7 +82,7 @@ namespace GeneXus.Data.NTier
    {
       ICursor[] getCursors();
       void getResults(int cursor, IFieldGetter rslt, object[] buf);
-      void setParameters(int cursor, IFieldSetter stmt, object[] parms);
+      void setParameters(int cursor, IFieldSetter stmt, params object[] parms);
       string getDataStoreName();
       object[] getDynamicStatement(int cursor, IGxContext context, object[] dynConstraints);
    }
