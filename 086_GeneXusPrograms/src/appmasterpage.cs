@@ -117,6 +117,7 @@ namespace GeneXus.Programs {
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
+            case "USUARIOS" : page = "perfiles"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

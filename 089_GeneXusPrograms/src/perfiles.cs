@@ -8,7 +8,7 @@ using GeneXus.WebControls;
 using System;
 
 namespace GeneXus.Programs {
-	public class perfiles : GeneXus.Http.GXWebComponent, System.Web.SessionState.IRequiresSessionState {
+	public partial class perfiles : GeneXus.Http.GXWebComponent, System.Web.SessionState.IRequiresSessionState {
 
 		short GRIDUSUARIOS2_nEOF;
 		short nRcdExists_4;

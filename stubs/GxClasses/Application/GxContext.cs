@@ -11,7 +11,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
-   public interface IGxContext
+   public partial interface IGxContext
    {
       short Gx_err { get; set; }
       msglist GX_msglist { get; set; }
@@ -68,7 +68,7 @@ namespace GeneXus.Application
       object[] WebReturnParms { get; }
    }
 
-   public class GxContext : IGxContext
+   public partial class GxContext : IGxContext
    {
       HttpContext _httpContext;
       IGxSession _session;

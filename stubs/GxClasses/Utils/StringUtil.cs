@@ -7,7 +7,7 @@ using GeneXus.Data.NTier;
 
 namespace GeneXus.Utils
 {
-   public static class StringUtil
+   public static partial class StringUtil
    {
       public static int Len(string s) => s == null ? 0 : s.Length;
       public static string Trim(string s) => s == null ? "" : s.Trim(' ');

@@ -20,7 +20,7 @@ namespace GeneXus.WebControls
       public GXWebFormMeta Meta = new GXWebFormMeta();
       public GXWebFormMeta Metaequiv = new GXWebFormMeta();
       public string Class = "";
-      public string Jscriptsrc = "";
+      public GxStringCollection Jscriptsrc = new GxStringCollection();
    }
 
    public class GXWebFormMeta
@@ -66,7 +66,7 @@ namespace GeneXus.WebControls
       public int Enabled = 1;
    }
 
-   public class GXWebColumn
+   public partial class GXWebColumn
    {
       public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
       public void AddObjectProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
@@ -76,18 +76,19 @@ namespace GeneXus.WebControls
    }
 
    /// <summary>A grid row: its cells as HTML, written by the page's sendrow.</summary>
-   public class GXWebRow
+   public partial class GXWebRow
    {
       public readonly List<string> Cells = new List<string>();
       public void AddColumnProperties(string type, int valueType, bool isAjax, object[] props)
       {
+         WriteCell(type, props);
          Cells.Add(props != null && props.Length > 1 ? HttpUtility.HtmlEncode(Convert.ToString(props[1])) : "");
       }
       public void AddRenderProperties(GXWebColumn column) { }
       public void AddObjectProperty(string name, object value) { }
    }
 
-   public class GXWebGrid
+   public partial class GXWebGrid
    {
       readonly IGxContext _context;
       public readonly List<GXWebRow> Rows = new List<GXWebRow>();
@@ -99,10 +100,9 @@ namespace GeneXus.WebControls
       public void AddObjectProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
       public void AddObjectProperty(string name, object value, bool send) { AddObjectProperty(name, value); }
       public void AddColumnProperties(GXWebColumn column) { Columns.Add(column); }
-      public void AddRow(GXWebRow row) { Rows.Add(row); }
+      public void AddRow(GXWebRow row) { Rows.Add(row); row.WriteEnd(); }
       public void ClearRows() { Rows.Clear(); }
       public void Clear() { Rows.Clear(); Columns.Clear(); }
-      public string GetWrapped() => "";
       public string ToJavascriptSource() => "";
    }
 }

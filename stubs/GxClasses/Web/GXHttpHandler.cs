@@ -26,11 +26,9 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
+         GxWindows.TakeReturn(context, httpContext);
          webExecute();
-         if (context is GxContext gx && gx.WillRedirect())
-            httpContext.Response.Redirect(gx.RedirectUrl, false);
-         else if (context.nUserReturn == 1 && httpContext.Request.UrlReferrer != null)
-            httpContext.Response.Redirect(httpContext.Request.UrlReferrer.ToString(), false);
+         GxWindows.Finish(context, httpContext);
       }
 
       public abstract void webExecute();
@@ -91,7 +89,7 @@ namespace GeneXus.Http
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
       public string cgiGet(string name)
       {
-         string[] values = Request?.Form.GetValues(name);
+         string[] values = GxWindows.Form(context)?.GetValues(name);
          if (values == null) return "";
          for (int i = values.Length - 1; i >= 0; i--)
             if (!string.IsNullOrEmpty(values[i])) return values[i];
@@ -124,8 +122,11 @@ namespace GeneXus.Http
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
 
-      /// <summary>Ajax answers are not sent by the plain HTML stand-in: these keep nothing.</summary>
-      public void AssignAttri(string component, bool sendAjax, string name, object value) { }
+      /// <summary>
+      /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for
+      /// a window that the page opens (it becomes part of the opener's form, see GXWindow.cs).
+      /// </summary>
+      public void AssignAttri(string component, bool sendAjax, string name, object value) { GxWindows.Assigned(context, component, name, value); }
       public void AssignProp(string component, bool sendAjax, string control, string property, string value, bool sendAjaxProp) { }
       public void setEventMetadata(string eventName, string metadata) { }
       public void SendSecurityToken(string cmpCtx) { }

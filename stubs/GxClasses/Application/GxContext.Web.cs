@@ -1,0 +1,50 @@
+// Stand-in for the generator's runtime library: more of the request context that web pages and
+// components use (see GxContext.cs): the handled-event flag, image URLs, and the Ajax answers
+// that the plain HTML stand-in does not send.
+using System;
+using System.Web;
+using GeneXus.WebControls;
+
+namespace GeneXus.Application
+{
+   public partial interface IGxContext
+   {
+      /// <summary>1 once a server event of the request has been handled (page or component).</summary>
+      short wbHandled { get; set; }
+   }
+
+   public partial class GxContext
+   {
+      public short wbHandled { get; set; }
+   }
+
+   public static class GxContextWebExtensions
+   {
+      /// <summary>A path as a URL relative to the application: forward slashes, no leading "~/".</summary>
+      public static string PathToRelativeUrl(this IGxContext context, string path)
+      {
+         string url = (path ?? "").Replace('\\', '/');
+         return url.StartsWith("~/") ? url.Substring(2) : url;
+      }
+
+      /// <summary>Alternative resolutions of an image: none.</summary>
+      public static string GetImageSrcSet(this IGxContext context, string url) => "";
+
+      /// <summary>The generator's name is not written in the pages' meta data.</summary>
+      public static bool ExposeMetadata(this IGxContext context) => false;
+
+      /// <summary>A component drawn for a dynamic call; the plain HTML stand-in keeps nothing of it.</summary>
+      public static void SetWrapped(this IGxContext context, bool wrapped) { }
+
+      public static void AppendHeader(this GxHttpResponse response, string name, string value)
+      {
+         HttpContext.Current?.Response.AppendHeader(name, value);
+      }
+
+      /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
+      public static void ajax_rspStartCmp(this GxHttpAjaxContext ajax, string prefix) { }
+      public static void ajax_rspEndCmp(this GxHttpAjaxContext ajax) { }
+      public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, GXWebGrid grid) { }
+      public static string getJSONContainerResponse(this GxHttpAjaxContext ajax, GXWebGrid grid) => "";
+   }
+}

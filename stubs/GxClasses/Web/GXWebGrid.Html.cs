@@ -1,0 +1,75 @@
+// Stand-in for the generator's runtime library: grids written as HTML by the page. The generator
+// either writes a grid's rows as HTML (a "wrapped" grid) or sends them as data for its client
+// script to draw; the plain HTML stand-in writes no client script, so every grid is written as
+// HTML: the page writes each row's <tr> and cells' <td>, the row writes each cell's control
+// (AddColumnProperties) and closes the row when the grid takes it (AddRow).
+using System;
+using System.Collections.Generic;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.WebControls
+{
+   public partial class GXWebColumn
+   {
+      public static GXWebColumn GetNew(bool isAjax) => new GXWebColumn();
+   }
+
+   public partial class GXWebRow
+   {
+      IGxContext _context;
+      GXWebGrid _grid;
+
+      public GXWebRow() { }
+
+      public static GXWebRow GetNew(IGxContext context, GXWebGrid grid) => new GXWebRow { _context = context, _grid = grid };
+
+      bool Writes => _context != null && _grid != null && _grid.GetWrapped() == 1;
+
+      /// <summary>Writes the cell's control ("edit", "bitmap") and closes the cell the page opened.</summary>
+      void WriteCell(string type, object[] p)
+      {
+         if (!Writes || p == null) return;
+         switch (type)
+         {
+            case "edit":
+               GxWebStd.gx_single_line_edit(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), S(p, 6), S(p, 7), S(p, 8), S(p, 9), I(p, 10), S(p, 11), S(p, 12), S(p, 13), S(p, 14), S(p, 15), I(p, 16), I(p, 17), I(p, 18), S(p, 19), S(p, 20), I(p, 21), S(p, 22), I(p, 23), S(p, 24), I(p, 25), I(p, 26), I(p, 27), I(p, 28), I(p, 29), I(p, 30), I(p, 31), B(p, 32), S(p, 33), S(p, 34), B(p, 35), S(p, 36), "");
+               break;
+            case "bitmap":
+               GxWebStd.gx_bitmap(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), I(p, 6), I(p, 7), S(p, 8), S(p, 9), I(p, 10), I(p, 11), I(p, 12), S(p, 13), I(p, 14), S(p, 15), I(p, 16), I(p, 17), I(p, 18), S(p, 19), S(p, 20), S(p, 21), S(p, 22), S(p, 23), S(p, 24), S(p, 25), S(p, 26), S(p, 27), S(p, 28), S(p, 29), I(p, 30), B(p, 31), B(p, 32), S(p, 33), "");
+               break;
+            default:
+               _context.SendWebValue(S(p, 1));
+               break;
+         }
+         _context.WriteHtmlText("</td>");
+      }
+
+      internal void WriteEnd()
+      {
+         if (Writes) _context.WriteHtmlTextNl("</tr>");
+      }
+
+      static string S(object[] p, int i) => i < p.Length ? Convert.ToString(p[i]) ?? "" : "";
+      static int I(object[] p, int i) => i < p.Length && p[i] != null && !(p[i] is string) && !(p[i] is bool) ? Convert.ToInt32(p[i]) : 0;
+      static bool B(object[] p, int i) => i < p.Length && p[i] is bool b && b;
+   }
+
+   public partial class GXWebGrid
+   {
+      /// <summary>Every grid is written as HTML (see the top of this file), whatever the page sets.</summary>
+      public void SetWrapped(int wrapped) { }
+      public int GetWrapped() => 1;
+      /// <summary>The values of a grid drawn by client script: none here.</summary>
+      public string GridValuesHidden() => "";
+   }
+}
+
+namespace GeneXus.Utils
+{
+   /// <summary>A list of texts, positions 1-based as in the program.</summary>
+   public class GxStringCollection : List<string>
+   {
+      public string Item(int index) => this[index - 1];
+   }
+}
