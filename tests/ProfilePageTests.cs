@@ -94,6 +94,20 @@ namespace Tests
       }
 
       [Fact]
+      public void TheLastProfileThatMayCreateUsersKeepsThatPermission()
+      {
+         Start();
+         SeedPlaceOfWork(1, "Casa central");
+         Post("ADMIN,INS,", Profile("ADMIN", "Administradores"));
+         Dictionary<string, string> changed = Profile("ADMIN", "Jefes");
+         changed["vUSUARIOS"] = "N";
+         string html = Post("ADMIN,UPD,", changed);
+         Assert.Contains("No puede quitar el permiso -Tabla usuarios-", html);
+         string key = Encrypt("ADMIN", 20);
+         Assert.Contains("Administradores", Encrypt((string)Scalar("SELECT PrfDatos FROM Perfiles WHERE PrfClave = @p0", key), 282, "D"));
+      }
+
+      [Fact]
       public void AnEmptyKeyGetsThePagesMessageAndNothingIsWritten()
       {
          Start();
