@@ -32,8 +32,8 @@ namespace Tests
          Page list = new Browser().Get(() => new perfiles(), "perfiles.aspx");
 
          Assert.Equal(200, list.Status);
-         Assert.Equal(new[] { "ADMIN", "VENTAS" }, Sorted(list.RowValues("W0002vPRFCLAVE_")));
-         Assert.Equal(new[] { "Administradores", "Ventas y cobranzas" }, Sorted(list.RowValues("W0002vPRFDESC_")));
+         Assert.Equal(new[] { "ADMIN", "VENTAS" }, Db.Sorted(list.RowValues("W0002vPRFCLAVE_")));
+         Assert.Equal(new[] { "Administradores", "Ventas y cobranzas" }, Db.Sorted(list.RowValues("W0002vPRFDESC_")));
          Assert.Contains("id=\"MENU\"", list.Html);
       }
 
@@ -47,7 +47,7 @@ namespace Tests
          Browser browser = new Browser();
 
          Page list = browser.Get(() => new perfiles(), "perfiles.aspx");
-         Page toConfirm = browser.Post(() => new perfiles(), "perfiles.aspx", list.FormWith(list.Button("W0002E'ELIMINAR'.", "VENTAS")));
+         Page toConfirm = browser.Post(() => new perfiles(), "perfiles.aspx", list.FormWith(list.Button("W0002E'ELIMINAR'.", "W0002vPRFCLAVE_", "VENTAS")));
          Assert.Equal(302, toConfirm.Status);
          Assert.StartsWith("confirm.aspx?", toConfirm.Location);
 
@@ -76,7 +76,7 @@ namespace Tests
          Browser browser = new Browser();
 
          Page list = browser.Get(() => new perfiles(), "perfiles.aspx");
-         Page refused = browser.Post(() => new perfiles(), "perfiles.aspx", list.FormWith(list.Button("W0002E'ELIMINAR'.", "VENTAS")));
+         Page refused = browser.Post(() => new perfiles(), "perfiles.aspx", list.FormWith(list.Button("W0002E'ELIMINAR'.", "W0002vPRFCLAVE_", "VENTAS")));
 
          Assert.Equal(200, refused.Status);
          Assert.Contains("No se puede eliminar el perfil porque hay usuarios asociados", HttpUtility.HtmlDecode(refused.Html));
@@ -97,7 +97,7 @@ namespace Tests
          GxContext context = new GxContext();
          string data = new string(' ', 52) + profile.PadRight(20);
          new pencriptar(context).execute(data, 72, "E", out string error, out string encrypted);
-         Execute(folder, "INSERT INTO Usuarios (UsuNombre, UsuDatos) VALUES (@n, @d)", ("@n", name), ("@d", encrypted));
+         Db.Execute(folder, "INSERT INTO Usuarios (UsuNombre, UsuDatos) VALUES (@n, @d)", ("@n", name), ("@d", encrypted));
       }
 
       /// <summary>The profiles' keys, decrypted.</summary>
@@ -105,197 +105,15 @@ namespace Tests
       {
          GxContext context = new GxContext();
          List<string> keys = new List<string>();
-         foreach (string stored in Column(folder, "SELECT PrfClave FROM Perfiles"))
+         foreach (string stored in Db.Column(folder, "SELECT PrfClave FROM Perfiles"))
          {
             new pencriptar(context).execute(stored.PadRight(20), 20, "D", out string error, out string key);
             keys.Add(key.Trim());
          }
-         return Sorted(keys);
+         return Db.Sorted(keys);
       }
 
-      static List<string> Audit(string folder) => Column(folder, "SELECT AudDescrip FROM Auditori ORDER BY AudCorrela, AudLinea");
+      static List<string> Audit(string folder) => Db.Column(folder, "SELECT AudDescrip FROM Auditori ORDER BY AudCorrela, AudLinea");
 
-      static List<string> Column(string folder, string sql)
-      {
-         List<string> values = new List<string>();
-         using (SqliteConnection db = Open(folder))
-         using (SqliteCommand cmd = db.CreateCommand())
-         {
-            cmd.CommandText = sql;
-            using (SqliteDataReader r = cmd.ExecuteReader())
-               while (r.Read()) values.Add(Convert.ToString(r.GetValue(0)));
-         }
-         return values;
-      }
-
-      static void Execute(string folder, string sql, params (string, object)[] parms)
-      {
-         using (SqliteConnection db = Open(folder))
-         using (SqliteCommand cmd = db.CreateCommand())
-         {
-            cmd.CommandText = sql;
-            foreach (var (name, value) in parms) cmd.Parameters.Add(new SqliteParameter(name, value));
-            cmd.ExecuteNonQuery();
-         }
-      }
-
-      static SqliteConnection Open(string folder)
-      {
-         SqliteConnection db = new SqliteConnection("Data Source=" + Path.Combine(folder, "humano.db") + ";Version=3");
-         db.Open();
-         return db;
-      }
-
-      static string[] Sorted(IEnumerable<string> values)
-      {
-         List<string> list = new List<string>(values);
-         list.Sort(StringComparer.Ordinal);
-         return list.ToArray();
-      }
-
-      /// <summary>An answer: status, redirect location and the page's HTML.</summary>
-      class Page
-      {
-         public int Status;
-         public string Location;
-         public string Html;
-
-         /// <summary>The form's action (the URL that its post goes to), as the page wrote it.</summary>
-         public string Action
-         {
-            get
-            {
-               Match m = Regex.Match(Html, "<form[^>]*\\baction=\"([^\"]*)\"");
-               return HttpUtility.HtmlDecode(m.Groups[1].Value);
-            }
-         }
-
-         /// <summary>The form's fields as a browser posts them: inputs (checked boxes only) and selects.</summary>
-         public Dictionary<string, string> Fields()
-         {
-            Dictionary<string, string> fields = new Dictionary<string, string>();
-            foreach (Match input in Regex.Matches(Html, "<input\\b[^>]*>"))
-            {
-               string tag = input.Value;
-               string name = Attribute(tag, "name");
-               if (name == null) continue;
-               string type = Attribute(tag, "type") ?? "text";
-               if (type == "submit" || type == "button") continue;
-               if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
-               fields[name] = Attribute(tag, "value") ?? "";
-            }
-            return fields;
-         }
-
-         /// <summary>The fields with the button that posts the event pressed.</summary>
-         public Dictionary<string, string> FormWith(string eventName)
-         {
-            Assert.Contains("value=\"" + HttpUtility.HtmlAttributeEncode(eventName) + "\"", Html);
-            Dictionary<string, string> fields = Fields();
-            fields["_EventName"] = eventName;
-            return fields;
-         }
-
-         /// <summary>The event of a row's button: the event's name and the index of the row whose key is given.</summary>
-         public string Button(string eventName, string key)
-         {
-            foreach (var field in Fields())
-               if (field.Key.StartsWith("W0002vPRFCLAVE_") && field.Value == key)
-                  return eventName + field.Key.Substring("W0002vPRFCLAVE_".Length);
-            throw new Xunit.Sdk.XunitException("No row for " + key);
-         }
-
-         /// <summary>The values of the grid's fields named prefix + row index, in row order.</summary>
-         public List<string> RowValues(string prefix)
-         {
-            List<string> values = new List<string>();
-            foreach (var field in Fields())
-               if (field.Key.StartsWith(prefix) && Regex.IsMatch(field.Key.Substring(prefix.Length), "^\\d{4}$"))
-                  values.Add(field.Value);
-            return values;
-         }
-
-         static string Attribute(string tag, string name)
-         {
-            Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
-         }
-      }
-
-      /// <summary>Runs pages in-process as a browser calls them, keeping the cookies they set.</summary>
-      class Browser
-      {
-         readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
-
-         public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
-         public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
-
-         Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)
-         {
-            IHttpHandler page = Program.NewPage(make);
-            url = url.TrimStart('/');
-            int q = url.IndexOf('?');
-            string file = q < 0 ? url : url.Substring(0, q);
-            string query = q < 0 ? "" : url.Substring(q + 1);
-            StringWriter output = new StringWriter();
-            HttpContext http = new HttpContext(new Request(file, query, form, Cookie(), output));
-            HttpContext.Current = http;
-            Page answer = new Page();
-            try
-            {
-               page.ProcessRequest(http);
-               foreach (string name in http.Response.Cookies.AllKeys)
-                  _cookies[name] = http.Response.Cookies[name].Value;
-               answer.Status = http.Response.StatusCode;
-               answer.Location = http.Response.RedirectLocation;
-               http.Response.Flush();
-            }
-            finally
-            {
-               HttpContext.Current = null;
-            }
-            answer.Html = output.ToString();
-            if (answer.Location != null) answer.Location = answer.Location.TrimStart('/');
-            return answer;
-         }
-
-         string Cookie()
-         {
-            StringBuilder sb = new StringBuilder();
-            foreach (var c in _cookies) sb.Append(sb.Length == 0 ? "" : "; ").Append(c.Key).Append('=').Append(c.Value);
-            return sb.ToString();
-         }
-      }
-
-      class Request : System.Web.Hosting.SimpleWorkerRequest
-      {
-         readonly byte[] _body;
-         readonly string _cookie;
-
-         public Request(string page, string query, IDictionary<string, string> form, string cookie, TextWriter output)
-            : base("/", AppDomain.CurrentDomain.BaseDirectory, page, query, output)
-         {
-            _cookie = cookie;
-            if (form != null)
-            {
-               StringBuilder sb = new StringBuilder();
-               foreach (var kv in form)
-                  sb.Append(sb.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(kv.Key)).Append('=').Append(HttpUtility.UrlEncode(kv.Value));
-               _body = Encoding.UTF8.GetBytes(sb.ToString());
-            }
-         }
-
-         public override string GetHttpVerbName() => _body == null ? "GET" : "POST";
-         public override byte[] GetPreloadedEntityBody() => _body;
-         public override bool IsEntireEntityBodyIsPreloaded() => true;
-         public override string GetKnownRequestHeader(int index)
-         {
-            if (index == HeaderCookie) return string.IsNullOrEmpty(_cookie) ? null : _cookie;
-            if (_body == null) return null;
-            if (index == HeaderContentType) return "application/x-www-form-urlencoded";
-            if (index == HeaderContentLength) return _body.Length.ToString();
-            return null;
-         }
-      }
    }
 }

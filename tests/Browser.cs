@@ -1,0 +1,200 @@
+// Test helpers: the database file of a data folder, and a browser that runs pages in-process
+// as a browser calls them (cookies kept, forms posted as the page wrote them).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace Tests
+{
+   /// <summary>The Default data store's file (humano.db) of a test's data folder.</summary>
+   public static class Db
+   {
+      public static List<string> Column(string folder, string sql)
+      {
+         List<string> values = new List<string>();
+         using (SqliteConnection db = Open(folder))
+         using (SqliteCommand cmd = db.CreateCommand())
+         {
+            cmd.CommandText = sql;
+            using (SqliteDataReader r = cmd.ExecuteReader())
+               while (r.Read()) values.Add(Convert.ToString(r.GetValue(0)));
+         }
+         return values;
+      }
+
+      public static void Execute(string folder, string sql, params (string, object)[] parms)
+      {
+         using (SqliteConnection db = Open(folder))
+         using (SqliteCommand cmd = db.CreateCommand())
+         {
+            cmd.CommandText = sql;
+            foreach (var (name, value) in parms) cmd.Parameters.Add(new SqliteParameter(name, value));
+            cmd.ExecuteNonQuery();
+         }
+      }
+
+      public static SqliteConnection Open(string folder)
+      {
+         SqliteConnection db = new SqliteConnection("Data Source=" + Path.Combine(folder, "humano.db") + ";Version=3");
+         db.Open();
+         return db;
+      }
+
+      public static string[] Sorted(IEnumerable<string> values)
+      {
+         List<string> list = new List<string>(values);
+         list.Sort(StringComparer.Ordinal);
+         return list.ToArray();
+      }
+   }
+
+   /// <summary>An answer: status, redirect location and the page's HTML.</summary>
+   public class Page
+   {
+      public int Status;
+      public string Location;
+      public string Html;
+
+      /// <summary>The form's action (the URL that its post goes to), as the page wrote it.</summary>
+      public string Action
+      {
+         get
+         {
+            Match m = Regex.Match(Html, "<form[^>]*\\baction=\"([^\"]*)\"");
+            return HttpUtility.HtmlDecode(m.Groups[1].Value);
+         }
+      }
+
+      /// <summary>The form's fields as a browser posts them: inputs (checked boxes only) and selects.</summary>
+      public Dictionary<string, string> Fields()
+      {
+         Dictionary<string, string> fields = new Dictionary<string, string>();
+         foreach (Match input in Regex.Matches(Html, "<input\\b[^>]*>"))
+         {
+            string tag = input.Value;
+            string name = Attribute(tag, "name");
+            if (name == null) continue;
+            string type = Attribute(tag, "type") ?? "text";
+            if (type == "submit" || type == "button") continue;
+            if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
+            fields[name] = Attribute(tag, "value") ?? "";
+         }
+         return fields;
+      }
+
+      /// <summary>The fields with the button that posts the event pressed.</summary>
+      public Dictionary<string, string> FormWith(string eventName)
+      {
+         Assert.Contains("value=\"" + HttpUtility.HtmlAttributeEncode(eventName) + "\"", Html);
+         Dictionary<string, string> fields = Fields();
+         fields["_EventName"] = eventName;
+         return fields;
+      }
+
+      /// <summary>The event of a row's button: the event's name and the index of the row whose key field (a grid field's name before the row index) holds the key.</summary>
+      public string Button(string eventName, string keyField, string key)
+      {
+         foreach (var field in Fields())
+            if (field.Key.StartsWith(keyField) && field.Value == key)
+               return eventName + field.Key.Substring(keyField.Length);
+         throw new Xunit.Sdk.XunitException("No row for " + key);
+      }
+
+      /// <summary>The values of the grid's fields named prefix + row index, in row order.</summary>
+      public List<string> RowValues(string prefix)
+      {
+         List<string> values = new List<string>();
+         foreach (var field in Fields())
+            if (field.Key.StartsWith(prefix) && Regex.IsMatch(field.Key.Substring(prefix.Length), "^\\d{4}$"))
+               values.Add(field.Value);
+         return values;
+      }
+
+      static string Attribute(string tag, string name)
+      {
+         Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+         return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+      }
+   }
+
+   /// <summary>Runs pages in-process as a browser calls them, keeping the cookies they set.</summary>
+public class Browser
+   {
+      readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
+
+      public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+      public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
+
+      Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)
+      {
+         IHttpHandler page = Program.NewPage(make);
+         url = url.TrimStart('/');
+         int q = url.IndexOf('?');
+         string file = q < 0 ? url : url.Substring(0, q);
+         string query = q < 0 ? "" : url.Substring(q + 1);
+         StringWriter output = new StringWriter();
+         HttpContext http = new HttpContext(new Request(file, query, form, Cookie(), output));
+         HttpContext.Current = http;
+         Page answer = new Page();
+         try
+         {
+            page.ProcessRequest(http);
+            foreach (string name in http.Response.Cookies.AllKeys)
+               _cookies[name] = http.Response.Cookies[name].Value;
+            answer.Status = http.Response.StatusCode;
+            answer.Location = http.Response.RedirectLocation;
+            http.Response.Flush();
+         }
+         finally
+         {
+            HttpContext.Current = null;
+         }
+         answer.Html = output.ToString();
+         if (answer.Location != null) answer.Location = answer.Location.TrimStart('/');
+         return answer;
+      }
+
+      string Cookie()
+      {
+         StringBuilder sb = new StringBuilder();
+         foreach (var c in _cookies) sb.Append(sb.Length == 0 ? "" : "; ").Append(c.Key).Append('=').Append(c.Value);
+         return sb.ToString();
+      }
+   }
+
+class Request : System.Web.Hosting.SimpleWorkerRequest
+   {
+      readonly byte[] _body;
+      readonly string _cookie;
+
+      public Request(string page, string query, IDictionary<string, string> form, string cookie, TextWriter output)
+         : base("/", AppDomain.CurrentDomain.BaseDirectory, page, query, output)
+      {
+         _cookie = cookie;
+         if (form != null)
+         {
+            StringBuilder sb = new StringBuilder();
+            foreach (var kv in form)
+               sb.Append(sb.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(kv.Key)).Append('=').Append(HttpUtility.UrlEncode(kv.Value));
+            _body = Encoding.UTF8.GetBytes(sb.ToString());
+         }
+      }
+
+      public override string GetHttpVerbName() => _body == null ? "GET" : "POST";
+      public override byte[] GetPreloadedEntityBody() => _body;
+      public override bool IsEntireEntityBodyIsPreloaded() => true;
+      public override string GetKnownRequestHeader(int index)
+      {
+         if (index == HeaderCookie) return string.IsNullOrEmpty(_cookie) ? null : _cookie;
+         if (_body == null) return null;
+         if (index == HeaderContentType) return "application/x-www-form-urlencoded";
+         if (index == HeaderContentLength) return _body.Length.ToString();
+         return null;
+      }
+   }
+}
