@@ -123,7 +123,7 @@ namespace Tests
    }
 
    /// <summary>Runs pages in-process as a browser calls them, keeping the cookies they set.</summary>
-public class Browser
+   public class Browser
    {
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
@@ -167,7 +167,7 @@ public class Browser
       }
    }
 
-class Request : System.Web.Hosting.SimpleWorkerRequest
+   class Request : System.Web.Hosting.SimpleWorkerRequest
    {
       readonly byte[] _body;
       readonly string _cookie;
