@@ -13,7 +13,7 @@ using GeneXus.Http.Client;
 
 namespace GeneXus.Programs
 {
-   public class usuarios : GXWebComponent, IRequiresSessionState
+   public partial class usuarios : GXWebComponent, IRequiresSessionState
    {
       public usuarios( )
       {

@@ -176,3 +176,7 @@ CREATE TABLE IF NOT EXISTS Funciona (
 
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
+
+-- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
+ALTER TABLE Usuarios ADD COLUMN UsuComplet TEXT COLLATE NOCASE;
+ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;

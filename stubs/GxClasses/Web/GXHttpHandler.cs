@@ -121,6 +121,13 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
+
+      /// <summary>An SDT's hidden field as posted: its XML, read into the SDT (an empty field leaves it as it is).</summary>
+      public void ajax_req_read_hidden_sdt(string value, GxUserType sdt)
+      {
+         if (!string.IsNullOrEmpty(value)) sdt.FromXml(value, null, "", "");
+      }
 
       /// <summary>
       /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for

@@ -57,6 +57,10 @@ namespace GeneXus.Http
       public bool GetJustCreated() => _justCreated;
       public void setjustcreated() { _justCreated = true; }
 
+      bool _urlCreated;
+      /// <summary>True when the component was made for its own URL (served by itself), not by a page that holds it.</summary>
+      public bool IsUrlCreated() => _urlCreated;
+
       /// <summary>The page registers the component it holds; a post of the page restores it.</summary>
       public void AddComponentObject(string prefix, string name, bool justCreated) { }
 
@@ -85,6 +89,7 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
+         _urlCreated = true;
          ComponentPage page = new ComponentPage(this);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
