@@ -26,7 +26,7 @@ namespace GeneXus.WebControls
 
       bool Writes => _context != null && _grid != null && _grid.GetWrapped() == 1;
 
-      /// <summary>Writes the cell's control ("edit", "bitmap") and closes the cell the page opened.</summary>
+      /// <summary>Writes the cell's control ("edit", "bitmap", "checkbox") and closes the cell the page opened.</summary>
       void WriteCell(string type, object[] p)
       {
          if (!Writes || p == null) return;
@@ -37,6 +37,9 @@ namespace GeneXus.WebControls
                break;
             case "bitmap":
                GxWebStd.gx_bitmap(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), I(p, 6), I(p, 7), S(p, 8), S(p, 9), I(p, 10), I(p, 11), I(p, 12), S(p, 13), I(p, 14), S(p, 15), I(p, 16), I(p, 17), I(p, 18), S(p, 19), S(p, 20), S(p, 21), S(p, 22), S(p, 23), S(p, 24), S(p, 25), S(p, 26), S(p, 27), S(p, 28), S(p, 29), I(p, 30), B(p, 31), B(p, 32), S(p, 33), "");
+               break;
+            case "checkbox":
+               GxWebStd.gx_checkbox_ctrl(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), I(p, 4), I(p, 5), S(p, 6), S(p, 7), S(p, 8), S(p, 9), S(p, 10), S(p, 11), S(p, 12));
                break;
             default:
                _context.SendWebValue(S(p, 1));
