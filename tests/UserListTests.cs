@@ -11,7 +11,8 @@ namespace Tests
    /// The user list (usuarios, a web component served by itself as usuarios.aspx inside the master
    /// page) and the pages it opens: abmusuarios (add, change), copiausuario (copy), confirm before a
    /// delete (pborrausuario) or a password clear (borracontrasenia). Each popup returns to the list
-   /// by a 307 redirect that the browser posts again.
+   /// by a 307 redirect that the browser posts again. The menu's "Usuarios y perfiles" opens
+   /// usuariosperfiles, which holds the user list (prefix W0002) and the profile list (W0004).
    /// </summary>
    public class UserListTests
    {
@@ -117,7 +118,7 @@ namespace Tests
       }
 
       [Fact]
-      public void DeletesAUserAfterTheConfirmAnswersYes()
+      public void DeletesAUserInTheUsersAndProfilesPage()
       {
          string folder = Program.NewDataFolder();
          Program.LogIn(AllPermissions);
@@ -126,11 +127,12 @@ namespace Tests
          SaveUser("MGOMEZ", "Maria Gomez", "ADMIN", "clave");
          Browser browser = new Browser();
 
-         Page after = Confirmed(browser, "W0002E'ELIMINAR'.", "MGOMEZ", "¿Confirma la eliminación del usuario MGOMEZ?");
+         Page after = Confirmed(browser, "W0002E'ELIMINAR'.", "MGOMEZ", "¿Confirma la eliminación del usuario MGOMEZ?", () => new usuariosperfiles());
 
          Assert.Equal(new[] { "JPEREZ" }, after.RowValues(Name));
+         Assert.Equal(new[] { "ADMIN" }, after.RowValues("W0004vPRFCLAVE_"));
          Assert.Null(Data(folder, "MGOMEZ"));
-         Assert.Contains(Audit(folder), line => line.StartsWith("Elimina usuario MGOMEZ"));
+         Assert.Equal(new[] { "Elimina usuario MGOMEZ" }, Audit(folder).ConvertAll(line => line.Trim()));
       }
 
       [Fact]
@@ -177,25 +179,28 @@ namespace Tests
       }
 
       /// <summary>A popup's 307 return, posted again to the list as a browser does.</summary>
-      static Page BackToList(Browser browser, Page back, Dictionary<string, string> form)
+      static Page BackToList(Browser browser, Page back, Dictionary<string, string> form, Func<IHttpHandler> list = null)
       {
+         list = list ?? (() => new usuarios());
          Assert.Equal(307, back.Status);
-         Assert.EndsWith("usuarios.aspx", back.Location);
-         Page after = browser.Post(() => new usuarios(), back.Location, form);
+         Assert.EndsWith(list().GetType().Name + ".aspx", back.Location);
+         Page after = browser.Post(list, back.Location, form);
          Assert.Equal(200, after.Status);
          return after;
       }
 
       /// <summary>A row's button that asks first, answered "Sí" in the confirm page.</summary>
-      static Page Confirmed(Browser browser, string eventName, string user, string question)
+      static Page Confirmed(Browser browser, string eventName, string user, string question, Func<IHttpHandler> page = null)
       {
-         Page list = browser.Get(() => new usuarios(), "usuarios.aspx");
-         Page toConfirm = browser.Post(() => new usuarios(), "usuarios.aspx", list.FormWith(list.Button(eventName, Name, user)));
+         page = page ?? (() => new usuarios());
+         string url = page().GetType().Name + ".aspx";
+         Page list = browser.Get(page, url);
+         Page toConfirm = browser.Post(page, url, list.FormWith(list.Button(eventName, Name, user)));
          Assert.StartsWith("confirm.aspx?", toConfirm.Location);
          Page confirmPage = browser.Get(() => new confirm(), toConfirm.Location);
          Assert.Contains(question, HttpUtility.HtmlDecode(confirmPage.Html));
          Dictionary<string, string> yes = confirmPage.FormWith("E'SI'.");
-         return BackToList(browser, browser.Post(() => new confirm(), confirmPage.Action, yes), yes);
+         return BackToList(browser, browser.Post(() => new confirm(), confirmPage.Action, yes), yes, page);
       }
 
       /// <summary>Saves a user as the user page does (pgrabausuario: encrypted name and data block).</summary>

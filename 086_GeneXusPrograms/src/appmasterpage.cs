@@ -117,7 +117,7 @@ namespace GeneXus.Programs {
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
-            case "USUARIOS" : page = "perfiles"; break;
+            case "USUARIOS" : page = "usuariosperfiles"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

@@ -6,7 +6,8 @@
 // event "W0002E'ELIMINAR'.0001" belongs to the component of prefix W0002. A component that no
 // page of the program holds is served by itself: URL "name.aspx" runs it inside the master page
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
-// W0002.
+// W0002. A page of the program that holds only components is served the same way (Serve), its
+// components with the prefixes W0002, W0004, ... in order.
 using System;
 using System.Web;
 using GeneXus.Application;
@@ -86,11 +87,21 @@ namespace GeneXus.Http
       public override void ProcessRequest(HttpContext httpContext)
       {
          if (context == null) context = new GxContext();
+         _urlCreated = true;
+         Serve(context, httpContext, OwnUrl(), GetPgmdesc(), this);
+      }
+
+      /// <summary>
+      /// Runs components inside the master page as the page's data area, under the page's URL and
+      /// title: the i'th component with the prefix W0002, W0004, ..., each posted event going to the
+      /// component whose prefix it carries.
+      /// </summary>
+      public static void Serve(IGxContext context, HttpContext httpContext, string url, string title, params GXWebComponent[] components)
+      {
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
-         _urlCreated = true;
-         ComponentPage page = new ComponentPage(this);
+         ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
          master.setDataArea(page, false);
@@ -115,19 +126,31 @@ namespace GeneXus.Http
       /// </summary>
       sealed class ComponentPage : GXDataArea
       {
-         readonly GXWebComponent _component;
+         readonly GXWebComponent[] _components;
+         readonly string _url, _title;
          readonly GXWebForm _form = new GXWebForm();
 
-         public ComponentPage(GXWebComponent component) { _component = component; }
+         public ComponentPage(GXWebComponent[] components, string url, string title)
+         {
+            _components = components;
+            _url = url;
+            _title = title;
+         }
+
+         static string Prefix(int i) => "W" + (2 + 2 * i).ToString("0000");
 
          public override void webExecute() { }
 
          public override short ExecuteStartEvent()
          {
-            _component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
-            _component.ComponentInit();
-            _component.componentprepare(new object[] { OwnPagePrefix, "" });
-            _component.componentbind(new object[] { });
+            for (int i = 0; i < _components.Length; i++)
+            {
+               GXWebComponent component = _components[i];
+               component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
+               component.ComponentInit();
+               component.componentprepare(new object[] { Prefix(i), "" });
+               component.componentbind(new object[] { });
+            }
             return 0;
          }
 
@@ -135,8 +158,9 @@ namespace GeneXus.Http
          {
             if (!string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase)) return;
             string evt = cgiGet("_EventName");
-            if (evt.StartsWith(OwnPagePrefix, StringComparison.Ordinal))
-               _component.componentprocess(OwnPagePrefix, "", evt.Substring(OwnPagePrefix.Length));
+            for (int i = 0; i < _components.Length; i++)
+               if (evt.StartsWith(Prefix(i), StringComparison.Ordinal))
+                  _components[i].componentprocess(Prefix(i), "", evt.Substring(Prefix(i).Length));
          }
 
          public override void RenderHtmlHeaders()
@@ -147,12 +171,12 @@ namespace GeneXus.Http
          public override void RenderHtmlOpenForm()
          {
             context.WriteHtmlText("<title>");
-            context.SendWebValue(_component.GetPgmdesc());
+            context.SendWebValue(_title);
             context.WriteHtmlTextNl("</title>");
             MasterPageObj?.master_styles();
             context.CloseHtmlHeader();
             context.WriteHtmlTextNl("<body class=\"Form\">");
-            context.WriteHtmlTextNl("<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" class=\"Form\" action=\"" + formatLink(_component.OwnUrl()) + "\">");
+            context.WriteHtmlTextNl("<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" class=\"Form\" action=\"" + formatLink(_url) + "\">");
             GxWebStd.gx_hidden_field(context, "_EventName", "");
             GxWebStd.gx_hidden_field(context, "_EventGridId", "");
             GxWebStd.gx_hidden_field(context, "_EventRowId", "");
@@ -160,7 +184,7 @@ namespace GeneXus.Http
 
          public override void RenderHtmlContent()
          {
-            _component.componentdraw();
+            foreach (GXWebComponent component in _components) component.componentdraw();
          }
 
          public override void RenderHtmlCloseForm()
@@ -171,9 +195,9 @@ namespace GeneXus.Http
          }
 
          public override GXWebForm GetForm() => _form;
-         public override string GetSelfLink() => formatLink(_component.OwnUrl());
-         public override string GetPgmname() => _component.GetPgmname();
-         public override string GetPgmdesc() => _component.GetPgmdesc();
+         public override string GetSelfLink() => formatLink(_url);
+         public override string GetPgmname() => _components[0].GetPgmname();
+         public override string GetPgmdesc() => _title;
       }
    }
 }

@@ -10,7 +10,8 @@
 //   assigned through AssignAttri). Then the request ends in a redirect to the popup's URL.
 // - A popup that returns (context.nUserReturn = 1, with setWebReturnParms) goes back to its
 //   opener: the returned values are put into the kept form, each into the opener's field
-//   [component prefix]v<NAME> of its variable AVnnName, and the answer is a 307 redirect to the
+//   [component prefix]v<NAME> of its variable AVnnName (only the fields of the component whose
+//   event opened the window, where a page holds several), and the answer is a 307 redirect to the
 //   opener's URL, so the browser posts again to the opener.
 // - The opener's next request (that post) reads the kept form in place of the posted one (cgiGet),
 //   with no event named, so the opener starts, reads its fields and refreshes as after a popup.
@@ -150,6 +151,9 @@ namespace GeneXus.Http
                if (key != null) window["f." + key] = LastValue(posted.GetValues(key));
          if (http.Items[AssignedItem] is Dictionary<string, string> assigned)
             foreach (var kv in assigned) window["f." + kv.Key] = kv.Value;
+         // The component whose event opened the window: the returned values go to its fields only.
+         Match component = EventComponent.Match(posted == null ? "" : LastValue(posted.GetValues("_EventName")));
+         window["component"] = component.Success ? component.Groups[1].Value : "";
          // The event that opened the window is not run again when the opener comes back.
          window["f._EventName"] = "";
          window["f._EventGridId"] = "";
@@ -194,7 +198,7 @@ namespace GeneXus.Http
             // The popup returns its output parameters; the names are the opener's variables for them.
             int offset = Math.Max(0, values.Length - names.Length);
             for (int n = 0; n < names.Length && n + offset < values.Length; n++)
-               PutReturned(back, names[n], Text(values[n + offset]));
+               PutReturned(back, window["component"] ?? "", names[n], Text(values[n + offset]));
             back["state"] = "returned";
             session.Set(WindowKey + id, Serialize(back));
             List<string> returned = Returned(session);
@@ -212,9 +216,10 @@ namespace GeneXus.Http
       }
 
       static readonly Regex ComponentPrefix = new Regex(@"^(W\d{4})+$|^MP");
+      static readonly Regex EventComponent = new Regex(@"^((?:W\d{4})+)E");
 
       /// <summary>The returned value goes into the opener's fields of the variable: vNAME and [prefix]vNAME.</summary>
-      static void PutReturned(NameValueCollection back, string name, string value)
+      static void PutReturned(NameValueCollection back, string component, string name, string value)
       {
          string field = FieldName("", name);
          if (field == null) return;
@@ -223,7 +228,8 @@ namespace GeneXus.Http
          {
             if (key == null || !key.StartsWith("f.", StringComparison.Ordinal)) continue;
             string f = key.Substring(2);
-            if (f.Length > field.Length && f.EndsWith(field, StringComparison.Ordinal) && ComponentPrefix.IsMatch(f.Substring(0, f.Length - field.Length)))
+            string prefix = f.Length > field.Length && f.EndsWith(field, StringComparison.Ordinal) ? f.Substring(0, f.Length - field.Length) : "";
+            if (ComponentPrefix.IsMatch(prefix) && (component.Length == 0 || prefix == component))
                back[key] = value;
          }
       }
