@@ -14,6 +14,7 @@ namespace GeneXus.Security { internal class NamespaceAnchor {} }
 namespace GeneXus.Resources { internal class NamespaceAnchor {} }
 namespace GeneXus.Printer { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Model { internal class NamespaceAnchor {} }
 namespace GeneXus.Links { internal class NamespaceAnchor {} }
 namespace GeneXus.Images { internal class NamespaceAnchor {} }
 namespace GeneXus.Graphics { internal class NamespaceAnchor {} }

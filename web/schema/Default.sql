@@ -176,3 +176,9 @@ CREATE TABLE IF NOT EXISTS Funciona (
 
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
+
+-- Part 011: the tasks that audit lines name (the audit report).
+CREATE TABLE IF NOT EXISTS Tareas (
+   TarCodigo  INTEGER NOT NULL PRIMARY KEY,
+   TarDescrip TEXT COLLATE NOCASE
+);

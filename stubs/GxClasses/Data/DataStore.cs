@@ -68,6 +68,11 @@ namespace GeneXus.Data.ADO
       SqliteConnection _db;
       bool _configured;
 
+      static GxDataStore()
+      {
+         SqlServerLike.Register();
+      }
+
       public GxDataStore(IGxContext context, string id)
       {
          _context = context;
