@@ -29,6 +29,17 @@ namespace GeneXus.Programs
 			externalReference.ExecSQL(gxTp_usuarioBD, gxTp_claveBD, gxTp_servidor, gxTp_sql, out gxTp_ret, out gxTp_retMsg);
 		}
 
+		public void killprocessbd( string gxTp_usuarioBD ,
+		                           string gxTp_claveBD ,
+		                           string gxTp_servidor ,
+		                           string gxTp_baseDatos ,
+		                           out int gxTp_ret ,
+		                           out string gxTp_retMsg )
+		{
+			externalReference = new RutinasNET.A_VariosSQL();
+			externalReference.KillProcessBD(gxTp_usuarioBD, gxTp_claveBD, gxTp_servidor, gxTp_baseDatos, out gxTp_ret, out gxTp_retMsg);
+		}
+
 		protected RutinasNET.A_VariosSQL externalReference ;
 	}
 

@@ -6,6 +6,7 @@ namespace GeneXus.Mime { internal class NamespaceAnchor {} }
 namespace GeneXus.Configuration { internal class NamespaceAnchor {} }
 namespace GeneXus.Messages { internal class NamespaceAnchor {} }
 namespace GeneXus.Metadata { internal class NamespaceAnchor {} }
+namespace GeneXus.Meta { internal class NamespaceAnchor {} }
 namespace GeneXus.Db { internal class NamespaceAnchor {} }
 namespace GeneXus.Search { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage { internal class NamespaceAnchor {} }
