@@ -1556,7 +1556,7 @@ namespace GeneXus.Programs {
 					}
 				}
 				GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
-				GXEncryptionTmp = "abmperfiles.aspx"+UrlEncode(StringUtil.RTrim(AV12PrfClave)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "," + UrlEncode(StringUtil.RTrim(AV16PrfDesc));
+				GXEncryptionTmp = "abmperfiles.aspx"+UrlEncode(StringUtil.RTrim(AV13PrfClaveDest)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "," + UrlEncode(StringUtil.RTrim(AV16PrfDesc));
 				context.PopUp(formatLink("abmperfiles.aspx") + "?" + UriEncrypt64( GXEncryptionTmp + Crypto.CheckSum( GXEncryptionTmp, 6), GXKey), new Object[] {"AV16PrfDesc"});
 				AV23CancelaCopia = "";
 				AssignAttri(sPrefix, false, "AV23CancelaCopia", AV23CancelaCopia);

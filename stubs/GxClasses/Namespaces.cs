@@ -37,5 +37,6 @@ namespace GeneXus.Data.NTier.TablePaging { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Types { internal class NamespaceAnchor {} }
 namespace GeneXus.Searchlight { internal class NamespaceAnchor {} }
 namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
+namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
