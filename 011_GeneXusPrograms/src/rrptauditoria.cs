@@ -149,9 +149,9 @@ namespace GeneXus.Programs
 		private short AV3Tareas ;
 		private string AV4UsuNombre ;
 		private string AV5AudDesc ;
-		private IGxDataStore dsTELLAVIO_MASTER ;
-		private IGxDataStore dsMaster ;
-		private IGxDataStore dsDefault ;
+		private GeneXus.Data.IGxDataStore dsTELLAVIO_MASTER ;
+		private GeneXus.Data.IGxDataStore dsMaster ;
+		private GeneXus.Data.IGxDataStore dsDefault ;
 		private DateTime aP0_Fecha ;
 		private short aP1_Tareas ;
 		private string aP2_UsuNombre ;

@@ -62,7 +62,7 @@ namespace GeneXus.Data.ADO
       public void SetUpdated(string table) { }
    }
 
-   public class GxDataStore : IGxDataStore
+   public class GxDataStore : GeneXus.IGxDataStore
    {
       readonly IGxContext _context;
       SqliteConnection _db;
@@ -155,6 +155,24 @@ namespace GeneXus.Data.NTier
 {
    using GeneXus.Data.ADO;
 
+   public static class DataStoreUtil
+   {
+      /// <summary>The program's three data stores, made ready in the context.</summary>
+      public static void LoadDataStores(IGxContext context)
+      {
+         context.GetDataStore("Default");
+      }
+   }
+}
+
+// The program names a data store both as GeneXus.Data.IGxDataStore and, importing GeneXus.Data and
+// GeneXus.Data.NTier together, as IGxDataStore: the interface stands in GeneXus.Data, and the data stores
+// implement GeneXus.IGxDataStore, which the program's namespaces (under GeneXus) find before their usings.
+namespace GeneXus.Data
+{
+   using GeneXus.Data.ADO;
+   using GeneXus.Data.NTier;
+
    public interface IGxDataStore
    {
       string Id { get; }
@@ -165,13 +183,11 @@ namespace GeneXus.Data.NTier
       void Commit();
       void Rollback();
    }
+}
 
-   public static class DataStoreUtil
+namespace GeneXus
+{
+   public interface IGxDataStore : GeneXus.Data.IGxDataStore
    {
-      /// <summary>The program's three data stores, made ready in the context.</summary>
-      public static void LoadDataStores(IGxContext context)
-      {
-         context.GetDataStore("Default");
-      }
    }
 }

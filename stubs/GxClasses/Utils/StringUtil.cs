@@ -110,7 +110,7 @@ namespace GeneXus.Utils
    public static partial class DateTimeUtil
    {
       public static DateTime Today(IGxContext context) => DateTime.Today;
-      public static DateTime ServerNow(IGxContext context, IGxDataStore ds) => DateTime.Now;
+      public static DateTime ServerNow(IGxContext context, GeneXus.Data.IGxDataStore ds) => DateTime.Now;
       public static DateTime Now(IGxContext context) => DateTime.Now;
       public static DateTime NullDate() => DateTime.MinValue;
       public static short Second(DateTime d) => (short)d.Second;
