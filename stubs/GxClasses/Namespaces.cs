@@ -6,6 +6,7 @@ namespace GeneXus.Mime { internal class NamespaceAnchor {} }
 namespace GeneXus.Configuration { internal class NamespaceAnchor {} }
 namespace GeneXus.Messages { internal class NamespaceAnchor {} }
 namespace GeneXus.Metadata { internal class NamespaceAnchor {} }
+namespace GeneXus.Meta { internal class NamespaceAnchor {} }
 namespace GeneXus.Db { internal class NamespaceAnchor {} }
 namespace GeneXus.Search { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage { internal class NamespaceAnchor {} }
@@ -14,6 +15,7 @@ namespace GeneXus.Security { internal class NamespaceAnchor {} }
 namespace GeneXus.Resources { internal class NamespaceAnchor {} }
 namespace GeneXus.Printer { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Model { internal class NamespaceAnchor {} }
 namespace GeneXus.Links { internal class NamespaceAnchor {} }
 namespace GeneXus.Images { internal class NamespaceAnchor {} }
 namespace GeneXus.Graphics { internal class NamespaceAnchor {} }
@@ -37,5 +39,6 @@ namespace GeneXus.Data.NTier.TablePaging { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Types { internal class NamespaceAnchor {} }
 namespace GeneXus.Searchlight { internal class NamespaceAnchor {} }
 namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
+namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
