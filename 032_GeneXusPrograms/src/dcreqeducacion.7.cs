@@ -8,6 +8,7 @@ using GeneXus.Http;
 using GeneXus.Web.Security;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
+using GeneXus.WebControls;
 namespace GeneXus.Programs {
 	public partial class dcreqeducacion : GXDataArea, IRequiresSessionState
 	{

@@ -1,6 +1,8 @@
 using GeneXus.Application;
 using GeneXus.Controls;
 using GeneXus.Http.Client;
+using GeneXus.Http;
+using GeneXus.Data.NTier;
 using GeneXus.Metadata;
 using GeneXus.Models;
 using GeneXus.Procedure;

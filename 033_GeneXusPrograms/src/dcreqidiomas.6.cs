@@ -5,6 +5,7 @@ using GeneXus.Web;
 using GeneXus.Http;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
+using GeneXus.WebControls;
 using GeneXus.Procedure;
 using GeneXus.Programs;
 namespace GeneXus.Programs {

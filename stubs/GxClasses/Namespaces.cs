@@ -42,3 +42,10 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Builder { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls { internal class NamespaceAnchor {} }
+namespace GeneXus.Models { internal class NamespaceAnchor {} }
+namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
+namespace GeneXus.Management { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLSerializer { internal class NamespaceAnchor {} }
+namespace com.genexus { internal class NamespaceAnchor {} }

@@ -220,3 +220,85 @@ CREATE TABLE IF NOT EXISTS Tareas (
    TarCodigo  INTEGER NOT NULL PRIMARY KEY,
    TarDescrip TEXT COLLATE NOCASE
 );
+
+-- Parts 032, 033: position descriptions (their key) and their required education and languages
+-- (dcreqeducacion, dcreqidiomas), with the tables their codes name.
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEdu (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCEduId    INTEGER NOT NULL,
+   DCEdNiId   INTEGER NOT NULL,
+   DCEdRD     TEXT COLLATE NOCASE,
+   DCEdCompl  TEXT COLLATE NOCASE,
+   DCCarrId   TEXT COLLATE NOCASE,
+   DCEdCarrDe TEXT COLLATE NOCASE,
+   DCEdObserv TEXT COLLATE NOCASE,
+   DCEdArId   INTEGER,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId)
+);
+
+-- Education levels (formal or not, whether they ask for an area), areas of knowledge and careers or courses.
+CREATE TABLE IF NOT EXISTS EduNivel (
+   NiId       INTEGER NOT NULL PRIMARY KEY,
+   NiDesc     TEXT COLLATE NOCASE,
+   NiFormal   TEXT COLLATE NOCASE,
+   NiPideArea TEXT COLLATE NOCASE,
+   NiOrden    INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EduArea (
+   ArId   INTEGER NOT NULL PRIMARY KEY,
+   ArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EduCarre (
+   CarrId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CarrDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS DCReqIdi (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqIdiId INTEGER NOT NULL,
+   DCEdIdiRD  TEXT COLLATE NOCASE,
+   DCEduIdiID INTEGER NOT NULL,
+   DCEdIdiLee INTEGER NOT NULL,
+   DCEdIdiHab INTEGER NOT NULL,
+   DCEdIdiEsc INTEGER NOT NULL,
+   DCEdIdiExa INTEGER,
+   DCEdIdiObs TEXT COLLATE NOCASE,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId)
+);
+
+-- Languages, their levels (reading, speaking, writing) and exams.
+CREATE TABLE IF NOT EXISTS Idioma (
+   IDIId   INTEGER NOT NULL PRIMARY KEY,
+   IDIDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS IdiNivel (
+   IDINId   INTEGER NOT NULL PRIMARY KEY,
+   IDINDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS IdiExame (
+   IDIEId   INTEGER NOT NULL PRIMARY KEY,
+   IDIEDesc TEXT COLLATE NOCASE
+);

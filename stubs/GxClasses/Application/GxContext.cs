@@ -271,6 +271,10 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      /// <summary>A message with its id (as "ForeignKeyNotFound"): the text is what the user reads.</summary>
+      public void addItem(string text, string id, int type, string att) { Add(text); }
+      public void addItem(string text, int type, string att, bool toFront) { Add(text); }
+      public void addItem(string text, string id, int type, string att, bool toFront) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

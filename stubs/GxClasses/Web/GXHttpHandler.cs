@@ -10,7 +10,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Http
 {
-   public abstract class GXHttpHandler : GXBaseObject, IHttpHandler
+   public abstract partial class GXHttpHandler : GXBaseObject, IHttpHandler
    {
       protected bool isStatic;
       bool _ajaxCallMode;
@@ -26,6 +26,7 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
+         StartSessionKey();
          GxWindows.TakeReturn(context, httpContext);
          webExecute();
          GxWindows.Finish(context, httpContext);
@@ -81,9 +82,13 @@ namespace GeneXus.Http
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
+      /// <summary>A named parameter; of a query of parameters by position, the next one.</summary>
       public string GetPar(string name)
       {
-         return Request?.QueryString[name] ?? Request?.Form[name] ?? "";
+         string named = Request?.QueryString[name];
+         if (named != null) return named;
+         if (Positional.Count > 0) return GetNextPar();
+         return Request?.Form[name] ?? "";
       }
 
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>

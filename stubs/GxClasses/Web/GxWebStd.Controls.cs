@@ -76,6 +76,20 @@ namespace GeneXus.Utils
          context.WriteHtmlText(sb.ToString());
       }
 
+      /// <summary>A text area of cols by rows characters posted under its name; a disabled one is read-only and still posts.</summary>
+      public static void gx_html_textarea(IGxContext context, string name, string value, string link, string tags, int format, int visible, int enabled, int border, int cols, string colsUnit, int rows, string rowsUnit, string style, string cls, string roClass, string columnClass, string maxLength, int autoComplete, int autoCorrect, string align, string placeholder, int autoCapitalize, bool isValidateable, string validationType, string eventSpec, int gridId, string helpFile)
+      {
+         StringBuilder sb = new StringBuilder("<textarea name=\"");
+         sb.Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append('"');
+         if (cols > 0) sb.Append(" cols=\"").Append(cols).Append('"');
+         if (rows > 0) sb.Append(" rows=\"").Append(rows).Append('"');
+         if (int.TryParse(maxLength, out int max) && max > 0) sb.Append(" maxlength=\"").Append(max).Append('"');
+         if (enabled == 0) sb.Append(" readonly");
+         sb.Append(ClassAttr(cls)).Append(StyleAttr(style, visible)).Append('>');
+         sb.Append(HttpUtility.HtmlEncode(value ?? "")).Append("</textarea>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
       /// <summary>
       /// A check box that posts checkedValue under its name when checked (nothing when unchecked).
       /// </summary>
