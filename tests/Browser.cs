@@ -6,6 +6,7 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
+using GeneXus.Encryption;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -84,6 +85,21 @@ namespace Tests
             if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
+         foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+         {
+            string name = Attribute(select.Groups[1].Value, "name");
+            if (name == null || Regex.IsMatch(select.Groups[1].Value, "\\sdisabled")) continue;
+            MatchCollection options = Regex.Matches(select.Groups[2].Value, "<option\\b[^>]*>");
+            string value = options.Count > 0 ? Attribute(options[0].Value, "value") : "";
+            foreach (Match option in options)
+               if (Regex.IsMatch(option.Value, "\\sselected")) value = Attribute(option.Value, "value");
+            fields[name] = value ?? "";
+         }
+         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>(.*?)</textarea>", RegexOptions.Singleline))
+         {
+            string name = Attribute(area.Groups[1].Value, "name");
+            if (name != null) fields[name] = HttpUtility.HtmlDecode(area.Groups[2].Value);
+         }
          return fields;
       }
 
@@ -127,6 +143,19 @@ namespace Tests
    {
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
+      /// <summary>
+      /// A link as the program writes it: page.aspx? and the parameters ("a,b,c") with their checksum,
+      /// encrypted with the session's key (the GX_SESSION_ID cookie, which the browser gets first).
+      /// </summary>
+      public string Link(string page, string parameters)
+      {
+         if (!_cookies.ContainsKey("GX_SESSION_ID"))
+            _cookies["GX_SESSION_ID"] = HttpUtility.UrlEncode(Crypto.Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()));
+         string key = Crypto.Decrypt64(HttpUtility.UrlDecode(_cookies["GX_SESSION_ID"]), Crypto.GetServerKey());
+         string text = page + ".aspx" + parameters;
+         return page + ".aspx?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(text + Crypto.CheckSum(text, 6), key);
+      }
+
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
@@ -138,14 +167,14 @@ namespace Tests
          string file = q < 0 ? url : url.Substring(0, q);
          string query = q < 0 ? "" : url.Substring(q + 1);
          StringWriter output = new StringWriter();
-         HttpContext http = new HttpContext(new Request(file, query, form, Cookie(), output));
+         Request request = new Request(file, query, form, Cookie(), output);
+         request.CookieSet = (name, value) => _cookies[name] = value;
+         HttpContext http = new HttpContext(request);
          HttpContext.Current = http;
          Page answer = new Page();
          try
          {
             page.ProcessRequest(http);
-            foreach (string name in http.Response.Cookies.AllKeys)
-               _cookies[name] = http.Response.Cookies[name].Value;
             answer.Status = http.Response.StatusCode;
             answer.Location = http.Response.RedirectLocation;
             http.Response.Flush();
@@ -183,6 +212,28 @@ namespace Tests
                sb.Append(sb.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(kv.Key)).Append('=').Append(HttpUtility.UrlEncode(kv.Value));
             _body = Encoding.UTF8.GetBytes(sb.ToString());
          }
+      }
+
+      /// <summary>Takes each cookie that the answer sets (its Set-Cookie header).</summary>
+      public Action<string, string> CookieSet;
+
+      public override void SendKnownResponseHeader(int index, string value)
+      {
+         if (index == HeaderSetCookie) SetCookie(value);
+         base.SendKnownResponseHeader(index, value);
+      }
+
+      public override void SendUnknownResponseHeader(string name, string value)
+      {
+         if (string.Equals(name, "Set-Cookie", StringComparison.OrdinalIgnoreCase)) SetCookie(value);
+         base.SendUnknownResponseHeader(name, value);
+      }
+
+      void SetCookie(string header)
+      {
+         string pair = header.Split(';')[0];
+         int eq = pair.IndexOf('=');
+         if (eq > 0) CookieSet?.Invoke(pair.Substring(0, eq).Trim(), pair.Substring(eq + 1).Trim());
       }
 
       public override string GetHttpVerbName() => _body == null ? "GET" : "POST";

@@ -29,7 +29,9 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         if ( dataArea.ExecuteStartEvent( ) == 0 )
+         // A transaction's start runs its events itself (Process); they are dispatched only when no
+         // event was handled yet.
+         if ( ( dataArea.ExecuteStartEvent( ) == 0 ) && ( dataArea.context.wbHandled == 0 ) )
          {
             dataArea.DispatchEvents( ) ;
          }

@@ -182,19 +182,34 @@ namespace GeneXus.Application
          HttpContext = callerContext.HttpContext;
       }
 
+      /// <summary>
+      /// A cookie that this request set, else the one the browser sent. The Cookie and Set-Cookie
+      /// headers are read and written as they are: System.Web's cookie collections read the web
+      /// settings through the host's paths, which a page run in-process does not have.
+      /// </summary>
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext?.Request.Cookies[name];
-         return c == null ? "" : c.Value;
+         if (_setCookies.TryGetValue(name, out string set)) return set;
+         string header = _httpContext?.Request.Headers["Cookie"] ?? "";
+         foreach (string pair in header.Split(';'))
+         {
+            int eq = pair.IndexOf('=');
+            if (eq > 0 && pair.Substring(0, eq).Trim() == name) return HttpUtility.UrlDecode(pair.Substring(eq + 1).Trim());
+         }
+         return "";
       }
+
+      readonly Dictionary<string, string> _setCookies = new Dictionary<string, string>();
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
-         if (expires != DateTime.MinValue) c.Expires = expires;
-         _httpContext.Response.Cookies.Set(c);
-         _httpContext.Request.Cookies.Set(c);
+         string cookie = name + "=" + HttpUtility.UrlEncode(value ?? "") + "; path=" + (string.IsNullOrEmpty(path) ? "/" : path);
+         if (expires != DateTime.MinValue) cookie += "; expires=" + expires.ToUniversalTime().ToString("R");
+         if (!string.IsNullOrEmpty(domain)) cookie += "; domain=" + domain;
+         if (secure != 0) cookie += "; secure";
+         _httpContext.Response.AppendHeader("Set-Cookie", cookie);
+         _setCookies[name] = value ?? "";
          return 0;
       }
 

@@ -1,8 +1,7 @@
-// Stand-in for the generator's runtime library: the log that pages write to (information and
-// changed values to the trace, errors to the standard error), text for script constants, and the
-// hash of a page's hidden values that a post must bring back unchanged.
+// Stand-in for the generator's runtime library: the log that pages write to, at the level of errors
+// (written to the standard error; information and debugging lines are below it and left out), text
+// for script constants, and the hash of a page's hidden values that a post must bring back unchanged.
 using System;
-using System.Diagnostics;
 using System.Text;
 using GeneXus.Encryption;
 
@@ -10,9 +9,9 @@ namespace GeneXus.Utils
 {
    public static partial class GXUtil
    {
-      public static void WriteLog(string message) { Trace.WriteLine(message); }
-      public static void WriteLogInfo(string message) { Trace.WriteLine(message); }
-      public static void WriteLogRaw(string message, object value) { Trace.WriteLine(message + Convert.ToString(value)); }
+      public static void WriteLog(string message) { }
+      public static void WriteLogInfo(string message) { }
+      public static void WriteLogRaw(string message, object value) { }
       public static void WriteLogError(string message) { Console.Error.WriteLine(message); }
 
       /// <summary>The text as it goes inside a quoted script string: quotes, backslashes and line ends escaped.</summary>

@@ -1,6 +1,6 @@
-// Stand-in for the generator's runtime library: the session's key (the GX_SESSION_ID cookie, the
-// key encrypted with the server's key) that encrypts a page's links and the hash of its hidden
-// values, and the encrypted query string that a page reads back (see GXHttpHandler.cs).
+// Stand-in for the generator's runtime library: the encrypted query string that a page reads back
+// and the hash of its hidden values, both with the session's key (the GX_SESSION_ID cookie that
+// the program's pages set: the key encrypted with the server's key). See GXHttpHandler.cs.
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -11,15 +11,6 @@ namespace GeneXus.Http
 {
    public abstract partial class GXHttpHandler
    {
-      const string SessionKeyCookie = "GX_SESSION_ID";
-
-      /// <summary>A browser that brings no session key gets one, for this request and the ones after it.</summary>
-      void StartSessionKey()
-      {
-         if (!string.IsNullOrEmpty(context.GetCookie(SessionKeyCookie))) return;
-         context.SetCookie(SessionKeyCookie, Crypto.Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", 0);
-      }
-
       /// <summary>The text of a query that UriEncrypt64 wrote with the key; "" when it is not one.</summary>
       public static string UriDecrypt64(string value, string key)
       {

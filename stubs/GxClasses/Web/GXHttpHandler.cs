@@ -26,7 +26,6 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
-         StartSessionKey();
          GxWindows.TakeReturn(context, httpContext);
          webExecute();
          GxWindows.Finish(context, httpContext);
