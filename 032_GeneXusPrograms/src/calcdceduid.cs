@@ -84,7 +84,6 @@ namespace GeneXus.Programs
 		public override void initialize( )
 		{
 			scmdbuf = "";
-			AV9CoCaFecVig = DateTime.MinValue;
 			P00AE2_A1355DCEduId = new short[1] ;
 			pr_default = new DataStoreProvider(context, new calcdceduid__default(),
 				new Object[][] {

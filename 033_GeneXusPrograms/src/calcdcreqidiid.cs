@@ -84,7 +84,6 @@ namespace GeneXus.Programs
 		public override void initialize( )
 		{
 			scmdbuf = "";
-			AV9CoCaFecVig = DateTime.MinValue;
 			P00AF2_A1339DCReqIdiId = new short[1] ;
 			pr_default = new DataStoreProvider(context, new calcdcreqidiid__default(),
 				new Object[][] {

@@ -105,7 +105,10 @@ namespace GeneXus.Utils
          context.WriteHtmlText(sb.ToString());
       }
 
-      /// <summary>A combo box: a select of its items with the given value (else CurrentValue) selected.</summary>
+      /// <summary>
+      /// A combo box: a select of its items with the given value (else CurrentValue) selected. A
+      /// disabled one still posts its value, as a disabled edit does.
+      /// </summary>
       public static void gx_combobox_ctrl1(IGxContext context, GXCombobox combo, string name, string value, int length, string jsonclick, int format, string eventJs, string dataType, string tooltip, int visible, int enabled, int width, int widthUnit, int height, string heightUnit, int isMultiple, string style, string extra, string cls, string columnClass, string columnHeaderClass, string tags, string onchange, bool fill, int gridId, string helpFile)
       {
          string selected = value ?? combo.CurrentValue ?? "";
@@ -120,6 +123,8 @@ namespace GeneXus.Utils
             sb.Append('>').Append(HttpUtility.HtmlEncode(item.Value)).Append("</option>");
          }
          sb.Append("</select>");
+         // A disabled select is not posted by a browser; its value goes in a hidden field of its name.
+         if (enabled == 0) sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(selected)).Append("\"/>");
          context.WriteHtmlText(sb.ToString());
       }
 
