@@ -2,6 +2,7 @@ using System;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Data.NTier;
+using GeneXus.WebControls;
 
 namespace GeneXus.Programs {
    public partial class carfu : GXDataArea, System.Web.SessionState.IRequiresSessionState
@@ -102,7 +103,7 @@ namespace GeneXus.Programs {
          endTrnMsgTxt = "";
          endTrnMsgCod = "";
          GXEncryptionTmp = "";
-         AV26Window = new GeneXus.Application.GXWindow();
+         AV26Window = new GXWindow();
          AV24TextoAudit = "";
          Z119FunNomApe = "";
          Z118FunActEgr = "";

@@ -16,6 +16,7 @@ using GeneXus.Programs;
 using GeneXus.XML;
 using GeneXus.Search;
 using GeneXus.Utils;
+using GeneXus.WebControls;
 using XmlReader = System.Xml.XmlReader;
 using XmlTextReader = System.Xml.XmlTextReader;
 namespace GeneXus.Programs

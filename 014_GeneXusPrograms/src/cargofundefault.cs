@@ -883,8 +883,7 @@ namespace GeneXus.Programs {
      /// </summary>
      public void getResults( int cursor ,
                              IFieldGetter rslt ,
-                             Object[] buf ,
-                             bool isMulti )
+                             Object[] buf )
      {
        switch ( cursor )
        {

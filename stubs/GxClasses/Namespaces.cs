@@ -39,3 +39,6 @@ namespace GeneXus.Searchlight { internal class NamespaceAnchor {} }
 namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Base { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLSerializer { internal class NamespaceAnchor {} }
+namespace GeneXus.Art { internal class NamespaceAnchor {} }

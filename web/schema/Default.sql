@@ -176,3 +176,131 @@ CREATE TABLE IF NOT EXISTS Funciona (
 
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
+
+-- Part 014: an employee's positions, by employee and number of employment (carfu,
+-- cargofundefault), the columns that carfu and cargofundefault name.
+CREATE TABLE IF NOT EXISTS CargosFu (
+   FunId      INTEGER NOT NULL,
+   FunAL      INTEGER NOT NULL,
+   FunFecAnti DATE,
+   FunFecReco DATE,
+   FunAdmObr  TEXT COLLATE NOCASE,
+   FunMenJor  TEXT COLLATE NOCASE,
+   FunFecIngr DATE,
+   FunContVto DATE,
+   FunFecBaja DATE,
+   FunCauBaja INTEGER,
+   TraId      INTEGER,
+   FunCarId   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER,
+   FunAlHl    INTEGER,
+   FunCatId   INTEGER,
+   AumId      INTEGER,
+   CalFerId   TEXT COLLATE NOCASE,
+   FunDiasTra INTEGER,
+   DiLId      INTEGER,
+   FunHrsDiar NUMERIC,
+   FunHrsMens NUMERIC,
+   FunBSE     INTEGER,
+   FunApoBPS  INTEGER,
+   FunMarA    TEXT COLLATE NOCASE,
+   FunMarB    TEXT COLLATE NOCASE,
+   FunHLSegSa INTEGER,
+   FunHLInclu INTEGER,
+   FunHLTipRe INTEGER,
+   FunHLVinFu INTEGER,
+   FunHLExone INTEGER,
+   FunHLComEs INTEGER,
+   FunHLHorSe INTEGER,
+   FunHLCanDi INTEGER,
+   FunHLCateg INTEGER,
+   FunHlPais  INTEGER,
+   FunHlAsigF TEXT COLLATE NOCASE,
+   FunHlCodAc INTEGER,
+   FunPTCobra TEXT COLLATE NOCASE,
+   FunPTTipo  TEXT COLLATE NOCASE,
+   FunPTTipo1 TEXT COLLATE NOCASE,
+   FunPTInclu TEXT COLLATE NOCASE,
+   PTConId    INTEGER,
+   PTCant     NUMERIC,
+   PTCarId    INTEGER,
+   FunPtPais  INTEGER,
+   FunRubApor INTEGER,
+   FunPermane INTEGER,
+   PRIMARY KEY (FunId, FunAL)
+);
+
+-- Part 014: areas and their departments (carfu's lists), and the positions' relation with them
+-- (addrelcarardep).
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCDepart (
+   DCDepId   INTEGER NOT NULL,
+   DCArId    INTEGER NOT NULL,
+   DCDepDesc TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (DCDepId, DCArId)
+);
+
+CREATE TABLE IF NOT EXISTS RelCarAr (
+   RelCADId   INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel   INTEGER NOT NULL,
+   AreaIdRel  INTEGER NOT NULL,
+   DeptoIdRel INTEGER NOT NULL
+);
+
+-- Part 014: the rows of an employment that stop its delete (carfu), the columns that it reads.
+CREATE TABLE IF NOT EXISTS Movimien (
+   MovId INTEGER NOT NULL PRIMARY KEY,
+   FunId INTEGER,
+   FunAL INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FunAtrVa (
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunAId    INTEGER NOT NULL,
+   FunAValor TEXT COLLATE NOCASE,
+   FunAValF  DATE,
+   FunAValN  NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunAId)
+);
+
+CREATE TABLE IF NOT EXISTS Remunera (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   RemCorre INTEGER NOT NULL,
+   PRIMARY KEY (FunId, FunAL, RemCorre)
+);
+
+CREATE TABLE IF NOT EXISTS HistoFun (
+   MesCargo INTEGER NOT NULL,
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   PRIMARY KEY (MesCargo, FunId, FunAL)
+);
+
+CREATE TABLE IF NOT EXISTS CargosCC (
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunCCId   TEXT COLLATE NOCASE NOT NULL,
+   FunCCPorc NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunCCId)
+);
+
+CREATE TABLE IF NOT EXISTS CargosCa (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   ScrCamId TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, ScrCamId)
+);
+
+CREATE TABLE IF NOT EXISTS AumentF (
+   FunId  INTEGER NOT NULL,
+   FunAL  INTEGER NOT NULL,
+   AufFch DATE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, AufFch)
+);

@@ -42,11 +42,14 @@ namespace GeneXus.Application
       string GetPhysicalPath();
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
+      string GetMessage(string id, object[] args);
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
       string GetBrowserVersion();
       string GetRequestMethod();
+      string GetRequestQueryString();
+      int handle { get; }
       bool isAjaxRequest();
       bool isSpaRequest();
       bool IsLocalStorageSupported();
@@ -90,6 +93,19 @@ namespace GeneXus.Application
          GX_webresponse = new GxHttpResponse(this);
       }
 
+      /// <summary>A context on the same request and data stores as another (a page's master page).</summary>
+      public GxContext(int handle, List<IGxDataStore> dataStores, HttpContext httpContext) : this()
+      {
+         this.handle = handle;
+         _httpContext = httpContext;
+         foreach (IGxDataStore ds in dataStores)
+         {
+            _dataStores[ds.Id] = ds;
+            _dataStoreList.Add(ds);
+         }
+      }
+
+      public int handle { get; }
       public short Gx_err { get; set; }
       public msglist GX_msglist { get; set; }
       public GxFileIO FileIOInstance { get; }
@@ -203,6 +219,8 @@ namespace GeneXus.Application
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
       public string GetMessage(string id, string lang) => id;
+      /// <summary>A message with its values: the message's id followed by them (the messages' texts are not shipped).</summary>
+      public string GetMessage(string id, object[] args) => args == null || args.Length == 0 ? id : id + " (" + string.Join(", ", args) + ")";
 
       public string BuildHTMLColor(int color)
       {
@@ -214,6 +232,12 @@ namespace GeneXus.Application
       public int GetBrowserType() => 0;
       public string GetBrowserVersion() => "";
       public string GetRequestMethod() => _httpContext == null ? "GET" : _httpContext.Request.HttpMethod;
+      /// <summary>The request's query: what follows "?" in its URL.</summary>
+      public string GetRequestQueryString()
+      {
+         string query = _httpContext?.Request.Url.Query ?? "";
+         return query.StartsWith("?") ? query.Substring(1) : query;
+      }
       public bool isAjaxRequest() => false;
       public bool isSpaRequest() => false;
       public bool IsLocalStorageSupported() => true;
@@ -271,6 +295,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      public void addItem(string text, string id, int type, string att) { Add(text); }
+      public void addItem(string text, int type, string att, bool clearBefore) { Add(text); }
+      public void addItem(string text, string id, int type, string att, bool clearBefore) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

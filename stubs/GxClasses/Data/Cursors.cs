@@ -50,6 +50,9 @@ namespace GeneXus.Data.NTier
       public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging)
          : this(name, stmt, hasNested, errMask, forUpdate, helper, parmBinds, blockSize, cacheFrequency, hasPaging, false) { }
       public CursorDef(string name, string stmt, int errMask, object[] parmBinds) { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      /// <summary>A cursor whose helper binds its values by position, in the order the statement names them.</summary>
+      public CursorDef(string name, string stmt, bool hasNested, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
+      public CursorDef(string name, string stmt, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
       public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds)
       { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
       public string Name { get; }
@@ -255,7 +258,15 @@ namespace GeneXus.Data.NTier
       readonly ParDef[] _defs;
       public ParameterSetter(SqliteCommand cmd, ParDef[] defs) { _cmd = cmd; _defs = defs; }
 
-      string Name(int i) => i <= _defs.Length ? _defs[i - 1].Name : "@p" + i;
+      /// <summary>The i'th parameter's name: its definition's, else the i'th @name that the statement names.</summary>
+      string Name(int i)
+      {
+         if (i <= _defs.Length) return _defs[i - 1].Name;
+         List<string> names = new List<string>();
+         foreach (Match m in Regex.Matches(_cmd.CommandText, @"@\w+"))
+            if (!names.Contains(m.Value)) names.Add(m.Value);
+         return i <= names.Count ? names[i - 1] : "@p" + i;
+      }
 
       public void SetParameter(int i, object value)
       {
@@ -310,11 +321,14 @@ namespace GeneXus.Data.NTier
       static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
       static readonly Regex Convert_ = new Regex(@"\bconvert\s*\(\s*(\w+)\s*,\s*([^(),]+)\)", RegexOptions.IgnoreCase);
       static readonly Regex BigintMax = new Regex(@"CAST\s*\(\s*0x7FFFFFFFFFFFFFFF\s+AS\s+bigint\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex OptionHint = new Regex(@"\s*OPTION\s*\((?:[^()]|\([^()]*\))*\)", RegexOptions.IgnoreCase);
       static readonly Regex OffsetFetch = new Regex(@"\bOFFSET\s+(@?\w+)\s+ROWS\s+FETCH\s+NEXT\s+(@?\w+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
 
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         // Query hints for SQL Server's planner (OPTION (FAST n), OPTION (OPTIMIZE FOR (...))).
+         sql = OptionHint.Replace(sql, "");
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          sql = BigintMax.Replace(sql, "9223372036854775807");

@@ -127,6 +127,21 @@ namespace GeneXus.Utils
          Console.Error.WriteLine(source + ": " + e);
       }
       public static bool IsNull(object o) => o == null;
+
+      /// <summary>The program's log: written to the trace listeners (none by default).</summary>
+      public static void WriteLog(string message) { System.Diagnostics.Trace.WriteLine(message); }
+      public static void WriteLogInfo(string message) { WriteLog(message); }
+      public static void WriteLogError(string message) { WriteLog(message); }
+      public static void WriteLogRaw(string message, object value) { WriteLog(message + Convert.ToString(value, CultureInfo.InvariantCulture)); }
+
+      /// <summary>Text as the inside of a JavaScript string literal in double quotes.</summary>
+      public static string EncodeJSConstant(string s) => System.Web.HttpUtility.JavaScriptStringEncode(s ?? "");
+
+      /// <summary>True when the hash is the one GetEncryptedHash gives for the value with the key.</summary>
+      public static bool CheckEncryptedHash(string value, string hash, string key)
+      {
+         return StringUtil.StrCmp(GeneXus.Encryption.Crypto.Decrypt64(hash ?? "", key), GeneXus.Encryption.Crypto.CheckSum(value, 32)) == 0;
+      }
       public static string UrlEncode(string s) => System.Web.HttpUtility.UrlEncode(s ?? "");
    }
 

@@ -55,6 +55,11 @@ namespace GeneXus.WebControls
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 
+   /// <summary>A user control (a client-script widget): the page keeps its properties in hidden fields; nothing is drawn.</summary>
+   public class GXUserControl
+   {
+   }
+
    public class GXCheckbox
    {
       public string Name = "";

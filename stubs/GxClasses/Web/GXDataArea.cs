@@ -31,6 +31,11 @@ namespace GeneXus.Http
       public virtual string AjaxOnSessionTimeout() => "";
    }
 
+   /// <summary>What a page says of its content (GetContentInfo); the pages give none.</summary>
+   public class GxContentInfo
+   {
+   }
+
    /// <summary>A master page: the frame that its data area renders inside.</summary>
    public abstract class GXMasterPage : GXHttpHandler
    {

@@ -26,6 +26,9 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
+         // The session's key for the links that its pages encrypt, given on the session's first request.
+         if (string.IsNullOrEmpty(context.GetCookie("GX_SESSION_ID")))
+            context.SetCookie("GX_SESSION_ID", Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", context.GetHttpSecure());
          GxWindows.TakeReturn(context, httpContext);
          webExecute();
          GxWindows.Finish(context, httpContext);
@@ -59,8 +62,7 @@ namespace GeneXus.Http
       string DecryptParameters(string query)
       {
          string key = Decrypt64(context.GetCookie("GX_SESSION_ID"), Crypto.GetServerKey());
-         string b64 = HttpUtility.UrlDecode(query).Replace('-', '+').Replace('_', '/');
-         string text = Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
+         string text = UriDecrypt64(query, key);
          if (text.Length < 6) return query;
          string body = text.Substring(0, text.Length - 6);
          if (Crypto.CheckSum(body, 6) != text.Substring(text.Length - 6)) return query;
@@ -81,9 +83,18 @@ namespace GeneXus.Http
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
+      /// <summary>A parameter by name, else the next one by position.</summary>
       public string GetPar(string name)
       {
-         return Request?.QueryString[name] ?? Request?.Form[name] ?? "";
+         return Request?.QueryString[name] ?? Request?.Form[name] ?? GetNextPar();
+      }
+
+      /// <summary>The page's parameters by position, from the plain text "a,b,c" (a query that the page decrypted itself).</summary>
+      public void SetQueryString(string query)
+      {
+         _positional = new List<string>();
+         foreach (string p in (query ?? "").Split(',')) _positional.Add(HttpUtility.UrlDecode(p));
+         _nextPar = 0;
       }
 
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
@@ -103,6 +114,7 @@ namespace GeneXus.Http
       public bool isAjaxCallMode() => _ajaxCallMode;
       public bool isFullAjaxMode() => false;
       public bool isJsOutputEnabled() => _jsOutput;
+      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
       public void enableJsOutput() { _jsOutput = true; }
       public void disableJsOutput() { _jsOutput = false; }
       public void enableOutput() { ((GxContext)context).GX_webresponse.Enabled = true; }
@@ -118,6 +130,21 @@ namespace GeneXus.Http
       {
          return Crypto.Encrypt64(value, key).TrimEnd('=').Replace('+', '-').Replace('/', '_');
       }
+
+      /// <summary>The text that UriEncrypt64 encrypted with the key; "" when the key is another.</summary>
+      public static string UriDecrypt64(string value, string key)
+      {
+         string b64 = HttpUtility.UrlDecode(value ?? "").Replace('-', '+').Replace('_', '/');
+         return Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
+      }
+
+      /// <summary>A hash of the value, encrypted with the key (GXUtil.CheckEncryptedHash checks it).</summary>
+      public static string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
+
+      /// <summary>Style sheets of the themes: none is shipped, so no link is written.</summary>
+      public void AddStyleSheetFile(string file, string query) { }
+      public void AddThemeStyleSheetFile(string folder, string file, string query) { }
+      public string GetCacheInvalidationToken() => "";
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
