@@ -84,6 +84,16 @@ namespace Tests
             if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
+         foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+         {
+            string name = Attribute(select.Groups[1].Value, "name");
+            if (name == null || Regex.IsMatch(select.Groups[1].Value, "\\sdisabled")) continue;
+            MatchCollection options = Regex.Matches(select.Groups[2].Value, "<option\\b[^>]*>");
+            string value = options.Count > 0 ? Attribute(options[0].Value, "value") : "";
+            foreach (Match option in options)
+               if (Regex.IsMatch(option.Value, "\\sselected")) value = Attribute(option.Value, "value");
+            fields[name] = value ?? "";
+         }
          return fields;
       }
 
@@ -128,6 +138,19 @@ namespace Tests
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+
+      /// <summary>
+      /// A link to a page with its parameters by position, encrypted with the session's key as the
+      /// program's pages make their links (the session's cookie is given first when there is none).
+      /// </summary>
+      public string Link(string page, params string[] parms)
+      {
+         if (!_cookies.ContainsKey("GX_SESSION_ID"))
+            _cookies["GX_SESSION_ID"] = GeneXus.Encryption.Crypto.Encrypt64(GeneXus.Encryption.Crypto.GetEncryptionKey(), GeneXus.Encryption.Crypto.GetServerKey());
+         string key = GeneXus.Encryption.Crypto.Decrypt64(_cookies["GX_SESSION_ID"], GeneXus.Encryption.Crypto.GetServerKey());
+         string plain = page + string.Join(",", Array.ConvertAll(parms, HttpUtility.UrlEncode));
+         return page + "?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(plain + GeneXus.Encryption.Crypto.CheckSum(plain, 6), key);
+      }
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
       Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)

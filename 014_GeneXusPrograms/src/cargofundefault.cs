@@ -502,6 +502,7 @@ namespace GeneXus.Programs {
             // The smart cache entry for CargosFu is marked as stale, so cached reads of that table
             // are not served from before this update.
             dsDefault.SmartCacheProvider.SetUpdated("CargosFu") ;
+            pr_default.readNext(0);
             /* End For */
          }
          // The read cursor is closed only after the update. This keeps the lock on the row for the

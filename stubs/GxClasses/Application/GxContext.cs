@@ -200,18 +200,30 @@ namespace GeneXus.Application
 
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext?.Request.Cookies[name];
+         HttpCookie c = OutsideRequest(() => _httpContext?.Request.Cookies[name]);
          return c == null ? "" : c.Value;
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
-         if (expires != DateTime.MinValue) c.Expires = expires;
-         _httpContext.Response.Cookies.Set(c);
-         _httpContext.Request.Cookies.Set(c);
-         return 0;
+         return OutsideRequest(() =>
+         {
+            HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
+            if (expires != DateTime.MinValue) c.Expires = expires;
+            _httpContext.Response.Cookies.Set(c);
+            _httpContext.Request.Cookies.Set(c);
+            return (short)0;
+         });
+      }
+
+      /// <summary>Cookies read their settings outside the request (as Setting does): Mono maps the settings' path through the request.</summary>
+      static T OutsideRequest<T>(Func<T> read)
+      {
+         HttpContext current = HttpContext.Current;
+         HttpContext.Current = null;
+         try { return read(); }
+         finally { HttpContext.Current = current; }
       }
 
       public short GetHttpSecure() => (short)(_httpContext != null && _httpContext.Request.IsSecureConnection ? 1 : 0);

@@ -128,8 +128,8 @@ namespace GeneXus.Utils
       }
       public static bool IsNull(object o) => o == null;
 
-      /// <summary>The program's log: written to the trace listeners (none by default).</summary>
-      public static void WriteLog(string message) { System.Diagnostics.Trace.WriteLine(message); }
+      /// <summary>The program's log: none is kept here.</summary>
+      public static void WriteLog(string message) { }
       public static void WriteLogInfo(string message) { WriteLog(message); }
       public static void WriteLogError(string message) { WriteLog(message); }
       public static void WriteLogRaw(string message, object value) { WriteLog(message + Convert.ToString(value, CultureInfo.InvariantCulture)); }

@@ -26,15 +26,21 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
-         // The session's key for the links that its pages encrypt, given on the session's first request.
-         if (string.IsNullOrEmpty(context.GetCookie("GX_SESSION_ID")))
-            context.SetCookie("GX_SESSION_ID", Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", context.GetHttpSecure());
+         GiveSessionKey(context);
          GxWindows.TakeReturn(context, httpContext);
-         webExecute();
+         if (!GxWindows.OpenPrompt(context, httpContext))
+            webExecute();
          GxWindows.Finish(context, httpContext);
       }
 
       public abstract void webExecute();
+
+      /// <summary>The session's key for the links that its pages encrypt (cookie GX_SESSION_ID), given on the session's first request.</summary>
+      internal static void GiveSessionKey(IGxContext context)
+      {
+         if (string.IsNullOrEmpty(context.GetCookie("GX_SESSION_ID")))
+            context.SetCookie("GX_SESSION_ID", Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", context.GetHttpSecure());
+      }
 
       HttpRequest Request => context.HttpContext?.Request;
 

@@ -66,14 +66,8 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
-
       /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
       public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
-
-      /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
-      public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
-      public string GetCacheInvalidationToken() => "";
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:
@@ -84,7 +78,13 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
+         GiveSessionKey(context);
          GxWindows.TakeReturn(context, httpContext);
+         if (GxWindows.OpenPrompt(context, httpContext))
+         {
+            GxWindows.Finish(context, httpContext);
+            return;
+         }
          ComponentPage page = new ComponentPage(this);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });

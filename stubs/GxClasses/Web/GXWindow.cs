@@ -211,6 +211,40 @@ namespace GeneXus.Http
          return false;
       }
 
+      const string PromptPrefix = "gxprompt:";
+      static readonly Regex OpenPromptLink = new Regex(@"^javascript:gx\.popup\.openPrompt\('([^']*)'\s*,\s*\[(.*)\]");
+      static readonly Regex PromptOutput = new Regex(@"id:'([^']+)'\s*,\s*IOType:'(?:out|inout)'");
+
+      /// <summary>
+      /// The event that opens a prompt, for a link to the client script's openPrompt(url, [fields]):
+      /// "gxprompt:" + the prompt's URL and the fields that take its answer, "|" between them; ""
+      /// for any other link.
+      /// </summary>
+      public static string PromptEvent(string link)
+      {
+         Match m = OpenPromptLink.Match(link ?? "");
+         if (!m.Success) return "";
+         StringBuilder sb = new StringBuilder(PromptPrefix).Append(m.Groups[1].Value);
+         foreach (Match output in PromptOutput.Matches(m.Groups[2].Value)) sb.Append('|').Append(output.Groups[1].Value);
+         return sb.ToString();
+      }
+
+      /// <summary>
+      /// A post of a prompt's event (PromptEvent) opens the prompt as a window of the page, whose
+      /// answer goes into the page's fields: true when the request did that.
+      /// </summary>
+      public static bool OpenPrompt(IGxContext context, HttpContext http)
+      {
+         if (!string.Equals(http.Request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase)) return false;
+         string evt = Form(context)?["_EventName"] ?? "";
+         if (!evt.StartsWith(PromptPrefix, StringComparison.Ordinal)) return false;
+         string[] parts = evt.Substring(PromptPrefix.Length).Split('|');
+         object[] names = new object[parts.Length - 1];
+         Array.Copy(parts, 1, names, 0, names.Length);
+         Open(context, parts[0], names);
+         return true;
+      }
+
       static readonly Regex ComponentPrefix = new Regex(@"^(W\d{4})+$|^MP");
 
       /// <summary>The returned value goes into the opener's fields of the variable: vNAME and [prefix]vNAME.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the generator's runtime library: images, as plain HTML. An image with a server
 // event (the generator's "'component',isValid,'event'") is a submit button around the image that
-// posts the event in _EventName, as gx_button_ctrl does.
+// posts the event in _EventName, as gx_button_ctrl does. An image that opens a prompt (the client
+// script's gx.popup.openPrompt) is a submit button that posts the prompt to open (GxWindows.OpenPrompt).
 using System;
 using System.Text;
 using System.Web;
@@ -20,6 +21,7 @@ namespace GeneXus.Utils
          if (height > 0) img.Append(" height=\"").Append(height).Append('"');
          img.Append("/>");
          string evt = ServerEvent(eventSpec);
+         if (evt.Length == 0) evt = GeneXus.Http.GxWindows.PromptEvent(link);
          StringBuilder sb = new StringBuilder();
          if (evt.Length > 0)
          {
