@@ -41,3 +41,8 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.SecurityProxies { internal class NamespaceAnchor {} }
+namespace GeneXus.Base { internal class NamespaceAnchor {} }
+namespace GeneXus.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.actbancoentregas { internal class NamespaceAnchor {} }
+namespace GeneXus.Search.Model { internal class NamespaceAnchor {} }

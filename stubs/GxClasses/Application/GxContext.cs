@@ -271,6 +271,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      /// <summary>A message with its code (as "ForeignKeyNotFound"); the user reads the text.</summary>
+      public void addItem(string text, string code, int type, string att) { Add(text); }
+      public void addItem(string text, string code, int type, string att, bool display) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

@@ -310,11 +310,14 @@ namespace GeneXus.Data.NTier
       static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
       static readonly Regex Convert_ = new Regex(@"\bconvert\s*\(\s*(\w+)\s*,\s*([^(),]+)\)", RegexOptions.IgnoreCase);
       static readonly Regex BigintMax = new Regex(@"CAST\s*\(\s*0x7FFFFFFFFFFFFFFF\s+AS\s+bigint\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex QueryHint = new Regex(@"\s+OPTION\s*\(\s*FAST\s+\d+\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex OffsetFetch = new Regex(@"\bOFFSET\s+(@?\w+)\s+ROWS\s+FETCH\s+NEXT\s+(@?\w+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
 
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         // OPTION (FAST n): a hint to SQL Server's planner, with no bearing on the rows.
+         sql = QueryHint.Replace(sql, "");
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          sql = BigintMax.Replace(sql, "9223372036854775807");

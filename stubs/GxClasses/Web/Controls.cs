@@ -55,6 +55,21 @@ namespace GeneXus.WebControls
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 
+   /// <summary>Radio buttons: one choice among its items.</summary>
+   public class GXRadio
+   {
+      readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
+      public string Name = "";
+      public string WebTags = "";
+      public string CurrentValue = "";
+      public int Visible = 1;
+      public int Enabled = 1;
+
+      public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
+      public void removeAllItems() { _items.Clear(); }
+      public IList<KeyValuePair<string, string>> Items => _items;
+   }
+
    public class GXCheckbox
    {
       public string Name = "";

@@ -25,9 +25,14 @@ namespace GeneXus.Http
       protected string sSFPrefix = "";
       bool _justCreated = true;
 
-      /// <summary>Made by its page: the component's objects and fields are made ready.</summary>
+      /// <summary>
+      /// Made by its page: the component's objects and fields are made ready. A post back to the
+      /// page restores the component that the page drew (not just created: its posted values are
+      /// its state); a page that gives it other parameters calls setjustcreated.
+      /// </summary>
       public virtual void ComponentInit()
       {
+         _justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
       }
@@ -119,7 +124,6 @@ namespace GeneXus.Http
 
          public override short ExecuteStartEvent()
          {
-            _component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
             _component.ComponentInit();
             _component.componentprepare(new object[] { OwnPagePrefix, "" });
             _component.componentbind(new object[] { });

@@ -110,6 +110,39 @@ namespace GeneXus.Utils
       }
 
       /// <summary>
+      /// Radio buttons posted under the name, the given value checked. Disabled, the value still
+      /// posts (in a hidden field), as the generator's client sends the values of disabled controls.
+      /// </summary>
+      public static void gx_radio_ctrl(IGxContext context, GXRadio radio, string name, string value, int visible, int enabled, string style, string cls)
+      {
+         StringBuilder sb = new StringBuilder("<span id=\"" + Attr(name) + "\"" + ClassAttr(cls) + StyleAttr(style, visible) + ">");
+         int i = 0;
+         foreach (var item in radio.Items)
+         {
+            string id = name + "_" + (++i);
+            sb.Append("<input type=\"radio\" name=\"").Append(Attr(name)).Append("\" id=\"").Append(Attr(id)).Append("\" value=\"").Append(Attr(item.Key)).Append('"');
+            if (StringUtil.StrCmp(item.Key, value) == 0) sb.Append(" checked");
+            if (enabled == 0) sb.Append(" disabled");
+            sb.Append("/><label for=\"").Append(Attr(id)).Append("\">").Append(HttpUtility.HtmlEncode(item.Value)).Append("</label>");
+         }
+         if (enabled == 0) sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(value)).Append("\"/>");
+         sb.Append("</span>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
+      /// <summary>A multi-line edit posted under its name; disabled, it is read-only (its value still posts).</summary>
+      public static void gx_html_textarea(IGxContext context, string name, string value, int visible, int enabled, int cols, int rows, int maxLength, string style, string cls)
+      {
+         StringBuilder sb = new StringBuilder("<textarea name=\"");
+         sb.Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append("\" cols=\"").Append(cols).Append("\" rows=\"").Append(rows).Append('"');
+         if (maxLength > 0) sb.Append(" maxlength=\"").Append(maxLength).Append('"');
+         if (enabled == 0) sb.Append(" readonly");
+         sb.Append(ClassAttr(cls)).Append(StyleAttr(style, visible)).Append(">\n");
+         sb.Append(HttpUtility.HtmlEncode(value ?? "")).Append("</textarea>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
+      /// <summary>
       /// A button. eventSpec is the generator's "'component',isValid,'event'"; a server event
       /// (as 'EENTER.' or 'E\'NAME\'.') is posted as the value of _EventName; a client-only event
       /// ('..._client') gives a button that posts nothing.

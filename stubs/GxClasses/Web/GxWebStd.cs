@@ -11,7 +11,8 @@ namespace GeneXus.Utils
 
       public static void gx_hidden_field(IGxContext context, string name, string value)
       {
-         context.WriteHtmlText("<input type=\"hidden\" name=\"" + H(name) + "\" value=\"" + H(value) + "\"/>");
+         // Line breaks as character references, so that the value posts back as it was written.
+         context.WriteHtmlText("<input type=\"hidden\" name=\"" + H(name) + "\" value=\"" + H(value).Replace("\r", "&#13;").Replace("\n", "&#10;") + "\"/>");
       }
 
       public static void gx_boolean_hidden_field(IGxContext context, string name, bool value)
