@@ -212,6 +212,12 @@ CREATE TABLE IF NOT EXISTS SUPERVI1 (SupFunId INTEGER);
 CREATE TABLE IF NOT EXISTS SUPERVI (SupFunId INTEGER);
 CREATE TABLE IF NOT EXISTS MOVIMIEN (MovFunId INTEGER);
 
+-- Part 011: the tasks that audit lines name (the audit report).
+CREATE TABLE IF NOT EXISTS Tareas (
+   TarCodigo  INTEGER NOT NULL PRIMARY KEY,
+   TarDescrip TEXT COLLATE NOCASE
+);
+
 -- Parts 018-020, 078: the competency dictionary: groups, grade scales, behaviour scales, the
 -- competencies (the key is given by the database) and their descriptions by grade (codicciocab,
 -- codicciodelete, codiccios__default, cocnomrepetido, pgetcoeid1, codiccioactlineas).
