@@ -70,7 +70,7 @@ namespace Tests
          }
       }
 
-      /// <summary>The form's fields as a browser posts them: inputs (checked boxes only) and selects.</summary>
+      /// <summary>The form's fields as a browser posts them: inputs (checked boxes and radios only), selects and text areas.</summary>
       public Dictionary<string, string> Fields()
       {
          Dictionary<string, string> fields = new Dictionary<string, string>();
@@ -81,9 +81,18 @@ namespace Tests
             if (name == null) continue;
             string type = Attribute(tag, "type") ?? "text";
             if (type == "submit" || type == "button") continue;
-            if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
+            if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
+         foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+         {
+            if (Regex.IsMatch(select.Groups[1].Value, "\\sdisabled")) continue;
+            Match option = Regex.Match(select.Groups[2].Value, "<option value=\"([^\"]*)\" selected");
+            if (!option.Success) option = Regex.Match(select.Groups[2].Value, "<option value=\"([^\"]*)\"");
+            fields[Attribute(select.Groups[1].Value, "name")] = option.Success ? HttpUtility.HtmlDecode(option.Groups[1].Value) : "";
+         }
+         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>\n?(.*?)</textarea>", RegexOptions.Singleline))
+            fields[Attribute(area.Groups[1].Value, "name")] = HttpUtility.HtmlDecode(area.Groups[2].Value);
          return fields;
       }
 

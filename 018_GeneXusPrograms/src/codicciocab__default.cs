@@ -226,8 +226,6 @@ namespace GeneXus.Programs {
                case 2 :
                case 6 :
                case 15 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 30);
-                  return;
                case 3 :
                case 4 :
                case 7 :

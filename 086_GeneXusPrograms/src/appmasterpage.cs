@@ -118,6 +118,7 @@ namespace GeneXus.Programs {
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "perfiles"; break;
+            case "Diccionario competencias" : page = "codiccio"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
             default : return "";
          }

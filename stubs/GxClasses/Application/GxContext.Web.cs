@@ -20,6 +20,9 @@ namespace GeneXus.Application
 
    public static class GxContextWebExtensions
    {
+      /// <summary>A message of the runtime with its arguments: its id, as GetMessage(id, lang) gives.</summary>
+      public static string GetMessage(this IGxContext context, string id, object[] args) => context.GetMessage(id, "");
+
       /// <summary>A path as a URL relative to the application: forward slashes, no leading "~/".</summary>
       public static string PathToRelativeUrl(this IGxContext context, string path)
       {
@@ -36,15 +39,11 @@ namespace GeneXus.Application
       /// <summary>A component drawn for a dynamic call; the plain HTML stand-in keeps nothing of it.</summary>
       public static void SetWrapped(this IGxContext context, bool wrapped) { }
 
-      public static void AppendHeader(this GxHttpResponse response, string name, string value)
-      {
-         HttpContext.Current?.Response.AppendHeader(name, value);
-      }
-
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public static void ajax_rspStartCmp(this GxHttpAjaxContext ajax, string prefix) { }
       public static void ajax_rspEndCmp(this GxHttpAjaxContext ajax) { }
       public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, GXWebGrid grid) { }
-      public static string getJSONContainerResponse(this GxHttpAjaxContext ajax, GXWebGrid grid) => "";
+      /// <summary>Grid lines added on the client (a grid's "add lines"): the form shows what the page draws.</summary>
+      public static void DoAjaxAddLines(this IGxContext context, int gridId, int lines) { }
    }
 }

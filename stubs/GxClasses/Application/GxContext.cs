@@ -253,6 +253,11 @@ namespace GeneXus.Application
          HttpContext http = _context.HttpContext;
          if (http != null) http.Response.Write(s);
       }
+
+      public void AppendHeader(string name, string value)
+      {
+         _context.HttpContext?.Response.AppendHeader(name, value);
+      }
    }
 
    /// <summary>Ajax answers are not written by the plain HTML stand-in; these keep the values only.</summary>
@@ -263,6 +268,7 @@ namespace GeneXus.Application
       public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+      public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
    }
 
    /// <summary>The messages that a program adds for the user to read.</summary>

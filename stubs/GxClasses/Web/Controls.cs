@@ -9,20 +9,6 @@ using GeneXus.Utils;
 
 namespace GeneXus.WebControls
 {
-   public class GXWebForm
-   {
-      public string Caption = "";
-      public string Internalname = "";
-      public int Backcolor;
-      public int Textcolor;
-      public string Background = "";
-      public string Headerrawhtml = "";
-      public GXWebFormMeta Meta = new GXWebFormMeta();
-      public GXWebFormMeta Metaequiv = new GXWebFormMeta();
-      public string Class = "";
-      public GxStringCollection Jscriptsrc = new GxStringCollection();
-   }
-
    public class GXWebFormMeta
    {
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
@@ -119,5 +105,23 @@ namespace GeneXus.WebControls
       public void ClearRows() { Rows.Clear(); }
       public void Clear() { Rows.Clear(); Columns.Clear(); }
       public string ToJavascriptSource() => "";
+   }
+}
+
+namespace GeneXus.Http
+{
+   /// <summary>The page's form: caption, meta data and classes (the programs name it GeneXus.Http.GXWebForm).</summary>
+   public class GXWebForm
+   {
+      public string Caption = "";
+      public string Internalname = "";
+      public int Backcolor;
+      public int Textcolor;
+      public string Background = "";
+      public string Headerrawhtml = "";
+      public GeneXus.WebControls.GXWebFormMeta Meta = new GeneXus.WebControls.GXWebFormMeta();
+      public GeneXus.WebControls.GXWebFormMeta Metaequiv = new GeneXus.WebControls.GXWebFormMeta();
+      public string Class = "";
+      public GxStringCollection Jscriptsrc = new GxStringCollection();
    }
 }

@@ -96,6 +96,9 @@ namespace GeneXus.Http
          return "";
       }
 
+      /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
+      public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
+
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
       public void setAjaxCallMode() { _ajaxCallMode = true; }

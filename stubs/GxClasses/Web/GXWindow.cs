@@ -87,6 +87,19 @@ namespace GeneXus.Http
          return (http.Items[FormItem] as NameValueCollection) ?? http.Request.Form;
       }
 
+      /// <summary>Changes a value of the form that the request reads (cgiGet): a copy of the posted one.</summary>
+      public static void SetFormValue(IGxContext context, string name, string value)
+      {
+         HttpContext http = context?.HttpContext;
+         if (http == null) return;
+         if (!(http.Items[FormItem] is NameValueCollection form))
+         {
+            form = new NameValueCollection(http.Request.Form);
+            http.Items[FormItem] = form;
+         }
+         form[name] = value;
+      }
+
       /// <summary>
       /// Keeps a value that the page assigned to a variable or control (AssignAttri), under the
       /// name of its form field: AVnnName of component "W0002" is W0002vNAME, Annn attributes
