@@ -15,6 +15,7 @@ using System.Xml.Serialization;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Http.Client;
+using GeneXus.WebControls;
 namespace GeneXus.Programs
 {
 	public partial class desccargo : GXWebComponent, System.Web.SessionState.IRequiresSessionState

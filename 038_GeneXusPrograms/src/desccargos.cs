@@ -38,7 +38,7 @@ namespace GeneXus.Programs
             // The separator is written before every item, so gxwrpcisep must be empty before this
             // loop and is set to "," after the first item. It is a field and is not reset here, so
             // whatever value it holds on entry is emitted ahead of the first item.
-            AddString( gxwrpcisep+"{\"c\":\""+GXutil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",\"d\":\""+GXutil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}") ;
+            AddString( gxwrpcisep+"{\"c\":\""+GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",\"d\":\""+GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}") ;
             gxdynajaxindex = (int)(gxdynajaxindex+1) ;
             gxwrpcisep = ",";
          }
@@ -247,7 +247,7 @@ namespace GeneXus.Programs
             // The first argument is the section's prefix. It must match the wrapper id
             // "gxHTMLWrp"+prefix used when drawing. Example: prefix W0051 pairs with wrapper
             // gxHTMLWrpW0051.
-            WebComp_Webcdesccargo.componentprepare(new Object[] {(String)"W0051",(String)"",(String)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP"});
+            WebComp_Webcdesccargo.componentprepare(new Object[] {(String)"W0051",(String)"",(short)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP"});
             // The bind list follows the order of the parameters passed to componentprepare after
             // the first two. An empty entry means that parameter is not bound to a page variable.
             WebComp_Webcdesccargo.componentbind(new Object[] {(String)"",(String)"vCOCAFECVIG",(String)"vDCARID",(String)"vDCDEPID",(String)""});
@@ -272,7 +272,7 @@ namespace GeneXus.Programs
                WebComp_Webcdcactprinc_Component = "DCActPrinc1";
             }
             WebComp_Webcdcactprinc.setjustcreated();
-            WebComp_Webcdcactprinc.componentprepare(new Object[] {(String)"W0063",(String)"",(String)A95CarId,(short)AV52DCArId,(short)AV55DCDepId});
+            WebComp_Webcdcactprinc.componentprepare(new Object[] {(String)"W0063",(String)"",(short)A95CarId,(short)AV52DCArId,(short)AV55DCDepId});
             WebComp_Webcdcactprinc.componentbind(new Object[] {(String)"",(String)"vDCARID",(String)"vDCDEPID"});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcdcactprinc ) )
             {
@@ -294,7 +294,7 @@ namespace GeneXus.Programs
             WebComp_Webcdeducacion.setjustcreated();
             // This section and the next two also receive a calling-mode value, each from its own
             // variable.
-            WebComp_Webcdeducacion.componentprepare(new Object[] {(String)"W0075",(String)"",(String)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP",(String)AV41ModoLlamada});
+            WebComp_Webcdeducacion.componentprepare(new Object[] {(String)"W0075",(String)"",(short)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP",(short)AV41ModoLlamada});
             WebComp_Webcdeducacion.componentbind(new Object[] {(String)"",(String)"vCOCAFECVIG",(String)"vDCARID",(String)"vDCDEPID",(String)"",(String)""});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcdeducacion ) )
             {
@@ -314,7 +314,7 @@ namespace GeneXus.Programs
                WebComp_Webcdeducacion2_Component = "DCTraEdNFormal";
             }
             WebComp_Webcdeducacion2.setjustcreated();
-            WebComp_Webcdeducacion2.componentprepare(new Object[] {(String)"W0088",(String)"",(String)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP",(String)AV42ModoLlamadaEDNFormal});
+            WebComp_Webcdeducacion2.componentprepare(new Object[] {(String)"W0088",(String)"",(short)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP",(short)AV42ModoLlamadaEDNFormal});
             WebComp_Webcdeducacion2.componentbind(new Object[] {(String)"",(String)"vCOCAFECVIG",(String)"vDCARID",(String)"vDCDEPID",(String)"",(String)""});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcdeducacion2 ) )
             {
@@ -334,7 +334,7 @@ namespace GeneXus.Programs
                WebComp_Webcdctraicioma_Component = "DCTraIdioma";
             }
             WebComp_Webcdctraicioma.setjustcreated();
-            WebComp_Webcdctraicioma.componentprepare(new Object[] {(String)"W0100",(String)"",(String)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP",(String)AV43ModoLlamadaIdioma});
+            WebComp_Webcdctraicioma.componentprepare(new Object[] {(String)"W0100",(String)"",(short)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId,(String)"DSP",(short)AV43ModoLlamadaIdioma});
             WebComp_Webcdctraicioma.componentbind(new Object[] {(String)"",(String)"vCOCAFECVIG",(String)"vDCARID",(String)"vDCDEPID",(String)"",(String)""});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcdctraicioma ) )
             {
@@ -354,7 +354,7 @@ namespace GeneXus.Programs
                WebComp_Webcdcreqadicionales_Component = "DCReqAdicionales";
             }
             WebComp_Webcdcreqadicionales.setjustcreated();
-            WebComp_Webcdcreqadicionales.componentprepare(new Object[] {(String)"W0115",(String)"",(String)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId});
+            WebComp_Webcdcreqadicionales.componentprepare(new Object[] {(String)"W0115",(String)"",(short)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId});
             WebComp_Webcdcreqadicionales.componentbind(new Object[] {(String)"",(String)"vCOCAFECVIG",(String)"vDCARID",(String)"vDCDEPID"});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcdcreqadicionales ) )
             {
@@ -374,7 +374,7 @@ namespace GeneXus.Programs
                WebComp_Webcdcreqespecificos_Component = "DCReqEs1";
             }
             WebComp_Webcdcreqespecificos.setjustcreated();
-            WebComp_Webcdcreqespecificos.componentprepare(new Object[] {(String)"W0130",(String)"",(String)A95CarId,(short)AV52DCArId,(short)AV55DCDepId});
+            WebComp_Webcdcreqespecificos.componentprepare(new Object[] {(String)"W0130",(String)"",(short)A95CarId,(short)AV52DCArId,(short)AV55DCDepId});
             WebComp_Webcdcreqespecificos.componentbind(new Object[] {(String)"",(String)"vDCARID",(String)"vDCDEPID"});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcdcreqespecificos ) )
             {
@@ -394,7 +394,7 @@ namespace GeneXus.Programs
                WebComp_Webcocargos_Component = "CoCargos";
             }
             WebComp_Webcocargos.setjustcreated();
-            WebComp_Webcocargos.componentprepare(new Object[] {(String)"W0145",(String)"",(String)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId});
+            WebComp_Webcocargos.componentprepare(new Object[] {(String)"W0145",(String)"",(short)A95CarId,(DateTime)AV16CoCaFecVig,(short)AV52DCArId,(short)AV55DCDepId});
             WebComp_Webcocargos.componentbind(new Object[] {(String)"",(String)"vCOCAFECVIG",(String)"vDCARID",(String)"vDCDEPID"});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webcocargos ) )
             {
@@ -414,7 +414,7 @@ namespace GeneXus.Programs
                WebComp_Webfuncargos_Component = "FunCargos";
             }
             WebComp_Webfuncargos.setjustcreated();
-            WebComp_Webfuncargos.componentprepare(new Object[] {(String)"W0156",(String)"",(String)A95CarId,(short)AV52DCArId,(short)AV55DCDepId});
+            WebComp_Webfuncargos.componentprepare(new Object[] {(String)"W0156",(String)"",(short)A95CarId,(short)AV52DCArId,(short)AV55DCDepId});
             WebComp_Webfuncargos.componentbind(new Object[] {(String)"",(String)"vDCARID",(String)"vDCDEPID"});
             if ( isFullAjaxMode( ) || ( isAjaxCallMode( ) && bDynCreated_Webfuncargos ) )
             {

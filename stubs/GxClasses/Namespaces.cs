@@ -39,3 +39,12 @@ namespace GeneXus.Searchlight { internal class NamespaceAnchor {} }
 namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Webx.Security { internal class NamespaceAnchor {} }
+namespace GeneXus.Drawing { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLSerializer { internal class NamespaceAnchor {} }
+namespace GeneXus.WRules { internal class NamespaceAnchor {} }
+namespace GeneXus.Const { internal class NamespaceAnchor {} }
+namespace GeneXus.Xml { internal class NamespaceAnchor {} }
+namespace GeneXus.SD.Workers { internal class NamespaceAnchor {} }
+namespace GeneXus.Preview { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Reports { internal class NamespaceAnchor {} }

@@ -176,3 +176,99 @@ CREATE TABLE IF NOT EXISTS Funciona (
 
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
+
+-- Parts 037, 038: the description of a position for a validity date, area and department
+-- (desccargo, desccargos, elivigencia, hayvigencias, haycarreportan), with its areas,
+-- departments and levels, and the rows that hang on it (elivigencia deletes them; haydatos
+-- counts education and languages).
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DcObjetivo TEXT COLLATE NOCASE NOT NULL,
+   DCNiId     INTEGER,
+   CarId3     INTEGER,
+   DCIncEnIn  TEXT COLLATE NOCASE,
+   DCIncAIn   TEXT COLLATE NOCASE,
+   DCIncEnExt TEXT COLLATE NOCASE,
+   DCIncAExt  TEXT COLLATE NOCASE,
+   DCEdFNotas TEXT COLLATE NOCASE,
+   DCEdNFNota TEXT COLLATE NOCASE,
+   DCReqIdNot TEXT COLLATE NOCASE,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCDepart (
+   DCArId    INTEGER NOT NULL,
+   DCDepId   INTEGER NOT NULL,
+   DCDepDesc TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (DCDepId, DCArId)
+);
+
+CREATE TABLE IF NOT EXISTS DCNivel (
+   DCNiId   INTEGER NOT NULL PRIMARY KEY,
+   DCNiDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCAtrVal (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   FunAId     INTEGER NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEdu (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCEduId    INTEGER NOT NULL,
+   DCEdNiId   INTEGER NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqIdi (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqIdiId INTEGER NOT NULL,
+   DCEdIdiLee INTEGER NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEsp (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqEspId INTEGER NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqEspId)
+);
+
+CREATE TABLE IF NOT EXISTS DCActPri (
+   DCAPId     INTEGER NOT NULL,
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   PRIMARY KEY (DCAPId, CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+-- Education levels (formal 'F' or not 'N') and language levels (haydatos).
+CREATE TABLE IF NOT EXISTS EduNivel (
+   NiId     INTEGER NOT NULL PRIMARY KEY,
+   NiFormal TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS IdiNivel (
+   IDINId INTEGER NOT NULL PRIMARY KEY
+);

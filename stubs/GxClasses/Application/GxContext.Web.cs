@@ -36,14 +36,18 @@ namespace GeneXus.Application
       /// <summary>A component drawn for a dynamic call; the plain HTML stand-in keeps nothing of it.</summary>
       public static void SetWrapped(this IGxContext context, bool wrapped) { }
 
-      public static void AppendHeader(this GxHttpResponse response, string name, string value)
+      /// <summary>A message of the program's set with its values: the message id, then the values.</summary>
+      public static string GetMessage(this IGxContext context, string id, object[] values)
       {
-         HttpContext.Current?.Response.AppendHeader(name, value);
+         string text = id;
+         foreach (object v in values ?? new object[0]) text += " " + Convert.ToString(v);
+         return text;
       }
 
+      /// <summary>The page is drawn again after every event: nothing more to ask for.</summary>
+      public static void DoAjaxRefresh(this IGxContext context) { }
+
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
-      public static void ajax_rspStartCmp(this GxHttpAjaxContext ajax, string prefix) { }
-      public static void ajax_rspEndCmp(this GxHttpAjaxContext ajax) { }
       public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, GXWebGrid grid) { }
       public static string getJSONContainerResponse(this GxHttpAjaxContext ajax, GXWebGrid grid) => "";
    }

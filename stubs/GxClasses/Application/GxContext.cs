@@ -247,6 +247,11 @@ namespace GeneXus.Application
       readonly GxContext _context;
       public bool Enabled = true;
       public GxHttpResponse(GxContext context) { _context = context; }
+      public void AppendHeader(string name, string value)
+      {
+         HttpContext.Current?.Response.AppendHeader(name, value);
+      }
+
       public void AddString(string s)
       {
          if (!Enabled || s == null) return;
@@ -263,6 +268,9 @@ namespace GeneXus.Application
       public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+      /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
+      public void ajax_rspStartCmp(string prefix) { }
+      public void ajax_rspEndCmp() { }
    }
 
    /// <summary>The messages that a program adds for the user to read.</summary>
@@ -271,6 +279,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      public void addItem(string text, int type, string att, bool keep) { Add(text); }
+      public void addItem(string text, string code, int type, string att) { Add(text); }
+      public void addItem(string text, string code, int type, string att, bool keep) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

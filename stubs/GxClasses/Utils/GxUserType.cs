@@ -104,6 +104,12 @@ namespace GeneXus.Utils
 
       public T Item(int index) => this[index - 1];
 
+      /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
+      public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)
+      {
+         return ((IGxCollection)this).ToElement(string.IsNullOrEmpty(name) ? typeof(T).Name : name).ToString(SaveOptions.DisableFormatting);
+      }
+
       /// <summary>Reads the items from XML as ToXml writes a collection; false for text that isn't XML.</summary>
       public bool FromXml(string xml, object messages, string name, string nameSpace)
       {

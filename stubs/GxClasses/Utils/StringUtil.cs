@@ -67,6 +67,7 @@ namespace GeneXus.Utils
       }
 
       public static string Str(double value, int length, int dec) => Str((decimal)value, length, dec);
+      public static string Str(long value, int length, int dec) => Str((decimal)value, length, dec);
       public static string LTrimStr(decimal value, int length, int dec) => LTrim(Str(value, length, dec));
       public static string LTrimStr(double value, int length, int dec) => LTrimStr((decimal)value, length, dec);
 

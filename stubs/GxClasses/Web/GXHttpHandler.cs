@@ -33,6 +33,17 @@ namespace GeneXus.Http
 
       public abstract void webExecute();
 
+      /// <summary>
+      /// The component that a page holds, made by name (nameSpace.name) with the given constructor
+      /// arguments; a null component when the program has no class of that name.
+      /// </summary>
+      public static GXWebComponent getWebComponent(Type caller, string nameSpace, string name, object[] args)
+      {
+         Type t = ClassLoader.FindType(nameSpace + "." + name);
+         if (t == null || !typeof(GXWebComponent).IsAssignableFrom(t)) return new GXNullWebComponent();
+         return (GXWebComponent)Activator.CreateInstance(t, args);
+      }
+
       HttpRequest Request => context.HttpContext?.Request;
 
       /// <summary>The URL's parameters: "page.aspx?a,b,c" by position, or "?Name=value&amp;..." by name.</summary>

@@ -15,11 +15,19 @@ using GeneXus.WebControls;
 
 namespace GeneXus.Http
 {
+   /// <summary>The component of a place whose component is not in the program: it draws nothing.</summary>
+   public class GXNullWebComponent : GXWebComponent
+   {
+      public override void webExecute() { }
+   }
+
    public abstract class GXWebComponent : GXHttpHandler
    {
       /// <summary>The prefix of a component served by itself, as a page names its first component.</summary>
       public const string OwnPagePrefix = "W0002";
 
+      /// <summary>The name its page gives the component.</summary>
+      public string Name = "";
       protected string sPrefix = "";
       protected string sCompPrefix = "";
       protected string sSFPrefix = "";
@@ -55,6 +63,8 @@ namespace GeneXus.Http
 
       /// <summary>True while the component is made for this request and has not yet run an event of a post.</summary>
       public bool GetJustCreated() => _justCreated;
+      /// <summary>A component bound to controls by a URL of its own (a dynamic call): never here.</summary>
+      public bool IsUrlCreated() => false;
       public void setjustcreated() { _justCreated = true; }
 
       /// <summary>The page registers the component it holds; a post of the page restores it.</summary>

@@ -106,6 +106,9 @@ namespace GeneXus.Utils
             sb.Append('>').Append(HttpUtility.HtmlEncode(item.Value)).Append("</option>");
          }
          sb.Append("</select>");
+         // A disabled select posts nothing; its value goes in a hidden field of the same name,
+         // as the generator's client sends the values of disabled controls too.
+         if (enabled == 0) sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(selected)).Append("\"/>");
          context.WriteHtmlText(sb.ToString());
       }
 
