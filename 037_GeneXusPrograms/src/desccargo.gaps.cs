@@ -354,7 +354,6 @@ namespace GeneXus.Programs {
                      DeferredUpdate3V165( ) ;
                      if ( AnyError == 0 )
                      {
-                        getByPrimaryKey( ) ;
                         endTrnMsgTxt = context.GetMessage( "GXM_sucupdated", "");
                         endTrnMsgCod = "SuccessfullyUpdated";
                         ResetCaption3V0( ) ;

@@ -252,11 +252,10 @@ namespace GeneXus.Programs {
             if ( StringUtil.StrCmp(AV45Respuesta, "S") == 0 )
             {
                new elivigencia(context ).execute(  A95CarId,  AV16CoCaFecVig,  AV52DCArId,  AV55DCDepId) ;
-               // The audit text mixes two sources: the cargo and date come from A116CarDesc1 and
-               // A1261CoCaFecVig, while area and department come from AV62pDCArId and
-               // AV63pDCDepId, not the AV52DCArId and AV55DCDepId values passed to elivigencia
-               // above.
-               AV49AudDescripcion = "Elimina Descripción de cargo, Cargo = " + StringUtil.Trim( A116CarDesc1) + ", Fecha de vigencia = " + context.localUtil.DToC( A1261CoCaFecVig, 2, "/") + ", Area = " + StringUtil.Str( (decimal)(AV62pDCArId), 4, 0) + ", Departamento = " + StringUtil.Str( (decimal)(AV63pDCDepId), 4, 0);
+               // The audit text names the validity date deleted (AV16CoCaFecVig, as passed to
+               // elivigencia); area and department come from AV62pDCArId and AV63pDCDepId, the
+               // page's parameters that AV52DCArId and AV55DCDepId are set from.
+               AV49AudDescripcion = "Elimina Descripción de cargo, Cargo = " + StringUtil.Trim( A116CarDesc1) + ", Fecha de vigencia = " + context.localUtil.DToC( AV16CoCaFecVig, 2, "/") + ", Area = " + StringUtil.Str( (decimal)(AV62pDCArId), 4, 0) + ", Departamento = " + StringUtil.Str( (decimal)(AV63pDCDepId), 4, 0);
                // GXt_int1 is passed by ref, so it is reloaded with 101 on every call instead of
                // being trusted to keep its value.
                GXt_int1 = 101;

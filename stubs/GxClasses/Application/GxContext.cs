@@ -182,19 +182,34 @@ namespace GeneXus.Application
          HttpContext = callerContext.HttpContext;
       }
 
+      /// <summary>
+      /// A cookie of the request, or one set earlier in this request. The request's Cookie header
+      /// is read as text: Mono's cookie objects read the web configuration for the request's path,
+      /// which a request run in-process (the tests) has not mapped.
+      /// </summary>
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext?.Request.Cookies[name];
-         return c == null ? "" : c.Value;
+         if (_httpContext == null) return "";
+         if (_httpContext.Items["GxCookie." + name] is string set) return set;
+         foreach (string pair in (_httpContext.Request.Headers["Cookie"] ?? "").Split(';'))
+         {
+            int eq = pair.IndexOf('=');
+            if (eq > 0 && pair.Substring(0, eq).Trim() == name) return pair.Substring(eq + 1).Trim();
+         }
+         return "";
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
+         HttpContext current = HttpContext.Current;
+         HttpCookie c;
+         HttpContext.Current = null;
+         try { c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 }; }
+         finally { HttpContext.Current = current; }
          if (expires != DateTime.MinValue) c.Expires = expires;
          _httpContext.Response.Cookies.Set(c);
-         _httpContext.Request.Cookies.Set(c);
+         _httpContext.Items["GxCookie." + name] = value;
          return 0;
       }
 

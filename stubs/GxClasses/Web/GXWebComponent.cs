@@ -6,7 +6,7 @@
 // event "W0002E'ELIMINAR'.0001" belongs to the component of prefix W0002. A component that no
 // page of the program holds is served by itself: URL "name.aspx" runs it inside the master page
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
-// W0002.
+// W0002; "name.aspx?parameters" (a window that a page opens) runs its own webExecute.
 using System;
 using System.Web;
 using GeneXus.Application;
@@ -93,6 +93,16 @@ namespace GeneXus.Http
       {
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
+         // A window that a page opens on a component with its parameters in the URL
+         // (desccargo.aspx?...) runs the component as the whole window, with no prefix, through its
+         // own webExecute, which reads those parameters.
+         string query = httpContext.Request.Url.Query;
+         if (query.Length > 1 && query.IndexOf('=') < 0)
+         {
+            _justCreated = !string.Equals(httpContext.Request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase);
+            base.ProcessRequest(httpContext);
+            return;
+         }
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
          ComponentPage page = new ComponentPage(this);
