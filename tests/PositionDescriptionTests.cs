@@ -110,6 +110,26 @@ namespace Tests
          Assert.Contains(Db.Column(folder, "SELECT AudDescrip FROM Auditori"), line => line.StartsWith("Elimina Descripción de cargo, Cargo = Analista contable, Fecha de vigencia = 01/01/2024"));
       }
 
+      [Fact]
+      public void DeletingTheLastValidityDateLeavesForThePageOfNoDescription()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "DELETE FROM DescCarg WHERE CoCaFecVig = '2024-06-01'");
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new desccargos(), "desccargos.aspx?5,1,2,,1");
+         Page toConfirm = browser.Post(() => new desccargos(), page.Action, page.FormWith("E'ELIMINARVIGENCIA'."));
+         Page confirmPage = browser.Get(() => new confirm(), toConfirm.Location);
+         Dictionary<string, string> yes = confirmPage.FormWith("E'SI'.");
+         Page back = browser.Post(() => new confirm(), confirmPage.Action, yes);
+
+         Page after = browser.Post(() => new desccargos(), back.Location, yes);
+
+         Assert.Empty(Db.Column(folder, "SELECT CarId FROM DescCarg"));
+         Assert.StartsWith("desccargosvacia.aspx?", after.Location);
+         Page empty = browser.Get(() => new desccargosvacia(), after.Location);
+         Assert.Contains("El cargo Analista contable no tiene descripción.", HttpUtility.HtmlDecode(empty.Html));
+      }
+
       /// <summary>A position with two validity dates of its description in area 1, department 2, and the position it reports to.</summary>
       static string Setup()
       {

@@ -335,6 +335,11 @@ namespace GeneXus.Programs {
          if ( ! GxWebStd.gx_redirect( context) )
          {
             Refresh( ) ;
+            /* A page that an event called (CallWebObject) is where the browser goes. */
+            if ( StringUtil.Len( context.wjLoc) > 0 )
+            {
+               context.Redirect( context.wjLoc );
+            }
          }
       }
 
