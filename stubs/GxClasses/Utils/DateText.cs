@@ -1,5 +1,5 @@
 // Stand-in for the generator's runtime library: dates read from a form (dd/mm/yy or dd/mm/yyyy, the
-// program's locale) and dates as URL parameters (yyyy-mm-dd).
+// program's locale) and dates as URL parameters (yyyy-mm-dd, as LocalUtil.ParseDateParm reads them).
 using System;
 using System.Globalization;
 
@@ -24,9 +24,6 @@ namespace GeneXus.Utils
          if (s.Length == 0 || s.Replace("/", "").Trim().Length == 0) return 1;
          return CToD(s, format) == DateTime.MinValue ? 0 : 1;
       }
-
-      /// <summary>A date given as a URL parameter (see DateTimeUtil.FormatDateParm).</summary>
-      public DateTime ParseDateParm(string s) => CToD(s, 0);
    }
 
    public static partial class DateTimeUtil
