@@ -273,6 +273,10 @@ CREATE TABLE IF NOT EXISTS IdiNivel (
    IDINId INTEGER NOT NULL PRIMARY KEY
 );
 
+-- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
+ALTER TABLE Usuarios ADD COLUMN UsuComplet TEXT COLLATE NOCASE;
+ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
+
 -- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
 -- employee columns that it names (the reorganization, part 113, creates most of them with more).
 CREATE TABLE IF NOT EXISTS DOCUMENT (FunId INTEGER);

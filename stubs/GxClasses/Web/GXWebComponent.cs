@@ -6,7 +6,9 @@
 // event "W0002E'ELIMINAR'.0001" belongs to the component of prefix W0002. A component that no
 // page of the program holds is served by itself: URL "name.aspx" runs it inside the master page
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
-// W0002; "name.aspx?parameters" (a window that a page opens) runs its own webExecute.
+// W0002. A page of the program that holds only components is served the same way (Serve), its
+// components with the prefixes W0002, W0004, ... in order. "name.aspx?parameters" (a window that a
+// page opens on a component) runs the component's own webExecute.
 using System;
 using System.Web;
 using GeneXus.Application;
@@ -63,9 +65,11 @@ namespace GeneXus.Http
 
       /// <summary>True while the component is made for this request and has not yet run an event of a post.</summary>
       public bool GetJustCreated() => _justCreated;
-      /// <summary>A component bound to controls by a URL of its own (a dynamic call): never here.</summary>
-      public bool IsUrlCreated() => false;
       public void setjustcreated() { _justCreated = true; }
+
+      bool _urlCreated;
+      /// <summary>True when the component was made for its own URL (served by itself), not by a page that holds it.</summary>
+      public bool IsUrlCreated() => _urlCreated;
 
       /// <summary>The page registers the component it holds; a post of the page restores it.</summary>
       public void AddComponentObject(string prefix, string name, bool justCreated) { }
@@ -92,7 +96,6 @@ namespace GeneXus.Http
       public override void ProcessRequest(HttpContext httpContext)
       {
          if (context == null) context = new GxContext();
-         context.HttpContext = httpContext;
          // A window that a page opens on a component with its parameters in the URL
          // (desccargo.aspx?...) runs the component as the whole window, with no prefix, through its
          // own webExecute, which reads those parameters.
@@ -103,9 +106,21 @@ namespace GeneXus.Http
             base.ProcessRequest(httpContext);
             return;
          }
+         _urlCreated = true;
+         Serve(context, httpContext, OwnUrl(), GetPgmdesc(), this);
+      }
+
+      /// <summary>
+      /// Runs components inside the master page as the page's data area, under the page's URL and
+      /// title: the i'th component with the prefix W0002, W0004, ..., each posted event going to the
+      /// component whose prefix it carries.
+      /// </summary>
+      public static void Serve(IGxContext context, HttpContext httpContext, string url, string title, params GXWebComponent[] components)
+      {
+         context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
-         ComponentPage page = new ComponentPage(this);
+         ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
          master.setDataArea(page, false);
@@ -130,19 +145,31 @@ namespace GeneXus.Http
       /// </summary>
       sealed class ComponentPage : GXDataArea
       {
-         readonly GXWebComponent _component;
+         readonly GXWebComponent[] _components;
+         readonly string _url, _title;
          readonly GXWebForm _form = new GXWebForm();
 
-         public ComponentPage(GXWebComponent component) { _component = component; }
+         public ComponentPage(GXWebComponent[] components, string url, string title)
+         {
+            _components = components;
+            _url = url;
+            _title = title;
+         }
+
+         static string Prefix(int i) => "W" + (2 + 2 * i).ToString("0000");
 
          public override void webExecute() { }
 
          public override short ExecuteStartEvent()
          {
-            _component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
-            _component.ComponentInit();
-            _component.componentprepare(new object[] { OwnPagePrefix, "" });
-            _component.componentbind(new object[] { });
+            for (int i = 0; i < _components.Length; i++)
+            {
+               GXWebComponent component = _components[i];
+               component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
+               component.ComponentInit();
+               component.componentprepare(new object[] { Prefix(i), "" });
+               component.componentbind(new object[] { });
+            }
             return 0;
          }
 
@@ -150,8 +177,9 @@ namespace GeneXus.Http
          {
             if (!string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase)) return;
             string evt = cgiGet("_EventName");
-            if (evt.StartsWith(OwnPagePrefix, StringComparison.Ordinal))
-               _component.componentprocess(OwnPagePrefix, "", evt.Substring(OwnPagePrefix.Length));
+            for (int i = 0; i < _components.Length; i++)
+               if (evt.StartsWith(Prefix(i), StringComparison.Ordinal))
+                  _components[i].componentprocess(Prefix(i), "", evt.Substring(Prefix(i).Length));
          }
 
          public override void RenderHtmlHeaders()
@@ -162,12 +190,12 @@ namespace GeneXus.Http
          public override void RenderHtmlOpenForm()
          {
             context.WriteHtmlText("<title>");
-            context.SendWebValue(_component.GetPgmdesc());
+            context.SendWebValue(_title);
             context.WriteHtmlTextNl("</title>");
             MasterPageObj?.master_styles();
             context.CloseHtmlHeader();
             context.WriteHtmlTextNl("<body class=\"Form\">");
-            context.WriteHtmlTextNl("<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" class=\"Form\" action=\"" + formatLink(_component.OwnUrl()) + "\">");
+            context.WriteHtmlTextNl("<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" class=\"Form\" action=\"" + formatLink(_url) + "\">");
             GxWebStd.gx_hidden_field(context, "_EventName", "");
             GxWebStd.gx_hidden_field(context, "_EventGridId", "");
             GxWebStd.gx_hidden_field(context, "_EventRowId", "");
@@ -175,7 +203,7 @@ namespace GeneXus.Http
 
          public override void RenderHtmlContent()
          {
-            _component.componentdraw();
+            foreach (GXWebComponent component in _components) component.componentdraw();
          }
 
          public override void RenderHtmlCloseForm()
@@ -186,9 +214,9 @@ namespace GeneXus.Http
          }
 
          public override GXWebForm GetForm() => _form;
-         public override string GetSelfLink() => formatLink(_component.OwnUrl());
-         public override string GetPgmname() => _component.GetPgmname();
-         public override string GetPgmdesc() => _component.GetPgmdesc();
+         public override string GetSelfLink() => formatLink(_url);
+         public override string GetPgmname() => _components[0].GetPgmname();
+         public override string GetPgmdesc() => _title;
       }
    }
 }
