@@ -36,18 +36,25 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Runs in the caller's thread and context. The four keys pick the group; every cursor
-		/// filters on all of them, so a row from another group is never touched.
+		/// Runs in the caller's thread and context. The mode is "S" (up) or "B" (down); the four
+		/// keys pick the group, and every cursor filters on all of them, so a row from another
+		/// group is never touched. The entry is CoCId, now at order CoCaOrden.
 		/// </summary>
-		public void execute( short aP0_CarId ,
-							 DateTime aP1_CoCaFecVig ,
-							 short aP2_DCArId ,
-							 short aP3_DCDepId )
+		public void execute( string aP0_modo ,
+							 short aP1_CarId ,
+							 DateTime aP2_CoCaFecVig ,
+							 short aP3_DCArId ,
+							 short aP4_DCDepId ,
+							 int aP5_CoCId ,
+							 short aP6_CoCaOrden )
 		{
-			this.AV9CarId = aP0_CarId;
-			this.AV10CoCaFecVig = aP1_CoCaFecVig;
-			this.AV15DCArId = aP2_DCArId;
-			this.AV16DCDepId = aP3_DCDepId;
+			this.AV14modo = aP0_modo;
+			this.AV9CarId = aP1_CarId;
+			this.AV10CoCaFecVig = aP2_CoCaFecVig;
+			this.AV15DCArId = aP3_DCArId;
+			this.AV16DCDepId = aP4_DCDepId;
+			this.AV11CoCId = aP5_CoCId;
+			this.AV12CoCaOrden = aP6_CoCaOrden;
 			initialize();
 			executePrivate();
 		}
@@ -90,17 +97,19 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Order matters: the lower neighbour is shifted first, then the upper neighbour is read
-		/// and written, and only then is the entry given its target order. Each neighbour select
-		/// takes UPDLOCK, so a concurrent reorder of the same group waits instead of reading the
-		/// same neighbour.
+		/// The entry changes places with its neighbour: the one before it ("S") or after it ("B").
+		/// The neighbour takes the entry's order and the entry the neighbour's; with no neighbour
+		/// nothing moves. Each neighbour select takes UPDLOCK, so a concurrent reorder of the same
+		/// group waits instead of reading the same neighbour.
 		/// </summary>
 		private void executePrivate( )
 		{
 			/* Using cursor P006R2 */
-			pr_default.execute(0, new Object[] {AV9CarId, AV10CoCaFecVig, AV15DCArId, AV16DCDepId, AV12CoCaOrden});
-			// Status 101 means no row was found. With no lower neighbour the loop body never runs
-			// and nothing is shifted.
+			if ( StringUtil.StrCmp(AV14modo, "S") == 0 )
+			{
+			pr_default.execute(0, new Object[] {AV12CoCaOrden, AV9CarId, AV10CoCaFecVig, AV15DCArId, AV16DCDepId});
+			// Status 101 means no row was found. With no entry before it the loop body never runs
+			// and nothing moves.
 			while ( (pr_default.getStatus(0) != 101) )
 			{
 				A1263CoCaEId1 = P006R2_A1263CoCaEId1[0];
@@ -110,9 +119,11 @@ namespace GeneXus.Programs {
 				A95CarId = P006R2_A95CarId[0];
 				A1264CoCaOrden = P006R2_A1264CoCaOrden[0];
 				A1253CoCId = P006R2_A1253CoCId[0];
-				// The nearest entry below the target order moves down one place. Example: with
-				// orders 3, 4 and 5 and a target of 4, the row at 3 becomes 4.
-				A1264CoCaOrden = (short)(A1264CoCaOrden+1);
+				// The nearest entry before it takes its order; it takes that entry's. Example: with
+				// orders 3, 4 and 5, moving up the row at 4 gives it 3 and the row at 3 gets 4.
+				AV13CoCaOrdenN = A1264CoCaOrden;
+				A1264CoCaOrden = AV12CoCaOrden;
+				AV12CoCaOrden = AV13CoCaOrdenN;
 				/* Using cursor P006R3 */
 				pr_default.execute(1, new Object[] {A1264CoCaOrden, A95CarId, A1261CoCaFecVig, A1315DCArId, A1317DCDepId, A1253CoCId});
 				pr_default.close(1);
@@ -126,11 +137,12 @@ namespace GeneXus.Programs {
 			// The cursor is closed before the next select, so the lock scope of this read ends
 			// here.
 			pr_default.close(0);
+			}
+			else if ( StringUtil.StrCmp(AV14modo, "B") == 0 )
+			{
 			/* Using cursor P006R5 */
-			pr_default.execute(3, new Object[] {AV9CarId, AV10CoCaFecVig, AV15DCArId, AV16DCDepId, AV12CoCaOrden});
-			// Picks the nearest entry above the target order, ascending. Because it uses a strict
-			// greater-than, a row that now holds the target order after the first step is not
-			// picked.
+			pr_default.execute(3, new Object[] {AV12CoCaOrden, AV9CarId, AV10CoCaFecVig, AV15DCArId, AV16DCDepId});
+			// Picks the nearest entry after it, ascending.
 			while ( (pr_default.getStatus(3) != 101) )
 			{
 				A1263CoCaEId1 = P006R5_A1263CoCaEId1[0];
@@ -140,7 +152,9 @@ namespace GeneXus.Programs {
 				A95CarId = P006R5_A95CarId[0];
 				A1264CoCaOrden = P006R5_A1264CoCaOrden[0];
 				A1253CoCId = P006R5_A1253CoCId[0];
-				A1264CoCaOrden = A1264CoCaOrden;
+				AV13CoCaOrdenN = A1264CoCaOrden;
+				A1264CoCaOrden = AV12CoCaOrden;
+				AV12CoCaOrden = AV13CoCaOrdenN;
 				/* Using cursor P006R6 */
 				pr_default.execute(4, new Object[] {A1264CoCaOrden, A95CarId, A1261CoCaFecVig, A1315DCArId, A1317DCDepId, A1253CoCId});
 				pr_default.close(4);
@@ -149,6 +163,7 @@ namespace GeneXus.Programs {
 				break;
 			}
 			pr_default.close(3);
+			}
 			/* Using cursor P006R8 */
 			pr_default.execute(6, new Object[] {AV12CoCaOrden, AV9CarId, AV10CoCaFecVig, AV15DCArId, AV16DCDepId, AV11CoCId});
 			pr_default.close(6);
@@ -207,14 +222,14 @@ namespace GeneXus.Programs {
 			pr_default = new DataStoreProvider(context, new cocacambiaorden__default(),
 				new Object[][] {
 					new Object[] {
-					P006R2_A1263CoCaEId1, P006R2_A1315DCArId, P006R2_A1261CoCaFecVig, P006R2_A1317DCDepId, P006R2_A95CarId, P006R2_A1264CoCaOrden, P006R2_A1253CoCId
+					P006R2_A95CarId, P006R2_A1261CoCaFecVig, P006R2_A1315DCArId, P006R2_A1317DCDepId, P006R2_A1264CoCaOrden, P006R2_A1253CoCId
 					}
 					, new Object[] {
 					}
 					, new Object[] {
 					}
 					, new Object[] {
-					P006R5_A1263CoCaEId1, P006R5_A1315DCArId, P006R5_A1261CoCaFecVig, P006R5_A1317DCDepId, P006R5_A95CarId, P006R5_A1264CoCaOrden, P006R5_A1253CoCId
+					P006R5_A95CarId, P006R5_A1261CoCaFecVig, P006R5_A1315DCArId, P006R5_A1317DCDepId, P006R5_A1264CoCaOrden, P006R5_A1253CoCId
 					}
 					, new Object[] {
 					}
@@ -236,6 +251,8 @@ namespace GeneXus.Programs {
 		private short A95CarId ;
 		private short A1264CoCaOrden ;
 		private short AV12CoCaOrden ;
+		private short AV13CoCaOrdenN ;
+		private string AV14modo ;
 		private int A1253CoCId ;
 		private int AV11CoCId ;
 		private string scmdbuf ;

@@ -45,27 +45,26 @@ CREATE TABLE IF NOT EXISTS Cargos (
    CarDesc1 TEXT COLLATE NOCASE
 );
 
--- Competencies of a position, by validity date, area and department (calpuntajemaxminreq).
+-- Competencies of a position, by validity date, area and department, with their weighting,
+-- required grade and order (calpuntajemaxminreq, cocargos, hcocargo, lgecompcargo,
+-- cocacambiaorden, pcocargocopiavig).
 CREATE TABLE IF NOT EXISTS CoCargo (
-   CoCId      INTEGER NOT NULL PRIMARY KEY,
-   CarId      INTEGER,
-   CoCaFecVig DATE,
-   DCArId     INTEGER,
-   DCDepId    INTEGER,
-   CoCaEId1   INTEGER,
-   CoCaPonder INTEGER
-);
-
--- The scale of a competency (calpuntajemaxminreq).
-CREATE TABLE IF NOT EXISTS CompCertifcargo (
-   CoCId INTEGER NOT NULL PRIMARY KEY,
-   CoEId INTEGER
+   CarId      INTEGER NOT NULL,
+   CoCId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   CoCaPonder INTEGER NOT NULL DEFAULT 0,
+   CoCaEId1   INTEGER NOT NULL DEFAULT 0,
+   CoCaOrden  INTEGER NOT NULL DEFAULT 0,
+   PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
 -- Scale levels with their scores (calpuntajemaxminreq).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
    PRIMARY KEY (CoEId, CoEId1)
@@ -176,3 +175,123 @@ CREATE TABLE IF NOT EXISTS Funciona (
 
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
+
+-- Parts 016, 017, 077: the competency dictionary (its scale CoEId, active or not, and its kind of
+-- evaluation, 1 by grades, 2 by behaviours) and a competency's description of each grade.
+CREATE TABLE IF NOT EXISTS CoDiccio (
+   CoCId      INTEGER NOT NULL PRIMARY KEY,
+   CoCNom     TEXT COLLATE NOCASE NOT NULL,
+   CoCDes     TEXT COLLATE NOCASE,
+   CoGId      INTEGER,
+   CoEId      INTEGER,
+   CoCActiva  INTEGER NOT NULL DEFAULT 1,
+   CoCCompTip INTEGER NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS CoDicci1 (
+   CoCId   INTEGER NOT NULL,
+   CoEId1  INTEGER NOT NULL,
+   CoCGDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (CoCId, CoEId1)
+);
+
+-- Parts 017, 077: areas and their departments (the area and department combos).
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCDepart (
+   DCArId    INTEGER NOT NULL,
+   DCDepId   INTEGER NOT NULL,
+   DCDepDesc TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (DCDepId, DCArId)
+);
+
+-- Part 016: a position's description by validity date, area and department, and its
+-- activities, requirements (education, specific, languages) and attribute values
+-- (pcocargocopiavig copies them to a new validity date).
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DcObjetivo TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   DCNiId     INTEGER,
+   CarId3     INTEGER,
+   DCIncEnIn  TEXT COLLATE NOCASE,
+   DCIncAIn   TEXT COLLATE NOCASE,
+   DCIncEnExt TEXT COLLATE NOCASE,
+   DCIncAExt  TEXT COLLATE NOCASE,
+   DCEdFNotas TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   DCEdNFNota TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   DCReqIdNot TEXT COLLATE NOCASE,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCActPri (
+   DCAPId     INTEGER NOT NULL,
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCAPDesc   TEXT COLLATE NOCASE NOT NULL,
+   DCAPFrecue TEXT COLLATE NOCASE,
+   DCAPPriori TEXT COLLATE NOCASE,
+   DCAPIndica TEXT COLLATE NOCASE,
+   PRIMARY KEY (DCAPId, CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEdu (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCEduId    INTEGER NOT NULL,
+   DCEdNiId   INTEGER NOT NULL,
+   DCEdRD     TEXT COLLATE NOCASE NOT NULL,
+   DCEdCompl  TEXT COLLATE NOCASE NOT NULL,
+   DCCarrId   TEXT COLLATE NOCASE,
+   DCEdCarrDe TEXT COLLATE NOCASE,
+   DCEdObserv TEXT COLLATE NOCASE,
+   DCEdArId   INTEGER,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEsp (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqEspId INTEGER NOT NULL,
+   DCReqDesc  TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqEspId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqIdi (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqIdiId INTEGER NOT NULL,
+   DCEdIdiObs TEXT COLLATE NOCASE,
+   DCEdIdiExa INTEGER,
+   DCEdIdiEsc INTEGER NOT NULL,
+   DCEdIdiHab INTEGER NOT NULL,
+   DCEdIdiLee INTEGER NOT NULL,
+   DCEduIdiID INTEGER NOT NULL,
+   DCEdIdiRD  TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId)
+);
+
+CREATE TABLE IF NOT EXISTS DCAtrVal (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   FunAId     INTEGER NOT NULL,
+   DCAValor   TEXT COLLATE NOCASE,
+   DCAValF    DATETIME,
+   DCAValN    NUMERIC,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
+);

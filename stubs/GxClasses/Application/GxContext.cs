@@ -42,6 +42,7 @@ namespace GeneXus.Application
       string GetPhysicalPath();
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
+      string GetMessage(string id, object[] args);
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
@@ -203,6 +204,7 @@ namespace GeneXus.Application
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
       public string GetMessage(string id, string lang) => id;
+      public string GetMessage(string id, object[] args) => id;
 
       public string BuildHTMLColor(int color)
       {
@@ -260,7 +262,12 @@ namespace GeneXus.Application
    {
       readonly IGxContext _context;
       public GxHttpAjaxContext(IGxContext context) { _context = context; }
-      public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
+      /// <summary>A structured value that the page keeps between its form and its post: a hidden field of its XML.</summary>
+      public void ajax_rsp_assign_hidden_sdt(string name, object value)
+      {
+         string xml = value is GxUserType sdt ? sdt.ToXml(false, false, "", "") : value is IGxCollection col ? col.ToXml() : null;
+         if (xml != null) GxWebStd.gx_hidden_field(_context, name, xml);
+      }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
    }

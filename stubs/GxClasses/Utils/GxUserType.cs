@@ -84,6 +84,7 @@ namespace GeneXus.Utils
 
    internal interface IGxCollection
    {
+      string ToXml();
       XElement ToElement(string name);
       void FromElement(XElement e);
    }
@@ -103,6 +104,11 @@ namespace GeneXus.Utils
       }
 
       public T Item(int index) => this[index - 1];
+
+      /// <summary>The item that a grid's row is on.</summary>
+      public object CurrentItem { get; set; }
+
+      string IGxCollection.ToXml() => ((IGxCollection)this).ToElement("Collection").ToString(SaveOptions.DisableFormatting);
 
       /// <summary>Reads the items from XML as ToXml writes a collection; false for text that isn't XML.</summary>
       public bool FromXml(string xml, object messages, string name, string nameSpace)

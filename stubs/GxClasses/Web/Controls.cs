@@ -30,7 +30,14 @@ namespace GeneXus.WebControls
       public IEnumerable<KeyValuePair<string, string>> Items => _items;
    }
 
-   public class GXCombobox
+   /// <summary>A control that lists items (combo box, list box).</summary>
+   public abstract class GXWebListControl
+   {
+      public abstract int ItemCount { get; }
+      public abstract string getValidValue(string value);
+   }
+
+   public class GXCombobox : GXWebListControl
    {
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
       public string Name = "";
@@ -39,19 +46,31 @@ namespace GeneXus.WebControls
       public int Visible = 1;
       public int Enabled = 1;
 
-      public int ItemCount => _items.Count;
+      public override int ItemCount => _items.Count;
 
       public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
       public void removeAllItems() { _items.Clear(); }
 
       /// <summary>The value when it is one of the items; else the first item's value.</summary>
-      public string getValidValue(string value)
+      public override string getValidValue(string value)
       {
          foreach (var item in _items) if (StringUtil.StrCmp(item.Key, value) == 0) return item.Key;
          return _items.Count > 0 ? _items[0].Key : value;
       }
 
       public string ToJavascriptSource() => "";
+      /// <summary>The combo's state that a client script sent: none, as ToJavascriptSource writes none.</summary>
+      public void FromJSonString(string state) { }
+      public IList<KeyValuePair<string, string>> Items => _items;
+   }
+
+   /// <summary>A radio button group: its name and its items (value, description).</summary>
+   public class GXRadio
+   {
+      readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
+      public string Name = "";
+      public string WebTags = "";
+      public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 

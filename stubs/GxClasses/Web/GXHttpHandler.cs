@@ -121,6 +121,24 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
+      public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, false, "", ""), 32);
+      public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
+
+      /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
+      public string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
+
+      /// <summary>Reads a structured value that the form kept (a hidden field of its XML, see ajax_rsp_assign_hidden_sdt).</summary>
+      public void ajax_req_read_hidden_sdt(string xml, object sdt)
+      {
+         if (string.IsNullOrWhiteSpace(xml)) return;
+         if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
+         else if (sdt is IGxCollection c)
+         {
+            try { c.FromElement(System.Xml.Linq.XElement.Parse(xml)); }
+            catch (System.Xml.XmlException) { }
+         }
+      }
 
       /// <summary>
       /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for

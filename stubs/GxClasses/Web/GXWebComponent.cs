@@ -73,6 +73,10 @@ namespace GeneXus.Http
 
       /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
       public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
+      public void AddStyleSheetFile(string file, string query, bool isDefault) { }
+
+      /// <summary>True when the component was made from a URL of its own (a dynamic call): never here.</summary>
+      public bool IsUrlCreated() => false;
       public string GetCacheInvalidationToken() => "";
 
       /// <summary>

@@ -68,7 +68,7 @@ namespace GeneXus.WebControls
 namespace GeneXus.Utils
 {
    /// <summary>A list of texts, positions 1-based as in the program.</summary>
-   public class GxStringCollection : List<string>
+   public class GxStringCollection : System.Collections.Specialized.StringCollection
    {
       public string Item(int index) => this[index - 1];
    }

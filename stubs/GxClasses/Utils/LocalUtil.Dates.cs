@@ -1,0 +1,37 @@
+// Stand-in for the generator's runtime library: dates read from text. A page writes a date as
+// day/month/year (two or four digits for the year) and a URL parameter as yyyyMMdd.
+using System;
+using System.Globalization;
+
+namespace GeneXus.Utils
+{
+   public partial class LocalUtil
+   {
+      static readonly string[] DateFormats = { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yy", "d/M/yy", "yyyy-MM-dd", "yyyyMMdd" };
+
+      /// <summary>The date that the text gives (day/month/year); none for empty or wrong text.</summary>
+      public DateTime CToD(string s, int dateFormat)
+      {
+         s = (s ?? "").Trim();
+         if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d)) return d.Date;
+         return DateTime.MinValue;
+      }
+
+      /// <summary>1 when the text is a date or empty (no date), 0 when it is not a date.</summary>
+      public int VCDate(string s, int dateFormat)
+      {
+         s = (s ?? "").Trim();
+         if (s.Length == 0 || s.Replace("/", "").Trim().Length == 0) return 1;
+         return CToD(s, dateFormat) == DateTime.MinValue ? 0 : 1;
+      }
+
+      /// <summary>A date passed as a URL parameter (DateTimeUtil.FormatDateParm); none when empty.</summary>
+      public DateTime ParseDateParm(string s) => CToD(s, 0);
+   }
+
+   public static partial class DateTimeUtil
+   {
+      /// <summary>A date as a URL parameter: yyyyMMdd, "" for no date.</summary>
+      public static string FormatDateParm(DateTime d) => d == DateTime.MinValue ? "" : d.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+   }
+}
