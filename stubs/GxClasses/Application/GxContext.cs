@@ -262,11 +262,14 @@ namespace GeneXus.Application
    {
       readonly IGxContext _context;
       public GxHttpAjaxContext(IGxContext context) { _context = context; }
-      /// <summary>A structured value that the page keeps between its form and its post: a hidden field of its XML.</summary>
+      /// <summary>
+      /// A structured value that the page keeps between its form and its post: a hidden field of
+      /// its XML in Base64 (a posted value that looks like markup is refused by System.Web).
+      /// </summary>
       public void ajax_rsp_assign_hidden_sdt(string name, object value)
       {
          string xml = value is GxUserType sdt ? sdt.ToXml(false, false, "", "") : value is IGxCollection col ? col.ToXml() : null;
-         if (xml != null) GxWebStd.gx_hidden_field(_context, name, xml);
+         if (xml != null) GxWebStd.gx_hidden_field(_context, name, Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)));
       }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }

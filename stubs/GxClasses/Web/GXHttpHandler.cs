@@ -128,10 +128,13 @@ namespace GeneXus.Http
       /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
       public string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
 
-      /// <summary>Reads a structured value that the form kept (a hidden field of its XML, see ajax_rsp_assign_hidden_sdt).</summary>
-      public void ajax_req_read_hidden_sdt(string xml, object sdt)
+      /// <summary>Reads a structured value that the form kept (a hidden field of its XML in Base64, see ajax_rsp_assign_hidden_sdt).</summary>
+      public void ajax_req_read_hidden_sdt(string text, object sdt)
       {
-         if (string.IsNullOrWhiteSpace(xml)) return;
+         if (string.IsNullOrWhiteSpace(text)) return;
+         string xml;
+         try { xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim())); }
+         catch (FormatException) { return; }
          if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
          else if (sdt is IGxCollection c)
          {

@@ -6,8 +6,10 @@
 // event "W0002E'ELIMINAR'.0001" belongs to the component of prefix W0002. A component that no
 // page of the program holds is served by itself: URL "name.aspx" runs it inside the master page
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
-// W0002.
+// W0002, and its parameters from the URL (name.aspx?p1,p2,...) as its execute method takes them.
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -125,9 +127,34 @@ namespace GeneXus.Http
          {
             _component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
             _component.ComponentInit();
-            _component.componentprepare(new object[] { OwnPagePrefix, "" });
+            _component.componentprepare(PrepareParameters());
             _component.componentbind(new object[] { });
             return 0;
+         }
+
+         /// <summary>
+         /// The prefixes, then the component's parameters from the URL (name.aspx?p1,p2,...), each
+         /// read as its execute method takes it: a number, a date (yyyyMMdd, as links give it), a
+         /// flag or a text. A component without parameters gets the prefixes alone.
+         /// </summary>
+         object[] PrepareParameters()
+         {
+            List<object> parms = new List<object> { OwnPagePrefix, "" };
+            MethodInfo execute = _component.GetType().GetMethod("execute", BindingFlags.Public | BindingFlags.Instance);
+            if (execute == null) return parms.ToArray();
+            bool first = true;
+            foreach (ParameterInfo p in execute.GetParameters())
+            {
+               if (p.IsOut) break;
+               string text = first ? GetFirstPar(p.Name) : GetNextPar();
+               first = false;
+               Type t = p.ParameterType;
+               if (t == typeof(DateTime)) parms.Add(context.localUtil.ParseDateParm(text));
+               else if (t == typeof(string)) parms.Add(text);
+               else if (t == typeof(bool)) parms.Add(StringUtil.StrToBool(text));
+               else parms.Add(Convert.ChangeType(NumberUtil.Val(text, "."), t));
+            }
+            return parms.ToArray();
          }
 
          public override void DispatchEvents()

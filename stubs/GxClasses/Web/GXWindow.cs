@@ -126,6 +126,8 @@ namespace GeneXus.Http
             case null: return "";
             case string s: return s;
             case bool b: return b ? "true" : "false";
+            // A date as a form's date field holds it (day/month/year), "" for no date.
+            case DateTime d: return d == DateTime.MinValue ? "" : d.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             default: return Convert.ToString(value, CultureInfo.InvariantCulture);
          }
       }
