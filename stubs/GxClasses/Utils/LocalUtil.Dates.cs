@@ -24,9 +24,6 @@ namespace GeneXus.Utils
          if (s.Length == 0 || s.Replace("/", "").Trim().Length == 0) return 1;
          return CToD(s, dateFormat) == DateTime.MinValue ? 0 : 1;
       }
-
-      /// <summary>A date passed as a URL parameter (DateTimeUtil.FormatDateParm); none when empty.</summary>
-      public DateTime ParseDateParm(string s) => CToD(s, 0);
    }
 
    public static partial class DateTimeUtil
