@@ -104,9 +104,9 @@ namespace GeneXus.Programs {
 		/// </summary>
 		private void executePrivate( )
 		{
-			/* Using cursor P006R2 */
 			if ( StringUtil.StrCmp(AV14modo, "S") == 0 )
 			{
+			/* Using cursor P006R2 */
 			pr_default.execute(0, new Object[] {AV12CoCaOrden, AV9CarId, AV10CoCaFecVig, AV15DCArId, AV16DCDepId});
 			// Status 101 means no row was found. With no entry before it the loop body never runs
 			// and nothing moves.
@@ -172,7 +172,7 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Cursors are closed before the commit, so both neighbour updates and the final write are
+		/// Cursors are closed before the commit, so the neighbour's update and the final write are
 		/// committed together. Connections close only when this procedure owns its context.
 		/// </summary>
 		public override void cleanup( )
