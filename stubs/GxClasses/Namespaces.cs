@@ -51,3 +51,17 @@ namespace GeneXus.Xml { internal class NamespaceAnchor {} }
 namespace GeneXus.SD.Workers { internal class NamespaceAnchor {} }
 namespace GeneXus.Preview { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Reports { internal class NamespaceAnchor {} }
+namespace com.genexus { internal class NamespaceAnchor {} }
+namespace com.genexus.db { internal class NamespaceAnchor {} }
+namespace com.genexus.ldap { internal class NamespaceAnchor {} }
+namespace GeneXus.Apis { internal class NamespaceAnchor {} }
+namespace GeneXus.Database { internal class NamespaceAnchor {} }
+namespace GeneXus.Subscriptions { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Internal { internal class NamespaceAnchor {} }
+namespace GeneXus.Help { internal class NamespaceAnchor {} }
+namespace GeneXus.CrossPlatform { internal class NamespaceAnchor {} }
+namespace GeneXus.Windows { internal class NamespaceAnchor {} }
+namespace GeneXus.WebStream { internal class NamespaceAnchor {} }
+namespace Jayrock.Json { internal class NamespaceAnchor {} }
+namespace GeneXus.Reports { internal class NamespaceAnchor {} }
+namespace GeneXus.Messaging { internal class NamespaceAnchor {} }

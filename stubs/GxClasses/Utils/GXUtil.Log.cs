@@ -10,6 +10,7 @@ namespace GeneXus.Utils
       public static void WriteLog(string message) { Console.Error.WriteLine(message); }
       public static void WriteLogError(string message) { Console.Error.WriteLine(message); }
       public static void WriteLogRaw(string message, object value) { Console.Error.WriteLine(message + Convert.ToString(value)); }
+      public static void WriteLogInfo(string message) { }
 
       /// <summary>The text with backslashes, quotes and line ends escaped, as a script string holds it.</summary>
       public static string EncodeJSConstant(string s)

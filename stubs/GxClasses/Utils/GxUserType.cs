@@ -84,6 +84,7 @@ namespace GeneXus.Utils
 
    internal interface IGxCollection
    {
+      string ToXml();
       XElement ToElement(string name);
       void FromElement(XElement e);
    }
@@ -109,6 +110,10 @@ namespace GeneXus.Utils
       {
          return ((IGxCollection)this).ToElement(string.IsNullOrEmpty(name) ? typeof(T).Name : name).ToString(SaveOptions.DisableFormatting);
       }
+      /// <summary>The item that a grid's row is on.</summary>
+      public object CurrentItem { get; set; }
+
+      string IGxCollection.ToXml() => ((IGxCollection)this).ToElement("Collection").ToString(SaveOptions.DisableFormatting);
 
       /// <summary>Reads the items from XML as ToXml writes a collection; false for text that isn't XML.</summary>
       public bool FromXml(string xml, object messages, string name, string nameSpace)

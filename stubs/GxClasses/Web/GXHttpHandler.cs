@@ -132,12 +132,32 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
       public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
+      public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
 
-      /// <summary>An SDT's hidden field as posted: its XML, read into the SDT (an empty field leaves it as it is).</summary>
-      public void ajax_req_read_hidden_sdt(string value, GxUserType sdt)
+      /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
+      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
+
+      /// <summary>
+      /// An SDT's hidden field as posted, read into the SDT: its XML in Base64 (see
+      /// ajax_rsp_assign_hidden_sdt) or its XML; an empty field leaves it as it is.
+      /// </summary>
+      public void ajax_req_read_hidden_sdt(string text, object sdt)
       {
-         if (!string.IsNullOrEmpty(value)) sdt.FromXml(value, null, "", "");
+         if (string.IsNullOrWhiteSpace(text)) return;
+         string xml = text;
+         if (!text.TrimStart().StartsWith("<"))
+         {
+            try { xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim())); }
+            catch (FormatException) { return; }
+         }
+         if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
+         else if (sdt is IGxCollection c)
+         {
+            try { c.FromElement(System.Xml.Linq.XElement.Parse(xml)); }
+            catch (System.Xml.XmlException) { }
+         }
       }
 
       /// <summary>

@@ -7,9 +7,12 @@
 // page of the program holds is served by itself: URL "name.aspx" runs it inside the master page
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
 // W0002. A page of the program that holds only components is served the same way (Serve), its
-// components with the prefixes W0002, W0004, ... in order. "name.aspx?parameters" (a window that a
-// page opens on a component) runs the component's own webExecute.
+// components with the prefixes W0002, W0004, ... in order.
+// A component served by itself takes its parameters from the URL (name.aspx?p1,p2,...) as its
+// execute method takes them.
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -87,6 +90,7 @@ namespace GeneXus.Http
 
       /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
       public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
+      public void AddStyleSheetFile(string file, string query, bool isDefault) { }
       public string GetCacheInvalidationToken() => "";
 
       /// <summary>
@@ -96,11 +100,12 @@ namespace GeneXus.Http
       public override void ProcessRequest(HttpContext httpContext)
       {
          if (context == null) context = new GxContext();
-         // A window that a page opens on a component with its parameters in the URL
-         // (desccargo.aspx?...) runs the component as the whole window, with no prefix, through its
-         // own webExecute, which reads those parameters.
+         // A window that a page opens on a transaction's component (one with a mode, Gx_mode) with its
+         // parameters in the URL (desccargo.aspx?...) runs the component as the whole window, with no
+         // prefix, through its own webExecute, which reads those parameters. Other components served by
+         // themselves take the URL's parameters in the master page (Serve).
          string query = httpContext.Request.Url.Query;
-         if (query.Length > 1 && query.IndexOf('=') < 0)
+         if (query.Length > 1 && query.IndexOf('=') < 0 && GetType().GetField("Gx_mode", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)
          {
             _justCreated = !string.Equals(httpContext.Request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase);
             base.ProcessRequest(httpContext);
@@ -167,10 +172,35 @@ namespace GeneXus.Http
                GXWebComponent component = _components[i];
                component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
                component.ComponentInit();
-               component.componentprepare(new object[] { Prefix(i), "" });
+               component.componentprepare(PrepareParameters(component, Prefix(i)));
                component.componentbind(new object[] { });
             }
             return 0;
+         }
+
+         /// <summary>
+         /// The prefixes, then, for a component served by itself, its parameters from the URL
+         /// (name.aspx?p1,p2,...), each read as its execute method takes it: a number, a date
+         /// (yyyyMMdd, as links give it), a flag or a text. Else the prefixes alone.
+         /// </summary>
+         object[] PrepareParameters(GXWebComponent component, string prefix)
+         {
+            List<object> parms = new List<object> { prefix, "" };
+            MethodInfo execute = component.GetType().GetMethod("execute", BindingFlags.Public | BindingFlags.Instance);
+            if (execute == null || _components.Length != 1) return parms.ToArray();
+            bool first = true;
+            foreach (ParameterInfo p in execute.GetParameters())
+            {
+               if (p.IsOut) break;
+               string text = first ? GetFirstPar(p.Name) : GetNextPar();
+               first = false;
+               Type t = p.ParameterType;
+               if (t == typeof(DateTime)) parms.Add(context.localUtil.ParseDateParm(text));
+               else if (t == typeof(string)) parms.Add(text);
+               else if (t == typeof(bool)) parms.Add(StringUtil.StrToBool(text));
+               else parms.Add(Convert.ChangeType(NumberUtil.Val(text, "."), t));
+            }
+            return parms.ToArray();
          }
 
          public override void DispatchEvents()
