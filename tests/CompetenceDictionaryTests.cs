@@ -161,7 +161,7 @@ namespace Tests
       /// <summary>An active competency of group 1, evaluated by grades on scale 1.</summary>
       static void AddCompetence(string folder, int id, string name)
       {
-         Db.Execute(folder, "INSERT INTO CoDiccio VALUES (@id, @name, 'Descripción', 1, 1, 'VE', 'VE', 1, 0, 1)", ("@id", id), ("@name", name));
+         Db.Execute(folder, "INSERT INTO CoDiccio (CoCId, CoCNom, CoCDes, CoCActiva, CoCCompTip, CoVisuHU, CoVisuAG, CoGId, ConEId, CoEId) VALUES (@id, @name, 'Descripción', 1, 1, 'VE', 'VE', 1, 0, 1)", ("@id", id), ("@name", name));
       }
 
       static List<string> Rows(string folder) =>

@@ -42,6 +42,7 @@ namespace GeneXus.Application
       string GetPhysicalPath();
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
+      string GetMessage(string id, object[] args);
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
@@ -182,19 +183,34 @@ namespace GeneXus.Application
          HttpContext = callerContext.HttpContext;
       }
 
+      /// <summary>
+      /// A cookie of the request, or one set earlier in this request. The request's Cookie header
+      /// is read as text: Mono's cookie objects read the web configuration for the request's path,
+      /// which a request run in-process (the tests) has not mapped.
+      /// </summary>
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext?.Request.Cookies[name];
-         return c == null ? "" : c.Value;
+         if (_httpContext == null) return "";
+         if (_httpContext.Items["GxCookie." + name] is string set) return set;
+         foreach (string pair in (_httpContext.Request.Headers["Cookie"] ?? "").Split(';'))
+         {
+            int eq = pair.IndexOf('=');
+            if (eq > 0 && pair.Substring(0, eq).Trim() == name) return pair.Substring(eq + 1).Trim();
+         }
+         return "";
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
+         HttpContext current = HttpContext.Current;
+         HttpCookie c;
+         HttpContext.Current = null;
+         try { c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 }; }
+         finally { HttpContext.Current = current; }
          if (expires != DateTime.MinValue) c.Expires = expires;
          _httpContext.Response.Cookies.Set(c);
-         _httpContext.Request.Cookies.Set(c);
+         _httpContext.Items["GxCookie." + name] = value;
          return 0;
       }
 
@@ -203,6 +219,7 @@ namespace GeneXus.Application
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
       public string GetMessage(string id, string lang) => id;
+      public string GetMessage(string id, object[] args) => id;
 
       public string BuildHTMLColor(int color)
       {
@@ -247,16 +264,16 @@ namespace GeneXus.Application
       readonly GxContext _context;
       public bool Enabled = true;
       public GxHttpResponse(GxContext context) { _context = context; }
+      public void AppendHeader(string name, string value)
+      {
+         HttpContext.Current?.Response.AppendHeader(name, value);
+      }
+
       public void AddString(string s)
       {
          if (!Enabled || s == null) return;
          HttpContext http = _context.HttpContext;
          if (http != null) http.Response.Write(s);
-      }
-
-      public void AppendHeader(string name, string value)
-      {
-         _context.HttpContext?.Response.AppendHeader(name, value);
       }
    }
 
@@ -265,10 +282,21 @@ namespace GeneXus.Application
    {
       readonly IGxContext _context;
       public GxHttpAjaxContext(IGxContext context) { _context = context; }
-      public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
+      /// <summary>
+      /// A structured value that the page keeps between its form and its post: a hidden field of
+      /// its XML in Base64 (a posted value that looks like markup is refused by System.Web).
+      /// </summary>
+      public void ajax_rsp_assign_hidden_sdt(string name, object value)
+      {
+         string xml = value is GxUserType sdt ? sdt.ToXml(false, false, "", "") : value is IGxCollection col ? col.ToXml() : null;
+         if (xml != null) GxWebStd.gx_hidden_field(_context, name, Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)));
+      }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
       public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
+      /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
+      public void ajax_rspStartCmp(string prefix) { }
+      public void ajax_rspEndCmp() { }
    }
 
    /// <summary>The messages that a program adds for the user to read.</summary>
@@ -277,9 +305,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
-      /// <summary>A message with its code (as "ForeignKeyNotFound"); the user reads the text.</summary>
+      public void addItem(string text, int type, string att, bool keep) { Add(text); }
       public void addItem(string text, string code, int type, string att) { Add(text); }
-      public void addItem(string text, string code, int type, string att, bool display) { Add(text); }
+      public void addItem(string text, string code, int type, string att, bool keep) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

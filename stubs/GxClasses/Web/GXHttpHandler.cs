@@ -33,6 +33,17 @@ namespace GeneXus.Http
 
       public abstract void webExecute();
 
+      /// <summary>
+      /// The component that a page holds, made by name (nameSpace.name) with the given constructor
+      /// arguments; a null component when the program has no class of that name.
+      /// </summary>
+      public static GXWebComponent getWebComponent(Type caller, string nameSpace, string name, object[] args)
+      {
+         Type t = ClassLoader.FindType(nameSpace + "." + name);
+         if (t == null || !typeof(GXWebComponent).IsAssignableFrom(t)) return new GXNullWebComponent();
+         return (GXWebComponent)Activator.CreateInstance(t, args);
+      }
+
       HttpRequest Request => context.HttpContext?.Request;
 
       /// <summary>The URL's parameters: "page.aspx?a,b,c" by position, or "?Name=value&amp;..." by name.</summary>
@@ -124,6 +135,33 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
+      public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
+      public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
+
+      /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
+      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
+
+      /// <summary>
+      /// An SDT's hidden field as posted, read into the SDT: its XML in Base64 (see
+      /// ajax_rsp_assign_hidden_sdt) or its XML; an empty field leaves it as it is.
+      /// </summary>
+      public void ajax_req_read_hidden_sdt(string text, object sdt)
+      {
+         if (string.IsNullOrWhiteSpace(text)) return;
+         string xml = text;
+         if (!text.TrimStart().StartsWith("<"))
+         {
+            try { xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim())); }
+            catch (FormatException) { return; }
+         }
+         if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
+         else if (sdt is IGxCollection c)
+         {
+            try { c.FromElement(System.Xml.Linq.XElement.Parse(xml)); }
+            catch (System.Xml.XmlException) { }
+         }
+      }
 
       /// <summary>
       /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for

@@ -6,8 +6,13 @@
 // event "W0002E'ELIMINAR'.0001" belongs to the component of prefix W0002. A component that no
 // page of the program holds is served by itself: URL "name.aspx" runs it inside the master page
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
-// W0002.
+// W0002. A page of the program that holds only components is served the same way (Serve), its
+// components with the prefixes W0002, W0004, ... in order.
+// A component served by itself takes its parameters from the URL (name.aspx?p1,p2,...) as its
+// execute method takes them.
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -15,11 +20,19 @@ using GeneXus.WebControls;
 
 namespace GeneXus.Http
 {
+   /// <summary>The component of a place whose component is not in the program: it draws nothing.</summary>
+   public class GXNullWebComponent : GXWebComponent
+   {
+      public override void webExecute() { }
+   }
+
    public abstract class GXWebComponent : GXHttpHandler
    {
       /// <summary>The prefix of a component served by itself, as a page names its first component.</summary>
       public const string OwnPagePrefix = "W0002";
 
+      /// <summary>The name its page gives the component.</summary>
+      public string Name = "";
       protected string sPrefix = "";
       protected string sCompPrefix = "";
       protected string sSFPrefix = "";
@@ -32,7 +45,7 @@ namespace GeneXus.Http
       /// </summary>
       public virtual void ComponentInit()
       {
-         _justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
+         _justCreated = context == null || !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
       }
@@ -62,6 +75,10 @@ namespace GeneXus.Http
       public bool GetJustCreated() => _justCreated;
       public void setjustcreated() { _justCreated = true; }
 
+      bool _urlCreated;
+      /// <summary>True when the component was made for its own URL (served by itself), not by a page that holds it.</summary>
+      public bool IsUrlCreated() => _urlCreated;
+
       /// <summary>The page registers the component it holds; a post of the page restores it.</summary>
       public void AddComponentObject(string prefix, string name, bool justCreated) { }
 
@@ -78,6 +95,7 @@ namespace GeneXus.Http
 
       /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
       public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
+      public void AddStyleSheetFile(string file, string query, bool isDefault) { }
       public string GetCacheInvalidationToken() => "";
 
       /// <summary>
@@ -87,10 +105,32 @@ namespace GeneXus.Http
       public override void ProcessRequest(HttpContext httpContext)
       {
          if (context == null) context = new GxContext();
+         // A window that a page opens on a transaction's component (one with a mode, Gx_mode) with its
+         // parameters in the URL (desccargo.aspx?...) runs the component as the whole window, with no
+         // prefix, through its own webExecute, which reads those parameters. Other components served by
+         // themselves take the URL's parameters in the master page (Serve).
+         string query = httpContext.Request.Url.Query;
+         if (query.Length > 1 && query.IndexOf('=') < 0 && GetType().GetField("Gx_mode", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)
+         {
+            _justCreated = !string.Equals(httpContext.Request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase);
+            base.ProcessRequest(httpContext);
+            return;
+         }
+         _urlCreated = true;
+         Serve(context, httpContext, OwnUrl(), GetPgmdesc(), this);
+      }
+
+      /// <summary>
+      /// Runs components inside the master page as the page's data area, under the page's URL and
+      /// title: the i'th component with the prefix W0002, W0004, ..., each posted event going to the
+      /// component whose prefix it carries.
+      /// </summary>
+      public static void Serve(IGxContext context, HttpContext httpContext, string url, string title, params GXWebComponent[] components)
+      {
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
-         ComponentPage page = new ComponentPage(this);
+         ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
          master.setDataArea(page, false);
@@ -115,27 +155,65 @@ namespace GeneXus.Http
       /// </summary>
       sealed class ComponentPage : GXDataArea
       {
-         readonly GXWebComponent _component;
+         readonly GXWebComponent[] _components;
+         readonly string _url, _title;
          readonly GXWebForm _form = new GXWebForm();
 
-         public ComponentPage(GXWebComponent component) { _component = component; }
+         public ComponentPage(GXWebComponent[] components, string url, string title)
+         {
+            _components = components;
+            _url = url;
+            _title = title;
+         }
+
+         static string Prefix(int i) => "W" + (2 + 2 * i).ToString("0000");
 
          public override void webExecute() { }
 
          public override short ExecuteStartEvent()
          {
-            _component.ComponentInit();
-            _component.componentprepare(new object[] { OwnPagePrefix, "" });
-            _component.componentbind(new object[] { });
+            for (int i = 0; i < _components.Length; i++)
+            {
+               GXWebComponent component = _components[i];
+               component.ComponentInit();
+               component.componentprepare(PrepareParameters(component, Prefix(i)));
+               component.componentbind(new object[] { });
+            }
             return 0;
+         }
+
+         /// <summary>
+         /// The prefixes, then, for a component served by itself, its parameters from the URL
+         /// (name.aspx?p1,p2,...), each read as its execute method takes it: a number, a date
+         /// (yyyyMMdd, as links give it), a flag or a text. Else the prefixes alone.
+         /// </summary>
+         object[] PrepareParameters(GXWebComponent component, string prefix)
+         {
+            List<object> parms = new List<object> { prefix, "" };
+            MethodInfo execute = component.GetType().GetMethod("execute", BindingFlags.Public | BindingFlags.Instance);
+            if (execute == null || _components.Length != 1) return parms.ToArray();
+            bool first = true;
+            foreach (ParameterInfo p in execute.GetParameters())
+            {
+               if (p.IsOut) break;
+               string text = first ? GetFirstPar(p.Name) : GetNextPar();
+               first = false;
+               Type t = p.ParameterType;
+               if (t == typeof(DateTime)) parms.Add(context.localUtil.ParseDateParm(text));
+               else if (t == typeof(string)) parms.Add(text);
+               else if (t == typeof(bool)) parms.Add(StringUtil.StrToBool(text));
+               else parms.Add(Convert.ChangeType(NumberUtil.Val(text, "."), t));
+            }
+            return parms.ToArray();
          }
 
          public override void DispatchEvents()
          {
             if (!string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase)) return;
             string evt = cgiGet("_EventName");
-            if (evt.StartsWith(OwnPagePrefix, StringComparison.Ordinal))
-               _component.componentprocess(OwnPagePrefix, "", evt.Substring(OwnPagePrefix.Length));
+            for (int i = 0; i < _components.Length; i++)
+               if (evt.StartsWith(Prefix(i), StringComparison.Ordinal))
+                  _components[i].componentprocess(Prefix(i), "", evt.Substring(Prefix(i).Length));
          }
 
          public override void RenderHtmlHeaders()
@@ -146,12 +224,12 @@ namespace GeneXus.Http
          public override void RenderHtmlOpenForm()
          {
             context.WriteHtmlText("<title>");
-            context.SendWebValue(_component.GetPgmdesc());
+            context.SendWebValue(_title);
             context.WriteHtmlTextNl("</title>");
             MasterPageObj?.master_styles();
             context.CloseHtmlHeader();
             context.WriteHtmlTextNl("<body class=\"Form\">");
-            context.WriteHtmlTextNl("<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" class=\"Form\" action=\"" + formatLink(_component.OwnUrl()) + "\">");
+            context.WriteHtmlTextNl("<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" class=\"Form\" action=\"" + formatLink(_url) + "\">");
             GxWebStd.gx_hidden_field(context, "_EventName", "");
             GxWebStd.gx_hidden_field(context, "_EventGridId", "");
             GxWebStd.gx_hidden_field(context, "_EventRowId", "");
@@ -159,7 +237,7 @@ namespace GeneXus.Http
 
          public override void RenderHtmlContent()
          {
-            _component.componentdraw();
+            foreach (GXWebComponent component in _components) component.componentdraw();
          }
 
          public override void RenderHtmlCloseForm()
@@ -170,9 +248,9 @@ namespace GeneXus.Http
          }
 
          public override GXWebForm GetForm() => _form;
-         public override string GetSelfLink() => formatLink(_component.OwnUrl());
-         public override string GetPgmname() => _component.GetPgmname();
-         public override string GetPgmdesc() => _component.GetPgmdesc();
+         public override string GetSelfLink() => formatLink(_url);
+         public override string GetPgmname() => _components[0].GetPgmname();
+         public override string GetPgmdesc() => _title;
       }
    }
 }
