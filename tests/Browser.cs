@@ -84,6 +84,19 @@ namespace Tests
             if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
+         foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline))
+         {
+            string name = Attribute(select.Groups[1].Value, "name");
+            if (name == null || Regex.IsMatch(select.Groups[1].Value, "\\sdisabled")) continue;
+            Match option = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*\\sselected[^>]*>");
+            if (!option.Success) option = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*>");
+            if (option.Success && !fields.ContainsKey(name)) fields[name] = Attribute(option.Value, "value") ?? "";
+         }
+         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>([^<]*)</textarea>"))
+         {
+            string name = Attribute(area.Groups[1].Value, "name");
+            if (name != null) fields[name] = HttpUtility.HtmlDecode(area.Groups[2].Value);
+         }
          return fields;
       }
 
@@ -157,6 +170,19 @@ namespace Tests
          answer.Html = output.ToString();
          if (answer.Location != null) answer.Location = answer.Location.TrimStart('/');
          return answer;
+      }
+
+      /// <summary>
+      /// A page's link with its parameters encrypted with the session's key, as the program's pages
+      /// build them (UriEncrypt64 of page + parameters + checksum); the session starts here if new.
+      /// </summary>
+      public string Link(string page, string parameters)
+      {
+         if (!_cookies.ContainsKey("GX_SESSION_ID"))
+            _cookies["GX_SESSION_ID"] = GeneXus.Encryption.Crypto.Encrypt64(GeneXus.Encryption.Crypto.GetEncryptionKey(), GeneXus.Encryption.Crypto.GetServerKey());
+         string key = GeneXus.Encryption.Crypto.Decrypt64(_cookies["GX_SESSION_ID"], GeneXus.Encryption.Crypto.GetServerKey());
+         string text = page + ".aspx" + parameters;
+         return page + ".aspx?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(text + GeneXus.Encryption.Crypto.CheckSum(text, 6), key);
       }
 
       string Cookie()

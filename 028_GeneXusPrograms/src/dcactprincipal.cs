@@ -24,7 +24,7 @@ using GeneXus.Programs;
 using System.Web.SessionState;
 #nullable disable
 namespace GeneXus.Programs {
-   public class dcactprincipal : GXDataArea, System.Web.SessionState.IRequiresSessionState
+   public partial class dcactprincipal : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
       protected void INITENV( )
       {
@@ -3051,9 +3051,9 @@ namespace GeneXus.Programs {
             def= new CursorDef[] {
                 new CursorDef("T003Z2", "SELECT DCAPId, DCAPDesc, DCAPFrecue, DCAPPriori, DCAPIndica, CarId, CoCaFecVig, DCArId, DCDepId FROM DCActPri WITH (UPDLOCK) WHERE DCArId = :DCArId AND DCDepId = :DCDepId AND CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCAPId = :DCAPId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z2,1, GxCacheFrequency.OFF ,true,false )
                 ,new CursorDef("T003Z3", "SELECT DCAPId, DCAPDesc, DCAPFrecue, DCAPPriori, DCAPIndica, CarId, CoCaFecVig, DCArId, DCDepId FROM DCActPri WHERE DCArId = :DCArId AND DCDepId = :DCDepId AND CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCAPId = :DCAPId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z3,1, GxCacheFrequency.OFF ,true,false )
-                ,new CursorDef("T003Z4", "SELECT CarDesc1 FROM Sicoes_cargos WHERE CarId = :CarId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z4,1, GxCacheFrequency.OFF ,true,false )
-                ,new CursorDef("T003Z5", "SELECT CarId FROM Sicoes_descar WHERE CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCArId = :DCArId AND DCDepId = :DCDepId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z5,1, GxCacheFrequency.OFF ,true,false )
-                ,new CursorDef("T003Z6", "SELECT TM1.DCAPId, T2.CarDesc1, TM1.DCAPDesc, TM1.DCAPFrecue, TM1.DCAPPriori, TM1.DCAPIndica, TM1.CarId, TM1.CoCaFecVig, TM1.DCArId, TM1.DCDepId FROM (DCActPri TM1 INNER JOIN Sicoes_cargos T2 ON T2.CarId = TM1.CarId) WHERE TM1.CarId = :CarId and TM1.CoCaFecVig = :CoCaFecVig and TM1.DCArId = :DCArId and TM1.DCDepId = :DCDepId and TM1.DCAPId = :DCAPId ORDER BY TM1.CarId, TM1.CoCaFecVig, TM1.DCArId, TM1.DCDepId, TM1.DCAPId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z6,1, GxCacheFrequency.OFF ,true,false )
+                ,new CursorDef("T003Z4", "SELECT CarDesc1 FROM Cargos WHERE CarId = :CarId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z4,1, GxCacheFrequency.OFF ,true,false )
+                ,new CursorDef("T003Z5", "SELECT CarId FROM DescCarg WHERE CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCArId = :DCArId AND DCDepId = :DCDepId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z5,1, GxCacheFrequency.OFF ,true,false )
+                ,new CursorDef("T003Z6", "SELECT TM1.DCAPId, T2.CarDesc1, TM1.DCAPDesc, TM1.DCAPFrecue, TM1.DCAPPriori, TM1.DCAPIndica, TM1.CarId, TM1.CoCaFecVig, TM1.DCArId, TM1.DCDepId FROM (DCActPri TM1 INNER JOIN Cargos T2 ON T2.CarId = TM1.CarId) WHERE TM1.CarId = :CarId and TM1.CoCaFecVig = :CoCaFecVig and TM1.DCArId = :DCArId and TM1.DCDepId = :DCDepId and TM1.DCAPId = :DCAPId ORDER BY TM1.CarId, TM1.CoCaFecVig, TM1.DCArId, TM1.DCDepId, TM1.DCAPId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z6,1, GxCacheFrequency.OFF ,true,false )
                 ,new CursorDef("T003Z7", "SELECT CarId, CoCaFecVig, DCArId, DCDepId, DCAPId FROM DCActPri WHERE CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCArId = :DCArId AND DCDepId = :DCDepId AND DCAPId = :DCAPId ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z7,1, GxCacheFrequency.OFF ,true,false )
                 ,new CursorDef("T003Z8", "SELECT CarId, CoCaFecVig, DCArId, DCDepId, DCAPId FROM DCActPri WHERE ( DCAPId > :DCAPId) and CarId = :CarId and CoCaFecVig = :CoCaFecVig and DCArId = :DCArId and DCDepId = :DCDepId ORDER BY CarId, CoCaFecVig, DCArId, DCDepId, DCAPId ",true, GxErrorMask.GX_NOMASK,true, this,prmT003Z8,1, GxCacheFrequency.OFF ,true,false )
                 ,new CursorDef("T003Z9", "SELECT CarId, CoCaFecVig, DCArId, DCDepId, DCAPId FROM DCActPri WHERE ( DCAPId < :DCAPId) and CarId = :CarId and CoCaFecVig = :CoCaFecVig and DCArId = :DCArId and DCDepId = :DCDepId ORDER BY CarId DESC, CoCaFecVig DESC, DCArId DESC, DCDepId DESC, DCAPId DESC ",true, GxErrorMask.GX_NOMASK,true, this,prmT003Z9,1, GxCacheFrequency.OFF ,true,false )
@@ -3061,8 +3061,8 @@ namespace GeneXus.Programs {
                 ,new CursorDef("T003Z11", "UPDATE DCActPri SET DCAPDesc=:DCAPDesc, DCAPFrecue=:DCAPFrecue, DCAPPriori=:DCAPPriori, DCAPIndica=:DCAPIndica  WHERE DCArId = :DCArId AND DCDepId = :DCDepId AND CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCAPId = :DCAPId", GxErrorMask.GX_NOMASK,prmT003Z11)
                 ,new CursorDef("T003Z12", "DELETE FROM DCActPri WHERE DCArId = :DCArId AND DCDepId = :DCDepId AND CarId = :CarId AND CoCaFecVig = :CoCaFecVig AND DCAPId = :DCAPId", GxErrorMask.GX_NOMASK,prmT003Z12)
                 ,new CursorDef("T003Z13", "SELECT CarId, CoCaFecVig, DCArId, DCDepId, DCAPId FROM DCActPri WHERE CarId = :CarId and CoCaFecVig = :CoCaFecVig and DCArId = :DCArId and DCDepId = :DCDepId ORDER BY CarId, CoCaFecVig, DCArId, DCDepId, DCAPId ",true, GxErrorMask.GX_NOMASK,true, this,prmT003Z13,0, GxCacheFrequency.OFF ,true,false )
-                ,new CursorDef("T003Z14", "SELECT DCArId, DCArDesc FROM Sicoes_areas ORDER BY DCArDesc ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z14,0, GxCacheFrequency.OFF ,true,false )
-                ,new CursorDef("T003Z15", "SELECT DCArId, DCArDesc FROM Sicoes_areas ORDER BY DCArDesc ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z15,0, GxCacheFrequency.OFF ,true,false )
+                ,new CursorDef("T003Z14", "SELECT DCArId, DCArDesc FROM DCArea ORDER BY DCArDesc ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z14,0, GxCacheFrequency.OFF ,true,false )
+                ,new CursorDef("T003Z15", "SELECT DCArId, DCArDesc FROM DCArea ORDER BY DCArDesc ",true, GxErrorMask.GX_NOMASK,false, this,prmT003Z15,0, GxCacheFrequency.OFF ,true,false )
              };
          }
       }

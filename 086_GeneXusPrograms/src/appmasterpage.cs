@@ -29,7 +29,9 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         if ( dataArea.ExecuteStartEvent( ) == 0 )
+         // A transaction handles its events in its start (standaloneStartup runs Process): an event
+         // already handled there is not dispatched again.
+         if ( ( dataArea.ExecuteStartEvent( ) == 0 ) && ( dataArea.context.wbHandled == 0 ) )
          {
             dataArea.DispatchEvents( ) ;
          }

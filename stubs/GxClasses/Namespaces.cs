@@ -42,3 +42,9 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Reports { internal class NamespaceAnchor {} }
+namespace GeneXus.Thread { internal class NamespaceAnchor {} }
+namespace GeneXus.Windows { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.NTier { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.NTier.HttpHandlerFactory { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.NTier.Manager.STI { internal class NamespaceAnchor {} }

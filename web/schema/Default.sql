@@ -216,3 +216,65 @@ CREATE TABLE IF NOT EXISTS Tareas (
    TarCodigo  INTEGER NOT NULL PRIMARY KEY,
    TarDescrip TEXT COLLATE NOCASE
 );
+
+-- Parts 028, 029, 031: position-description tables. Areas and their departments (dcareadepto,
+-- dcarea, dcdepart), levels (dcnivel, calcdcniid), the descriptions (their keys and level) and
+-- their main activities (dcactprincipal, calcdcapid).
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCDepart (
+   DCArId    INTEGER NOT NULL,
+   DCDepId   INTEGER NOT NULL,
+   DCDepDesc TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCNivel (
+   DCNiId   INTEGER NOT NULL PRIMARY KEY,
+   DCNiDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig TEXT NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCNiId     INTEGER,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCActPri (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig TEXT NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCAPId     INTEGER NOT NULL,
+   DCAPDesc   TEXT COLLATE NOCASE NOT NULL,
+   DCAPFrecue TEXT COLLATE NOCASE,
+   DCAPPriori TEXT COLLATE NOCASE,
+   DCAPIndica TEXT COLLATE NOCASE,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCAPId)
+);
+
+-- Parts 035, 036: countries, their departments and localities (departamento's and
+-- departamentos' SQL helpers; their pages are in no part).
+CREATE TABLE IF NOT EXISTS Pais (
+   PaiId  TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   PaiNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Departam (
+   PaiId  TEXT COLLATE NOCASE NOT NULL,
+   DptId  INTEGER NOT NULL,
+   DptNom TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (PaiId, DptId)
+);
+
+CREATE TABLE IF NOT EXISTS Localida (
+   LclId INTEGER NOT NULL PRIMARY KEY,
+   PaiId TEXT COLLATE NOCASE,
+   DptId INTEGER
+);

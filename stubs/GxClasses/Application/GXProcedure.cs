@@ -33,10 +33,10 @@ namespace GeneXus.Application
       /// <summary>Runs the callback with the caller's culture on the pool thread.</summary>
       public static WaitCallback PropagateCulture(WaitCallback action)
       {
-         CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+         CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
          return state =>
          {
-            Thread.CurrentThread.CurrentCulture = culture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             action(state);
          };
       }

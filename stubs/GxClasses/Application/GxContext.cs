@@ -42,6 +42,9 @@ namespace GeneXus.Application
       string GetPhysicalPath();
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
+      string GetMessage(string id, object[] args);
+      string GetRequestQueryString();
+      int handle { get; }
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
@@ -90,6 +93,19 @@ namespace GeneXus.Application
          GX_webresponse = new GxHttpResponse(this);
       }
 
+      /// <summary>A context for a page's master page: the same request and data stores.</summary>
+      public GxContext(int handle, List<IGxDataStore> dataStores, HttpContext httpContext) : this()
+      {
+         this.handle = handle;
+         _httpContext = httpContext;
+         foreach (IGxDataStore ds in dataStores ?? new List<IGxDataStore>())
+         {
+            _dataStores[ds.Id] = ds;
+            _dataStoreList.Add(ds);
+         }
+      }
+
+      public int handle { get; }
       public short Gx_err { get; set; }
       public msglist GX_msglist { get; set; }
       public GxFileIO FileIOInstance { get; }
@@ -182,19 +198,32 @@ namespace GeneXus.Application
          HttpContext = callerContext.HttpContext;
       }
 
+      /// <summary>A cookie of the request (made outside the request: Mono reads its settings through the request's path).</summary>
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext?.Request.Cookies[name];
-         return c == null ? "" : c.Value;
+         HttpContext current = HttpContext.Current;
+         HttpContext.Current = null;
+         try
+         {
+            HttpCookie c = _httpContext?.Request.Cookies[name];
+            return c == null ? "" : c.Value;
+         }
+         finally { HttpContext.Current = current; }
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
-         if (expires != DateTime.MinValue) c.Expires = expires;
-         _httpContext.Response.Cookies.Set(c);
-         _httpContext.Request.Cookies.Set(c);
+         HttpContext current = HttpContext.Current;
+         HttpContext.Current = null;
+         try
+         {
+            HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
+            if (expires != DateTime.MinValue) c.Expires = expires;
+            _httpContext.Response.Cookies.Set(c);
+            _httpContext.Request.Cookies.Set(c);
+         }
+         finally { HttpContext.Current = current; }
          return 0;
       }
 
@@ -203,6 +232,14 @@ namespace GeneXus.Application
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
       public string GetMessage(string id, string lang) => id;
+      public string GetMessage(string id, object[] args) => id;
+
+      /// <summary>The request's query string, without its "?".</summary>
+      public string GetRequestQueryString()
+      {
+         string query = _httpContext?.Request.Url.Query ?? "";
+         return query.StartsWith("?") ? query.Substring(1) : query;
+      }
 
       public string BuildHTMLColor(int color)
       {
@@ -271,6 +308,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      public void addItem(string text, int type, string att, bool fromTrn) { Add(text); }
+      public void addItem(string text, string id, int type, string att) { Add(text); }
+      public void addItem(string text, string id, int type, string att, bool fromTrn) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

@@ -8,7 +8,7 @@ namespace GeneXus.Utils
       /// <summary>Waits the given seconds; 0 when done.</summary>
       public static short Sleep(int seconds)
       {
-         if (seconds > 0) Thread.Sleep(seconds * 1000);
+         if (seconds > 0) System.Threading.Thread.Sleep(seconds * 1000);
          return 0;
       }
    }

@@ -47,3 +47,9 @@ namespace GeneXus.Http
       public virtual void master_styles() { }
    }
 }
+
+namespace GeneXus.Application
+{
+   /// <summary>A page's content description, which transactions return from GetContentInfo (null).</summary>
+   public class GxContentInfo { }
+}

@@ -10,7 +10,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Http
 {
-   public abstract class GXHttpHandler : GXBaseObject, IHttpHandler
+   public abstract partial class GXHttpHandler : GXBaseObject, IHttpHandler
    {
       protected bool isStatic;
       bool _ajaxCallMode;
@@ -27,6 +27,7 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
+         SessionKey();
          webExecute();
          GxWindows.Finish(context, httpContext);
       }
@@ -81,9 +82,13 @@ namespace GeneXus.Http
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
+      /// <summary>A parameter by its name; in a URL of parameters by position, the next one.</summary>
       public string GetPar(string name)
       {
-         return Request?.QueryString[name] ?? Request?.Form[name] ?? "";
+         string named = Request?.QueryString[name];
+         if (named != null) return named;
+         if (Positional.Count > 0) return GetNextPar();
+         return Request?.Form[name] ?? "";
       }
 
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>

@@ -76,6 +76,20 @@ namespace GeneXus.Utils
          context.WriteHtmlText(sb.ToString());
       }
 
+      /// <summary>A multi-line edit posted under its name; read-only when disabled, so its value still posts back.</summary>
+      public static void gx_html_textarea(IGxContext context, string name, string value, string link, string tags, int format, int visible, int enabled, int border, int cols, string colsUnit, int rows, string rowsUnit, string style, string cls, string roClass, string columnClass, string maxLength, int autoResize, int autoComplete, string placeholder, string tooltip, int gridId, bool isValidateable, string validationType, string eventJs, int rowIndex, string helpFile)
+      {
+         StringBuilder sb = new StringBuilder("<textarea name=\"");
+         sb.Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append('"');
+         if (cols > 0) sb.Append(" cols=\"").Append(cols).Append('"');
+         if (rows > 0) sb.Append(" rows=\"").Append(rows).Append('"');
+         if (!string.IsNullOrEmpty(maxLength)) sb.Append(" maxlength=\"").Append(Attr(maxLength)).Append('"');
+         if (enabled == 0) sb.Append(" readonly");
+         sb.Append(ClassAttr(cls)).Append(StyleAttr(style, visible)).Append('>');
+         sb.Append(HttpUtility.HtmlEncode(value ?? "")).Append("</textarea>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
       /// <summary>
       /// A check box that posts checkedValue under its name when checked (nothing when unchecked).
       /// </summary>
@@ -106,6 +120,9 @@ namespace GeneXus.Utils
             sb.Append('>').Append(HttpUtility.HtmlEncode(item.Value)).Append("</option>");
          }
          sb.Append("</select>");
+         // A disabled select posts nothing: its value goes in a hidden field of its name (the
+         // generator's client sends the values of disabled controls too).
+         if (enabled == 0) sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(selected)).Append("\"/>");
          context.WriteHtmlText(sb.ToString());
       }
 
