@@ -121,6 +121,8 @@ namespace GeneXus.Programs {
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "perfiles"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
+            case "DCAreaDepto" : page = "dcareadepto"; break;
+            case "DCNivel" : page = "dcnivel"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

@@ -315,6 +315,7 @@ namespace GeneXus.Data.NTier
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         sql = Regex.Replace(sql, @"\s+OPTION\s*\(\s*FAST\s+\d+\s*\)", "", RegexOptions.IgnoreCase);
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          sql = BigintMax.Replace(sql, "9223372036854775807");

@@ -103,6 +103,8 @@ namespace GeneXus.Utils
          return v;
       }
       public static decimal Val(string s) => Val(s, ".");
+      /// <summary>A quotient; 0 when dividing by zero.</summary>
+      public static decimal Div(decimal a, decimal b) => b == 0 ? 0 : a / b;
       public static long Int(decimal d) => (long)Math.Truncate(d);
       public static decimal Round(decimal d, int dec) => Math.Round(d, dec, MidpointRounding.AwayFromZero);
    }

@@ -38,6 +38,9 @@ namespace GeneXus.WebControls
             case "bitmap":
                GxWebStd.gx_bitmap(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), I(p, 6), I(p, 7), S(p, 8), S(p, 9), I(p, 10), I(p, 11), I(p, 12), S(p, 13), I(p, 14), S(p, 15), I(p, 16), I(p, 17), I(p, 18), S(p, 19), S(p, 20), S(p, 21), S(p, 22), S(p, 23), S(p, 24), S(p, 25), S(p, 26), S(p, 27), S(p, 28), S(p, 29), I(p, 30), B(p, 31), B(p, 32), S(p, 33), "");
                break;
+            case "combobox":
+               GxWebStd.gx_combobox_ctrl1(_context, (GXCombobox)p[0], S(p, 1), S(p, 2), I(p, 3), S(p, 4), I(p, 5), S(p, 6), S(p, 7), S(p, 8), I(p, 9), I(p, 10), 0, 0, 0, "", 0, "", "", S(p, 18), "", "", "", "", true, 0, "");
+               break;
             default:
                _context.SendWebValue(S(p, 1));
                break;
@@ -45,9 +48,16 @@ namespace GeneXus.WebControls
          _context.WriteHtmlText("</td>");
       }
 
+      /// <summary>
+      /// Closes the row. A row of a grid whose rows are selected (Allowselection 1; the client
+      /// selects one by a click) ends with a button that posts the grid's ONLINEACTIVATE event for it.
+      /// </summary>
       internal void WriteEnd()
       {
-         if (Writes) _context.WriteHtmlTextNl("</tr>");
+         if (!Writes) return;
+         if (_grid.Properties.TryGetValue("Allowselection", out string selection) && selection == "1" && _grid.Properties.TryGetValue("GridName", out string grid))
+            _context.WriteHtmlText("<td><button type=\"submit\" name=\"_EventName\" value=\"E" + grid.ToUpperInvariant() + ".ONLINEACTIVATE." + _grid.Rows.Count.ToString("0000") + "\">&#9658;</button></td>");
+         _context.WriteHtmlTextNl("</tr>");
       }
 
       static string S(object[] p, int i) => i < p.Length ? Convert.ToString(p[i]) ?? "" : "";
