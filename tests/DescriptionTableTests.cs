@@ -33,7 +33,7 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO Cargos (CarId, CarDesc1) VALUES (12, 'Analista')");
          Db.Execute(folder, "INSERT INTO DCArea (DCArId, DCArDesc) VALUES (1, 'Administración')");
          Db.Execute(folder, "INSERT INTO DCDepart (DCArId, DCDepId, DCDepDesc) VALUES (1, 2, 'Compras')");
-         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId) VALUES (12, '2024-03-01', 1, 2)");
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo) VALUES (12, '2024-03-01', 1, 2, 'Comprar')");
       }
 
       static Page Activity(Browser browser, string folder, int id, string mode, out Dictionary<string, string> form)

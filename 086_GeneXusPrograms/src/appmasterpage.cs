@@ -119,7 +119,7 @@ namespace GeneXus.Programs {
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
-            case "USUARIOS" : page = "perfiles"; break;
+            case "USUARIOS" : page = "usuariosperfiles"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;

@@ -12,10 +12,8 @@ namespace GeneXus.Http
 {
    public abstract partial class GXHttpHandler
    {
-      bool _outputEnabled = true;
-
       /// <summary>A session's first request gets its key: a new one, kept in the GX_SESSION_ID cookie.</summary>
-      protected void SessionKey()
+      internal static void SessionKey(IGxContext context)
       {
          if (context.HttpContext == null || !string.IsNullOrEmpty(context.GetCookie("GX_SESSION_ID"))) return;
          context.SetCookie("GX_SESSION_ID", Crypto.Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", 0);
@@ -36,14 +34,10 @@ namespace GeneXus.Http
          _nextPar = 0;
       }
 
-      /// <summary>The hash of a form's protected values with the session key (see GXUtil.CheckEncryptedHash).</summary>
-      public string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value ?? "", 32), key);
-
-      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyy-MM-dd"), 32);
-
-      public void AddStyleSheetFile(string file, string query, bool isGxThemeHidden) { }
+      /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
+      public void AddStyleSheetFile(string file, string query, bool isDefault) { }
       public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
       public string GetCacheInvalidationToken() => "";
-      public bool isOutputEnabled() => _outputEnabled;
+      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
    }
 }

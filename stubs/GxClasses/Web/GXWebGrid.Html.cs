@@ -26,7 +26,7 @@ namespace GeneXus.WebControls
 
       bool Writes => _context != null && _grid != null && _grid.GetWrapped() == 1;
 
-      /// <summary>Writes the cell's control ("edit", "bitmap") and closes the cell the page opened.</summary>
+      /// <summary>Writes the cell's control ("edit", "bitmap", "checkbox") and closes the cell the page opened.</summary>
       void WriteCell(string type, object[] p)
       {
          if (!Writes || p == null) return;
@@ -40,6 +40,9 @@ namespace GeneXus.WebControls
                break;
             case "combobox":
                GxWebStd.gx_combobox_ctrl1(_context, (GXCombobox)p[0], S(p, 1), S(p, 2), I(p, 3), S(p, 4), I(p, 5), S(p, 6), S(p, 7), S(p, 8), I(p, 9), I(p, 10), 0, 0, 0, "", 0, "", "", S(p, 18), "", "", "", "", true, 0, "");
+               break;
+            case "checkbox":
+               GxWebStd.gx_checkbox_ctrl(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), I(p, 4), I(p, 5), S(p, 6), S(p, 7), S(p, 8), S(p, 9), S(p, 10), S(p, 11), S(p, 12));
                break;
             default:
                _context.SendWebValue(S(p, 1));
@@ -78,7 +81,7 @@ namespace GeneXus.WebControls
 namespace GeneXus.Utils
 {
    /// <summary>A list of texts, positions 1-based as in the program.</summary>
-   public class GxStringCollection : List<string>
+   public class GxStringCollection : System.Collections.Specialized.StringCollection
    {
       public string Item(int index) => this[index - 1];
    }
