@@ -466,3 +466,8 @@ CREATE TABLE IF NOT EXISTS CoDicci1 (
    CoCGDes TEXT COLLATE NOCASE,
    PRIMARY KEY (CoCId, CoEId1)
 );
+
+-- Part 028: dcactprincipal's SQL names the positions, descriptions and areas so; the same rows.
+CREATE VIEW IF NOT EXISTS Sicoes_cargos AS SELECT * FROM Cargos;
+CREATE VIEW IF NOT EXISTS Sicoes_descar AS SELECT * FROM DescCarg;
+CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;
