@@ -29,7 +29,9 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         if ( dataArea.ExecuteStartEvent( ) == 0 )
+         // A transaction handles its events in its start (standaloneStartup runs Process): an event
+         // already handled there is not dispatched again.
+         if ( ( dataArea.ExecuteStartEvent( ) == 0 ) && ( dataArea.context.wbHandled == 0 ) )
          {
             dataArea.DispatchEvents( ) ;
          }
@@ -120,6 +122,8 @@ namespace GeneXus.Programs {
             case "USUARIOS" : page = "usuariosperfiles"; break;
             case "Diccionario competencias" : page = "codiccio"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
+            case "DCAreaDepto" : page = "dcareadepto"; break;
+            case "DCNivel" : page = "dcnivel"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

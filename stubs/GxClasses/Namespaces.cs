@@ -47,6 +47,12 @@ namespace GeneXus.Base { internal class NamespaceAnchor {} }
 namespace GeneXus.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.actbancoentregas { internal class NamespaceAnchor {} }
 namespace GeneXus.Search.Model { internal class NamespaceAnchor {} }
+namespace GeneXus.Reports { internal class NamespaceAnchor {} }
+namespace GeneXus.Thread { internal class NamespaceAnchor {} }
+namespace GeneXus.Windows { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.NTier { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.NTier.HttpHandlerFactory { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.NTier.Manager.STI { internal class NamespaceAnchor {} }
 namespace GeneXus.Webx.Security { internal class NamespaceAnchor {} }
 namespace GeneXus.Drawing { internal class NamespaceAnchor {} }
 namespace GeneXus.XMLSerializer { internal class NamespaceAnchor {} }
@@ -65,8 +71,6 @@ namespace GeneXus.Subscriptions { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Internal { internal class NamespaceAnchor {} }
 namespace GeneXus.Help { internal class NamespaceAnchor {} }
 namespace GeneXus.CrossPlatform { internal class NamespaceAnchor {} }
-namespace GeneXus.Windows { internal class NamespaceAnchor {} }
 namespace GeneXus.WebStream { internal class NamespaceAnchor {} }
 namespace Jayrock.Json { internal class NamespaceAnchor {} }
-namespace GeneXus.Reports { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging { internal class NamespaceAnchor {} }

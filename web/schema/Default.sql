@@ -428,6 +428,26 @@ CREATE TABLE IF NOT EXISTS Tareas (
    TarDescrip TEXT COLLATE NOCASE
 );
 
+-- Parts 035, 036: countries, their departments and localities (departamento's and
+-- departamentos' SQL helpers; their pages are in no part).
+CREATE TABLE IF NOT EXISTS Pais (
+   PaiId  TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   PaiNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Departam (
+   PaiId  TEXT COLLATE NOCASE NOT NULL,
+   DptId  INTEGER NOT NULL,
+   DptNom TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (PaiId, DptId)
+);
+
+CREATE TABLE IF NOT EXISTS Localida (
+   LclId INTEGER NOT NULL PRIMARY KEY,
+   PaiId TEXT COLLATE NOCASE,
+   DptId INTEGER
+);
+
 -- Parts 016-021, 077, 078: the competency dictionary (its group, its grade scale CoEId or behaviour
 -- scale ConEId, active or not, its kind of evaluation, 1 by grades, 2 by behaviours, and where it
 -- shows) and a competency's description of each grade; the groups, grade scales and behaviour
@@ -467,3 +487,8 @@ CREATE TABLE IF NOT EXISTS CoDicci1 (
    CoCGDes TEXT COLLATE NOCASE,
    PRIMARY KEY (CoCId, CoEId1)
 );
+
+-- Part 028: dcactprincipal's SQL names the positions, descriptions and areas so; the same rows.
+CREATE VIEW IF NOT EXISTS Sicoes_cargos AS SELECT * FROM Cargos;
+CREATE VIEW IF NOT EXISTS Sicoes_descar AS SELECT * FROM DescCarg;
+CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;

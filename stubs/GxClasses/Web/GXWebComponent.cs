@@ -88,15 +88,8 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
-
       /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
       public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
-
-      /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
-      public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
-      public void AddStyleSheetFile(string file, string query, bool isDefault) { }
-      public string GetCacheInvalidationToken() => "";
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:
@@ -130,6 +123,7 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
+         SessionKey(context);
          ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
