@@ -39,3 +39,8 @@ namespace GeneXus.Searchlight { internal class NamespaceAnchor {} }
 namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Base { internal class NamespaceAnchor {} }
+namespace GeneXus.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
+namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
+namespace HumanoV2 { internal class NamespaceAnchor {} }

@@ -176,3 +176,41 @@ CREATE TABLE IF NOT EXISTS Funciona (
 
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
+
+-- Part 015: the areas, their departments and the levels of the position descriptions
+-- (cargos, getdcardesc, getdepdesc).
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS DCDepart (
+   DCArId    INTEGER NOT NULL,
+   DCDepId   INTEGER NOT NULL,
+   DCDepDesc TEXT COLLATE NOCASE,
+   PRIMARY KEY (DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCNivel (
+   DCNiId   INTEGER NOT NULL PRIMARY KEY,
+   DCNiDesc TEXT COLLATE NOCASE
+);
+
+-- Part 015: each position's area and department, 0 for none (cargos).
+CREATE TABLE IF NOT EXISTS RelCarAr (
+   RelCADId   INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER
+);
+
+-- Part 015: the descriptions of a position, by date in force, area and department, with the
+-- level (cargos).
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCNiId     INTEGER,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);

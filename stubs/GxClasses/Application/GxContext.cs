@@ -202,7 +202,15 @@ namespace GeneXus.Application
       public string GetPhysicalPath() => WebFolder;
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
-      public string GetMessage(string id, string lang) => id;
+      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
+      public string GetMessage(string id, string lang)
+      {
+         switch (id)
+         {
+            case "GXM_badnum": return "Número no válido";
+            default: return id;
+         }
+      }
 
       public string BuildHTMLColor(int color)
       {
@@ -260,7 +268,14 @@ namespace GeneXus.Application
    {
       readonly IGxContext _context;
       public GxHttpAjaxContext(IGxContext context) { _context = context; }
-      public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
+      readonly Dictionary<string, string> _hiddenSdts = new Dictionary<string, string>();
+
+      /// <summary>
+      /// Keeps a structured value in the page's form, as XML: written once at the form's end
+      /// (SendState) and read back on the next post (ajax_req_read_hidden_sdt).
+      /// </summary>
+      public void ajax_rsp_assign_hidden_sdt(string name, object value) { _hiddenSdts[name] = GxUserType.Xml(value); }
+      internal IEnumerable<KeyValuePair<string, string>> HiddenSdts => _hiddenSdts;
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
    }

@@ -22,6 +22,7 @@ namespace GeneXus.Data
       public const int GX_MASKFOREIGNKEY = 8;
       public const int GX_ROLLBACKSAVEPOINT = 16;
       public const int GX_MASKOBJEXIST = 32;
+      public const int GX_MASKREADONLY = 64;
    }
 
    public static class GxCacheFrequency
@@ -115,6 +116,8 @@ namespace GeneXus.Data.NTier
       }
 
       public virtual object[] getDynamicStatement(int cursor, IGxContext context, object[] dynConstraints) => null;
+      /// <summary>Each helper reads its own cursors' rows; some helpers write theirs as an override of this one.</summary>
+      public virtual void getResults(int cursor, IFieldGetter rslt, object[] buf) { }
 
       /// <summary>Adds a condition to a WHERE clause being built: " WHERE c" first, " and c" after.</summary>
       protected void AddWhere(System.Text.StringBuilder where, string condition)

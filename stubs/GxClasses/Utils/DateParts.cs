@@ -8,6 +8,9 @@ namespace GeneXus.Utils
       public static int Day(DateTime d) => d == DateTime.MinValue ? 0 : d.Day;
       public static int Year(DateTime d) => d == DateTime.MinValue ? 0 : d.Year;
 
+      /// <summary>A date as a URL parameter: yyyy-MM-dd, empty for no date.</summary>
+      public static string FormatDateParm(DateTime d) => d == DateTime.MinValue ? "" : d.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+
       /// <summary>Whole years from the first date to the second (an age on that day).</summary>
       public static int Age(DateTime from, DateTime to)
       {

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using GeneXus.Application;
@@ -29,6 +30,34 @@ namespace GeneXus.Utils
          if (string.IsNullOrWhiteSpace(xml)) return false;
          try { FromElement(XElement.Parse(xml)); return true; }
          catch (System.Xml.XmlException) { return false; }
+      }
+
+      /// <summary>The XML of an SDT or a collection of them, as ToXml writes it.</summary>
+      internal static string Xml(object value)
+      {
+         if (value is GxUserType sdt) return sdt.ToXml(false, false, "", "");
+         if (value is IGxCollection col) return col.ToElement("Items").ToString(SaveOptions.DisableFormatting);
+         return Convert.ToString(value, CultureInfo.InvariantCulture);
+      }
+
+      /// <summary>Reads XML that Xml wrote into an SDT or a collection; false for text that isn't XML.</summary>
+      internal static bool ReadXml(object target, string xml)
+      {
+         if (string.IsNullOrWhiteSpace(xml)) return false;
+         XElement e;
+         try { e = XElement.Parse(xml); }
+         catch (System.Xml.XmlException) { return false; }
+         if (target is GxUserType sdt) sdt.FromElement(e);
+         else if (target is IGxCollection col) col.FromElement(e);
+         else return false;
+         return true;
+      }
+
+      /// <summary>The value of the property gxTpr_X named X (without regard to case).</summary>
+      internal object Property(string name)
+      {
+         PropertyInfo p = GetType().GetProperty("gxTpr_" + name.Trim(), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+         return p?.GetValue(this, null);
       }
 
       internal XElement ToElement(string name)
@@ -103,6 +132,27 @@ namespace GeneXus.Utils
       }
 
       public T Item(int index) => this[index - 1];
+
+      /// <summary>The item that the program is working on (a grid's row).</summary>
+      public T CurrentItem { get; set; }
+
+      /// <summary>Sorts the items by the properties named (comma separated, first one first), keeping the order of equal items.</summary>
+      public void Sort(string attributes)
+      {
+         string[] names = attributes.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+         List<T> sorted = this.OrderBy(item => item, Comparer<T>.Create((a, b) =>
+         {
+            foreach (string name in names)
+            {
+               object x = a.Property(name), y = b.Property(name);
+               int c = x is string s ? string.Compare(s, (string)y, StringComparison.InvariantCulture) : Comparer<object>.Default.Compare(x, y);
+               if (c != 0) return c;
+            }
+            return 0;
+         })).ToList();
+         Clear();
+         AddRange(sorted);
+      }
 
       /// <summary>Reads the items from XML as ToXml writes a collection; false for text that isn't XML.</summary>
       public bool FromXml(string xml, object messages, string name, string nameSpace)

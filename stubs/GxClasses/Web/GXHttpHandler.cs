@@ -121,6 +121,8 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      /// <summary>A date's or a structured value's token, over its text.</summary>
+      public string GetSecureSignedToken(string component, object value, IGxContext ctx) => Crypto.CheckSum(GxUserType.Xml(value), 32);
 
       /// <summary>
       /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for
@@ -134,7 +136,14 @@ namespace GeneXus.Http
       public void SendComponentObjects() { }
       public void SendServerCommands() { }
       public void ValidateSpaRequest() { }
-      public void SendState() { }
+      /// <summary>The structured values that the page keeps in its form (ajax_rsp_assign_hidden_sdt).</summary>
+      public void SendState()
+      {
+         foreach (var hidden in context.httpAjaxContext.HiddenSdts) GxWebStd.gx_hidden_field(context, hidden.Key, hidden.Value);
+      }
+
+      /// <summary>Reads a structured value that the page kept in its form back into it; posted text that isn't one leaves it as it is.</summary>
+      public void ajax_req_read_hidden_sdt(string value, object sdt) { GxUserType.ReadXml(sdt, value); }
    }
 
    public class GxHttpRequest

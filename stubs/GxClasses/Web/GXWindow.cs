@@ -64,6 +64,9 @@ namespace GeneXus.Application
 
       /// <summary>The component is drawn again by its page's next request: nothing to send now.</summary>
       public static void DoAjaxRefreshCmp(this IGxContext context, string prefix) { }
+
+      /// <summary>The page is drawn again at the end of its own request: nothing to send now.</summary>
+      public static void DoAjaxRefresh(this IGxContext context) { }
    }
 }
 

@@ -47,5 +47,6 @@ namespace GeneXus.Utils
    {
       /// <summary>The URL of a file: its path with forward slashes.</summary>
       public static string PathToUrl(string path, IGxContext context) => (path ?? "").Replace('\\', '/');
+      public static string PathToUrl(string path) => PathToUrl(path, null);
    }
 }
