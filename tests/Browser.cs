@@ -74,7 +74,7 @@ namespace Tests
       public Dictionary<string, string> Fields()
       {
          Dictionary<string, string> fields = new Dictionary<string, string>();
-         foreach (Match input in Regex.Matches(Html, "<input\\b[^>]*>"))
+         foreach (Match input in Regex.Matches(Html, "<input\\b(?:[^>\"]|\"[^\"]*\")*>"))
          {
             string tag = input.Value;
             string name = Attribute(tag, "name");
@@ -83,6 +83,15 @@ namespace Tests
             if (type == "submit" || type == "button") continue;
             if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
+         }
+         foreach (Match select in Regex.Matches(Html, "<select\\b[^>]*>(.*?)</select>", RegexOptions.Singleline))
+         {
+            string name = Attribute(select.Value, "name");
+            MatchCollection options = Regex.Matches(select.Groups[1].Value, "<option\\b[^>]*>");
+            if (name == null || options.Count == 0) continue;
+            Match chosen = options[0];
+            foreach (Match option in options) if (Regex.IsMatch(option.Value, "\\sselected")) chosen = option;
+            fields[name] = Attribute(chosen.Value, "value") ?? "";
          }
          return fields;
       }
@@ -128,6 +137,7 @@ namespace Tests
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+      public string CookieValue(string name) => _cookies.TryGetValue(name, out string value) ? value : "";
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
       Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)

@@ -184,17 +184,30 @@ namespace GeneXus.Application
 
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext?.Request.Cookies[name];
+         HttpCookie c = _httpContext == null ? null : OutsideRequest(() => _httpContext.Request.Cookies[name]);
          return c == null ? "" : c.Value;
+      }
+
+      /// <summary>
+      /// Runs a read of the request's cookies outside the request, as Setting does: Mono's cookies
+      /// take their defaults from the configuration of the request's path, which only an
+      /// application domain that a web server made can map (the tests' can't).
+      /// </summary>
+      static T OutsideRequest<T>(Func<T> read)
+      {
+         HttpContext current = HttpContext.Current;
+         HttpContext.Current = null;
+         try { return read(); }
+         finally { HttpContext.Current = current; }
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
+         HttpCookie c = OutsideRequest(() => new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 });
          if (expires != DateTime.MinValue) c.Expires = expires;
          _httpContext.Response.Cookies.Set(c);
-         _httpContext.Request.Cookies.Set(c);
+         OutsideRequest(() => _httpContext.Request.Cookies).Set(c);
          return 0;
       }
 
@@ -271,10 +284,11 @@ namespace GeneXus.Application
       readonly Dictionary<string, string> _hiddenSdts = new Dictionary<string, string>();
 
       /// <summary>
-      /// Keeps a structured value in the page's form, as XML: written once at the form's end
-      /// (SendState) and read back on the next post (ajax_req_read_hidden_sdt).
+      /// Keeps a structured value in the page's form: written once at the form's end (SendState)
+      /// and read back on the next post (ajax_req_read_hidden_sdt). It is kept as its XML in Base64,
+      /// as the request refuses posted values that hold markup.
       /// </summary>
-      public void ajax_rsp_assign_hidden_sdt(string name, object value) { _hiddenSdts[name] = GxUserType.Xml(value); }
+      public void ajax_rsp_assign_hidden_sdt(string name, object value) { _hiddenSdts[name] = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(GxUserType.Xml(value))); }
       internal IEnumerable<KeyValuePair<string, string>> HiddenSdts => _hiddenSdts;
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }

@@ -143,7 +143,11 @@ namespace GeneXus.Http
       }
 
       /// <summary>Reads a structured value that the page kept in its form back into it; posted text that isn't one leaves it as it is.</summary>
-      public void ajax_req_read_hidden_sdt(string value, object sdt) { GxUserType.ReadXml(sdt, value); }
+      public void ajax_req_read_hidden_sdt(string value, object sdt)
+      {
+         try { GxUserType.ReadXml(sdt, System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(value ?? ""))); }
+         catch (FormatException) { }
+      }
    }
 
    public class GxHttpRequest

@@ -64,6 +64,14 @@ namespace GeneXus.Utils
       /// </summary>
       public static void gx_single_line_edit(IGxContext context, string name, string value, string formattedValue, string tags, string eventJs, string link, string linkTarget, string tooltip, string placeholder, string jsonclick, int format, string cls, string style, string roClass, string columnClass, string columnHeaderClass, int visible, int enabled, int isPassword, string inputType, string inputMode, int width, string widthUnit, int height, string heightUnit, int maxLength, int autoComplete, int multiLine, int gridId, int rowIndex, int autoCorrect, int autoCapitalize, bool isValidateable, string validationType, string align, bool trim, string ctrlType, string helpFile)
       {
+         if (enabled == 0 && !string.IsNullOrEmpty(link))
+         {
+            // A read-only edit with a link is the link, its value posted in a hidden field.
+            string text = !string.IsNullOrEmpty(formattedValue) ? formattedValue : value;
+            context.WriteHtmlText("<input type=\"hidden\" name=\"" + Attr(name) + "\" id=\"" + Attr(name) + "\" value=\"" + Attr(text) + "\"/>"
+               + "<a href=\"" + Attr(link) + "\"" + (string.IsNullOrEmpty(linkTarget) ? "" : " target=\"" + Attr(linkTarget) + "\"") + ClassAttr(roClass) + StyleAttr(style, visible) + ">" + HttpUtility.HtmlEncode(text ?? "") + "</a>");
+            return;
+         }
          StringBuilder sb = new StringBuilder("<input type=\"");
          sb.Append(isPassword == 1 ? "password" : "text").Append("\" name=\"").Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append('"');
          sb.Append(" value=\"").Append(Attr(enabled == 0 && !string.IsNullOrEmpty(formattedValue) ? formattedValue : value)).Append('"');
