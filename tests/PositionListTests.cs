@@ -30,7 +30,7 @@ namespace Tests
          Assert.Equal(new[] { "Sin Departamento", "Contabilidad", "Sin Departamento" }, list.RowValues("CTLDCDEPDESC_"));
          Assert.Equal(new[] { "", "Senior", "" }, list.RowValues("CTLDCNIDESC_"));
          Assert.Equal(new[] { "", "01/03/23", "" }, list.RowValues("CTLCOCAFECVIG_"));
-         Assert.Contains("id=\"MENU\"", list.Html);
+         Assert.Contains("<li id=\"CARGOS\"><a href=\"cargos.aspx\">", list.Html);
          // The description of Gerente links to it.
          string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(list.Html, "href=\"(aabredesccargos.aspx[^\"]*)\"").Groups[1].Value);
          Assert.Equal("aabredesccargos.aspx1,1,1,2023-03-01", Parameters(browser, link));
