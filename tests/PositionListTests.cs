@@ -33,10 +33,10 @@ namespace Tests
          Assert.Contains("<li id=\"CARGOS\"><a href=\"cargos.aspx\">", list.Html);
          // The description of Gerente links to it.
          string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(list.Html, "href=\"(aabredesccargos.aspx[^\"]*)\"").Groups[1].Value);
-         Assert.Equal("aabredesccargos.aspx1,1,1,2023-03-01", Parameters(browser, link));
+         Assert.Equal("aabredesccargos.aspx1,1,1,20230301", Parameters(browser, link));
          Page description = browser.Get(() => new aabredesccargos(), link);
          Assert.Equal(302, description.Status);
-         Assert.Equal("desccargo.aspx1,2023-03-01,1,1,DSP", Parameters(browser, description.Location));
+         Assert.Equal("desccargo.aspx1,20230301,1,1,DSP", Parameters(browser, description.Location));
       }
 
       [Fact]
@@ -154,7 +154,7 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO DCDepart VALUES (1, 1, 'Contabilidad')");
          Db.Execute(folder, "INSERT INTO DCNivel VALUES (1, 'Senior'), (2, 'Junior')");
          Db.Execute(folder, "INSERT INTO RelCarAr VALUES (1, 1, 1, 1), (2, 2, 0, 0), (3, 3, 2, 0)");
-         Db.Execute(folder, "INSERT INTO DescCarg VALUES (1, '2023-03-01', 1, 1, 1)");
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo, DCNiId) VALUES (1, '2023-03-01', 1, 1, '', 1)");
          return folder;
       }
 

@@ -47,19 +47,15 @@ CREATE TABLE IF NOT EXISTS Cargos (
 
 -- Competencies of a position, by validity date, area and department (calpuntajemaxminreq).
 CREATE TABLE IF NOT EXISTS CoCargo (
-   CoCId      INTEGER NOT NULL PRIMARY KEY,
+   CoCId      INTEGER NOT NULL,
    CarId      INTEGER,
    CoCaFecVig DATE,
    DCArId     INTEGER,
    DCDepId    INTEGER,
    CoCaEId1   INTEGER,
-   CoCaPonder INTEGER
-);
-
--- The scale of a competency (calpuntajemaxminreq).
-CREATE TABLE IF NOT EXISTS CompCertifcargo (
-   CoCId INTEGER NOT NULL PRIMARY KEY,
-   CoEId INTEGER
+   CoCaPonder INTEGER,
+   CoCaOrden  INTEGER NOT NULL DEFAULT 0,
+   PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
 -- Scale levels with their scores (calpuntajemaxminreq).
@@ -68,11 +64,13 @@ CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId1     INTEGER NOT NULL,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
+   CoEGrado   TEXT COLLATE NOCASE,
    PRIMARY KEY (CoEId, CoEId1)
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
 ALTER TABLE Usuarios ADD COLUMN UsuContra TEXT;
+
 ALTER TABLE Usuarios ADD COLUMN UsuContErr INTEGER NOT NULL DEFAULT 0;
 
 -- Part 045: settings by table, parameter and index, as text, number or date (pparlc, pparln40,
@@ -177,23 +175,276 @@ CREATE TABLE IF NOT EXISTS Funciona (
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
 
--- Part 015: the areas, their departments and the levels of the position descriptions
--- (cargos, getdcardesc, getdepdesc).
+-- Parts 037, 038: the description of a position for a validity date, area and department
+-- (desccargo, desccargos, elivigencia, hayvigencias, haycarreportan), with its areas,
+-- departments and levels, and the rows that hang on it (elivigencia deletes them; haydatos
+-- counts education and languages).
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DcObjetivo TEXT COLLATE NOCASE NOT NULL,
+   DCNiId     INTEGER,
+   CarId3     INTEGER,
+   DCIncEnIn  TEXT COLLATE NOCASE,
+   DCIncAIn   TEXT COLLATE NOCASE,
+   DCIncEnExt TEXT COLLATE NOCASE,
+   DCIncAExt  TEXT COLLATE NOCASE,
+   DCEdFNotas TEXT COLLATE NOCASE,
+   DCEdNFNota TEXT COLLATE NOCASE,
+   DCReqIdNot TEXT COLLATE NOCASE,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
 CREATE TABLE IF NOT EXISTS DCArea (
    DCArId   INTEGER NOT NULL PRIMARY KEY,
-   DCArDesc TEXT COLLATE NOCASE
+   DCArDesc TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS DCDepart (
    DCArId    INTEGER NOT NULL,
    DCDepId   INTEGER NOT NULL,
-   DCDepDesc TEXT COLLATE NOCASE,
-   PRIMARY KEY (DCArId, DCDepId)
+   DCDepDesc TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (DCDepId, DCArId)
 );
 
 CREATE TABLE IF NOT EXISTS DCNivel (
    DCNiId   INTEGER NOT NULL PRIMARY KEY,
-   DCNiDesc TEXT COLLATE NOCASE
+   DCNiDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCAtrVal (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   FunAId     INTEGER NOT NULL,
+   DCAValor   TEXT COLLATE NOCASE,
+   DCAValF    DATETIME,
+   DCAValN    NUMERIC,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEdu (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCEduId    INTEGER NOT NULL,
+   DCEdNiId   INTEGER NOT NULL,
+   DCEdRD     TEXT COLLATE NOCASE NOT NULL,
+   DCEdCompl  TEXT COLLATE NOCASE NOT NULL,
+   DCCarrId   TEXT COLLATE NOCASE,
+   DCEdCarrDe TEXT COLLATE NOCASE,
+   DCEdObserv TEXT COLLATE NOCASE,
+   DCEdArId   INTEGER,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqIdi (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqIdiId INTEGER NOT NULL,
+   DCEdIdiLee INTEGER NOT NULL,
+   DCEdIdiObs TEXT COLLATE NOCASE,
+   DCEdIdiExa INTEGER,
+   DCEdIdiEsc INTEGER NOT NULL,
+   DCEdIdiHab INTEGER NOT NULL,
+   DCEduIdiID INTEGER NOT NULL,
+   DCEdIdiRD  TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEsp (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqEspId INTEGER NOT NULL,
+   DCReqDesc  TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqEspId)
+);
+
+CREATE TABLE IF NOT EXISTS DCActPri (
+   DCAPId     INTEGER NOT NULL,
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCAPDesc   TEXT COLLATE NOCASE,
+   DCAPFrecue TEXT COLLATE NOCASE,
+   DCAPPriori TEXT COLLATE NOCASE,
+   DCAPIndica TEXT COLLATE NOCASE,
+   PRIMARY KEY (DCAPId, CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+-- Education levels (formal 'F' or not 'N') and language levels (haydatos).
+CREATE TABLE IF NOT EXISTS EduNivel (
+   NiId     INTEGER NOT NULL PRIMARY KEY,
+   NiFormal TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS IdiNivel (
+   IDINId INTEGER NOT NULL PRIMARY KEY
+);
+
+-- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
+ALTER TABLE Usuarios ADD COLUMN UsuComplet TEXT COLLATE NOCASE;
+
+ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
+
+-- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
+-- employee columns that it names (the reorganization, part 113, creates most of them with more).
+CREATE TABLE IF NOT EXISTS DOCUMENT (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FAMILIAR (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MEDAFIL (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MEDANT (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EDUCACIO (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EDUIDIOM (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS WBUSQUED (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS PLANLICE (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FUNADJUN (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CARGOSFU (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FICHA (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS HISTORIA (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS REMUNERA (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS HISTOFUN (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MARCAS (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS DEDUC8 (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS DEDUC9 (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS DEDUC10 (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CARGOSCC (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS AUMENTF (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS TARJETAS (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FUNATRVA (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVOBJRES (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVSEGREU (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVRESCND (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EvComNec (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVRESULC (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVRESULT (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SUPERVI1 (
+   SupFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SUPERVI (
+   SupFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MOVIMIEN (
+   MovFunId INTEGER
+);
+
+-- Part 011: the tasks that audit lines name (the audit report).
+CREATE TABLE IF NOT EXISTS Tareas (
+   TarCodigo  INTEGER NOT NULL PRIMARY KEY,
+   TarDescrip TEXT COLLATE NOCASE
+);
+
+-- Parts 016, 017, 077: the competency dictionary (its scale CoEId, active or not, and its kind of
+-- evaluation, 1 by grades, 2 by behaviours) and a competency's description of each grade.
+CREATE TABLE IF NOT EXISTS CoDiccio (
+   CoCId      INTEGER NOT NULL PRIMARY KEY,
+   CoCNom     TEXT COLLATE NOCASE NOT NULL,
+   CoCDes     TEXT COLLATE NOCASE,
+   CoGId      INTEGER,
+   CoEId      INTEGER,
+   CoCActiva  INTEGER NOT NULL DEFAULT 1,
+   CoCCompTip INTEGER NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS CoDicci1 (
+   CoCId   INTEGER NOT NULL,
+   CoEId1  INTEGER NOT NULL,
+   CoCGDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (CoCId, CoEId1)
 );
 
 -- Part 015: each position's area and department, 0 for none (cargos).
@@ -202,15 +453,4 @@ CREATE TABLE IF NOT EXISTS RelCarAr (
    CarIdRel   INTEGER,
    AreaIdRel  INTEGER,
    DeptoIdRel INTEGER
-);
-
--- Part 015: the descriptions of a position, by date in force, area and department, with the
--- level (cargos).
-CREATE TABLE IF NOT EXISTS DescCarg (
-   CarId      INTEGER NOT NULL,
-   CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
-   DCNiId     INTEGER,
-   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
 );

@@ -42,6 +42,7 @@ namespace GeneXus.Application
       string GetPhysicalPath();
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
+      string GetMessage(string id, object[] args);
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
@@ -182,32 +183,34 @@ namespace GeneXus.Application
          HttpContext = callerContext.HttpContext;
       }
 
+      /// <summary>
+      /// A cookie of the request, or one set earlier in this request. The request's Cookie header
+      /// is read as text: Mono's cookie objects read the web configuration for the request's path,
+      /// which a request run in-process (the tests) has not mapped.
+      /// </summary>
       public string GetCookie(string name)
       {
-         HttpCookie c = _httpContext == null ? null : OutsideRequest(() => _httpContext.Request.Cookies[name]);
-         return c == null ? "" : c.Value;
-      }
-
-      /// <summary>
-      /// Runs a read of the request's cookies outside the request, as Setting does: Mono's cookies
-      /// take their defaults from the configuration of the request's path, which only an
-      /// application domain that a web server made can map (the tests' can't).
-      /// </summary>
-      static T OutsideRequest<T>(Func<T> read)
-      {
-         HttpContext current = HttpContext.Current;
-         HttpContext.Current = null;
-         try { return read(); }
-         finally { HttpContext.Current = current; }
+         if (_httpContext == null) return "";
+         if (_httpContext.Items["GxCookie." + name] is string set) return set;
+         foreach (string pair in (_httpContext.Request.Headers["Cookie"] ?? "").Split(';'))
+         {
+            int eq = pair.IndexOf('=');
+            if (eq > 0 && pair.Substring(0, eq).Trim() == name) return pair.Substring(eq + 1).Trim();
+         }
+         return "";
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         HttpCookie c = OutsideRequest(() => new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 });
+         HttpContext current = HttpContext.Current;
+         HttpCookie c;
+         HttpContext.Current = null;
+         try { c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 }; }
+         finally { HttpContext.Current = current; }
          if (expires != DateTime.MinValue) c.Expires = expires;
          _httpContext.Response.Cookies.Set(c);
-         OutsideRequest(() => _httpContext.Request.Cookies).Set(c);
+         _httpContext.Items["GxCookie." + name] = value;
          return 0;
       }
 
@@ -224,6 +227,7 @@ namespace GeneXus.Application
             default: return id;
          }
       }
+      public string GetMessage(string id, object[] args) => id;
 
       public string BuildHTMLColor(int color)
       {
@@ -268,6 +272,11 @@ namespace GeneXus.Application
       readonly GxContext _context;
       public bool Enabled = true;
       public GxHttpResponse(GxContext context) { _context = context; }
+      public void AppendHeader(string name, string value)
+      {
+         HttpContext.Current?.Response.AppendHeader(name, value);
+      }
+
       public void AddString(string s)
       {
          if (!Enabled || s == null) return;
@@ -281,17 +290,20 @@ namespace GeneXus.Application
    {
       readonly IGxContext _context;
       public GxHttpAjaxContext(IGxContext context) { _context = context; }
-      readonly Dictionary<string, string> _hiddenSdts = new Dictionary<string, string>();
-
       /// <summary>
-      /// Keeps a structured value in the page's form: written once at the form's end (SendState)
-      /// and read back on the next post (ajax_req_read_hidden_sdt). It is kept as its XML in Base64,
-      /// as the request refuses posted values that hold markup.
+      /// A structured value that the page keeps between its form and its post: a hidden field of
+      /// its XML in Base64 (a posted value that looks like markup is refused by System.Web).
       /// </summary>
-      public void ajax_rsp_assign_hidden_sdt(string name, object value) { _hiddenSdts[name] = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(GxUserType.Xml(value))); }
-      internal IEnumerable<KeyValuePair<string, string>> HiddenSdts => _hiddenSdts;
+      public void ajax_rsp_assign_hidden_sdt(string name, object value)
+      {
+         string xml = value is GxUserType sdt ? sdt.ToXml(false, false, "", "") : value is IGxCollection col ? col.ToXml() : null;
+         if (xml != null) GxWebStd.gx_hidden_field(_context, name, Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)));
+      }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+      /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
+      public void ajax_rspStartCmp(string prefix) { }
+      public void ajax_rspEndCmp() { }
    }
 
    /// <summary>The messages that a program adds for the user to read.</summary>
@@ -300,6 +312,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      public void addItem(string text, int type, string att, bool keep) { Add(text); }
+      public void addItem(string text, string code, int type, string att) { Add(text); }
+      public void addItem(string text, string code, int type, string att, bool keep) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

@@ -32,27 +32,6 @@ namespace GeneXus.Utils
          catch (System.Xml.XmlException) { return false; }
       }
 
-      /// <summary>The XML of an SDT or a collection of them, as ToXml writes it.</summary>
-      internal static string Xml(object value)
-      {
-         if (value is GxUserType sdt) return sdt.ToXml(false, false, "", "");
-         if (value is IGxCollection col) return col.ToElement("Items").ToString(SaveOptions.DisableFormatting);
-         return Convert.ToString(value, CultureInfo.InvariantCulture);
-      }
-
-      /// <summary>Reads XML that Xml wrote into an SDT or a collection; false for text that isn't XML.</summary>
-      internal static bool ReadXml(object target, string xml)
-      {
-         if (string.IsNullOrWhiteSpace(xml)) return false;
-         XElement e;
-         try { e = XElement.Parse(xml); }
-         catch (System.Xml.XmlException) { return false; }
-         if (target is GxUserType sdt) sdt.FromElement(e);
-         else if (target is IGxCollection col) col.FromElement(e);
-         else return false;
-         return true;
-      }
-
       /// <summary>The value of the property gxTpr_X named X (without regard to case).</summary>
       internal object Property(string name)
       {
@@ -113,6 +92,7 @@ namespace GeneXus.Utils
 
    internal interface IGxCollection
    {
+      string ToXml();
       XElement ToElement(string name);
       void FromElement(XElement e);
    }
@@ -133,8 +113,15 @@ namespace GeneXus.Utils
 
       public T Item(int index) => this[index - 1];
 
-      /// <summary>The item that the program is working on (a grid's row).</summary>
-      public T CurrentItem { get; set; }
+      /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
+      public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)
+      {
+         return ((IGxCollection)this).ToElement(string.IsNullOrEmpty(name) ? typeof(T).Name : name).ToString(SaveOptions.DisableFormatting);
+      }
+      /// <summary>The item that a grid's row is on.</summary>
+      public object CurrentItem { get; set; }
+
+      string IGxCollection.ToXml() => ((IGxCollection)this).ToElement("Collection").ToString(SaveOptions.DisableFormatting);
 
       /// <summary>Sorts the items by the properties named (comma separated, first one first), keeping the order of equal items.</summary>
       public void Sort(string attributes)
