@@ -74,7 +74,7 @@ namespace Tests
       public Dictionary<string, string> Fields()
       {
          Dictionary<string, string> fields = new Dictionary<string, string>();
-         foreach (Match input in Regex.Matches(Html, "<input\\b[^>]*>"))
+         foreach (Match input in Regex.Matches(Html, "<input\\b(?:[^>\"]|\"[^\"]*\")*>"))
          {
             string tag = input.Value;
             string name = Attribute(tag, "name");
@@ -141,6 +141,7 @@ namespace Tests
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+      public string CookieValue(string name) => _cookies.TryGetValue(name, out string value) ? value : "";
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
       Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)

@@ -69,3 +69,8 @@ namespace GeneXus.CrossPlatform { internal class NamespaceAnchor {} }
 namespace GeneXus.WebStream { internal class NamespaceAnchor {} }
 namespace Jayrock.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging { internal class NamespaceAnchor {} }
+namespace GeneXus.Base { internal class NamespaceAnchor {} }
+namespace GeneXus.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
+namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
+namespace HumanoV2 { internal class NamespaceAnchor {} }

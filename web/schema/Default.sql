@@ -469,5 +469,15 @@ CREATE TABLE IF NOT EXISTS CoDicci1 (
 
 -- Part 028: dcactprincipal's SQL names the positions, descriptions and areas so; the same rows.
 CREATE VIEW IF NOT EXISTS Sicoes_cargos AS SELECT * FROM Cargos;
+
 CREATE VIEW IF NOT EXISTS Sicoes_descar AS SELECT * FROM DescCarg;
+
 CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;
+
+-- Part 015: each position's area and department, 0 for none (cargos).
+CREATE TABLE IF NOT EXISTS RelCarAr (
+   RelCADId   INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER
+);
