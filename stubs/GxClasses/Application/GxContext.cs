@@ -233,7 +233,15 @@ namespace GeneXus.Application
       public string GetPhysicalPath() => WebFolder;
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
-      public string GetMessage(string id, string lang) => id;
+      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
+      public string GetMessage(string id, string lang)
+      {
+         switch (id)
+         {
+            case "GXM_badnum": return "Número no válido";
+            default: return id;
+         }
+      }
       public string GetMessage(string id, object[] args) => id;
 
       /// <summary>The request's query string, without its "?".</summary>
