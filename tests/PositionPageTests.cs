@@ -157,7 +157,7 @@ namespace Tests
          Page refused = Confirm(browser, page, form => form["FUNCARID"] = "2");
 
          Assert.Equal(200, refused.Status);
-         Assert.Contains("GXM_waschg (CargosFu)", refused.Html);
+         Assert.Contains("GXM_waschg", refused.Html);
          Assert.Equal(new[] { "1 1 2 2020-03-01" }, Rows(folder));
       }
 
@@ -171,7 +171,7 @@ namespace Tests
 
          Page refused = Confirm(browser, Open(browser, "DLT", "1"), form => { });
 
-         Assert.Contains("GXM_del (FunAtrValores)", refused.Html);
+         Assert.Contains("GXM_del", refused.Html);
          Assert.Equal(new[] { "1 1 1 2020-03-01" }, Rows(folder));
       }
    }

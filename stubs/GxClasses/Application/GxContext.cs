@@ -43,13 +43,13 @@ namespace GeneXus.Application
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
       string GetMessage(string id, object[] args);
+      string GetRequestQueryString();
+      int handle { get; }
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
       string GetBrowserVersion();
       string GetRequestMethod();
-      string GetRequestQueryString();
-      int handle { get; }
       bool isAjaxRequest();
       bool isSpaRequest();
       bool IsLocalStorageSupported();
@@ -93,12 +93,12 @@ namespace GeneXus.Application
          GX_webresponse = new GxHttpResponse(this);
       }
 
-      /// <summary>A context on the same request and data stores as another (a page's master page).</summary>
+      /// <summary>A context for a page's master page: the same request and data stores.</summary>
       public GxContext(int handle, List<IGxDataStore> dataStores, HttpContext httpContext) : this()
       {
          this.handle = handle;
          _httpContext = httpContext;
-         foreach (IGxDataStore ds in dataStores)
+         foreach (IGxDataStore ds in dataStores ?? new List<IGxDataStore>())
          {
             _dataStores[ds.Id] = ds;
             _dataStoreList.Add(ds);
@@ -198,41 +198,58 @@ namespace GeneXus.Application
          HttpContext = callerContext.HttpContext;
       }
 
+      /// <summary>
+      /// A cookie of the request, or one set earlier in this request. The request's Cookie header
+      /// is read as text: Mono's cookie objects read the web configuration for the request's path,
+      /// which a request run in-process (the tests) has not mapped.
+      /// </summary>
       public string GetCookie(string name)
       {
-         HttpCookie c = OutsideRequest(() => _httpContext?.Request.Cookies[name]);
-         return c == null ? "" : c.Value;
+         if (_httpContext == null) return "";
+         if (_httpContext.Items["GxCookie." + name] is string set) return set;
+         foreach (string pair in (_httpContext.Request.Headers["Cookie"] ?? "").Split(';'))
+         {
+            int eq = pair.IndexOf('=');
+            if (eq > 0 && pair.Substring(0, eq).Trim() == name) return pair.Substring(eq + 1).Trim();
+         }
+         return "";
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (_httpContext == null) return 1;
-         return OutsideRequest(() =>
-         {
-            HttpCookie c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 };
-            if (expires != DateTime.MinValue) c.Expires = expires;
-            _httpContext.Response.Cookies.Set(c);
-            _httpContext.Request.Cookies.Set(c);
-            return (short)0;
-         });
-      }
-
-      /// <summary>Cookies read their settings outside the request (as Setting does): Mono maps the settings' path through the request.</summary>
-      static T OutsideRequest<T>(Func<T> read)
-      {
          HttpContext current = HttpContext.Current;
+         HttpCookie c;
          HttpContext.Current = null;
-         try { return read(); }
+         try { c = new HttpCookie(name, value) { Path = string.IsNullOrEmpty(path) ? "/" : path, Secure = secure != 0 }; }
          finally { HttpContext.Current = current; }
+         if (expires != DateTime.MinValue) c.Expires = expires;
+         _httpContext.Response.Cookies.Set(c);
+         _httpContext.Items["GxCookie." + name] = value;
+         return 0;
       }
 
       public short GetHttpSecure() => (short)(_httpContext != null && _httpContext.Request.IsSecureConnection ? 1 : 0);
       public string GetPhysicalPath() => WebFolder;
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
-      public string GetMessage(string id, string lang) => id;
-      /// <summary>A message with its values: the message's id followed by them (the messages' texts are not shipped).</summary>
-      public string GetMessage(string id, object[] args) => args == null || args.Length == 0 ? id : id + " (" + string.Join(", ", args) + ")";
+      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
+      public string GetMessage(string id, string lang)
+      {
+         switch (id)
+         {
+            case "GXM_badnum": return "Número no válido";
+            default: return id;
+         }
+      }
+      public string GetMessage(string id, object[] args) => id;
+
+      /// <summary>The request's query string, without its "?".</summary>
+      public string GetRequestQueryString()
+      {
+         string query = _httpContext?.Request.Url.Query ?? "";
+         return query.StartsWith("?") ? query.Substring(1) : query;
+      }
 
       public string BuildHTMLColor(int color)
       {
@@ -244,12 +261,6 @@ namespace GeneXus.Application
       public int GetBrowserType() => 0;
       public string GetBrowserVersion() => "";
       public string GetRequestMethod() => _httpContext == null ? "GET" : _httpContext.Request.HttpMethod;
-      /// <summary>The request's query: what follows "?" in its URL.</summary>
-      public string GetRequestQueryString()
-      {
-         string query = _httpContext?.Request.Url.Query ?? "";
-         return query.StartsWith("?") ? query.Substring(1) : query;
-      }
       public bool isAjaxRequest() => false;
       public bool isSpaRequest() => false;
       public bool IsLocalStorageSupported() => true;
@@ -283,6 +294,11 @@ namespace GeneXus.Application
       readonly GxContext _context;
       public bool Enabled = true;
       public GxHttpResponse(GxContext context) { _context = context; }
+      public void AppendHeader(string name, string value)
+      {
+         HttpContext.Current?.Response.AppendHeader(name, value);
+      }
+
       public void AddString(string s)
       {
          if (!Enabled || s == null) return;
@@ -296,9 +312,21 @@ namespace GeneXus.Application
    {
       readonly IGxContext _context;
       public GxHttpAjaxContext(IGxContext context) { _context = context; }
-      public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
+      /// <summary>
+      /// A structured value that the page keeps between its form and its post: a hidden field of
+      /// its XML in Base64 (a posted value that looks like markup is refused by System.Web).
+      /// </summary>
+      public void ajax_rsp_assign_hidden_sdt(string name, object value)
+      {
+         string xml = value is GxUserType sdt ? sdt.ToXml(false, false, "", "") : value is IGxCollection col ? col.ToXml() : null;
+         if (xml != null) GxWebStd.gx_hidden_field(_context, name, Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)));
+      }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+      public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
+      /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
+      public void ajax_rspStartCmp(string prefix) { }
+      public void ajax_rspEndCmp() { }
    }
 
    /// <summary>The messages that a program adds for the user to read.</summary>
@@ -307,9 +335,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
-      public void addItem(string text, string id, int type, string att) { Add(text); }
-      public void addItem(string text, int type, string att, bool clearBefore) { Add(text); }
-      public void addItem(string text, string id, int type, string att, bool clearBefore) { Add(text); }
+      public void addItem(string text, int type, string att, bool keep) { Add(text); }
+      public void addItem(string text, string code, int type, string att) { Add(text); }
+      public void addItem(string text, string code, int type, string att, bool keep) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

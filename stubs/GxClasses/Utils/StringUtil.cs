@@ -67,6 +67,7 @@ namespace GeneXus.Utils
       }
 
       public static string Str(double value, int length, int dec) => Str((decimal)value, length, dec);
+      public static string Str(long value, int length, int dec) => Str((decimal)value, length, dec);
       public static string LTrimStr(decimal value, int length, int dec) => LTrim(Str(value, length, dec));
       public static string LTrimStr(double value, int length, int dec) => LTrimStr((decimal)value, length, dec);
 
@@ -103,6 +104,8 @@ namespace GeneXus.Utils
          return v;
       }
       public static decimal Val(string s) => Val(s, ".");
+      /// <summary>A quotient; 0 when dividing by zero.</summary>
+      public static decimal Div(decimal a, decimal b) => b == 0 ? 0 : a / b;
       public static long Int(decimal d) => (long)Math.Truncate(d);
       public static decimal Round(decimal d, int dec) => Math.Round(d, dec, MidpointRounding.AwayFromZero);
    }
@@ -110,7 +113,7 @@ namespace GeneXus.Utils
    public static partial class DateTimeUtil
    {
       public static DateTime Today(IGxContext context) => DateTime.Today;
-      public static DateTime ServerNow(IGxContext context, IGxDataStore ds) => DateTime.Now;
+      public static DateTime ServerNow(IGxContext context, GeneXus.Data.IGxDataStore ds) => DateTime.Now;
       public static DateTime Now(IGxContext context) => DateTime.Now;
       public static DateTime NullDate() => DateTime.MinValue;
       public static short Second(DateTime d) => (short)d.Second;
@@ -127,21 +130,6 @@ namespace GeneXus.Utils
          Console.Error.WriteLine(source + ": " + e);
       }
       public static bool IsNull(object o) => o == null;
-
-      /// <summary>The program's log: none is kept here.</summary>
-      public static void WriteLog(string message) { }
-      public static void WriteLogInfo(string message) { WriteLog(message); }
-      public static void WriteLogError(string message) { WriteLog(message); }
-      public static void WriteLogRaw(string message, object value) { WriteLog(message + Convert.ToString(value, CultureInfo.InvariantCulture)); }
-
-      /// <summary>Text as the inside of a JavaScript string literal in double quotes.</summary>
-      public static string EncodeJSConstant(string s) => System.Web.HttpUtility.JavaScriptStringEncode(s ?? "");
-
-      /// <summary>True when the hash is the one GetEncryptedHash gives for the value with the key.</summary>
-      public static bool CheckEncryptedHash(string value, string hash, string key)
-      {
-         return StringUtil.StrCmp(GeneXus.Encryption.Crypto.Decrypt64(hash ?? "", key), GeneXus.Encryption.Crypto.CheckSum(value, 32)) == 0;
-      }
       public static string UrlEncode(string s) => System.Web.HttpUtility.UrlEncode(s ?? "");
    }
 

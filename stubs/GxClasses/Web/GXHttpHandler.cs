@@ -10,7 +10,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Http
 {
-   public abstract class GXHttpHandler : GXBaseObject, IHttpHandler
+   public abstract partial class GXHttpHandler : GXBaseObject, IHttpHandler
    {
       protected bool isStatic;
       bool _ajaxCallMode;
@@ -26,8 +26,8 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
-         GiveSessionKey(context);
          GxWindows.TakeReturn(context, httpContext);
+         SessionKey(context);
          if (!GxWindows.OpenPrompt(context, httpContext))
             webExecute();
          GxWindows.Finish(context, httpContext);
@@ -35,11 +35,15 @@ namespace GeneXus.Http
 
       public abstract void webExecute();
 
-      /// <summary>The session's key for the links that its pages encrypt (cookie GX_SESSION_ID), given on the session's first request.</summary>
-      internal static void GiveSessionKey(IGxContext context)
+      /// <summary>
+      /// The component that a page holds, made by name (nameSpace.name) with the given constructor
+      /// arguments; a null component when the program has no class of that name.
+      /// </summary>
+      public static GXWebComponent getWebComponent(Type caller, string nameSpace, string name, object[] args)
       {
-         if (string.IsNullOrEmpty(context.GetCookie("GX_SESSION_ID")))
-            context.SetCookie("GX_SESSION_ID", Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()), "", DateTime.MinValue, "", context.GetHttpSecure());
+         Type t = ClassLoader.FindType(nameSpace + "." + name);
+         if (t == null || !typeof(GXWebComponent).IsAssignableFrom(t)) return new GXNullWebComponent();
+         return (GXWebComponent)Activator.CreateInstance(t, args);
       }
 
       HttpRequest Request => context.HttpContext?.Request;
@@ -68,7 +72,8 @@ namespace GeneXus.Http
       string DecryptParameters(string query)
       {
          string key = Decrypt64(context.GetCookie("GX_SESSION_ID"), Crypto.GetServerKey());
-         string text = UriDecrypt64(query, key);
+         string b64 = HttpUtility.UrlDecode(query).Replace('-', '+').Replace('_', '/');
+         string text = Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
          if (text.Length < 6) return query;
          string body = text.Substring(0, text.Length - 6);
          if (Crypto.CheckSum(body, 6) != text.Substring(text.Length - 6)) return query;
@@ -89,18 +94,13 @@ namespace GeneXus.Http
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
-      /// <summary>A parameter by name, else the next one by position.</summary>
+      /// <summary>A parameter by its name; in a URL of parameters by position, the next one.</summary>
       public string GetPar(string name)
       {
-         return Request?.QueryString[name] ?? Request?.Form[name] ?? GetNextPar();
-      }
-
-      /// <summary>The page's parameters by position, from the plain text "a,b,c" (a query that the page decrypted itself).</summary>
-      public void SetQueryString(string query)
-      {
-         _positional = new List<string>();
-         foreach (string p in (query ?? "").Split(',')) _positional.Add(HttpUtility.UrlDecode(p));
-         _nextPar = 0;
+         string named = Request?.QueryString[name];
+         if (named != null) return named;
+         if (Positional.Count > 0) return GetNextPar();
+         return Request?.Form[name] ?? "";
       }
 
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
@@ -113,6 +113,9 @@ namespace GeneXus.Http
          return "";
       }
 
+      /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
+      public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
+
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
       public void setAjaxCallMode() { _ajaxCallMode = true; }
@@ -120,7 +123,6 @@ namespace GeneXus.Http
       public bool isAjaxCallMode() => _ajaxCallMode;
       public bool isFullAjaxMode() => false;
       public bool isJsOutputEnabled() => _jsOutput;
-      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
       public void enableJsOutput() { _jsOutput = true; }
       public void disableJsOutput() { _jsOutput = false; }
       public void enableOutput() { ((GxContext)context).GX_webresponse.Enabled = true; }
@@ -137,23 +139,35 @@ namespace GeneXus.Http
          return Crypto.Encrypt64(value, key).TrimEnd('=').Replace('+', '-').Replace('/', '_');
       }
 
-      /// <summary>The text that UriEncrypt64 encrypted with the key; "" when the key is another.</summary>
-      public static string UriDecrypt64(string value, string key)
-      {
-         string b64 = HttpUtility.UrlDecode(value ?? "").Replace('-', '+').Replace('_', '/');
-         return Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
-      }
-
-      /// <summary>A hash of the value, encrypted with the key (GXUtil.CheckEncryptedHash checks it).</summary>
-      public static string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
-
-      /// <summary>Style sheets of the themes: none is shipped, so no link is written.</summary>
-      public void AddStyleSheetFile(string file, string query) { }
-      public void AddThemeStyleSheetFile(string folder, string file, string query) { }
-      public string GetCacheInvalidationToken() => "";
-
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
+      public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
+      public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
+
+      /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
+      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
+
+      /// <summary>
+      /// An SDT's hidden field as posted, read into the SDT: its XML in Base64 (see
+      /// ajax_rsp_assign_hidden_sdt) or its XML; an empty field leaves it as it is.
+      /// </summary>
+      public void ajax_req_read_hidden_sdt(string text, object sdt)
+      {
+         if (string.IsNullOrWhiteSpace(text)) return;
+         string xml = text;
+         if (!text.TrimStart().StartsWith("<"))
+         {
+            try { xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim())); }
+            catch (FormatException) { return; }
+         }
+         if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
+         else if (sdt is IGxCollection c)
+         {
+            try { c.FromElement(System.Xml.Linq.XElement.Parse(xml)); }
+            catch (System.Xml.XmlException) { }
+         }
+      }
 
       /// <summary>
       /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for
