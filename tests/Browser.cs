@@ -84,6 +84,14 @@ namespace Tests
             if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
+         foreach (Match select in Regex.Matches(Html, "(<select\\b[^>]*>)(.*?)</select>", RegexOptions.Singleline))
+         {
+            string name = Attribute(select.Groups[1].Value, "name");
+            if (name == null || Regex.IsMatch(select.Groups[1].Value, "\\sdisabled")) continue;
+            Match chosen = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*\\sselected[^>]*>");
+            if (!chosen.Success) chosen = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*>");
+            if (chosen.Success) fields[name] = Attribute(chosen.Value, "value") ?? "";
+         }
          return fields;
       }
 

@@ -253,13 +253,33 @@ namespace GeneXus.Programs {
                      sEvtType = StringUtil.Left( sEvt, 4);
                      sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-4));
                      nCmpId = (short)(NumberUtil.Val( sEvtType, "."));
+                     // The component named in its posted field (W0051, W0145) is made again,
+                     // so that the event reaches the component that the page showed.
                      if ( nCmpId == 51 )
                      {
+                        OldWebcdesccargo = cgiGet( "W0051");
+                        if ( ( StringUtil.Len( OldWebcdesccargo) == 0 ) || ( StringUtil.StrCmp(OldWebcdesccargo, WebComp_Webcdesccargo_Component) != 0 ) )
+                        {
+                           WebComp_Webcdesccargo = getWebComponent(GetType(), "GeneXus.Programs", OldWebcdesccargo, new Object[] {context} );
+                           WebComp_Webcdesccargo.ComponentInit();
+                           WebComp_Webcdesccargo.Name = "OldWebcdesccargo";
+                           WebComp_Webcdesccargo_Component = OldWebcdesccargo;
+                        }
                         WebComp_Webcdesccargo.componentprocess("W0051", "", sEvt);
+                        WebComp_Webcdesccargo_Component = OldWebcdesccargo;
                      }
                      else if ( nCmpId == 145 )
                      {
+                        OldWebcocargos = cgiGet( "W0145");
+                        if ( ( StringUtil.Len( OldWebcocargos) == 0 ) || ( StringUtil.StrCmp(OldWebcocargos, WebComp_Webcocargos_Component) != 0 ) )
+                        {
+                           WebComp_Webcocargos = getWebComponent(GetType(), "GeneXus.Programs", OldWebcocargos, new Object[] {context} );
+                           WebComp_Webcocargos.ComponentInit();
+                           WebComp_Webcocargos.Name = "OldWebcocargos";
+                           WebComp_Webcocargos_Component = OldWebcocargos;
+                        }
                         WebComp_Webcocargos.componentprocess("W0145", "", sEvt);
+                        WebComp_Webcocargos_Component = OldWebcocargos;
                      }
                   }
                   context.wbHandled = 1;
@@ -397,6 +417,8 @@ namespace GeneXus.Programs {
       protected void wb_component_652( string prefix ,
                                        GXWebComponent component )
       {
+         /* The component's program, by which a post of its event makes it again (EVT652). */
+         GxWebStd.gx_hidden_field( context, prefix, ( component is GXNullWebComponent ? "" : component.GetType().Name));
          context.WriteHtmlText( "<div id=\"gxHTMLWrp"+prefix+"\">") ;
          component.componentdraw();
          context.WriteHtmlText( "</div>") ;

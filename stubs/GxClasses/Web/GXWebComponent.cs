@@ -38,9 +38,14 @@ namespace GeneXus.Http
       protected string sSFPrefix = "";
       bool _justCreated = true;
 
-      /// <summary>Made by its page: the component's objects and fields are made ready.</summary>
+      /// <summary>
+      /// Made by its page: the component's objects and fields are made ready. Made on a post, the
+      /// component was on the page that posted (its event reaches it through componentprocess), so
+      /// it is not just created unless its page says so (setjustcreated).
+      /// </summary>
       public virtual void ComponentInit()
       {
+         _justCreated = !string.Equals(context?.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
       }
@@ -170,7 +175,6 @@ namespace GeneXus.Http
             for (int i = 0; i < _components.Length; i++)
             {
                GXWebComponent component = _components[i];
-               component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
                component.ComponentInit();
                component.componentprepare(PrepareParameters(component, Prefix(i)));
                component.componentbind(new object[] { });

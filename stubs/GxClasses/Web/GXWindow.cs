@@ -14,7 +14,8 @@
 //   event opened the window, where a page holds several), and the answer is a 307 redirect to the
 //   opener's URL, so the browser posts again to the opener.
 // - The opener's next request (that post) reads the kept form in place of the posted one (cgiGet),
-//   with no event named, so the opener starts, reads its fields and refreshes as after a popup.
+//   with no event named, so the opener starts, reads its fields and refreshes as after a popup;
+//   a component's window names that component's refresh (prefix + "ERFR.").
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -156,8 +157,10 @@ namespace GeneXus.Http
          // The component whose event opened the window: the returned values go to its fields only.
          Match component = EventComponent.Match(posted == null ? "" : LastValue(posted.GetValues("_EventName")));
          window["component"] = component.Success ? component.Groups[1].Value : "";
-         // The event that opened the window is not run again when the opener comes back.
-         window["f._EventName"] = "";
+         // The event that opened the window is not run again when the opener comes back; a window
+         // that a component's event opened refreshes that component (its event RFR) when it closes,
+         // so that the component reads the values returned into its fields.
+         window["f._EventName"] = window["component"].Length > 0 ? window["component"] + "ERFR." : "";
          window["f._EventGridId"] = "";
          window["f._EventRowId"] = "";
          IGxSession session = context.GetSession();
@@ -220,12 +223,15 @@ namespace GeneXus.Http
       static readonly Regex ComponentPrefix = new Regex(@"^(W\d{4})+$|^MP");
       static readonly Regex EventComponent = new Regex(@"^((?:W\d{4})+)E");
 
-      /// <summary>The returned value goes into the opener's fields of the variable: vNAME and [prefix]vNAME.</summary>
+      /// <summary>
+      /// The returned value goes into the opener's fields of the variable: those of the component
+      /// whose event opened the window ([prefix]vNAME), else vNAME and [prefix]vNAME.
+      /// </summary>
       static void PutReturned(NameValueCollection back, string component, string name, string value)
       {
          string field = FieldName("", name);
          if (field == null) return;
-         back["f." + field] = value;
+         if (component.Length == 0) back["f." + field] = value;
          foreach (string key in back.AllKeys)
          {
             if (key == null || !key.StartsWith("f.", StringComparison.Ordinal)) continue;
