@@ -403,7 +403,7 @@ CREATE TABLE IF NOT EXISTS EvComNec (
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULC (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULT (
@@ -428,8 +428,46 @@ CREATE TABLE IF NOT EXISTS Tareas (
    TarDescrip TEXT COLLATE NOCASE
 );
 
--- Parts 016, 017, 077: the competency dictionary (its scale CoEId, active or not, and its kind of
--- evaluation, 1 by grades, 2 by behaviours) and a competency's description of each grade.
+-- Parts 035, 036: countries, their departments and localities (departamento's and
+-- departamentos' SQL helpers; their pages are in no part).
+CREATE TABLE IF NOT EXISTS Pais (
+   PaiId  TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   PaiNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Departam (
+   PaiId  TEXT COLLATE NOCASE NOT NULL,
+   DptId  INTEGER NOT NULL,
+   DptNom TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (PaiId, DptId)
+);
+
+CREATE TABLE IF NOT EXISTS Localida (
+   LclId INTEGER NOT NULL PRIMARY KEY,
+   PaiId TEXT COLLATE NOCASE,
+   DptId INTEGER
+);
+
+-- Parts 016-021, 077, 078: the competency dictionary (its group, its grade scale CoEId or behaviour
+-- scale ConEId, active or not, its kind of evaluation, 1 by grades, 2 by behaviours, and where it
+-- shows) and a competency's description of each grade; the groups, grade scales and behaviour
+-- scales (codicciocab, codicciodelete, codiccios__default, cocnomrepetido, pgetcoeid1,
+-- codiccioactlineas). The key of a new competency is given by the database.
+CREATE TABLE IF NOT EXISTS CoGrupo (
+   CoGId  INTEGER PRIMARY KEY,
+   CoGNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS CoEscala (
+   CoEId  INTEGER PRIMARY KEY,
+   CoENom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS CondEsc (
+   ConEId  INTEGER PRIMARY KEY,
+   ConENom TEXT COLLATE NOCASE NOT NULL
+);
+
 CREATE TABLE IF NOT EXISTS CoDiccio (
    CoCId      INTEGER NOT NULL PRIMARY KEY,
    CoCNom     TEXT COLLATE NOCASE NOT NULL,
@@ -437,7 +475,10 @@ CREATE TABLE IF NOT EXISTS CoDiccio (
    CoGId      INTEGER,
    CoEId      INTEGER,
    CoCActiva  INTEGER NOT NULL DEFAULT 1,
-   CoCCompTip INTEGER NOT NULL DEFAULT 1
+   CoCCompTip INTEGER NOT NULL DEFAULT 1,
+   CoVisuHU   TEXT COLLATE NOCASE,
+   CoVisuAG   TEXT COLLATE NOCASE,
+   ConEId     INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS CoDicci1 (
@@ -445,4 +486,19 @@ CREATE TABLE IF NOT EXISTS CoDicci1 (
    CoEId1  INTEGER NOT NULL,
    CoCGDes TEXT COLLATE NOCASE,
    PRIMARY KEY (CoCId, CoEId1)
+);
+
+-- Part 028: dcactprincipal's SQL names the positions, descriptions and areas so; the same rows.
+CREATE VIEW IF NOT EXISTS Sicoes_cargos AS SELECT * FROM Cargos;
+
+CREATE VIEW IF NOT EXISTS Sicoes_descar AS SELECT * FROM DescCarg;
+
+CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;
+
+-- Part 015: each position's area and department, 0 for none (cargos).
+CREATE TABLE IF NOT EXISTS RelCarAr (
+   RelCADId   INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER
 );

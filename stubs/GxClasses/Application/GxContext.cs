@@ -43,6 +43,8 @@ namespace GeneXus.Application
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
       string GetMessage(string id, object[] args);
+      string GetRequestQueryString();
+      int handle { get; }
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
@@ -91,6 +93,19 @@ namespace GeneXus.Application
          GX_webresponse = new GxHttpResponse(this);
       }
 
+      /// <summary>A context for a page's master page: the same request and data stores.</summary>
+      public GxContext(int handle, List<IGxDataStore> dataStores, HttpContext httpContext) : this()
+      {
+         this.handle = handle;
+         _httpContext = httpContext;
+         foreach (IGxDataStore ds in dataStores ?? new List<IGxDataStore>())
+         {
+            _dataStores[ds.Id] = ds;
+            _dataStoreList.Add(ds);
+         }
+      }
+
+      public int handle { get; }
       public short Gx_err { get; set; }
       public msglist GX_msglist { get; set; }
       public GxFileIO FileIOInstance { get; }
@@ -218,8 +233,23 @@ namespace GeneXus.Application
       public string GetPhysicalPath() => WebFolder;
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
-      public string GetMessage(string id, string lang) => id;
+      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
+      public string GetMessage(string id, string lang)
+      {
+         switch (id)
+         {
+            case "GXM_badnum": return "Número no válido";
+            default: return id;
+         }
+      }
       public string GetMessage(string id, object[] args) => id;
+
+      /// <summary>The request's query string, without its "?".</summary>
+      public string GetRequestQueryString()
+      {
+         string query = _httpContext?.Request.Url.Query ?? "";
+         return query.StartsWith("?") ? query.Substring(1) : query;
+      }
 
       public string BuildHTMLColor(int color)
       {
@@ -293,6 +323,7 @@ namespace GeneXus.Application
       }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+      public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public void ajax_rspStartCmp(string prefix) { }
       public void ajax_rspEndCmp() { }

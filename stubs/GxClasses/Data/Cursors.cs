@@ -22,6 +22,7 @@ namespace GeneXus.Data
       public const int GX_MASKFOREIGNKEY = 8;
       public const int GX_ROLLBACKSAVEPOINT = 16;
       public const int GX_MASKOBJEXIST = 32;
+      public const int GX_MASKREADONLY = 64;
    }
 
    public static class GxCacheFrequency
@@ -115,6 +116,8 @@ namespace GeneXus.Data.NTier
       }
 
       public virtual object[] getDynamicStatement(int cursor, IGxContext context, object[] dynConstraints) => null;
+      /// <summary>Each helper reads its own cursors' rows; some helpers write theirs as an override of this one.</summary>
+      public virtual void getResults(int cursor, IFieldGetter rslt, object[] buf) { }
 
       /// <summary>Adds a condition to a WHERE clause being built: " WHERE c" first, " and c" after.</summary>
       protected void AddWhere(System.Text.StringBuilder where, string condition)
@@ -315,6 +318,7 @@ namespace GeneXus.Data.NTier
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         sql = Regex.Replace(sql, @"\s+OPTION\s*\(\s*FAST\s+\d+\s*\)", "", RegexOptions.IgnoreCase);
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          sql = BigintMax.Replace(sql, "9223372036854775807");

@@ -39,13 +39,13 @@ namespace GeneXus.Http
       bool _justCreated = true;
 
       /// <summary>
-      /// Made by its page: the component's objects and fields are made ready. Made on a post, the
-      /// component was on the page that posted (its event reaches it through componentprocess), so
-      /// it is not just created unless its page says so (setjustcreated).
+      /// Made by its page: the component's objects and fields are made ready. A post back to the
+      /// page restores the component that the page drew (not just created: its posted values are
+      /// its state); a page that gives it other parameters calls setjustcreated.
       /// </summary>
       public virtual void ComponentInit()
       {
-         _justCreated = !string.Equals(context?.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
+         _justCreated = context == null || !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
       }
@@ -88,15 +88,8 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
-
       /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
       public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
-
-      /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
-      public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
-      public void AddStyleSheetFile(string file, string query, bool isDefault) { }
-      public string GetCacheInvalidationToken() => "";
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:
@@ -130,6 +123,7 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
+         SessionKey(context);
          ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
