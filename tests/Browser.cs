@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
-using GeneXus.Encryption;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -71,31 +70,29 @@ namespace Tests
          }
       }
 
-      /// <summary>The form's fields as a browser posts them: inputs (checked boxes only) and selects.</summary>
+      /// <summary>The form's fields as a browser posts them: inputs (checked boxes and radios only), selects and text areas.</summary>
       public Dictionary<string, string> Fields()
       {
          Dictionary<string, string> fields = new Dictionary<string, string>();
-         foreach (Match input in Regex.Matches(Html, "<input\\b[^>]*>"))
+         foreach (Match input in Regex.Matches(Html, "<input\\b(?:[^>\"]|\"[^\"]*\")*>"))
          {
             string tag = input.Value;
             string name = Attribute(tag, "name");
             if (name == null) continue;
             string type = Attribute(tag, "type") ?? "text";
             if (type == "submit" || type == "button") continue;
-            if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
+            if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
          foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline))
          {
             string name = Attribute(select.Groups[1].Value, "name");
             if (name == null || Regex.IsMatch(select.Groups[1].Value, "\\sdisabled")) continue;
-            MatchCollection options = Regex.Matches(select.Groups[2].Value, "<option\\b[^>]*>");
-            string value = options.Count > 0 ? Attribute(options[0].Value, "value") : "";
-            foreach (Match option in options)
-               if (Regex.IsMatch(option.Value, "\\sselected")) value = Attribute(option.Value, "value");
-            fields[name] = value ?? "";
+            Match option = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*\\sselected[^>]*>");
+            if (!option.Success) option = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*>");
+            if (option.Success && !fields.ContainsKey(name)) fields[name] = Attribute(option.Value, "value") ?? "";
          }
-         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>(.*?)</textarea>", RegexOptions.Singleline))
+         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>\n?([^<]*)</textarea>"))
          {
             string name = Attribute(area.Groups[1].Value, "name");
             if (name != null) fields[name] = HttpUtility.HtmlDecode(area.Groups[2].Value);
@@ -143,20 +140,21 @@ namespace Tests
    {
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
+      public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+
       /// <summary>
-      /// A link as the program writes it: page.aspx? and the parameters ("a,b,c") with their checksum,
-      /// encrypted with the session's key (the GX_SESSION_ID cookie, which the browser gets first).
+      /// A link to a page with its parameters by position, encrypted with the session's key as the
+      /// program's pages make their links (the session's cookie is given first when there is none).
       /// </summary>
-      public string Link(string page, string parameters)
+      public string Link(string page, params string[] parms)
       {
          if (!_cookies.ContainsKey("GX_SESSION_ID"))
-            _cookies["GX_SESSION_ID"] = HttpUtility.UrlEncode(Crypto.Encrypt64(Crypto.GetEncryptionKey(), Crypto.GetServerKey()));
-         string key = Crypto.Decrypt64(HttpUtility.UrlDecode(_cookies["GX_SESSION_ID"]), Crypto.GetServerKey());
-         string text = page + ".aspx" + parameters;
-         return page + ".aspx?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(text + Crypto.CheckSum(text, 6), key);
+            _cookies["GX_SESSION_ID"] = GeneXus.Encryption.Crypto.Encrypt64(GeneXus.Encryption.Crypto.GetEncryptionKey(), GeneXus.Encryption.Crypto.GetServerKey());
+         string key = GeneXus.Encryption.Crypto.Decrypt64(_cookies["GX_SESSION_ID"], GeneXus.Encryption.Crypto.GetServerKey());
+         string plain = page + string.Join(",", Array.ConvertAll(parms, HttpUtility.UrlEncode));
+         return page + "?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(plain + GeneXus.Encryption.Crypto.CheckSum(plain, 6), key);
       }
-
-      public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+      public string CookieValue(string name) => _cookies.TryGetValue(name, out string value) ? value : "";
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
       Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)
@@ -167,14 +165,14 @@ namespace Tests
          string file = q < 0 ? url : url.Substring(0, q);
          string query = q < 0 ? "" : url.Substring(q + 1);
          StringWriter output = new StringWriter();
-         Request request = new Request(file, query, form, Cookie(), output);
-         request.CookieSet = (name, value) => _cookies[name] = value;
-         HttpContext http = new HttpContext(request);
+         HttpContext http = new HttpContext(new Request(file, query, form, Cookie(), output));
          HttpContext.Current = http;
          Page answer = new Page();
          try
          {
             page.ProcessRequest(http);
+            foreach (string name in http.Response.Cookies.AllKeys)
+               _cookies[name] = http.Response.Cookies[name].Value;
             answer.Status = http.Response.StatusCode;
             answer.Location = http.Response.RedirectLocation;
             http.Response.Flush();
@@ -186,6 +184,19 @@ namespace Tests
          answer.Html = output.ToString();
          if (answer.Location != null) answer.Location = answer.Location.TrimStart('/');
          return answer;
+      }
+
+      /// <summary>
+      /// A page's link with its parameters encrypted with the session's key, as the program's pages
+      /// build them (UriEncrypt64 of page + parameters + checksum); the session starts here if new.
+      /// </summary>
+      public string Link(string page, string parameters)
+      {
+         if (!_cookies.ContainsKey("GX_SESSION_ID"))
+            _cookies["GX_SESSION_ID"] = GeneXus.Encryption.Crypto.Encrypt64(GeneXus.Encryption.Crypto.GetEncryptionKey(), GeneXus.Encryption.Crypto.GetServerKey());
+         string key = GeneXus.Encryption.Crypto.Decrypt64(_cookies["GX_SESSION_ID"], GeneXus.Encryption.Crypto.GetServerKey());
+         string text = page + ".aspx" + parameters;
+         return page + ".aspx?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(text + GeneXus.Encryption.Crypto.CheckSum(text, 6), key);
       }
 
       string Cookie()
@@ -212,28 +223,6 @@ namespace Tests
                sb.Append(sb.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(kv.Key)).Append('=').Append(HttpUtility.UrlEncode(kv.Value));
             _body = Encoding.UTF8.GetBytes(sb.ToString());
          }
-      }
-
-      /// <summary>Takes each cookie that the answer sets (its Set-Cookie header).</summary>
-      public Action<string, string> CookieSet;
-
-      public override void SendKnownResponseHeader(int index, string value)
-      {
-         if (index == HeaderSetCookie) SetCookie(value);
-         base.SendKnownResponseHeader(index, value);
-      }
-
-      public override void SendUnknownResponseHeader(string name, string value)
-      {
-         if (string.Equals(name, "Set-Cookie", StringComparison.OrdinalIgnoreCase)) SetCookie(value);
-         base.SendUnknownResponseHeader(name, value);
-      }
-
-      void SetCookie(string header)
-      {
-         string pair = header.Split(';')[0];
-         int eq = pair.IndexOf('=');
-         if (eq > 0) CookieSet?.Invoke(pair.Substring(0, eq).Trim(), pair.Substring(eq + 1).Trim());
       }
 
       public override string GetHttpVerbName() => _body == null ? "GET" : "POST";

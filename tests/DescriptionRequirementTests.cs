@@ -21,8 +21,8 @@ namespace Tests
          string folder = Program.NewDataFolder();
          Program.LogIn(new string('M', 300));
          Browser first = new Browser();
-         first.Get(() => new dcreqidiomas(), first.Link("dcreqidiomas", Description + ",0,DSP"));
-         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId) VALUES (7, '2024-03-01', 2, 3)");
+         first.Get(() => new dcreqidiomas(), first.Link("dcreqidiomas.aspx", (Description + ",0,DSP").Split(',')));
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo) VALUES (7, '2024-03-01', 2, 3, 'Ventas')");
          Db.Execute(folder, "INSERT INTO DCArea (DCArId, DCArDesc) VALUES (2, 'Ventas')");
          Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiDesc, NiFormal, NiPideArea, NiOrden) VALUES (4, 'Universitario', 'F', 'S', 4)");
          Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiDesc, NiFormal, NiPideArea, NiOrden) VALUES (5, 'Taller', 'N', 'N', 5)");
@@ -41,7 +41,7 @@ namespace Tests
       /// <summary>Opens a page with its parameters and posts its Confirm button with the changed fields.</summary>
       static Page Confirm(Browser browser, System.Func<System.Web.IHttpHandler> make, string page, string parameters, Dictionary<string, string> changes)
       {
-         Page form = browser.Get(make, browser.Link(page, parameters));
+         Page form = browser.Get(make, browser.Link(page + ".aspx", parameters.Split(',')));
          Dictionary<string, string> fields = form.FormWith("EENTER.");
          foreach (var change in changes) fields[change.Key] = change.Value;
          return browser.Post(make, form.Action, fields);
@@ -107,7 +107,7 @@ namespace Tests
          SeedEducation(folder, 1);
          Browser browser = new Browser();
 
-         Page shown = browser.Get(() => new dcreqeducacion(), browser.Link("dcreqeducacion", Description + ",1,F,DSP"));
+         Page shown = browser.Get(() => new dcreqeducacion(), browser.Link("dcreqeducacion.aspx", (Description + ",1,F,DSP").Split(',')));
 
          Assert.Equal("Universitario", shown.Fields()["DCEDNIID"]);
          Assert.Contains("id=\"TBLBUTTONS\" class=\"Table100x100\" cellpadding=\"1\" cellspacing=\"2\" style=\"display:none;", shown.Html);

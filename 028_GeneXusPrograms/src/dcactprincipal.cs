@@ -24,7 +24,7 @@ using GeneXus.Programs;
 using System.Web.SessionState;
 #nullable disable
 namespace GeneXus.Programs {
-   public class dcactprincipal : GXDataArea, System.Web.SessionState.IRequiresSessionState
+   public partial class dcactprincipal : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
       protected void INITENV( )
       {

@@ -29,8 +29,8 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         // A transaction's start runs its events itself (Process); they are dispatched only when no
-         // event was handled yet.
+         // A transaction handles its events in its start (standaloneStartup runs Process): an event
+         // already handled there is not dispatched again.
          if ( ( dataArea.ExecuteStartEvent( ) == 0 ) && ( dataArea.context.wbHandled == 0 ) )
          {
             dataArea.DispatchEvents( ) ;
@@ -120,7 +120,10 @@ namespace GeneXus.Programs {
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
+            case "Diccionario competencias" : page = "codiccio"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
+            case "DCAreaDepto" : page = "dcareadepto"; break;
+            case "DCNivel" : page = "dcnivel"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

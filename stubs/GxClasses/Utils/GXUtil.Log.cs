@@ -1,43 +1,27 @@
-// Stand-in for the generator's runtime library: the log that pages write to, at the level of errors
-// (written to the standard error; information and debugging lines are below it and left out), text
-// for script constants, and the hash of a page's hidden values that a post must bring back unchanged.
+// Stand-in for the generator's runtime library: the program's log lines (to the error output),
+// text made safe inside a script string, and the hash that signs a page's protected hidden values.
 using System;
-using System.Text;
 using GeneXus.Encryption;
 
 namespace GeneXus.Utils
 {
    public static partial class GXUtil
    {
-      public static void WriteLog(string message) { }
-      public static void WriteLogInfo(string message) { }
-      public static void WriteLogRaw(string message, object value) { }
+      public static void WriteLog(string message) { Console.Error.WriteLine(message); }
       public static void WriteLogError(string message) { Console.Error.WriteLine(message); }
+      public static void WriteLogRaw(string message, object value) { Console.Error.WriteLine(message + Convert.ToString(value)); }
+      public static void WriteLogInfo(string message) { }
 
-      /// <summary>The text as it goes inside a quoted script string: quotes, backslashes and line ends escaped.</summary>
+      /// <summary>The text with backslashes, quotes and line ends escaped, as a script string holds it.</summary>
       public static string EncodeJSConstant(string s)
       {
-         StringBuilder sb = new StringBuilder();
-         foreach (char c in s ?? "")
-         {
-            switch (c)
-            {
-               case '\\': sb.Append("\\\\"); break;
-               case '"': sb.Append("\\\""); break;
-               case '\'': sb.Append("\\'"); break;
-               case '\n': sb.Append("\\n"); break;
-               case '\r': sb.Append("\\r"); break;
-               case '\t': sb.Append("\\t"); break;
-               default: sb.Append(c); break;
-            }
-         }
-         return sb.ToString();
+         return (s ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
       }
 
-      /// <summary>The hash of the values, encrypted with the session's key.</summary>
-      public static string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
+      /// <summary>The hash of protected values under the session key.</summary>
+      public static string GetEncryptedHash(string value, string key) => Crypto.CheckSum((value ?? "") + (key ?? ""), 32);
 
-      /// <summary>True when the hash is the one that the values give with the session's key.</summary>
-      public static bool CheckEncryptedHash(string value, string hash, string key) => string.Equals(GetEncryptedHash(value, key), hash ?? "", StringComparison.Ordinal);
+      /// <summary>True when the hash was made from these values under this key.</summary>
+      public static bool CheckEncryptedHash(string value, string hash, string key) => string.Equals(GetEncryptedHash(value, key), hash, StringComparison.Ordinal);
    }
 }

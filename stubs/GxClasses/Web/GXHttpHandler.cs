@@ -27,11 +27,24 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
-         webExecute();
+         SessionKey(context);
+         if (!GxWindows.OpenPrompt(context, httpContext))
+            webExecute();
          GxWindows.Finish(context, httpContext);
       }
 
       public abstract void webExecute();
+
+      /// <summary>
+      /// The component that a page holds, made by name (nameSpace.name) with the given constructor
+      /// arguments; a null component when the program has no class of that name.
+      /// </summary>
+      public static GXWebComponent getWebComponent(Type caller, string nameSpace, string name, object[] args)
+      {
+         Type t = ClassLoader.FindType(nameSpace + "." + name);
+         if (t == null || !typeof(GXWebComponent).IsAssignableFrom(t)) return new GXNullWebComponent();
+         return (GXWebComponent)Activator.CreateInstance(t, args);
+      }
 
       HttpRequest Request => context.HttpContext?.Request;
 
@@ -81,7 +94,7 @@ namespace GeneXus.Http
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
-      /// <summary>A named parameter; of a query of parameters by position, the next one.</summary>
+      /// <summary>A parameter by its name; in a URL of parameters by position, the next one.</summary>
       public string GetPar(string name)
       {
          string named = Request?.QueryString[name];
@@ -99,6 +112,9 @@ namespace GeneXus.Http
             if (!string.IsNullOrEmpty(values[i])) return values[i];
          return "";
       }
+
+      /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
+      public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
 
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
@@ -125,12 +141,32 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
       public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
+      public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
 
-      /// <summary>An SDT's hidden field as posted: its XML, read into the SDT (an empty field leaves it as it is).</summary>
-      public void ajax_req_read_hidden_sdt(string value, GxUserType sdt)
+      /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
+      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
+
+      /// <summary>
+      /// An SDT's hidden field as posted, read into the SDT: its XML in Base64 (see
+      /// ajax_rsp_assign_hidden_sdt) or its XML; an empty field leaves it as it is.
+      /// </summary>
+      public void ajax_req_read_hidden_sdt(string text, object sdt)
       {
-         if (!string.IsNullOrEmpty(value)) sdt.FromXml(value, null, "", "");
+         if (string.IsNullOrWhiteSpace(text)) return;
+         string xml = text;
+         if (!text.TrimStart().StartsWith("<"))
+         {
+            try { xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim())); }
+            catch (FormatException) { return; }
+         }
+         if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
+         else if (sdt is IGxCollection c)
+         {
+            try { c.FromElement(System.Xml.Linq.XElement.Parse(xml)); }
+            catch (System.Xml.XmlException) { }
+         }
       }
 
       /// <summary>

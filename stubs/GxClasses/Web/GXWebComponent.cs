@@ -8,7 +8,11 @@
 // (appmasterpage) as if it were the page's data area (ComponentPage below), with the prefix
 // W0002. A page of the program that holds only components is served the same way (Serve), its
 // components with the prefixes W0002, W0004, ... in order.
+// A component served by itself takes its parameters from the URL (name.aspx?p1,p2,...) as its
+// execute method takes them.
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -16,19 +20,32 @@ using GeneXus.WebControls;
 
 namespace GeneXus.Http
 {
+   /// <summary>The component of a place whose component is not in the program: it draws nothing.</summary>
+   public class GXNullWebComponent : GXWebComponent
+   {
+      public override void webExecute() { }
+   }
+
    public abstract class GXWebComponent : GXHttpHandler
    {
       /// <summary>The prefix of a component served by itself, as a page names its first component.</summary>
       public const string OwnPagePrefix = "W0002";
 
+      /// <summary>The name its page gives the component.</summary>
+      public string Name = "";
       protected string sPrefix = "";
       protected string sCompPrefix = "";
       protected string sSFPrefix = "";
       bool _justCreated = true;
 
-      /// <summary>Made by its page: the component's objects and fields are made ready.</summary>
+      /// <summary>
+      /// Made by its page: the component's objects and fields are made ready. A post back to the
+      /// page restores the component that the page drew (not just created: its posted values are
+      /// its state); a page that gives it other parameters calls setjustcreated.
+      /// </summary>
       public virtual void ComponentInit()
       {
+         _justCreated = context == null || !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
       }
@@ -71,14 +88,8 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
-
       /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
       public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
-
-      /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
-      public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
-      public string GetCacheInvalidationToken() => "";
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:
@@ -87,6 +98,17 @@ namespace GeneXus.Http
       public override void ProcessRequest(HttpContext httpContext)
       {
          if (context == null) context = new GxContext();
+         // A window that a page opens on a transaction's component (one with a mode, Gx_mode) with its
+         // parameters in the URL (desccargo.aspx?...) runs the component as the whole window, with no
+         // prefix, through its own webExecute, which reads those parameters. Other components served by
+         // themselves take the URL's parameters in the master page (Serve).
+         string query = httpContext.Request.Url.Query;
+         if (query.Length > 1 && query.IndexOf('=') < 0 && GetType().GetField("Gx_mode", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) != null)
+         {
+            _justCreated = !string.Equals(httpContext.Request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase);
+            base.ProcessRequest(httpContext);
+            return;
+         }
          _urlCreated = true;
          Serve(context, httpContext, OwnUrl(), GetPgmdesc(), this);
       }
@@ -101,6 +123,12 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
+         SessionKey(context);
+         if (GxWindows.OpenPrompt(context, httpContext))
+         {
+            GxWindows.Finish(context, httpContext);
+            return;
+         }
          ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
@@ -146,12 +174,36 @@ namespace GeneXus.Http
             for (int i = 0; i < _components.Length; i++)
             {
                GXWebComponent component = _components[i];
-               component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
                component.ComponentInit();
-               component.componentprepare(new object[] { Prefix(i), "" });
+               component.componentprepare(PrepareParameters(component, Prefix(i)));
                component.componentbind(new object[] { });
             }
             return 0;
+         }
+
+         /// <summary>
+         /// The prefixes, then, for a component served by itself, its parameters from the URL
+         /// (name.aspx?p1,p2,...), each read as its execute method takes it: a number, a date
+         /// (yyyyMMdd, as links give it), a flag or a text. Else the prefixes alone.
+         /// </summary>
+         object[] PrepareParameters(GXWebComponent component, string prefix)
+         {
+            List<object> parms = new List<object> { prefix, "" };
+            MethodInfo execute = component.GetType().GetMethod("execute", BindingFlags.Public | BindingFlags.Instance);
+            if (execute == null || _components.Length != 1) return parms.ToArray();
+            bool first = true;
+            foreach (ParameterInfo p in execute.GetParameters())
+            {
+               if (p.IsOut) break;
+               string text = first ? GetFirstPar(p.Name) : GetNextPar();
+               first = false;
+               Type t = p.ParameterType;
+               if (t == typeof(DateTime)) parms.Add(context.localUtil.ParseDateParm(text));
+               else if (t == typeof(string)) parms.Add(text);
+               else if (t == typeof(bool)) parms.Add(StringUtil.StrToBool(text));
+               else parms.Add(Convert.ChangeType(NumberUtil.Val(text, "."), t));
+            }
+            return parms.ToArray();
          }
 
          public override void DispatchEvents()
