@@ -39,9 +39,12 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO DCReqIdi (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId, DCEdIdiRD, DCEduIdiID, DCEdIdiLee, DCEdIdiHab, DCEdIdiEsc) VALUES (7, '2024-03-01', 2, 3, @id, 'R', 1, 1, 1, 1)", ("@id", id));
 
       /// <summary>Opens a page with its parameters and posts its Confirm button with the changed fields.</summary>
-      static Page Confirm(Browser browser, System.Func<System.Web.IHttpHandler> make, string page, string parameters, Dictionary<string, string> changes)
+      static Page Confirm(Browser browser, System.Func<System.Web.IHttpHandler> make, string page, string parameters, Dictionary<string, string> changes) =>
+         Confirm(browser, make, browser.Link(page + ".aspx", parameters.Split(',')), changes);
+
+      static Page Confirm(Browser browser, System.Func<System.Web.IHttpHandler> make, string url, Dictionary<string, string> changes)
       {
-         Page form = browser.Get(make, browser.Link(page + ".aspx", parameters.Split(',')));
+         Page form = browser.Get(make, url);
          Dictionary<string, string> fields = form.FormWith("EENTER.");
          foreach (var change in changes) fields[change.Key] = change.Value;
          return browser.Post(make, form.Action, fields);
@@ -52,6 +55,27 @@ namespace Tests
       {
          ["DCEDNIID"] = name, ["GXHCDCEDNIID"] = code, ["DCEDCOMPL"] = state, ["DCEDOBSERV"] = "Contador",
       };
+
+      [Fact]
+      public void ListsTheFormalEducationAndItsChangeOpensTheRequirementBackToTheList()
+      {
+         string folder = Start();
+         SeedEducation(folder, 1);
+         Db.Execute(folder, "INSERT INTO DCReqEdu (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId, DCEdNiId, DCEdRD, DCEdCompl) VALUES (7, '2024-03-01', 2, 3, 2, 5, 'D', 'C')");
+         Browser browser = new Browser();
+
+         Page list = browser.Get(() => new dctraeducacion(), browser.Link("dctraeducacion.aspx", (Description + ",UPD,1").Split(',')));
+         Assert.Equal(new[] { "1" }, list.RowValues("W0002DCEDUID_"));
+         Assert.Contains("Universitario", list.Html);
+         Assert.DoesNotContain("Taller", list.Html);
+         Page opens = browser.Post(() => new dctraeducacion(), list.Action, list.FormWith("W0002E'MODIFICAR'.0001"));
+         Assert.StartsWith("dcreqeducacion.aspx?", opens.Location);
+         Page changed = Confirm(browser, () => new dcreqeducacion(), opens.Location, new Dictionary<string, string> { ["DCEDRD"] = "D" });
+         Page back = browser.Post(() => new dctraeducacion(), changed.Location, list.Fields());
+
+         Assert.Equal(new[] { "1 4 D C ", "2 5 D C " }, Db.Sorted(Db.Column(folder, Education)));
+         Assert.Equal(new[] { "1" }, back.RowValues("W0002DCEDUID_"));
+      }
 
       [Fact]
       public void AddsARequiredEducationWithTheNextNumberAndAnAuditLine()
@@ -121,6 +145,20 @@ namespace Tests
          Confirm(new Browser(), () => new dcreqeducacion(), "dcreqeducacion", Description + ",0,N,INS", Level("Taller", "5", "E"));
 
          Assert.Equal(new[] { "1 5 R C Contador" }, Db.Column(folder, Education));
+      }
+
+      [Fact]
+      public void ListsTheLanguagesWithoutButtonsInDisplayMode()
+      {
+         string folder = Start();
+         SeedLanguage(folder, 1);
+         Browser browser = new Browser();
+
+         Page list = browser.Get(() => new dctraidioma(), browser.Link("dctraidioma.aspx", (Description + ",DSP,0").Split(',')));
+
+         Assert.Equal(new[] { "1" }, list.RowValues("W0002DCREQIDIID_"));
+         Assert.Contains("<td>Inglés</td><td>Avanzado</td>", System.Web.HttpUtility.HtmlDecode(list.Html));
+         Assert.DoesNotContain("MODIFICAR", list.Html);
       }
 
       [Fact]
