@@ -52,6 +52,7 @@ namespace GeneXus.Programs
 					if ( ( AV29SDTFunAtrValores.gxTpr_Items.Count >= AV41GXV1 ) && ( AV41GXV1 > 0 ) )
 					{
 						AV29SDTFunAtrValores.gxTpr_Items.CurrentItem = ((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV29SDTFunAtrValores.gxTpr_Items.Item(AV41GXV1));
+						((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV29SDTFunAtrValores.gxTpr_Items.CurrentItem).gxTpr_Funavalor = cgiGet( edtavCtlfunavalor_Internalname);
 						AV34btnHelp = cgiGet( edtavBtnhelp_Internalname);
 					}
 				}

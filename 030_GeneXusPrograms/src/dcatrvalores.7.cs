@@ -121,7 +121,7 @@ namespace GeneXus.Programs {
       sImgUrl = (String.IsNullOrEmpty(StringUtil.RTrim( AV34btnHelp)) ? AV58Btnhelp_GXI : context.PathToRelativeUrl( AV34btnHelp));
       // The click event name carries 'MUESTRAAYUDA' plus the padded row index, so the handler is
       // tied to this row.
-      GridreqadicionalesRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(String)edtavBtnhelp_Internalname,(String)sImgUrl,(String)"",(String)"",(String)"",context.GetTheme( ),(int)edtavBtnhelp_Visible,(short)1,(String)"",(String)"",(short)0,(short)-1,(short)0,(String)"px",(short)0,(String)"px",(short)0,(short)0,(short)5,(String)edtavBtnhelp_Jsonclick,"'"+sPrefix+"'"+",false"+",'"+sPrefix+"'"+"E\\'MUESTRAAYUDA\\'."+sGXsfl_5_idx+"'",(String)StyleString,(String)ClassString,(String)"",(String)"",(String)"",(String)"",(String)TempTags,(String)"",(String)"",(short)1,(bool)AV34btnHelp_IsBlob,(bool)false,context.GetImageSrcSet( sImgUrl)});
+      GridreqadicionalesRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(String)edtavBtnhelp_Internalname,(String)sImgUrl,(String)"",(String)"",(String)"",context.GetTheme( ),(int)edtavBtnhelp_Visible,(short)1,(String)"",(String)"",(short)0,(short)-1,(short)0,(String)"px",(short)0,(String)"px",(short)0,(short)0,(short)5,(String)edtavBtnhelp_Jsonclick,"'"+sPrefix+"'"+",false"+",'"+sPrefix+"E\\'MUESTRAAYUDA\\'."+sGXsfl_5_idx+"'",(String)StyleString,(String)ClassString,(String)"",(String)"",(String)"",(String)"",(String)TempTags,(String)"",(String)"",(short)1,(bool)AV34btnHelp_IsBlob,(bool)false,context.GetImageSrcSet( sImgUrl)});
       if ( GridreqadicionalesContainer.GetWrapped() == 1 )
       {
          // From here on the cells are written with display:none. Their values are still added to

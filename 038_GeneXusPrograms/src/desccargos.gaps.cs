@@ -218,6 +218,13 @@ namespace GeneXus.Programs {
                            /* Execute user event: 'ModDescCargo' */
                            E16652 ();
                         }
+                        else if ( StringUtil.StrCmp(sEvt, "'MODADICIONALES'") == 0 )
+                        {
+                           context.wbHandled = 1;
+                           dynload_actions( ) ;
+                           /* Execute user event: 'ModAdicionales' */
+                           E20652 ();
+                        }
                         else if ( StringUtil.StrCmp(sEvt, "'MODIDIOMA'") == 0 )
                         {
                            context.wbHandled = 1;
@@ -456,7 +463,7 @@ namespace GeneXus.Programs {
             wb_section_652( tblTableeduformal_Internalname, tblTableeduformal_Visible, "Educación formal", imgModeducacion_Internalname, "Modificar educación", imgModeducacion_Visible, "E'MODEDUCACION'.", "W0075", WebComp_Webcdeducacion) ;
             wb_section_652( tblTableedunoformal_Internalname, tblTableedunoformal_Visible, "Educación no formal", "", "", 0, "", "W0088", WebComp_Webcdeducacion2) ;
             wb_section_652( tblTableidiomas_Internalname, tblTableidiomas_Visible, "Idiomas", imgModeducacionidioma_Internalname, "Modificar idiomas", imgModeducacionidioma_Visible, "E'MODIDIOMA'.", "W0100", WebComp_Webcdctraicioma) ;
-            wb_section_652( tblTable16_Internalname, 1, "Requisitos adicionales", "", "", 0, "", "W0115", WebComp_Webcdcreqadicionales) ;
+            wb_section_652( tblTable16_Internalname, 1, "Requisitos adicionales", imgModreqadic_Internalname, "Modificar requisitos adicionales", imgModreqadic_Visible, "E'MODADICIONALES'.", "W0115", WebComp_Webcdcreqadicionales) ;
             wb_section_652( tblTable17_Internalname, 1, "Requisitos específicos", "", "", 0, "", "W0130", WebComp_Webcdcreqespecificos) ;
             wb_section_652( tblTablecompetencias_Internalname, tblTablecompetencias_Visible, "Competencias", "", "", 0, "", "W0145", WebComp_Webcocargos) ;
             wb_section_652( tblTable19_Internalname, 1, "Funcionarios en el cargo", "", "", 0, "", "W0156", WebComp_Webfuncargos) ;

@@ -69,3 +69,7 @@ namespace GeneXus.CrossPlatform { internal class NamespaceAnchor {} }
 namespace GeneXus.WebStream { internal class NamespaceAnchor {} }
 namespace Jayrock.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging { internal class NamespaceAnchor {} }
+namespace GeneXus.Htmlcss { internal class NamespaceAnchor {} }
+namespace GeneXus.Json { internal class NamespaceAnchor {} }
+namespace GeneXus.Transactions { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.seguridad { internal class NamespaceAnchor {} }

@@ -11,25 +11,27 @@ namespace GeneXus.Application
    {
       /// <summary>1 once a server event of the request has been handled (page or component).</summary>
       short wbHandled { get; set; }
+      /// <summary>A path as a URL relative to the application: forward slashes, no leading "~/".</summary>
+      string PathToRelativeUrl(string path);
+      /// <summary>Alternative resolutions of an image: none.</summary>
+      string GetImageSrcSet(string url);
    }
 
    public partial class GxContext
    {
       public short wbHandled { get; set; }
-   }
 
-   public static class GxContextWebExtensions
-   {
-      /// <summary>A path as a URL relative to the application: forward slashes, no leading "~/".</summary>
-      public static string PathToRelativeUrl(this IGxContext context, string path)
+      public string PathToRelativeUrl(string path)
       {
          string url = (path ?? "").Replace('\\', '/');
          return url.StartsWith("~/") ? url.Substring(2) : url;
       }
 
-      /// <summary>Alternative resolutions of an image: none.</summary>
-      public static string GetImageSrcSet(this IGxContext context, string url) => "";
+      public string GetImageSrcSet(string url) => "";
+   }
 
+   public static class GxContextWebExtensions
+   {
       /// <summary>The generator's name is not written in the pages' meta data.</summary>
       public static bool ExposeMetadata(this IGxContext context) => false;
 

@@ -82,6 +82,13 @@ namespace GeneXus.Utils
       }
    }
 
+   /// <summary>A message of the list that FromXml may fill (the program passes none).</summary>
+   public class SdtMessages_Message : GxUserType
+   {
+      public SdtMessages_Message() { }
+      public SdtMessages_Message(IGxContext context) : base(context) { }
+   }
+
    internal interface IGxCollection
    {
       string ToXml();
@@ -111,7 +118,7 @@ namespace GeneXus.Utils
          return ((IGxCollection)this).ToElement(string.IsNullOrEmpty(name) ? typeof(T).Name : name).ToString(SaveOptions.DisableFormatting);
       }
       /// <summary>The item that a grid's row is on.</summary>
-      public object CurrentItem { get; set; }
+      public T CurrentItem { get; set; }
 
       string IGxCollection.ToXml() => ((IGxCollection)this).ToElement("Collection").ToString(SaveOptions.DisableFormatting);
 

@@ -85,6 +85,11 @@ namespace GeneXus.WebControls
       public int Enabled = 1;
    }
 
+   /// <summary>A control drawn by a client script library (a message box, ...): the plain HTML stand-in draws none.</summary>
+   public class GXUserControl
+   {
+   }
+
    public partial class GXWebColumn
    {
       public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();

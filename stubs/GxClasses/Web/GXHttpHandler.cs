@@ -171,6 +171,16 @@ namespace GeneXus.Http
       /// </summary>
       public void AssignAttri(string component, bool sendAjax, string name, object value) { GxWindows.Assigned(context, component, name, value); }
       public void AssignProp(string component, bool sendAjax, string control, string property, string value, bool sendAjaxProp) { }
+      /// <summary>
+      /// A method of a control that the browser's script library draws (a message box's
+      /// ShowMessage): the plain HTML stand-in has no such control, so the values given to it (the
+      /// message's title and text) are shown as messages of the page.
+      /// </summary>
+      public void executeUsercontrolMethod(string component, bool sendAjax, string control, string method, string input, object[] parms)
+      {
+         foreach (object p in parms ?? new object[0])
+            if (!string.IsNullOrEmpty(Convert.ToString(p))) context.GX_msglist.addItem(Convert.ToString(p));
+      }
       public void setEventMetadata(string eventName, string metadata) { }
       public void SendSecurityToken(string cmpCtx) { }
       public void SendAjaxEncryptionKey() { }
