@@ -58,6 +58,20 @@ namespace Tests
       }
 
       [Fact]
+      public void KeepsTheTextOfAnUpperCaseAttributeInUpperCase()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page window = Open(browser, "2024-06-01");
+         Dictionary<string, string> post = window.FormWith("EENTER.");
+         post["CTLFUNAVALOR_0001"] = "c";
+
+         browser.Post(() => new dcatrvalores(), window.Action, post);
+
+         Assert.Equal(new[] { "C" }, Db.Column(folder, "SELECT DCAValor FROM DCAtrVal WHERE FunAId = 1 AND CoCaFecVig = '2024-06-01'").ToArray());
+      }
+
+      [Fact]
       public void DeletesAValueLeftEmpty()
       {
          string folder = Setup();

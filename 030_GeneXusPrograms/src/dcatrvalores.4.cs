@@ -233,6 +233,7 @@ namespace GeneXus.Programs
 				if ( ( StringUtil.StrCmp(AV16FunATipo, "CH") == 0 ) || ( StringUtil.StrCmp(AV16FunATipo, "AN") == 0 ) && ( StringUtil.StrCmp(AV14FunAMayusculas, "S") == 0 ) )
 				{
 					AV7DCAValor = StringUtil.Upper( AV7DCAValor);
+					AV20CurrentItem.gxTpr_Funavalor = AV7DCAValor;
 					AssignAttri(sPrefix, false, "AV7DCAValor", AV7DCAValor);
 				}
 				else if ( StringUtil.StrCmp(AV16FunATipo, "FE") == 0 )
