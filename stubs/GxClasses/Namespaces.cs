@@ -42,6 +42,11 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.SecurityProxies { internal class NamespaceAnchor {} }
+namespace GeneXus.Base { internal class NamespaceAnchor {} }
+namespace GeneXus.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.actbancoentregas { internal class NamespaceAnchor {} }
+namespace GeneXus.Search.Model { internal class NamespaceAnchor {} }
 namespace GeneXus.Reports { internal class NamespaceAnchor {} }
 namespace GeneXus.Thread { internal class NamespaceAnchor {} }
 namespace GeneXus.Windows { internal class NamespaceAnchor {} }
@@ -73,3 +78,8 @@ namespace GeneXus.Htmlcss { internal class NamespaceAnchor {} }
 namespace GeneXus.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Transactions { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.seguridad { internal class NamespaceAnchor {} }
+namespace GeneXus.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
+namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
+namespace HumanoV2 { internal class NamespaceAnchor {} }
+namespace GeneXus.Art { internal class NamespaceAnchor {} }

@@ -313,6 +313,9 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 
 -- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
 -- employee columns that it names (the reorganization, part 113, creates most of them with more).
+-- Part 014 (carfu, cargofundefault): an employee's positions, by employee and number of
+-- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
+-- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
    FunId INTEGER
 );
@@ -350,7 +353,55 @@ CREATE TABLE IF NOT EXISTS FUNADJUN (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSFU (
-   FunId INTEGER
+   FunId      INTEGER NOT NULL,
+   FunAL      INTEGER NOT NULL,
+   FunFecAnti DATE,
+   FunFecReco DATE,
+   FunAdmObr  TEXT COLLATE NOCASE,
+   FunMenJor  TEXT COLLATE NOCASE,
+   FunFecIngr DATE,
+   FunContVto DATE,
+   FunFecBaja DATE,
+   FunCauBaja INTEGER,
+   TraId      INTEGER,
+   FunCarId   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER,
+   FunAlHl    INTEGER,
+   FunCatId   INTEGER,
+   AumId      INTEGER,
+   CalFerId   TEXT COLLATE NOCASE,
+   FunDiasTra INTEGER,
+   DiLId      INTEGER,
+   FunHrsDiar NUMERIC,
+   FunHrsMens NUMERIC,
+   FunBSE     INTEGER,
+   FunApoBPS  INTEGER,
+   FunMarA    TEXT COLLATE NOCASE,
+   FunMarB    TEXT COLLATE NOCASE,
+   FunHLSegSa INTEGER,
+   FunHLInclu INTEGER,
+   FunHLTipRe INTEGER,
+   FunHLVinFu INTEGER,
+   FunHLExone INTEGER,
+   FunHLComEs INTEGER,
+   FunHLHorSe INTEGER,
+   FunHLCanDi INTEGER,
+   FunHLCateg INTEGER,
+   FunHlPais  INTEGER,
+   FunHlAsigF TEXT COLLATE NOCASE,
+   FunHlCodAc INTEGER,
+   FunPTCobra TEXT COLLATE NOCASE,
+   FunPTTipo  TEXT COLLATE NOCASE,
+   FunPTTipo1 TEXT COLLATE NOCASE,
+   FunPTInclu TEXT COLLATE NOCASE,
+   PTConId    INTEGER,
+   PTCant     NUMERIC,
+   PTCarId    INTEGER,
+   FunPtPais  INTEGER,
+   FunRubApor INTEGER,
+   FunPermane INTEGER,
+   PRIMARY KEY (FunId, FunAL)
 );
 
 CREATE TABLE IF NOT EXISTS FICHA (
@@ -362,11 +413,17 @@ CREATE TABLE IF NOT EXISTS HISTORIA (
 );
 
 CREATE TABLE IF NOT EXISTS REMUNERA (
-   FunId INTEGER
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   RemCorre INTEGER NOT NULL,
+   PRIMARY KEY (FunId, FunAL, RemCorre)
 );
 
 CREATE TABLE IF NOT EXISTS HISTOFUN (
-   FunId INTEGER
+   MesCargo INTEGER NOT NULL,
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   PRIMARY KEY (MesCargo, FunId, FunAL)
 );
 
 CREATE TABLE IF NOT EXISTS MARCAS (
@@ -386,11 +443,18 @@ CREATE TABLE IF NOT EXISTS DEDUC10 (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSCC (
-   FunId INTEGER
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunCCId   TEXT COLLATE NOCASE NOT NULL,
+   FunCCPorc NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunCCId)
 );
 
 CREATE TABLE IF NOT EXISTS AUMENTF (
-   FunId INTEGER
+   FunId  INTEGER NOT NULL,
+   FunAL  INTEGER NOT NULL,
+   AufFch DATE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, AufFch)
 );
 
 CREATE TABLE IF NOT EXISTS TARJETAS (
@@ -398,7 +462,13 @@ CREATE TABLE IF NOT EXISTS TARJETAS (
 );
 
 CREATE TABLE IF NOT EXISTS FUNATRVA (
-   FunId INTEGER
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunAId    INTEGER NOT NULL,
+   FunAValor TEXT COLLATE NOCASE,
+   FunAValF  DATE,
+   FunAValN  NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunAId)
 );
 
 CREATE TABLE IF NOT EXISTS EVOBJRES (
@@ -418,7 +488,7 @@ CREATE TABLE IF NOT EXISTS EvComNec (
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULC (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULT (
@@ -434,7 +504,9 @@ CREATE TABLE IF NOT EXISTS SUPERVI (
 );
 
 CREATE TABLE IF NOT EXISTS MOVIMIEN (
-   MovFunId INTEGER
+   MovId    INTEGER,
+   MovFunId INTEGER,
+   MovFunAL INTEGER
 );
 
 -- Part 011: the tasks that audit lines name (the audit report).
@@ -463,8 +535,26 @@ CREATE TABLE IF NOT EXISTS Localida (
    DptId INTEGER
 );
 
--- Parts 016, 017, 077: the competency dictionary (its scale CoEId, active or not, and its kind of
--- evaluation, 1 by grades, 2 by behaviours) and a competency's description of each grade.
+-- Parts 016-021, 077, 078: the competency dictionary (its group, its grade scale CoEId or behaviour
+-- scale ConEId, active or not, its kind of evaluation, 1 by grades, 2 by behaviours, and where it
+-- shows) and a competency's description of each grade; the groups, grade scales and behaviour
+-- scales (codicciocab, codicciodelete, codiccios__default, cocnomrepetido, pgetcoeid1,
+-- codiccioactlineas). The key of a new competency is given by the database.
+CREATE TABLE IF NOT EXISTS CoGrupo (
+   CoGId  INTEGER PRIMARY KEY,
+   CoGNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS CoEscala (
+   CoEId  INTEGER PRIMARY KEY,
+   CoENom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS CondEsc (
+   ConEId  INTEGER PRIMARY KEY,
+   ConENom TEXT COLLATE NOCASE NOT NULL
+);
+
 CREATE TABLE IF NOT EXISTS CoDiccio (
    CoCId      INTEGER NOT NULL PRIMARY KEY,
    CoCNom     TEXT COLLATE NOCASE NOT NULL,
@@ -472,7 +562,10 @@ CREATE TABLE IF NOT EXISTS CoDiccio (
    CoGId      INTEGER,
    CoEId      INTEGER,
    CoCActiva  INTEGER NOT NULL DEFAULT 1,
-   CoCCompTip INTEGER NOT NULL DEFAULT 1
+   CoCCompTip INTEGER NOT NULL DEFAULT 1,
+   CoVisuHU   TEXT COLLATE NOCASE,
+   CoVisuAG   TEXT COLLATE NOCASE,
+   ConEId     INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS CoDicci1 (
@@ -484,5 +577,23 @@ CREATE TABLE IF NOT EXISTS CoDicci1 (
 
 -- Part 028: dcactprincipal's SQL names the positions, descriptions and areas so; the same rows.
 CREATE VIEW IF NOT EXISTS Sicoes_cargos AS SELECT * FROM Cargos;
+
 CREATE VIEW IF NOT EXISTS Sicoes_descar AS SELECT * FROM DescCarg;
+
 CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;
+
+-- Part 015: each position's area and department, 0 for none (cargos).
+CREATE TABLE IF NOT EXISTS RelCarAr (
+   RelCADId   INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER
+);
+
+-- Part 014: the rows of an employment that stop its delete (carfu); see also part 044's tables.
+CREATE TABLE IF NOT EXISTS CargosCa (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   ScrCamId TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, ScrCamId)
+);

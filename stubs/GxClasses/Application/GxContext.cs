@@ -233,7 +233,15 @@ namespace GeneXus.Application
       public string GetPhysicalPath() => WebFolder;
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
-      public string GetMessage(string id, string lang) => id;
+      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
+      public string GetMessage(string id, string lang)
+      {
+         switch (id)
+         {
+            case "GXM_badnum": return "Número no válido";
+            default: return id;
+         }
+      }
       public string GetMessage(string id, object[] args) => id;
 
       /// <summary>The request's query string, without its "?".</summary>
@@ -315,6 +323,7 @@ namespace GeneXus.Application
       }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+      public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public void ajax_rspStartCmp(string prefix) { }
       public void ajax_rspEndCmp() { }

@@ -9,20 +9,6 @@ using GeneXus.Utils;
 
 namespace GeneXus.WebControls
 {
-   public class GXWebForm
-   {
-      public string Caption = "";
-      public string Internalname = "";
-      public int Backcolor;
-      public int Textcolor;
-      public string Background = "";
-      public string Headerrawhtml = "";
-      public GXWebFormMeta Meta = new GXWebFormMeta();
-      public GXWebFormMeta Metaequiv = new GXWebFormMeta();
-      public string Class = "";
-      public GxStringCollection Jscriptsrc = new GxStringCollection();
-   }
-
    public class GXWebFormMeta
    {
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
@@ -64,14 +50,24 @@ namespace GeneXus.WebControls
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 
-   /// <summary>A radio button group: its name and its items (value, description).</summary>
+   /// <summary>A radio button group: its name, its items (value, description) and the choice.</summary>
    public class GXRadio
    {
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
       public string Name = "";
       public string WebTags = "";
+      public string CurrentValue = "";
+      public int Visible = 1;
+      public int Enabled = 1;
+
       public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
+      public void removeAllItems() { _items.Clear(); }
       public IList<KeyValuePair<string, string>> Items => _items;
+   }
+
+   /// <summary>A user control (a client-script widget): the page keeps its properties in hidden fields; nothing is drawn.</summary>
+   public class GXUserControl
+   {
    }
 
    public class GXCheckbox
@@ -83,11 +79,6 @@ namespace GeneXus.WebControls
       public string UncheckedValue = "";
       public int Visible = 1;
       public int Enabled = 1;
-   }
-
-   /// <summary>A control drawn by a client script library (a message box, ...): the plain HTML stand-in draws none.</summary>
-   public class GXUserControl
-   {
    }
 
    public partial class GXWebColumn
@@ -128,5 +119,23 @@ namespace GeneXus.WebControls
       public void ClearRows() { Rows.Clear(); }
       public void Clear() { Rows.Clear(); Columns.Clear(); }
       public string ToJavascriptSource() => "";
+   }
+}
+
+namespace GeneXus.Http
+{
+   /// <summary>The page's form: caption, meta data and classes (the programs name it GeneXus.Http.GXWebForm).</summary>
+   public class GXWebForm
+   {
+      public string Caption = "";
+      public string Internalname = "";
+      public int Backcolor;
+      public int Textcolor;
+      public string Background = "";
+      public string Headerrawhtml = "";
+      public GeneXus.WebControls.GXWebFormMeta Meta = new GeneXus.WebControls.GXWebFormMeta();
+      public GeneXus.WebControls.GXWebFormMeta Metaequiv = new GeneXus.WebControls.GXWebFormMeta();
+      public string Class = "";
+      public GxStringCollection Jscriptsrc = new GxStringCollection();
    }
 }

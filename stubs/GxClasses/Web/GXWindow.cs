@@ -14,7 +14,8 @@
 //   event opened the window, where a page holds several), and the answer is a 307 redirect to the
 //   opener's URL, so the browser posts again to the opener.
 // - The opener's next request (that post) reads the kept form in place of the posted one (cgiGet),
-//   with no event named, so the opener starts, reads its fields and refreshes as after a popup.
+//   with no event named, so the opener starts, reads its fields and refreshes as after a popup;
+//   a component's window names that component's refresh (prefix + "ERFR.").
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -88,6 +89,19 @@ namespace GeneXus.Http
          return (http.Items[FormItem] as NameValueCollection) ?? http.Request.Form;
       }
 
+      /// <summary>Changes a value of the form that the request reads (cgiGet): a copy of the posted one.</summary>
+      public static void SetFormValue(IGxContext context, string name, string value)
+      {
+         HttpContext http = context?.HttpContext;
+         if (http == null) return;
+         if (!(http.Items[FormItem] is NameValueCollection form))
+         {
+            form = new NameValueCollection(http.Request.Form);
+            http.Items[FormItem] = form;
+         }
+         form[name] = value;
+      }
+
       /// <summary>
       /// Keeps a value that the page assigned to a variable or control (AssignAttri), under the
       /// name of its form field: AVnnName of component "W0002" is W0002vNAME, Annn attributes
@@ -156,8 +170,10 @@ namespace GeneXus.Http
          // The component whose event opened the window: the returned values go to its fields only.
          Match component = EventComponent.Match(posted == null ? "" : LastValue(posted.GetValues("_EventName")));
          window["component"] = component.Success ? component.Groups[1].Value : "";
-         // The event that opened the window is not run again when the opener comes back.
-         window["f._EventName"] = "";
+         // The event that opened the window is not run again when the opener comes back; a window
+         // that a component's event opened refreshes that component (its event RFR) when it closes,
+         // so that the component reads the values returned into its fields.
+         window["f._EventName"] = window["component"].Length > 0 ? window["component"] + "ERFR." : "";
          window["f._EventGridId"] = "";
          window["f._EventRowId"] = "";
          IGxSession session = context.GetSession();
@@ -217,15 +233,52 @@ namespace GeneXus.Http
          return false;
       }
 
+      const string PromptPrefix = "gxprompt:";
+      static readonly Regex OpenPromptLink = new Regex(@"^javascript:gx\.popup\.openPrompt\('([^']*)'\s*,\s*\[(.*)\]");
+      static readonly Regex PromptOutput = new Regex(@"id:'([^']+)'\s*,\s*IOType:'(?:out|inout)'");
+
+      /// <summary>
+      /// The event that opens a prompt, for a link to the client script's openPrompt(url, [fields]):
+      /// "gxprompt:" + the prompt's URL and the fields that take its answer, "|" between them; ""
+      /// for any other link.
+      /// </summary>
+      public static string PromptEvent(string link)
+      {
+         Match m = OpenPromptLink.Match(link ?? "");
+         if (!m.Success) return "";
+         StringBuilder sb = new StringBuilder(PromptPrefix).Append(m.Groups[1].Value);
+         foreach (Match output in PromptOutput.Matches(m.Groups[2].Value)) sb.Append('|').Append(output.Groups[1].Value);
+         return sb.ToString();
+      }
+
+      /// <summary>
+      /// A post of a prompt's event (PromptEvent) opens the prompt as a window of the page, whose
+      /// answer goes into the page's fields: true when the request did that.
+      /// </summary>
+      public static bool OpenPrompt(IGxContext context, HttpContext http)
+      {
+         if (!string.Equals(http.Request.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase)) return false;
+         string evt = Form(context)?["_EventName"] ?? "";
+         if (!evt.StartsWith(PromptPrefix, StringComparison.Ordinal)) return false;
+         string[] parts = evt.Substring(PromptPrefix.Length).Split('|');
+         object[] names = new object[parts.Length - 1];
+         Array.Copy(parts, 1, names, 0, names.Length);
+         Open(context, parts[0], names);
+         return true;
+      }
+
       static readonly Regex ComponentPrefix = new Regex(@"^(W\d{4})+$|^MP");
       static readonly Regex EventComponent = new Regex(@"^((?:W\d{4})+)E");
 
-      /// <summary>The returned value goes into the opener's fields of the variable: vNAME and [prefix]vNAME.</summary>
+      /// <summary>
+      /// The returned value goes into the opener's fields of the variable: those of the component
+      /// whose event opened the window ([prefix]vNAME), else vNAME and [prefix]vNAME.
+      /// </summary>
       static void PutReturned(NameValueCollection back, string component, string name, string value)
       {
          string field = FieldName("", name);
          if (field == null) return;
-         back["f." + field] = value;
+         if (component.Length == 0) back["f." + field] = value;
          foreach (string key in back.AllKeys)
          {
             if (key == null || !key.StartsWith("f.", StringComparison.Ordinal)) continue;
