@@ -74,6 +74,10 @@ namespace GeneXus.CrossPlatform { internal class NamespaceAnchor {} }
 namespace GeneXus.WebStream { internal class NamespaceAnchor {} }
 namespace Jayrock.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging { internal class NamespaceAnchor {} }
+namespace GeneXus.Htmlcss { internal class NamespaceAnchor {} }
+namespace GeneXus.Json { internal class NamespaceAnchor {} }
+namespace GeneXus.Transactions { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.seguridad { internal class NamespaceAnchor {} }
 namespace GeneXus.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
 namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
