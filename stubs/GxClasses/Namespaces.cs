@@ -88,3 +88,9 @@ namespace GeneXus.Controls { internal class NamespaceAnchor {} }
 namespace GeneXus.Models { internal class NamespaceAnchor {} }
 namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
 namespace GeneXus.Management { internal class NamespaceAnchor {} }
+namespace GxEncryption { internal class NamespaceAnchor {} }
+namespace GxRegex { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.UI { internal class NamespaceAnchor {} }
+namespace GeneXus.WebRemoting { internal class NamespaceAnchor {} }
+namespace GeneXus.WebServices.WSHelper { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.persona_educativa { internal class NamespaceAnchor {} }

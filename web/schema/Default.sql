@@ -358,8 +358,31 @@ CREATE TABLE IF NOT EXISTS MEDANT (
    FunId INTEGER
 );
 
+-- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
 CREATE TABLE IF NOT EXISTS EDUCACIO (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdId       INTEGER,
+   NiId       INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   EduInsDesc TEXT COLLATE NOCASE,
+   CarrId     TEXT COLLATE NOCASE,
+   EduCarrDes TEXT COLLATE NOCASE,
+   EdInicio   INTEGER,
+   EdFinaliza INTEGER,
+   EdCompl    TEXT COLLATE NOCASE,
+   EdUltAprob INTEGER,
+   EdCargaHor INTEGER,
+   EdObservac TEXT COLLATE NOCASE,
+   ArId       INTEGER,
+   EdCntMatAp INTEGER,
+   EdUltAprTi TEXT COLLATE NOCASE,
+   PaiIdEdu   TEXT COLLATE NOCASE
+);
+
+-- Part 041 (educacio): the institutions that an employee's education names.
+CREATE TABLE IF NOT EXISTS EduInsti (
+   InsId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   InsDesc TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS EDUIDIOM (

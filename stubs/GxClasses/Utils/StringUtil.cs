@@ -86,6 +86,7 @@ namespace GeneXus.Utils
       }
 
       public static string BoolToStr(bool b) => b ? "true" : "false";
+      public static bool IsNullOrEmpty(string s) => string.IsNullOrEmpty(s);
       public static string Chr(int c) => ((char)c).ToString();
       public static int Asc(string s) => string.IsNullOrEmpty(s) ? 0 : s[0];
       public static string NewLine() => "\r\n";

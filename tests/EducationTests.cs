@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using GeneXus.Programs;
+using Xunit;
+
+namespace Tests
+{
+   /// <summary>
+   /// An employee's education (educacio): the page adds, changes and deletes one row of an
+   /// employee's formal or non-formal education, opened as the employee's lists open it
+   /// (mode, number, employee, F|N); the level, area, institution and career are typed by name.
+   /// </summary>
+   public class EducationTests
+   {
+      const string Rows = "SELECT EdId||' '||NiId||' '||EdCompl||' '||InsId||' '||ifnull(CarrId,'')||' '||ifnull(EduCarrDes,'')||' '||ifnull(EdInicio,'')||'-'||ifnull(EdFinaliza,'') FROM Educacio";
+
+      /// <summary>A logged-in user, employee 12, and the levels, institutions, areas and careers.</summary>
+      static string Start()
+      {
+         string folder = Program.NewDataFolder();
+         Program.LogIn(new string('M', 300));
+         Browser first = new Browser();
+         first.Get(() => new educacio(), first.Link("educacio.aspx", "DSP", "0", "0", "F"));
+         Db.Execute(folder, "INSERT INTO Funciona (FunId, FunApeNom) VALUES (12, 'Pérez, Ana')");
+         Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiDesc, NiFormal, NiPideArea, NiOrden) VALUES (4, 'Universitario', 'F', 'S', 4)");
+         Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiDesc, NiFormal, NiPideArea, NiOrden) VALUES (6, 'Taller', 'N', 'N', 6)");
+         Db.Execute(folder, "INSERT INTO EduInsti (InsId, InsDesc) VALUES ('NI', 'NO INDICADA')");
+         Db.Execute(folder, "INSERT INTO EduInsti (InsId, InsDesc) VALUES ('UR', 'Universidad de la República')");
+         Db.Execute(folder, "INSERT INTO EduArea (ArId, ArDesc) VALUES (3, 'Ciencias económicas')");
+         Db.Execute(folder, "INSERT INTO EduCarre (CarrId, CarrDesc) VALUES ('CONT', 'Contador público')");
+         return folder;
+      }
+
+      static void Seed(string folder, int id) =>
+         Db.Execute(folder, "INSERT INTO Educacio (EdId, FunId, NiId, InsId, EduInsDesc, CarrId, EduCarrDes, EdInicio, EdFinaliza, EdCompl, EdUltAprTi, ArId) VALUES (@id, 12, 4, 'UR', 'Universidad de la República', 'CONT', 'Contador público', 2001, 2006, 'C', '', 3)", ("@id", id));
+
+      /// <summary>Opens the page with its parameters and posts Confirmar with the changed fields.</summary>
+      static Page Confirm(Browser browser, string parameters, Dictionary<string, string> changes)
+      {
+         Page form = browser.Get(() => new educacio(), browser.Link("educacio.aspx", parameters.Split(',')));
+         Dictionary<string, string> fields = form.FormWith("EENTER.");
+         foreach (var change in changes) fields[change.Key] = change.Value;
+         return browser.Post(() => new educacio(), form.Action, fields);
+      }
+
+      [Fact]
+      public void AddsAFormalEducationWithTheNextNumberAndAnAuditLine()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+
+         Page done = Confirm(new Browser(), "INS,0,12,F", new Dictionary<string, string>
+         {
+            ["NIID"] = "Universitario", ["EDCOMPL"] = "E", ["ARID"] = "Ciencias económicas", ["INSID"] = "Universidad de la República",
+            ["CARRID"] = "Contador público", ["EDINICIO"] = "2010",
+         });
+
+         Assert.Equal(new[] { "1 4 C UR CONT Contador público 2001-2006", "2 4 E UR CONT Contador público 2010-0" }, Db.Sorted(Db.Column(folder, Rows)));
+         Assert.Equal("Agrega educación funcionario 12, Tipo = Formal, Nivel = Universitario, Nivel completo = Cursando, Area de conocimiento = Ciencias económicas, Institución = Universidad de la República, Carrera = Contador público, Año de inicio = 2010", Audit(folder));
+      }
+
+      [Fact]
+      public void ChangesAnEducationAndAuditsWhatChanged()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+
+         Confirm(new Browser(), "UPD,1,12,F", new Dictionary<string, string> { ["EDFINALIZA"] = "2007" });
+
+         Assert.Equal(new[] { "1 4 C UR CONT Contador público 2001-2007" }, Db.Column(folder, Rows));
+         Assert.Equal("Modifica educación funcionario 12, Tipo = Formal, Nivel completo = Completo, Año de finalización = 2007", Audit(folder));
+      }
+
+      [Fact]
+      public void DeletesAnEducation()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+         Seed(folder, 2);
+
+         Confirm(new Browser(), "DLT,2,12,F", new Dictionary<string, string>());
+
+         Assert.Equal(new[] { "1 4 C UR CONT Contador público 2001-2006" }, Db.Column(folder, Rows));
+         Assert.StartsWith("Elimina educación funcionario 12, Tipo = Formal, Nivel = Universitario", Audit(folder));
+      }
+
+      [Fact]
+      public void RefusesAStartAfterTheEndAndSavesNothing()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+
+         Page refused = Confirm(new Browser(), "UPD,1,12,F", new Dictionary<string, string> { ["EDINICIO"] = "2009" });
+
+         Assert.Contains("Año inicio debe ser menor o igual que Año Finalización", System.Web.HttpUtility.HtmlDecode(refused.Html));
+         Assert.Equal(new[] { "1 4 C UR CONT Contador público 2001-2006" }, Db.Column(folder, Rows));
+         Assert.Empty(Db.Column(folder, "SELECT AudDescrip FROM Auditori"));
+      }
+
+      [Fact]
+      public void RefusesAnEducationWithoutInstitutionAndSavesNothing()
+      {
+         string folder = Start();
+
+         Page refused = Confirm(new Browser(), "INS,0,12,N", new Dictionary<string, string> { ["NIID"] = "Taller", ["INSID"] = "" });
+
+         Assert.Contains("Debe indicar una institución o \"NO INDICADA\"", System.Web.HttpUtility.HtmlDecode(refused.Html));
+         Assert.Empty(Db.Column(folder, Rows));
+      }
+
+      static string Audit(string folder) => string.Join("", Db.Column(folder, "SELECT AudDescrip FROM Auditori ORDER BY AudCorrela, AudLinea"));
+   }
+}
