@@ -43,6 +43,28 @@ namespace Tests
       }
 
       [Fact]
+      public void ListsTheNonFormalEducationAndItsChangeOpensTheEducationBackToTheList()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+         Db.Execute(folder, "INSERT INTO Educacio (EdId, FunId, NiId, InsId, EduInsDesc, CarrId, EduCarrDes, EdInicio, EdCompl, EdUltAprTi, EdCargaHor) VALUES (2, 12, 6, 'NI', 'NO INDICADA', 'CONT', 'Contador público', 2015, 'C', '', 20)");
+         Browser browser = new Browser();
+
+         Page list = browser.Get(() => new funedunoformal(), "funedunoformal.aspx?12");
+         Assert.Equal(new[] { "2" }, list.RowValues("W0002EDID_"));
+         Page opens = browser.Post(() => new funedunoformal(), list.Action, list.FormWith("W0002E'MODIFICAR'.0001"));
+         Assert.StartsWith("educacio.aspx?", opens.Location);
+         Page form = browser.Get(() => new educacio(), opens.Location);
+         Dictionary<string, string> fields = form.FormWith("EENTER.");
+         fields["EDCARGAHOR"] = "30";
+         Page changed = browser.Post(() => new educacio(), form.Action, fields);
+         Page back = browser.Post(() => new funedunoformal(), changed.Location, list.Fields());
+
+         Assert.Equal(new[] { "", "30" }, Db.Column(folder, "SELECT ifnull(EdCargaHor,'') FROM Educacio ORDER BY EdId"));
+         Assert.Contains("30", back.RowValues("W0002EDCARGAHOR_"));
+      }
+
+      [Fact]
       public void AddsAFormalEducationWithTheNextNumberAndAnAuditLine()
       {
          string folder = Start();

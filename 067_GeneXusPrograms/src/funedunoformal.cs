@@ -23,7 +23,7 @@ using GeneXus.Encryption;
 using System.Net;
 using System.Web.SessionState;
 namespace GeneXus.Programs {
-   public class funedunoformal : GXWebComponent, System.Web.SessionState.IRequiresSessionState
+   public partial class funedunoformal : GXWebComponent, System.Web.SessionState.IRequiresSessionState
    {
       int nGXsfl_18_idx=1 ;
       string sGXsfl_18_idx="0001" ;

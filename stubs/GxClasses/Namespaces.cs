@@ -94,3 +94,4 @@ namespace GeneXus.Web.UI { internal class NamespaceAnchor {} }
 namespace GeneXus.WebRemoting { internal class NamespaceAnchor {} }
 namespace GeneXus.WebServices.WSHelper { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.persona_educativa { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Framework { internal class NamespaceAnchor {} }

@@ -385,6 +385,14 @@ CREATE TABLE IF NOT EXISTS EduInsti (
    InsDesc TEXT COLLATE NOCASE NOT NULL
 );
 
+-- Part 067 (funedunoformal): an employee's non-formal education with its level, area and country.
+CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
+   SELECT E.FunId, N.NiFormal, N.NiOrden, E.EdObservac, E.EdCargaHor, E.EdFinaliza, E.EdInicio, E.EduCarrDes,
+          E.CarrId, E.EduInsDesc, A.ArDesc, E.ArId, E.InsId, P.PaiNom AS PaiNomEdu, N.NiDesc, E.NiId, E.EdId, E.PaiIdEdu
+   FROM EDUCACIO E JOIN EduNivel N ON N.NiId = E.NiId
+   LEFT JOIN EduArea A ON A.ArId = E.ArId LEFT JOIN Pais P ON P.PaiId = E.PaiIdEdu
+   WHERE N.NiFormal = 'N';
+
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
    FunId INTEGER
 );

@@ -136,6 +136,8 @@ namespace GeneXus.Encryption
          }
          catch (FormatException) { return ""; }
          catch (System.Security.Cryptography.CryptographicException) { return ""; }
+         // Mono's decryptor throws this for a text that is no whole number of blocks ("12").
+         catch (ArgumentException) { return ""; }
       }
 
       /// <summary>A checksum of length characters over the text (hex of its MD5).</summary>

@@ -324,6 +324,8 @@ namespace GeneXus.Application
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
       public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
+      /// <summary>The row of a grid answered to the client: none is sent by the plain HTML stand-in.</summary>
+      public void ajax_sending_grid_row(GeneXus.WebControls.GXWebRow row) { }
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public void ajax_rspStartCmp(string prefix) { }
       public void ajax_rspEndCmp() { }
