@@ -129,6 +129,67 @@ namespace Tests
          Assert.Empty(Db.Column(folder, Rows));
       }
 
+      [Fact]
+      public void AddsAnAreaAndChangesItAfterWalkingToIt()
+      {
+         string folder = Start();
+         Browser browser = new Browser();
+
+         Page form = browser.Get(() => new eduarea(), "eduarea.aspx");
+         Dictionary<string, string> fields = form.FormWith("EENTER.");
+         fields["ARID"] = "5";
+         fields["ARDESC"] = "Salud";
+         browser.Post(() => new eduarea(), form.Action, fields);
+         Page last = browser.Post(() => new eduarea(), form.Action, form.FormWith("ELAST."));
+         Assert.Equal("5", last.Fields()["ARID"]);
+         fields = last.FormWith("EENTER.");
+         fields["ARDESC"] = "Ciencias de la salud";
+         browser.Post(() => new eduarea(), last.Action, fields);
+
+         Assert.Equal(new[] { "3 Ciencias económicas", "5 Ciencias de la salud" }, Db.Column(folder, "SELECT ArId||' '||ArDesc FROM EduArea ORDER BY ArId"));
+      }
+
+      [Fact]
+      public void DeletesOnlyAnAreaThatNoEducationNames()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+         Db.Execute(folder, "INSERT INTO EduArea (ArId, ArDesc) VALUES (4, 'Artes')");
+         Browser browser = new Browser();
+         Page first = browser.Post(() => new eduarea(), "eduarea.aspx", new Dictionary<string, string> { ["_EventName"] = "EFIRST.", ["Mode"] = "INS" });
+
+         Page refused = browser.Post(() => new eduarea(), first.Action, first.FormWith("EDELETE."));
+         Page next = browser.Post(() => new eduarea(), refused.Action, refused.FormWith("ENEXT."));
+         browser.Post(() => new eduarea(), next.Action, next.FormWith("EDELETE."));
+
+         Assert.Contains("GXM_del", refused.Html);
+         Assert.Equal(new[] { "3" }, Db.Column(folder, "SELECT ArId FROM EduArea"));
+      }
+
+      [Fact]
+      public void AddsAChangesAndDeletesACareerThatNoEducationNames()
+      {
+         string folder = Start();
+         Seed(folder, 1);
+         Browser browser = new Browser();
+
+         Page form = browser.Get(() => new educarrera(), "educarrera.aspx");
+         Dictionary<string, string> fields = form.FormWith("EENTER.");
+         fields["CARRID"] = "MED";
+         fields["CARRDESC"] = "Medicina";
+         browser.Post(() => new educarrera(), form.Action, fields);
+         Page last = browser.Post(() => new educarrera(), form.Action, form.FormWith("ELAST."));
+         fields = last.FormWith("EENTER.");
+         fields["CARRDESC"] = "Doctor en medicina";
+         browser.Post(() => new educarrera(), last.Action, fields);
+         Assert.Equal(new[] { "CONT Contador público", "MED Doctor en medicina" }, Db.Column(folder, "SELECT CarrId||' '||CarrDesc FROM EduCarre ORDER BY CarrId"));
+         Page first = browser.Post(() => new educarrera(), form.Action, form.FormWith("EFIRST."));
+         browser.Post(() => new educarrera(), first.Action, first.FormWith("EDELETE."));
+         browser.Post(() => new educarrera(), last.Action, last.FormWith("EDELETE."));
+
+         Assert.Equal(new[] { "CONT" }, Db.Column(folder, "SELECT CarrId FROM EduCarre"));
+      }
+
       static string Audit(string folder) => string.Join("", Db.Column(folder, "SELECT AudDescrip FROM Auditori ORDER BY AudCorrela, AudLinea"));
    }
 }

@@ -124,6 +124,8 @@ namespace GeneXus.Programs {
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;
+            case "AREA" : page = "eduarea"; break;
+            case "CARRERA" : page = "educarrera"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;
