@@ -81,6 +81,17 @@ namespace Tests
       }
 
       [Fact]
+      public void AddsANonFormalEducationAsComplete()
+      {
+         string folder = Start();
+
+         Confirm(new Browser(), "INS,0,12,N", new Dictionary<string, string> { ["NIID"] = "Taller", ["INSID"] = "NO INDICADA", ["EDCARGAHOR"] = "40" });
+
+         Assert.Equal(new[] { "1 6 C NI   0-0" }, Db.Column(folder, Rows));
+         Assert.Equal("Agrega educación funcionario 12, Tipo = No Formal, Nivel = Taller, Nivel completo = Completo, Institución = NO INDICADA, Carga horaria total = 40", Audit(folder));
+      }
+
+      [Fact]
       public void ChangesAnEducationAndAuditsWhatChanged()
       {
          string folder = Start();
@@ -93,16 +104,23 @@ namespace Tests
       }
 
       [Fact]
-      public void DeletesAnEducation()
+      public void ListsTheFormalEducationAndItsDeleteOpensTheEducationBackToTheList()
       {
          string folder = Start();
          Seed(folder, 1);
          Seed(folder, 2);
+         Browser browser = new Browser();
 
-         Confirm(new Browser(), "DLT,2,12,F", new Dictionary<string, string>());
+         Page list = browser.Get(() => new funeduformal(), "funeduformal.aspx?12");
+         Assert.Equal(new[] { "2", "1" }, list.RowValues("W0002EDID_"));
+         Page opens = browser.Post(() => new funeduformal(), list.Action, list.FormWith("W0002E'ELIMINAR'.0001"));
+         Page form = browser.Get(() => new educacio(), opens.Location);
+         Page deleted = browser.Post(() => new educacio(), form.Action, form.FormWith("EENTER."));
+         Page back = browser.Post(() => new funeduformal(), deleted.Location, list.Fields());
 
          Assert.Equal(new[] { "1 4 C UR CONT Contador público 2001-2006" }, Db.Column(folder, Rows));
          Assert.StartsWith("Elimina educación funcionario 12, Tipo = Formal, Nivel = Universitario", Audit(folder));
+         Assert.Equal(new[] { "1" }, back.RowValues("W0002EDID_"));
       }
 
       [Fact]
