@@ -842,7 +842,7 @@ namespace GeneXus.Programs {
    {
       public ICursor[] getCursors( )
       {
-         cursorDefinitions();
+         initializeDynamicDefinitions(null);
          return new Cursor[] {
           new UpdateCursor(def[0])
          ,new UpdateCursor(def[1])
@@ -1013,7 +1013,7 @@ namespace GeneXus.Programs {
            ,new UpdateCursorDef("P004D11", "UPDATE Campos SET CamDes=?  WHERE CamId = 10 AND CamTipo = 'T'  and (CamGrupo = 1) ", 0, cmdBufferDs06,true)
            ,new UpdateCursorDef("P004D12", "UPDATE Campos SET CamDes=?  WHERE CamId = 11 AND CamTipo = 'T'  and (CamGrupo = 1) ", 0, cmdBufferDs06,true)
            ,new UpdateCursorDef("P004D13", "UPDATE Campos SET CamDes=?  WHERE CamId = 12 AND CamTipo = 'T'  and (CamGrupo = 1) ", 0, cmdBufferDs06,true)
-           ,new ForEachCursorDef("P004D14", "SELECT FunADescri, FunATabla, FunAId, FunATipo, FunAAyuda, FunALongit, FunADecima, FunAClasif FROM FunAtrva ORDER BY FunAClasif, FunAId",true, GxErrorMask.GX_NOMASK,false, this,0, true)
+           ,new ForEachCursorDef("P004D14", "SELECT FunADescri, FunATabla, FunAId, FunATipo, FunAAyuda, FunALongit, FunADecima, FunAClasif FROM FunAtrib ORDER BY FunAClasif, FunAId",true, GxErrorMask.GX_NOMASK,false, this,0, true)
            ,new ForEachCursorDef("P004D15", "SELECT CamId, CamDes, CamGrupo, CamOrden, CamTabla, CamTipo, CamPLEdici, CamSumar, CamAtribut, CamText FROM Campos WHERE CamId = ? ORDER BY CamGrupo, CamOrden, CamTabla DESC ,CamTipo , CamId " + " FOR UPDATE OF Campos",true, GxErrorMask.GX_NOMASK,false, this,20,true)
            ,new UpdateCursorDef("P004D16", "UPDATE Campos SET CamDes=?, CamGrupo=?, CamOrden=?, CamTabla=?, CamTipo=?, CamPLEdici=?, CamSumar=?, CamAtribut=?, CamText=?  WHERE CamId = ?", 1, cmdBufferDs06,true)
            ,new UpdateCursorDef("P004D17", "INSERT INTO Campos(CamId) VALUES(?)", 1, cmdBufferDs06,true)

@@ -79,3 +79,8 @@ namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
 namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
 namespace HumanoV2 { internal class NamespaceAnchor {} }
 namespace GeneXus.Art { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls.WebControls { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls.Web.Transformation { internal class NamespaceAnchor {} }
+namespace GeneXus.Mock.Web { internal class NamespaceAnchor {} }
+namespace GeneXus.IO { internal class NamespaceAnchor {} }

@@ -582,3 +582,73 @@ CREATE TABLE IF NOT EXISTS CargosCa (
    ScrCamId TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (FunId, FunAL, ScrCamId)
 );
+
+-- Parts 010, 126: the additional attributes (atribadicionales, tfunatributos); their values are FUNATRVA.
+CREATE TABLE IF NOT EXISTS FunAtrib (
+   FunAId     INTEGER NOT NULL,
+   FunATipo   TEXT COLLATE NOCASE,
+   FunALongit INTEGER,
+   FunADecima INTEGER,
+   FunAClasif TEXT COLLATE NOCASE,
+   FunADescri TEXT COLLATE NOCASE,
+   FunAAyuda  TEXT COLLATE NOCASE,
+   FunATabla  TEXT COLLATE NOCASE,
+   FunAMayusc TEXT COLLATE NOCASE,
+   FunAObliga TEXT COLLATE NOCASE,
+   FunAValida TEXT COLLATE NOCASE,
+   FunAValIni TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunAId)
+);
+
+-- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
+CREATE TABLE IF NOT EXISTS Campos (
+   CamId      INTEGER NOT NULL,
+   CamDes     TEXT COLLATE NOCASE,
+   CamGrupo   INTEGER,
+   CamOrden   INTEGER,
+   CamTabla   TEXT COLLATE NOCASE,
+   CamTipo    TEXT COLLATE NOCASE,
+   CamPLEdici TEXT COLLATE NOCASE,
+   CamSumar   TEXT COLLATE NOCASE,
+   CamAtribut TEXT COLLATE NOCASE,
+   CamText    TEXT COLLATE NOCASE,
+   PRIMARY KEY (CamId)
+);
+
+-- Part 010: the reports and the fields that they show, group by, filter on and compute with.
+CREATE TABLE IF NOT EXISTS Informe (
+   InfId  INTEGER NOT NULL,
+   InfDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId)
+);
+
+CREATE TABLE IF NOT EXISTS Informe1 (
+   InfId      INTEGER NOT NULL,
+   InfCorCamp INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfAncho   NUMERIC,
+   PRIMARY KEY (InfId, InfCorCamp)
+);
+
+CREATE TABLE IF NOT EXISTS Informe2 (
+   InfId      INTEGER NOT NULL,
+   InfCorClas INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfSubtot  TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorClas)
+);
+
+CREATE TABLE IF NOT EXISTS Informe3 (
+   InfId      INTEGER NOT NULL,
+   InfCorFilt INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfCondici TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorFilt)
+);
+
+CREATE TABLE IF NOT EXISTS Informe4 (
+   InfId   INTEGER NOT NULL,
+   CamId   INTEGER NOT NULL,
+   InfCalF1 TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, CamId)
+);

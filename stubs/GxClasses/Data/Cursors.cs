@@ -74,6 +74,8 @@ namespace GeneXus.Data.NTier
       DateTime getGXDate(int i);
       DateTime getGXDateTime(int i);
       bool wasNull(int i);
+      /// <summary>True when the value read last was null.</summary>
+      bool wasNull();
    }
 
    public interface IFieldSetter
@@ -213,6 +215,7 @@ namespace GeneXus.Data.NTier
          using (SqliteCommand cmd = _ds.Db.CreateCommand())
          {
             cmd.CommandText = SqlDialect.Translate(c.Sql);
+            if (c.Parameters.Length == 0) cmd.CommandText = SqlDialect.Positional(cmd.CommandText);
             ParameterSetter setter = new ParameterSetter(cmd, c.Parameters);
             _helper.setParameters(cursor, setter, parms ?? new object[0]);
             if (c is UpdateCursor)
@@ -297,6 +300,7 @@ namespace GeneXus.Data.NTier
       }
 
       public bool wasNull(int i) => _r.IsDBNull(i - 1);
+      public bool wasNull() => _lastNull;
       public short getShort(int i) { object v = Value(i); return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture); }
       public int getInt(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture); }
       public long getLong(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture); }
@@ -327,9 +331,18 @@ namespace GeneXus.Data.NTier
       static readonly Regex OptionHint = new Regex(@"\s*OPTION\s*\((?:[^()]|\([^()]*\))*\)", RegexOptions.IgnoreCase);
       static readonly Regex OffsetFetch = new Regex(@"\bOFFSET\s+(@?\w+)\s+ROWS\s+FETCH\s+NEXT\s+(@?\w+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
 
+      /// <summary>Values taken by position ("?", outside quotes) get the names @p1, @p2, ... that they are bound with.</summary>
+      public static string Positional(string sql)
+      {
+         int n = 0;
+         return Regex.Replace(sql, @"'[^']*'|\?", m => m.Value == "?" ? "@p" + (++n) : m.Value);
+      }
+
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         // A row lock of a cursor that updates what it reads (FOR UPDATE OF table): SQLite locks the file.
+         sql = Regex.Replace(sql, @"\s+FOR\s+UPDATE\s+OF\s+\w+\s*$", "", RegexOptions.IgnoreCase);
          // Query hints for SQL Server's planner (OPTION (FAST n), OPTION (OPTIMIZE FOR (...))).
          sql = OptionHint.Replace(sql, "");
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.

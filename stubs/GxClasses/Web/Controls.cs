@@ -36,6 +36,7 @@ namespace GeneXus.WebControls
 
       public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
       public void removeAllItems() { _items.Clear(); }
+      public void removeItem(string value) { _items.RemoveAll(item => StringUtil.StrCmp(item.Key, value) == 0); }
 
       /// <summary>The value when it is one of the items; else the first item's value.</summary>
       public override string getValidValue(string value)

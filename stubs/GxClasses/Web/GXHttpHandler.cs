@@ -116,6 +116,16 @@ namespace GeneXus.Http
       /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
       public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
 
+      /// <summary>The i'th parameter given to componentprepare or setparameters, or null when there are fewer.</summary>
+      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
+
+      /// <summary>A call of the page's method that the request names (its Ajax "dyncall"): the method runs.</summary>
+      protected void dyncall(string method)
+      {
+         System.Reflection.MethodInfo m = GetType().GetMethod(method ?? "", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+         m?.Invoke(this, null);
+      }
+
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
       public void setAjaxCallMode() { _ajaxCallMode = true; }

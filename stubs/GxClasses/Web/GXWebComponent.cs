@@ -88,8 +88,6 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
-      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:

@@ -51,6 +51,12 @@ namespace GeneXus.Utils
          context.WriteHtmlText(sb.ToString());
       }
 
+      /// <summary>A group of controls with its caption: a fieldset that the page closes itself.</summary>
+      public static void gx_group_start(IGxContext context, string id, string caption, int border, int width, string widthUnit, int height, string heightUnit, string cls, string style, string helpFile)
+      {
+         context.WriteHtmlText("<fieldset id=\"" + Attr(id) + "\"" + ClassAttr(cls) + StyleAttr(style, 1) + "><legend>" + HttpUtility.HtmlEncode(caption ?? "") + "</legend>");
+      }
+
       /// <summary>A text block: the caption as text (format 0) or as HTML (format 1).</summary>
       public static void gx_label_ctrl(IGxContext context, string name, string caption, string link, string linkTarget, string jsonclick, string eventJs, string style, string cls, int format, string tooltip, int visible, int enabled, int captionWidth, int captionType, string helpFile)
       {
