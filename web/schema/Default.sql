@@ -648,7 +648,17 @@ CREATE TABLE IF NOT EXISTS Informe3 (
 
 CREATE TABLE IF NOT EXISTS Informe4 (
    InfId   INTEGER NOT NULL,
-   CamId   INTEGER NOT NULL,
-   InfCalF1 TEXT COLLATE NOCASE,
+   CamId      INTEGER NOT NULL,
+   InfCalTitu TEXT COLLATE NOCASE,
+   InfCalF1   TEXT COLLATE NOCASE,
    PRIMARY KEY (InfId, CamId)
+);
+
+-- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
+CREATE TABLE IF NOT EXISTS AcumHL (
+   AcuTipo    TEXT COLLATE NOCASE NOT NULL,
+   AcuId      INTEGER NOT NULL,
+   AcuDesc    TEXT COLLATE NOCASE,
+   AcuPeriodo TEXT COLLATE NOCASE,
+   PRIMARY KEY (AcuTipo, AcuId)
 );
