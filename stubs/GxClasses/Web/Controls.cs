@@ -71,15 +71,20 @@ namespace GeneXus.WebControls
    {
    }
 
-   public class GXCheckbox
+   /// <summary>A control's state that pages read through the base type: whether it shows and takes input.</summary>
+   public abstract class GXWebControl
+   {
+      public int Visible = 1;
+      public int Enabled = 1;
+   }
+
+   public class GXCheckbox : GXWebControl
    {
       public string Name = "";
       public string WebTags = "";
       public string Caption = "";
       public string CheckedValue = "";
       public string UncheckedValue = "";
-      public int Visible = 1;
-      public int Enabled = 1;
    }
 
    public partial class GXWebColumn
