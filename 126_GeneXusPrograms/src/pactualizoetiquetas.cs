@@ -11,7 +11,7 @@ using GeneXus.Web.Controls;
 namespace GeneXus.Programs {
    /// <summary>
    /// Refreshes the captions of the twelve fixed amount rows in Campos, then creates or updates one
-   /// Campos row per FunAtrva attribute. All database work goes through pr_default, whose cursor
+   /// Campos row per FunAtrib attribute. All database work goes through pr_default, whose cursor
    /// numbers are the positions in pactualizoetiquetas__default.
    /// </summary>
    public class pactualizoetiquetas : GXProcedure
