@@ -7,6 +7,7 @@ using GeneXus.Encryption;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Application;
+using GeneXus.WebControls;
 namespace GeneXus.Programs
 {
 	public partial class coescala : GXDataArea, System.Web.SessionState.IRequiresSessionState

@@ -614,7 +614,7 @@ namespace GeneXus.Programs {
 		{
 			/* 'LOAD AUDIT' Routine */
 			returnInSub = false;
-			AV9AudDescripcion = "Elimina Escala de grado = " + StringUtil.Trim( A1409ConENom);
+			AV9AudDescripcion = "Elimina Escala de conducta = " + StringUtil.Trim( A1409ConENom);
 			AssignAttri("", false, "AV9AudDescripcion", AV9AudDescripcion);
 			GxWebStd.gx_hidden_field( context, "gxhash_vAUDDESCRIPCION", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV9AudDescripcion, "")), context));
 		}

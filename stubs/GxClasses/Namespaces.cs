@@ -41,3 +41,17 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Voice { internal class NamespaceAnchor {} }
+namespace GeneXus.Html { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Grid { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Application { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Cursors { internal class NamespaceAnchor {} }
+namespace GeneXus.SOAPClient.Runtime { internal class NamespaceAnchor {} }
+namespace GeneXus.SOAPClient.Enums { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.GxFilter { internal class NamespaceAnchor {} }
+namespace GeneXus.WWP { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.scajainspector { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.genexusserverless { internal class NamespaceAnchor {} }
+namespace Model { internal class NamespaceAnchor {} }
+namespace log4net { internal class NamespaceAnchor {} }

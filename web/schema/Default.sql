@@ -62,13 +62,50 @@ CREATE TABLE IF NOT EXISTS CompCertifcargo (
    CoEId INTEGER
 );
 
--- Scale levels with their scores (calpuntajemaxminreq).
+-- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
+   CoEAclarac TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
    PRIMARY KEY (CoEId, CoEId1)
+);
+
+-- Parts 022, 023: competence grade scales and behaviour scales with their grades (coescala,
+-- condesc, coenomrepetido); the competence dictionary names the scale of each competency.
+CREATE TABLE IF NOT EXISTS CoEscala (
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE,
+   CoEComenta TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CondEsc (
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE,
+   ConEComent TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CondEsc1 (
+   ConEId     INTEGER NOT NULL,
+   ConEId1    INTEGER NOT NULL,
+   ConEGrado  TEXT COLLATE NOCASE,
+   ConEAclara TEXT COLLATE NOCASE,
+   ConEPuntaj INTEGER,
+   ConEFund   INTEGER,
+   ConEPostul INTEGER,
+   PRIMARY KEY (ConEId, ConEId1)
+);
+
+CREATE TABLE IF NOT EXISTS CoDiccio (
+   CoCId     INTEGER PRIMARY KEY,
+   CoCNom    TEXT COLLATE NOCASE,
+   CoCDes    TEXT COLLATE NOCASE,
+   CoGId     INTEGER,
+   CoEId     INTEGER,
+   ConEId    INTEGER,
+   CoCActiva INTEGER
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).

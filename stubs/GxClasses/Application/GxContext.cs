@@ -42,6 +42,7 @@ namespace GeneXus.Application
       string GetPhysicalPath();
       string GetRemoteAddress();
       string GetMessage(string id, string lang);
+      string GetMessage(string id, object[] args);
       string BuildHTMLColor(int color);
       string GetBuildNumber(int number);
       int GetBrowserType();
@@ -203,6 +204,7 @@ namespace GeneXus.Application
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
       public string GetMessage(string id, string lang) => id;
+      public string GetMessage(string id, object[] args) => id;
 
       public string BuildHTMLColor(int color)
       {
@@ -263,6 +265,26 @@ namespace GeneXus.Application
       public void ajax_rsp_assign_hidden_sdt(string name, object value) { }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+
+      GeneXus.WebControls.GXWebRow _sendingRow;
+
+      /// <summary>
+      /// A grid row's hidden values follow (a row) or are done (null): the row that writes its own
+      /// cells holds them in a hidden cell of its own (see GXWebGrid.Html.cs).
+      /// </summary>
+      public void ajax_sending_grid_row(object row)
+      {
+         if (row is GeneXus.WebControls.GXWebRow r)
+         {
+            _sendingRow = r;
+            r.BeginHidden();
+         }
+         else if (row == null && _sendingRow != null)
+         {
+            _sendingRow.EndHidden();
+            _sendingRow = null;
+         }
+      }
    }
 
    /// <summary>The messages that a program adds for the user to read.</summary>
@@ -271,6 +293,9 @@ namespace GeneXus.Application
       public short DisplayMode { get; set; }
       public void addItem(string text) { Add(text); }
       public void addItem(string text, int type, string att) { Add(text); }
+      public void addItem(string text, int type, string att, bool isEndMessage) { Add(text); }
+      public void addItem(string text, string id, int type, string att) { Add(text); }
+      public void addItem(string text, string id, int type, string att, bool isEndMessage) { Add(text); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
    }

@@ -204,8 +204,10 @@ namespace GeneXus.Data.NTier
       {
          Cursor c = (Cursor)_cursors[cursor];
          c.Close();
+         if (c is UpdateCursor || Regex.IsMatch(c.Sql, @"^\s*(INSERT|UPDATE|DELETE)\b", RegexOptions.IgnoreCase)) _ds.BeginWrite();
          using (SqliteCommand cmd = _ds.Db.CreateCommand())
          {
+            cmd.Transaction = _ds.Transaction;
             cmd.CommandText = SqlDialect.Translate(c.Sql);
             ParameterSetter setter = new ParameterSetter(cmd, c.Parameters);
             _helper.setParameters(cursor, setter, parms ?? new object[0]);

@@ -134,15 +134,39 @@ namespace GeneXus.Data.ADO
          }
       }
 
+      SqliteTransaction _tx;
+
+      /// <summary>The open transaction, begun by the first statement that writes (see Commit).</summary>
+      internal SqliteTransaction Transaction => _tx;
+
+      internal void BeginWrite()
+      {
+         if (_tx == null) _tx = Db.BeginTransaction();
+      }
+
+      /// <summary>Closing commits what a program wrote and did not commit or roll back.</summary>
       public void Close()
       {
+         Commit();
          _db?.Dispose();
          _db = null;
       }
 
-      /// <summary>Statements are committed as they run.</summary>
-      public void Commit() { }
-      public void Rollback() { }
+      /// <summary>
+      /// What was written since the last commit or rollback is kept (Commit) or undone (Rollback),
+      /// as a transaction's pages and procedures ask (CommitDataStores, RollbackDataStores).
+      /// </summary>
+      public void Commit()
+      {
+         _tx?.Commit();
+         _tx = null;
+      }
+
+      public void Rollback()
+      {
+         _tx?.Rollback();
+         _tx = null;
+      }
    }
 }
 

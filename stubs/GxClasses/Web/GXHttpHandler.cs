@@ -89,12 +89,45 @@ namespace GeneXus.Http
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
       public string cgiGet(string name)
       {
+         string value = Posted(name);
+         // A transaction line's modified mark, which the generator's client script sets when a
+         // cell changes: set here when a cell's value differs from the one it was sent with.
+         if ((value == "" || value == "0") && name.StartsWith("nIsMod_", StringComparison.Ordinal) && RowChanged(name.Substring(name.LastIndexOf('_'))))
+            return "1";
+         return value;
+      }
+
+      string Posted(string name)
+      {
          string[] values = GxWindows.Form(context)?.GetValues(name);
          if (values == null) return "";
          for (int i = values.Length - 1; i >= 0; i--)
             if (!string.IsNullOrEmpty(values[i])) return values[i];
          return "";
       }
+
+      /// <summary>True when a cell of the row (suffix "_0001") was posted with another value than it was sent with (gxorig_cell).</summary>
+      bool RowChanged(string rowSuffix)
+      {
+         var form = GxWindows.Form(context);
+         if (form == null) return false;
+         foreach (string key in form.AllKeys)
+            if (key != null && key.StartsWith("gxorig_", StringComparison.Ordinal) && key.EndsWith(rowSuffix, StringComparison.Ordinal)
+                && Posted(key.Substring(7)) != Posted(key))
+               return true;
+         return false;
+      }
+
+      /// <summary>Changes (or removes) a posted value for the rest of the request.</summary>
+      public void ChangePostValue(string name, string value) { GxWindows.WritableForm(context)[name] = value; }
+      public void DeletePostValue(string name) { GxWindows.WritableForm(context).Remove(name); }
+
+      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
+
+      /// <summary>The plain HTML stand-in links no theme style sheets; nothing to invalidate in a cache.</summary>
+      public void AddThemeStyleSheetFile(string folder, string file, string query) { }
+      public string GetCacheInvalidationToken() => "";
+      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
 
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;

@@ -3,6 +3,12 @@
 // script to draw; the plain HTML stand-in writes no client script, so every grid is written as
 // HTML: the page writes each row's <tr> and cells' <td>, the row writes each cell's control
 // (AddColumnProperties) and closes the row when the grid takes it (AddRow).
+// A transaction's lines (a row made by GetNew(context), without its grid) are written by the row
+// alone: its <tr>, a <td> for each cell, and a hidden cell for the row's hidden values (between
+// ajax_sending_grid_row(row) and ajax_sending_grid_row(null)). The generator's client script
+// marks such a row modified (its field nIsMod_<level>_<row>) when a cell changes; here each cell
+// also carries the value it was sent with (gxorig_<cell>), and the handler reads a row whose
+// cells differ from them as modified (GXHttpHandler.cgiGet).
 using System;
 using System.Collections.Generic;
 using GeneXus.Application;
@@ -19,21 +25,58 @@ namespace GeneXus.WebControls
    {
       IGxContext _context;
       GXWebGrid _grid;
+      bool _ownCells;
+      bool _started;
 
       public GXWebRow() { }
 
       public static GXWebRow GetNew(IGxContext context, GXWebGrid grid) => new GXWebRow { _context = context, _grid = grid };
 
-      bool Writes => _context != null && _grid != null && _grid.GetWrapped() == 1;
+      /// <summary>A transaction's line: the row writes its own row and cell tags (see the top of this file).</summary>
+      public static GXWebRow GetNew(IGxContext context) => new GXWebRow { _context = context, _ownCells = true };
 
-      /// <summary>Writes the cell's control ("edit", "bitmap") and closes the cell the page opened.</summary>
+      bool Writes => _context != null && (_ownCells || (_grid != null && _grid.GetWrapped() == 1));
+
+      void Start()
+      {
+         if (_started) return;
+         _started = true;
+         _context.WriteHtmlText("<tr>");
+      }
+
+      internal void BeginHidden()
+      {
+         if (!_ownCells || _context == null) return;
+         Start();
+         _context.WriteHtmlText("<td style=\"display:none\">");
+      }
+
+      internal void EndHidden()
+      {
+         if (_ownCells && _context != null) _context.WriteHtmlText("</td>");
+      }
+
+      /// <summary>Writes the cell's control ("edit", "bitmap", "checkbox") and closes the cell the page (or the row) opened.</summary>
       void WriteCell(string type, object[] p)
       {
          if (!Writes || p == null) return;
+         if (_ownCells)
+         {
+            Start();
+            _context.WriteHtmlText("<td>");
+         }
+         string sent = null;
          switch (type)
          {
             case "edit":
-               GxWebStd.gx_single_line_edit(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), S(p, 6), S(p, 7), S(p, 8), S(p, 9), I(p, 10), S(p, 11), S(p, 12), S(p, 13), S(p, 14), S(p, 15), I(p, 16), I(p, 17), I(p, 18), S(p, 19), S(p, 20), I(p, 21), S(p, 22), I(p, 23), S(p, 24), I(p, 25), I(p, 26), I(p, 27), I(p, 28), I(p, 29), I(p, 30), I(p, 31), B(p, 32), S(p, 33), S(p, 34), B(p, 35), S(p, 36), "");
+               // A grid cell is never a password: the flag at that place marks the cells whose
+               // Enabled the page changes (as the order of a scale's line).
+               GxWebStd.gx_single_line_edit(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), S(p, 6), S(p, 7), S(p, 8), S(p, 9), I(p, 10), S(p, 11), S(p, 12), S(p, 13), S(p, 14), S(p, 15), I(p, 16), I(p, 17), 0, S(p, 19), S(p, 20), I(p, 21), S(p, 22), I(p, 23), S(p, 24), I(p, 25), I(p, 26), I(p, 27), I(p, 28), I(p, 29), I(p, 30), I(p, 31), B(p, 32), S(p, 33), S(p, 34), B(p, 35), S(p, 36), "");
+               sent = I(p, 17) == 0 && S(p, 2).Length > 0 ? S(p, 2) : S(p, 1);
+               break;
+            case "checkbox":
+               GxWebStd.gx_checkbox_ctrl(_context, S(p, 0), S(p, 1), "", "", 1, I(p, 5), S(p, 6), "", S(p, 8), S(p, 9), "", "", "");
+               sent = StringUtil.StrCmp(S(p, 1), S(p, 6)) == 0 ? S(p, 6) : "";
                break;
             case "bitmap":
                GxWebStd.gx_bitmap(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), I(p, 6), I(p, 7), S(p, 8), S(p, 9), I(p, 10), I(p, 11), I(p, 12), S(p, 13), I(p, 14), S(p, 15), I(p, 16), I(p, 17), I(p, 18), S(p, 19), S(p, 20), S(p, 21), S(p, 22), S(p, 23), S(p, 24), S(p, 25), S(p, 26), S(p, 27), S(p, 28), S(p, 29), I(p, 30), B(p, 31), B(p, 32), S(p, 33), "");
@@ -42,11 +85,13 @@ namespace GeneXus.WebControls
                _context.SendWebValue(S(p, 1));
                break;
          }
+         if (_ownCells && sent != null) GxWebStd.gx_hidden_field(_context, "gxorig_" + S(p, 0), sent);
          _context.WriteHtmlText("</td>");
       }
 
       internal void WriteEnd()
       {
+         if (_ownCells && !_started) return;
          if (Writes) _context.WriteHtmlTextNl("</tr>");
       }
 

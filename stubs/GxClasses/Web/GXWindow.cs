@@ -88,6 +88,22 @@ namespace GeneXus.Http
       }
 
       /// <summary>
+      /// The form that the request reads, made changeable (ChangePostValue): a copy of the posted
+      /// form that the rest of the request reads in its place.
+      /// </summary>
+      public static NameValueCollection WritableForm(IGxContext context)
+      {
+         HttpContext http = context?.HttpContext;
+         if (http == null) return new NameValueCollection();
+         if (!(http.Items[FormItem] is NameValueCollection form))
+         {
+            form = new NameValueCollection(http.Request.Form);
+            http.Items[FormItem] = form;
+         }
+         return form;
+      }
+
+      /// <summary>
       /// Keeps a value that the page assigned to a variable or control (AssignAttri), under the
       /// name of its form field: AVnnName of component "W0002" is W0002vNAME, Annn attributes
       /// are [prefix]NAME, control names stay as they are.
