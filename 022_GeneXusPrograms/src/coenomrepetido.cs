@@ -98,7 +98,6 @@ namespace GeneXus.Programs {
 
       public override void initialize( )
       {
-         AV9Nom = "" ;
          P003R2_AV11Cantidad = new short[1] ;
          P003R3_AV11Cantidad = new short[1] ;
          pr_default = new DataStoreProvider(context, new coenomrepetido__default(),

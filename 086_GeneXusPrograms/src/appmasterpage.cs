@@ -118,6 +118,8 @@ namespace GeneXus.Programs {
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "perfiles"; break;
+            case "Escalas grados" : page = "coescala"; break;
+            case "Escalas conductas" : page = "condesc"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

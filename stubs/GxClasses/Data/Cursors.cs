@@ -204,7 +204,8 @@ namespace GeneXus.Data.NTier
       {
          Cursor c = (Cursor)_cursors[cursor];
          c.Close();
-         if (c is UpdateCursor || Regex.IsMatch(c.Sql, @"^\s*(INSERT|UPDATE|DELETE)\b", RegexOptions.IgnoreCase)) _ds.BeginWrite();
+         // Within a web request, what a program writes waits for its commit or rollback (see GxDataStore.Commit).
+         if (_context.HttpContext != null && (c is UpdateCursor || Regex.IsMatch(c.Sql, @"^\s*(INSERT|UPDATE|DELETE)\b", RegexOptions.IgnoreCase))) _ds.BeginWrite();
          using (SqliteCommand cmd = _ds.Db.CreateCommand())
          {
             cmd.Transaction = _ds.Transaction;

@@ -153,8 +153,10 @@ namespace GeneXus.Data.ADO
       }
 
       /// <summary>
-      /// What was written since the last commit or rollback is kept (Commit) or undone (Rollback),
-      /// as a transaction's pages and procedures ask (CommitDataStores, RollbackDataStores).
+      /// Within a web request, what was written since the last commit or rollback is kept (Commit,
+      /// or the end of the request, when the page closes its connections) or undone (Rollback), as a
+      /// transaction's pages ask (CommitDataStores, RollbackDataStores). Outside a request (a
+      /// procedure run by itself) each statement is kept as it runs.
       /// </summary>
       public void Commit()
       {

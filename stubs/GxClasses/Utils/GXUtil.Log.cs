@@ -1,18 +1,17 @@
-// Stand-in for the generator's runtime library: the program's log (written to the trace
-// listeners), the signed hashes that pages put on their hidden values, and text as a JavaScript
+// Stand-in for the generator's runtime library: the program's log (errors to the standard error,
+// as SaveToEventLog; the informational lines are not kept), the signed hashes that pages put on their hidden values, and text as a JavaScript
 // constant.
 using System;
-using System.Diagnostics;
 using GeneXus.Encryption;
 
 namespace GeneXus.Utils
 {
    public static partial class GXUtil
    {
-      public static void WriteLog(string message) { Trace.WriteLine(message); }
-      public static void WriteLogInfo(string message) { Trace.TraceInformation(message); }
-      public static void WriteLogError(string message) { Trace.TraceError(message); }
-      public static void WriteLogRaw(string message, object value) { Trace.WriteLine(message + Convert.ToString(value)); }
+      public static void WriteLog(string message) { }
+      public static void WriteLogInfo(string message) { }
+      public static void WriteLogRaw(string message, object value) { }
+      public static void WriteLogError(string message) { Console.Error.WriteLine(message); }
 
       /// <summary>The hash of the values, encrypted with the key (the session's form key).</summary>
       public static string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
