@@ -29,7 +29,9 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         if ( dataArea.ExecuteStartEvent( ) == 0 )
+         // A transaction handles its events in its start (standaloneStartup runs Process): an event
+         // already handled there is not dispatched again.
+         if ( ( dataArea.ExecuteStartEvent( ) == 0 ) && ( dataArea.context.wbHandled == 0 ) )
          {
             dataArea.DispatchEvents( ) ;
          }
@@ -117,7 +119,11 @@ namespace GeneXus.Programs {
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
-            case "USUARIOS" : page = "perfiles"; break;
+            case "USUARIOS" : page = "usuariosperfiles"; break;
+            case "Diccionario competencias" : page = "codiccio"; break;
+            case "AUDITORIA" : page = "arrptauditoria"; break;
+            case "DCAreaDepto" : page = "dcareadepto"; break;
+            case "DCNivel" : page = "dcnivel"; break;
             case "Escalas grados" : page = "coescala"; break;
             case "Escalas conductas" : page = "condesc"; break;
             default : return "";

@@ -47,19 +47,15 @@ CREATE TABLE IF NOT EXISTS Cargos (
 
 -- Competencies of a position, by validity date, area and department (calpuntajemaxminreq).
 CREATE TABLE IF NOT EXISTS CoCargo (
-   CoCId      INTEGER NOT NULL PRIMARY KEY,
+   CoCId      INTEGER NOT NULL,
    CarId      INTEGER,
    CoCaFecVig DATE,
    DCArId     INTEGER,
    DCDepId    INTEGER,
    CoCaEId1   INTEGER,
-   CoCaPonder INTEGER
-);
-
--- The scale of a competency (calpuntajemaxminreq).
-CREATE TABLE IF NOT EXISTS CompCertifcargo (
-   CoCId INTEGER NOT NULL PRIMARY KEY,
-   CoEId INTEGER
+   CoCaPonder INTEGER,
+   CoCaOrden  INTEGER NOT NULL DEFAULT 0,
+   PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
 -- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
@@ -73,20 +69,8 @@ CREATE TABLE IF NOT EXISTS CoEscal1 (
    PRIMARY KEY (CoEId, CoEId1)
 );
 
--- Parts 022, 023: competence grade scales and behaviour scales with their grades (coescala,
--- condesc, coenomrepetido); the competence dictionary names the scale of each competency.
-CREATE TABLE IF NOT EXISTS CoEscala (
-   CoEId      INTEGER PRIMARY KEY,
-   CoENom     TEXT COLLATE NOCASE,
-   CoEComenta TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS CondEsc (
-   ConEId     INTEGER PRIMARY KEY,
-   ConENom    TEXT COLLATE NOCASE,
-   ConEComent TEXT COLLATE NOCASE
-);
-
+-- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
+-- competency dictionary's tables, as are the grade scales (CoEscala).
 CREATE TABLE IF NOT EXISTS CondEsc1 (
    ConEId     INTEGER NOT NULL,
    ConEId1    INTEGER NOT NULL,
@@ -98,18 +82,9 @@ CREATE TABLE IF NOT EXISTS CondEsc1 (
    PRIMARY KEY (ConEId, ConEId1)
 );
 
-CREATE TABLE IF NOT EXISTS CoDiccio (
-   CoCId     INTEGER PRIMARY KEY,
-   CoCNom    TEXT COLLATE NOCASE,
-   CoCDes    TEXT COLLATE NOCASE,
-   CoGId     INTEGER,
-   CoEId     INTEGER,
-   ConEId    INTEGER,
-   CoCActiva INTEGER
-);
-
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
 ALTER TABLE Usuarios ADD COLUMN UsuContra TEXT;
+
 ALTER TABLE Usuarios ADD COLUMN UsuContErr INTEGER NOT NULL DEFAULT 0;
 
 -- Part 045: settings by table, parameter and index, as text, number or date (pparlc, pparln40,
@@ -214,36 +189,427 @@ CREATE TABLE IF NOT EXISTS Funciona (
 -- Part 079: the date of the user's last password change (fechacontrasenia).
 ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
 
+-- Parts 037, 038: the description of a position for a validity date, area and department
+-- (desccargo, desccargos, elivigencia, hayvigencias, haycarreportan), with its areas,
+-- departments and levels, and the rows that hang on it (elivigencia deletes them; haydatos
+-- counts education and languages).
+CREATE TABLE IF NOT EXISTS DescCarg (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DcObjetivo TEXT COLLATE NOCASE NOT NULL,
+   DCNiId     INTEGER,
+   CarId3     INTEGER,
+   DCIncEnIn  TEXT COLLATE NOCASE,
+   DCIncAIn   TEXT COLLATE NOCASE,
+   DCIncEnExt TEXT COLLATE NOCASE,
+   DCIncAExt  TEXT COLLATE NOCASE,
+   DCEdFNotas TEXT COLLATE NOCASE,
+   DCEdNFNota TEXT COLLATE NOCASE,
+   DCReqIdNot TEXT COLLATE NOCASE,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+CREATE TABLE IF NOT EXISTS DCArea (
+   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCDepart (
+   DCArId    INTEGER NOT NULL,
+   DCDepId   INTEGER NOT NULL,
+   DCDepDesc TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (DCDepId, DCArId)
+);
+
+CREATE TABLE IF NOT EXISTS DCNivel (
+   DCNiId   INTEGER NOT NULL PRIMARY KEY,
+   DCNiDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS DCAtrVal (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   FunAId     INTEGER NOT NULL,
+   DCAValor   TEXT COLLATE NOCASE,
+   DCAValF    DATETIME,
+   DCAValN    NUMERIC,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
+);
+
+CREATE TABLE IF NOT EXISTS FunAtrib (
+   FunAId     INTEGER NOT NULL PRIMARY KEY,
+   FunATipo   TEXT COLLATE NOCASE,
+   FunALongit INTEGER,
+   FunADecima INTEGER,
+   FunAClasif TEXT COLLATE NOCASE,
+   FunADescri TEXT COLLATE NOCASE,
+   FunAAyuda  TEXT COLLATE NOCASE,
+   FunATabla  TEXT COLLATE NOCASE,
+   FunAMayusc TEXT COLLATE NOCASE,
+   FunAObliga TEXT COLLATE NOCASE,
+   FunAValida TEXT COLLATE NOCASE,
+   FunAValIni TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEdu (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCEduId    INTEGER NOT NULL,
+   DCEdNiId   INTEGER NOT NULL,
+   DCEdRD     TEXT COLLATE NOCASE NOT NULL,
+   DCEdCompl  TEXT COLLATE NOCASE NOT NULL,
+   DCCarrId   TEXT COLLATE NOCASE,
+   DCEdCarrDe TEXT COLLATE NOCASE,
+   DCEdObserv TEXT COLLATE NOCASE,
+   DCEdArId   INTEGER,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqIdi (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqIdiId INTEGER NOT NULL,
+   DCEdIdiLee INTEGER NOT NULL,
+   DCEdIdiObs TEXT COLLATE NOCASE,
+   DCEdIdiExa INTEGER,
+   DCEdIdiEsc INTEGER NOT NULL,
+   DCEdIdiHab INTEGER NOT NULL,
+   DCEduIdiID INTEGER NOT NULL,
+   DCEdIdiRD  TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId)
+);
+
+CREATE TABLE IF NOT EXISTS DCReqEsp (
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCReqEspId INTEGER NOT NULL,
+   DCReqDesc  TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqEspId)
+);
+
+CREATE TABLE IF NOT EXISTS DCActPri (
+   DCAPId     INTEGER NOT NULL,
+   CarId      INTEGER NOT NULL,
+   CoCaFecVig DATE NOT NULL,
+   DCArId     INTEGER NOT NULL,
+   DCDepId    INTEGER NOT NULL,
+   DCAPDesc   TEXT COLLATE NOCASE,
+   DCAPFrecue TEXT COLLATE NOCASE,
+   DCAPPriori TEXT COLLATE NOCASE,
+   DCAPIndica TEXT COLLATE NOCASE,
+   PRIMARY KEY (DCAPId, CarId, CoCaFecVig, DCArId, DCDepId)
+);
+
+-- Education levels (formal 'F' or not 'N') and language levels (haydatos).
+CREATE TABLE IF NOT EXISTS EduNivel (
+   NiId     INTEGER NOT NULL PRIMARY KEY,
+   NiFormal TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS IdiNivel (
+   IDINId INTEGER NOT NULL PRIMARY KEY
+);
+
+-- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
+ALTER TABLE Usuarios ADD COLUMN UsuComplet TEXT COLLATE NOCASE;
+
+ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
+
 -- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
 -- employee columns that it names (the reorganization, part 113, creates most of them with more).
-CREATE TABLE IF NOT EXISTS DOCUMENT (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS FAMILIAR (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS MEDAFIL (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS MEDANT (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS EDUCACIO (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS EDUIDIOM (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS WBUSQUED (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS PLANLICE (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS FUNADJUN (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS CARGOSFU (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS FICHA (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS HISTORIA (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS REMUNERA (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS HISTOFUN (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS MARCAS (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS DEDUC8 (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS DEDUC9 (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS DEDUC10 (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS CARGOSCC (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS AUMENTF (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS TARJETAS (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS FUNATRVA (FunId INTEGER);
-CREATE TABLE IF NOT EXISTS EVOBJRES (EvOFunId INTEGER, EvRFunId INTEGER);
-CREATE TABLE IF NOT EXISTS EVSEGREU (EvOFunId INTEGER, EvRFunId INTEGER);
-CREATE TABLE IF NOT EXISTS EVRESCND (EvOFunId INTEGER, EvRFunId INTEGER);
-CREATE TABLE IF NOT EXISTS EvComNec (EvOFunId INTEGER, EvRFunId INTEGER);
-CREATE TABLE IF NOT EXISTS EVRESULC (EvOFunId INTEGER, EvRFunId INTEGER);
-CREATE TABLE IF NOT EXISTS EVRESULT (EvOFunId INTEGER, EvRFunId INTEGER);
-CREATE TABLE IF NOT EXISTS SUPERVI1 (SupFunId INTEGER);
-CREATE TABLE IF NOT EXISTS SUPERVI (SupFunId INTEGER);
-CREATE TABLE IF NOT EXISTS MOVIMIEN (MovFunId INTEGER);
+-- Part 014 (carfu, cargofundefault): an employee's positions, by employee and number of
+-- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
+-- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
+CREATE TABLE IF NOT EXISTS DOCUMENT (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FAMILIAR (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MEDAFIL (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MEDANT (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EDUCACIO (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EDUIDIOM (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS WBUSQUED (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS PLANLICE (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FUNADJUN (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CARGOSFU (
+   FunId      INTEGER NOT NULL,
+   FunAL      INTEGER NOT NULL,
+   FunFecAnti DATE,
+   FunFecReco DATE,
+   FunAdmObr  TEXT COLLATE NOCASE,
+   FunMenJor  TEXT COLLATE NOCASE,
+   FunFecIngr DATE,
+   FunContVto DATE,
+   FunFecBaja DATE,
+   FunCauBaja INTEGER,
+   TraId      INTEGER,
+   FunCarId   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER,
+   FunAlHl    INTEGER,
+   FunCatId   INTEGER,
+   AumId      INTEGER,
+   CalFerId   TEXT COLLATE NOCASE,
+   FunDiasTra INTEGER,
+   DiLId      INTEGER,
+   FunHrsDiar NUMERIC,
+   FunHrsMens NUMERIC,
+   FunBSE     INTEGER,
+   FunApoBPS  INTEGER,
+   FunMarA    TEXT COLLATE NOCASE,
+   FunMarB    TEXT COLLATE NOCASE,
+   FunHLSegSa INTEGER,
+   FunHLInclu INTEGER,
+   FunHLTipRe INTEGER,
+   FunHLVinFu INTEGER,
+   FunHLExone INTEGER,
+   FunHLComEs INTEGER,
+   FunHLHorSe INTEGER,
+   FunHLCanDi INTEGER,
+   FunHLCateg INTEGER,
+   FunHlPais  INTEGER,
+   FunHlAsigF TEXT COLLATE NOCASE,
+   FunHlCodAc INTEGER,
+   FunPTCobra TEXT COLLATE NOCASE,
+   FunPTTipo  TEXT COLLATE NOCASE,
+   FunPTTipo1 TEXT COLLATE NOCASE,
+   FunPTInclu TEXT COLLATE NOCASE,
+   PTConId    INTEGER,
+   PTCant     NUMERIC,
+   PTCarId    INTEGER,
+   FunPtPais  INTEGER,
+   FunRubApor INTEGER,
+   FunPermane INTEGER,
+   PRIMARY KEY (FunId, FunAL)
+);
+
+CREATE TABLE IF NOT EXISTS FICHA (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS HISTORIA (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS REMUNERA (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   RemCorre INTEGER NOT NULL,
+   PRIMARY KEY (FunId, FunAL, RemCorre)
+);
+
+CREATE TABLE IF NOT EXISTS HISTOFUN (
+   MesCargo INTEGER NOT NULL,
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   PRIMARY KEY (MesCargo, FunId, FunAL)
+);
+
+CREATE TABLE IF NOT EXISTS MARCAS (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS DEDUC8 (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS DEDUC9 (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS DEDUC10 (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CARGOSCC (
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunCCId   TEXT COLLATE NOCASE NOT NULL,
+   FunCCPorc NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunCCId)
+);
+
+CREATE TABLE IF NOT EXISTS AUMENTF (
+   FunId  INTEGER NOT NULL,
+   FunAL  INTEGER NOT NULL,
+   AufFch DATE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, AufFch)
+);
+
+CREATE TABLE IF NOT EXISTS TARJETAS (
+   FunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FUNATRVA (
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunAId    INTEGER NOT NULL,
+   FunAValor TEXT COLLATE NOCASE,
+   FunAValF  DATE,
+   FunAValN  NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunAId)
+);
+
+CREATE TABLE IF NOT EXISTS EVOBJRES (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVSEGREU (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVRESCND (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EvComNec (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVRESULC (
+   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EVRESULT (
+   EvOFunId INTEGER, EvRFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SUPERVI1 (
+   SupFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS SUPERVI (
+   SupFunId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS MOVIMIEN (
+   MovId    INTEGER,
+   MovFunId INTEGER,
+   MovFunAL INTEGER
+);
+
+-- Part 011: the tasks that audit lines name (the audit report).
+CREATE TABLE IF NOT EXISTS Tareas (
+   TarCodigo  INTEGER NOT NULL PRIMARY KEY,
+   TarDescrip TEXT COLLATE NOCASE
+);
+
+-- Parts 035, 036: countries, their departments and localities (departamento's and
+-- departamentos' SQL helpers; their pages are in no part).
+CREATE TABLE IF NOT EXISTS Pais (
+   PaiId  TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   PaiNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Departam (
+   PaiId  TEXT COLLATE NOCASE NOT NULL,
+   DptId  INTEGER NOT NULL,
+   DptNom TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (PaiId, DptId)
+);
+
+CREATE TABLE IF NOT EXISTS Localida (
+   LclId INTEGER NOT NULL PRIMARY KEY,
+   PaiId TEXT COLLATE NOCASE,
+   DptId INTEGER
+);
+
+-- Parts 016-021, 077, 078: the competency dictionary (its group, its grade scale CoEId or behaviour
+-- scale ConEId, active or not, its kind of evaluation, 1 by grades, 2 by behaviours, and where it
+-- shows) and a competency's description of each grade; the groups, grade scales and behaviour
+-- scales (codicciocab, codicciodelete, codiccios__default, cocnomrepetido, pgetcoeid1,
+-- codiccioactlineas). The key of a new competency is given by the database.
+CREATE TABLE IF NOT EXISTS CoGrupo (
+   CoGId  INTEGER PRIMARY KEY,
+   CoGNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS CoEscala (
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEComenta TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CondEsc (
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEComent TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CoDiccio (
+   CoCId      INTEGER NOT NULL PRIMARY KEY,
+   CoCNom     TEXT COLLATE NOCASE NOT NULL,
+   CoCDes     TEXT COLLATE NOCASE,
+   CoGId      INTEGER,
+   CoEId      INTEGER,
+   CoCActiva  INTEGER NOT NULL DEFAULT 1,
+   CoCCompTip INTEGER NOT NULL DEFAULT 1,
+   CoVisuHU   TEXT COLLATE NOCASE,
+   CoVisuAG   TEXT COLLATE NOCASE,
+   ConEId     INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CoDicci1 (
+   CoCId   INTEGER NOT NULL,
+   CoEId1  INTEGER NOT NULL,
+   CoCGDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (CoCId, CoEId1)
+);
+
+-- Part 028: dcactprincipal's SQL names the positions, descriptions and areas so; the same rows.
+CREATE VIEW IF NOT EXISTS Sicoes_cargos AS SELECT * FROM Cargos;
+
+CREATE VIEW IF NOT EXISTS Sicoes_descar AS SELECT * FROM DescCarg;
+
+CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;
+
+-- Part 015: each position's area and department, 0 for none (cargos).
+CREATE TABLE IF NOT EXISTS RelCarAr (
+   RelCADId   INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER
+);
+
+-- Part 014: the rows of an employment that stop its delete (carfu); see also part 044's tables.
+CREATE TABLE IF NOT EXISTS CargosCa (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   ScrCamId TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, ScrCamId)
+);

@@ -1,6 +1,5 @@
-// Stand-in for the generator's runtime library: the program's log (errors to the standard error,
-// as SaveToEventLog; the informational lines are not kept), the signed hashes that pages put on their hidden values, and text as a JavaScript
-// constant.
+// Stand-in for the generator's runtime library: the program's log lines (to the error output),
+// text made safe inside a script string, and the hash that signs a page's protected hidden values.
 using System;
 using GeneXus.Encryption;
 
@@ -8,18 +7,21 @@ namespace GeneXus.Utils
 {
    public static partial class GXUtil
    {
-      public static void WriteLog(string message) { }
-      public static void WriteLogInfo(string message) { }
-      public static void WriteLogRaw(string message, object value) { }
+      public static void WriteLog(string message) { Console.Error.WriteLine(message); }
       public static void WriteLogError(string message) { Console.Error.WriteLine(message); }
+      public static void WriteLogRaw(string message, object value) { Console.Error.WriteLine(message + Convert.ToString(value)); }
+      public static void WriteLogInfo(string message) { }
 
-      /// <summary>The hash of the values, encrypted with the key (the session's form key).</summary>
-      public static string GetEncryptedHash(string value, string key) => Crypto.Encrypt64(Crypto.CheckSum(value, 32), key);
+      /// <summary>The text with backslashes, quotes and line ends escaped, as a script string holds it.</summary>
+      public static string EncodeJSConstant(string s)
+      {
+         return (s ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n");
+      }
 
-      /// <summary>True when the posted hash is the one made for these values with this key.</summary>
-      public static bool CheckEncryptedHash(string value, string hash, string key) => string.Equals(GetEncryptedHash(value, key), hash ?? "", StringComparison.Ordinal);
+      /// <summary>The hash of protected values under the session key.</summary>
+      public static string GetEncryptedHash(string value, string key) => Crypto.CheckSum((value ?? "") + (key ?? ""), 32);
 
-      /// <summary>Text as it stands inside a JavaScript string constant.</summary>
-      public static string EncodeJSConstant(string value) => System.Web.HttpUtility.JavaScriptStringEncode(value ?? "");
+      /// <summary>True when the hash was made from these values under this key.</summary>
+      public static bool CheckEncryptedHash(string value, string hash, string key) => string.Equals(GetEncryptedHash(value, key), hash, StringComparison.Ordinal);
    }
 }

@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using GeneXus.Application;
@@ -29,6 +30,13 @@ namespace GeneXus.Utils
          if (string.IsNullOrWhiteSpace(xml)) return false;
          try { FromElement(XElement.Parse(xml)); return true; }
          catch (System.Xml.XmlException) { return false; }
+      }
+
+      /// <summary>The value of the property gxTpr_X named X (without regard to case).</summary>
+      internal object Property(string name)
+      {
+         PropertyInfo p = GetType().GetProperty("gxTpr_" + name.Trim(), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+         return p?.GetValue(this, null);
       }
 
       internal XElement ToElement(string name)
@@ -82,8 +90,16 @@ namespace GeneXus.Utils
       }
    }
 
+   /// <summary>A message of the list that FromXml may fill (the program passes none).</summary>
+   public class SdtMessages_Message : GxUserType
+   {
+      public SdtMessages_Message() { }
+      public SdtMessages_Message(IGxContext context) : base(context) { }
+   }
+
    internal interface IGxCollection
    {
+      string ToXml();
       XElement ToElement(string name);
       void FromElement(XElement e);
    }
@@ -103,6 +119,34 @@ namespace GeneXus.Utils
       }
 
       public T Item(int index) => this[index - 1];
+
+      /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
+      public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)
+      {
+         return ((IGxCollection)this).ToElement(string.IsNullOrEmpty(name) ? typeof(T).Name : name).ToString(SaveOptions.DisableFormatting);
+      }
+      /// <summary>The item that a grid's row is on.</summary>
+      public T CurrentItem { get; set; }
+
+      string IGxCollection.ToXml() => ((IGxCollection)this).ToElement("Collection").ToString(SaveOptions.DisableFormatting);
+
+      /// <summary>Sorts the items by the properties named (comma separated, first one first), keeping the order of equal items.</summary>
+      public void Sort(string attributes)
+      {
+         string[] names = attributes.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+         List<T> sorted = this.OrderBy(item => item, Comparer<T>.Create((a, b) =>
+         {
+            foreach (string name in names)
+            {
+               object x = a.Property(name), y = b.Property(name);
+               int c = x is string s ? string.Compare(s, (string)y, StringComparison.InvariantCulture) : Comparer<object>.Default.Compare(x, y);
+               if (c != 0) return c;
+            }
+            return 0;
+         })).ToList();
+         Clear();
+         AddRange(sorted);
+      }
 
       /// <summary>Reads the items from XML as ToXml writes a collection; false for text that isn't XML.</summary>
       public bool FromXml(string xml, object messages, string name, string nameSpace)

@@ -10,7 +10,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Http
 {
-   public abstract class GXHttpHandler : GXBaseObject, IHttpHandler
+   public abstract partial class GXHttpHandler : GXBaseObject, IHttpHandler
    {
       protected bool isStatic;
       bool _ajaxCallMode;
@@ -27,11 +27,24 @@ namespace GeneXus.Http
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
-         webExecute();
+         SessionKey(context);
+         if (!GxWindows.OpenPrompt(context, httpContext))
+            webExecute();
          GxWindows.Finish(context, httpContext);
       }
 
       public abstract void webExecute();
+
+      /// <summary>
+      /// The component that a page holds, made by name (nameSpace.name) with the given constructor
+      /// arguments; a null component when the program has no class of that name.
+      /// </summary>
+      public static GXWebComponent getWebComponent(Type caller, string nameSpace, string name, object[] args)
+      {
+         Type t = ClassLoader.FindType(nameSpace + "." + name);
+         if (t == null || !typeof(GXWebComponent).IsAssignableFrom(t)) return new GXNullWebComponent();
+         return (GXWebComponent)Activator.CreateInstance(t, args);
+      }
 
       HttpRequest Request => context.HttpContext?.Request;
 
@@ -81,9 +94,13 @@ namespace GeneXus.Http
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
+      /// <summary>A parameter by its name; in a URL of parameters by position, the next one.</summary>
       public string GetPar(string name)
       {
-         return Request?.QueryString[name] ?? Request?.Form[name] ?? "";
+         string named = Request?.QueryString[name];
+         if (named != null) return named;
+         if (Positional.Count > 0) return GetNextPar();
+         return Request?.Form[name] ?? "";
       }
 
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
@@ -118,16 +135,9 @@ namespace GeneXus.Http
          return false;
       }
 
-      /// <summary>Changes (or removes) a posted value for the rest of the request.</summary>
-      public void ChangePostValue(string name, string value) { GxWindows.WritableForm(context)[name] = value; }
-      public void DeletePostValue(string name) { GxWindows.WritableForm(context).Remove(name); }
-
-      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
-
-      /// <summary>The plain HTML stand-in links no theme style sheets; nothing to invalidate in a cache.</summary>
-      public void AddThemeStyleSheetFile(string folder, string file, string query) { }
-      public string GetCacheInvalidationToken() => "";
-      public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;
+      /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
+      public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
+      public void DeletePostValue(string name) { GxWindows.SetFormValue(context, name, null); }
 
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
@@ -154,6 +164,33 @@ namespace GeneXus.Http
 
       public string GetSecureSignedToken(string component, string value, IGxContext ctx) => Crypto.CheckSum(value, 32);
       public string GetSecureSignedToken(string component, bool value, IGxContext ctx) => Crypto.CheckSum(value ? "true" : "false", 32);
+      public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
+      public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
+      public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
+
+      /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
+      public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
+
+      /// <summary>
+      /// An SDT's hidden field as posted, read into the SDT: its XML in Base64 (see
+      /// ajax_rsp_assign_hidden_sdt) or its XML; an empty field leaves it as it is.
+      /// </summary>
+      public void ajax_req_read_hidden_sdt(string text, object sdt)
+      {
+         if (string.IsNullOrWhiteSpace(text)) return;
+         string xml = text;
+         if (!text.TrimStart().StartsWith("<"))
+         {
+            try { xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text.Trim())); }
+            catch (FormatException) { return; }
+         }
+         if (sdt is GxUserType t) t.FromXml(xml, null, "", "");
+         else if (sdt is IGxCollection c)
+         {
+            try { c.FromElement(System.Xml.Linq.XElement.Parse(xml)); }
+            catch (System.Xml.XmlException) { }
+         }
+      }
 
       /// <summary>
       /// Ajax answers are not sent by the plain HTML stand-in. AssignAttri keeps the value only for
@@ -161,6 +198,16 @@ namespace GeneXus.Http
       /// </summary>
       public void AssignAttri(string component, bool sendAjax, string name, object value) { GxWindows.Assigned(context, component, name, value); }
       public void AssignProp(string component, bool sendAjax, string control, string property, string value, bool sendAjaxProp) { }
+      /// <summary>
+      /// A method of a control that the browser's script library draws (a message box's
+      /// ShowMessage): the plain HTML stand-in has no such control, so the values given to it (the
+      /// message's title and text) are shown as messages of the page.
+      /// </summary>
+      public void executeUsercontrolMethod(string component, bool sendAjax, string control, string method, string input, object[] parms)
+      {
+         foreach (object p in parms ?? new object[0])
+            if (!string.IsNullOrEmpty(Convert.ToString(p))) context.GX_msglist.addItem(Convert.ToString(p));
+      }
       public void setEventMetadata(string eventName, string metadata) { }
       public void SendSecurityToken(string cmpCtx) { }
       public void SendAjaxEncryptionKey() { }

@@ -64,6 +64,14 @@ namespace GeneXus.Utils
       /// </summary>
       public static void gx_single_line_edit(IGxContext context, string name, string value, string formattedValue, string tags, string eventJs, string link, string linkTarget, string tooltip, string placeholder, string jsonclick, int format, string cls, string style, string roClass, string columnClass, string columnHeaderClass, int visible, int enabled, int isPassword, string inputType, string inputMode, int width, string widthUnit, int height, string heightUnit, int maxLength, int autoComplete, int multiLine, int gridId, int rowIndex, int autoCorrect, int autoCapitalize, bool isValidateable, string validationType, string align, bool trim, string ctrlType, string helpFile)
       {
+         if (enabled == 0 && !string.IsNullOrEmpty(link))
+         {
+            // A read-only edit with a link is the link, its value posted in a hidden field.
+            string text = !string.IsNullOrEmpty(formattedValue) ? formattedValue : value;
+            context.WriteHtmlText("<input type=\"hidden\" name=\"" + Attr(name) + "\" id=\"" + Attr(name) + "\" value=\"" + Attr(text) + "\"/>"
+               + "<a href=\"" + Attr(link) + "\"" + (string.IsNullOrEmpty(linkTarget) ? "" : " target=\"" + Attr(linkTarget) + "\"") + ClassAttr(roClass) + StyleAttr(style, visible) + ">" + HttpUtility.HtmlEncode(text ?? "") + "</a>");
+            return;
+         }
          StringBuilder sb = new StringBuilder("<input type=\"");
          sb.Append(isPassword == 1 ? "password" : "text").Append("\" name=\"").Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append('"');
          sb.Append(" value=\"").Append(Attr(enabled == 0 && !string.IsNullOrEmpty(formattedValue) ? formattedValue : value)).Append('"');
@@ -73,6 +81,20 @@ namespace GeneXus.Utils
          sb.Append(ClassAttr(enabled == 0 && !string.IsNullOrEmpty(roClass) ? roClass : cls));
          sb.Append(StyleAttr(style, visible));
          sb.Append("/>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
+      /// <summary>A multi-line edit posted under its name; read-only when disabled, so its value still posts back.</summary>
+      public static void gx_html_textarea(IGxContext context, string name, string value, string link, string tags, int format, int visible, int enabled, int border, int cols, string colsUnit, int rows, string rowsUnit, string style, string cls, string roClass, string columnClass, string maxLength, int autoResize, int autoComplete, string placeholder, string tooltip, int gridId, bool isValidateable, string validationType, string eventJs, int rowIndex, string helpFile)
+      {
+         StringBuilder sb = new StringBuilder("<textarea name=\"");
+         sb.Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append('"');
+         if (cols > 0) sb.Append(" cols=\"").Append(cols).Append('"');
+         if (rows > 0) sb.Append(" rows=\"").Append(rows).Append('"');
+         if (!string.IsNullOrEmpty(maxLength)) sb.Append(" maxlength=\"").Append(Attr(maxLength)).Append('"');
+         if (enabled == 0) sb.Append(" readonly");
+         sb.Append(ClassAttr(cls)).Append(StyleAttr(style, visible)).Append('>');
+         sb.Append(HttpUtility.HtmlEncode(value ?? "")).Append("</textarea>");
          context.WriteHtmlText(sb.ToString());
       }
 
@@ -106,6 +128,42 @@ namespace GeneXus.Utils
             sb.Append('>').Append(HttpUtility.HtmlEncode(item.Value)).Append("</option>");
          }
          sb.Append("</select>");
+         // A disabled select posts nothing; its value goes in a hidden field of the same name,
+         // as the generator's client sends the values of disabled controls too.
+         if (enabled == 0) sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(selected)).Append("\"/>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
+      /// <summary>
+      /// Radio buttons posted under the name, the given value checked. Disabled, the value still
+      /// posts (in a hidden field), as the generator's client sends the values of disabled controls.
+      /// </summary>
+      public static void gx_radio_ctrl(IGxContext context, GXRadio radio, string name, string value, int visible, int enabled, string style, string cls)
+      {
+         StringBuilder sb = new StringBuilder("<span id=\"" + Attr(name) + "\"" + ClassAttr(cls) + StyleAttr(style, visible) + ">");
+         int i = 0;
+         foreach (var item in radio.Items)
+         {
+            string id = name + "_" + (++i);
+            sb.Append("<input type=\"radio\" name=\"").Append(Attr(name)).Append("\" id=\"").Append(Attr(id)).Append("\" value=\"").Append(Attr(item.Key)).Append('"');
+            if (StringUtil.StrCmp(item.Key, value) == 0) sb.Append(" checked");
+            if (enabled == 0) sb.Append(" disabled");
+            sb.Append("/><label for=\"").Append(Attr(id)).Append("\">").Append(HttpUtility.HtmlEncode(item.Value)).Append("</label>");
+         }
+         if (enabled == 0) sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(value)).Append("\"/>");
+         sb.Append("</span>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
+      /// <summary>A multi-line edit posted under its name; disabled, it is read-only (its value still posts).</summary>
+      public static void gx_html_textarea(IGxContext context, string name, string value, int visible, int enabled, int cols, int rows, int maxLength, string style, string cls)
+      {
+         StringBuilder sb = new StringBuilder("<textarea name=\"");
+         sb.Append(Attr(name)).Append("\" id=\"").Append(Attr(name)).Append("\" cols=\"").Append(cols).Append("\" rows=\"").Append(rows).Append('"');
+         if (maxLength > 0) sb.Append(" maxlength=\"").Append(maxLength).Append('"');
+         if (enabled == 0) sb.Append(" readonly");
+         sb.Append(ClassAttr(cls)).Append(StyleAttr(style, visible)).Append(">\n");
+         sb.Append(HttpUtility.HtmlEncode(value ?? "")).Append("</textarea>");
          context.WriteHtmlText(sb.ToString());
       }
 
