@@ -97,3 +97,7 @@ namespace GeneXus.Programs.scajainspector { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.genexusserverless { internal class NamespaceAnchor {} }
 namespace Model { internal class NamespaceAnchor {} }
 namespace log4net { internal class NamespaceAnchor {} }
+namespace GeneXus.Builder { internal class NamespaceAnchor {} }
+namespace GeneXus.Models { internal class NamespaceAnchor {} }
+namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
+namespace GeneXus.Management { internal class NamespaceAnchor {} }

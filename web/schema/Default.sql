@@ -312,12 +312,38 @@ CREATE TABLE IF NOT EXISTS DCActPri (
 
 -- Education levels (formal 'F' or not 'N') and language levels (haydatos).
 CREATE TABLE IF NOT EXISTS EduNivel (
-   NiId     INTEGER NOT NULL PRIMARY KEY,
-   NiFormal TEXT COLLATE NOCASE NOT NULL
+   NiId       INTEGER NOT NULL PRIMARY KEY,
+   NiFormal   TEXT COLLATE NOCASE NOT NULL,
+   NiDesc     TEXT COLLATE NOCASE,
+   NiPideArea TEXT COLLATE NOCASE,
+   NiOrden    INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS IdiNivel (
-   IDINId INTEGER NOT NULL PRIMARY KEY
+   IDINId   INTEGER NOT NULL PRIMARY KEY,
+   IDINDesc TEXT COLLATE NOCASE
+);
+
+-- Parts 032, 033: the areas of knowledge and careers or courses that a description's required
+-- education names (dcreqeducacion), the languages and exams of its required languages (dcreqidiomas).
+CREATE TABLE IF NOT EXISTS EduArea (
+   ArId   INTEGER NOT NULL PRIMARY KEY,
+   ArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EduCarre (
+   CarrId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CarrDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS Idioma (
+   IDIId   INTEGER NOT NULL PRIMARY KEY,
+   IDIDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS IdiExame (
+   IDIEId   INTEGER NOT NULL PRIMARY KEY,
+   IDIEDesc TEXT COLLATE NOCASE
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
