@@ -153,8 +153,8 @@ namespace Tests
          new cocnomrepetido(context).executeUdp("", 0);
          context.CloseConnections();
          Db.Execute(folder, "INSERT INTO CoGrupo VALUES (1, 'Cardinales'), (2, 'Gerenciales')");
-         Db.Execute(folder, "INSERT INTO CoEscala VALUES (1, 'ABCD')");
-         Db.Execute(folder, "INSERT INTO CondEsc VALUES (1, 'Conductas')");
+         Db.Execute(folder, "INSERT INTO CoEscala (CoEId, CoENom) VALUES (1, 'ABCD')");
+         Db.Execute(folder, "INSERT INTO CondEsc (ConEId, ConENom) VALUES (1, 'Conductas')");
          return folder;
       }
 

@@ -52,6 +52,7 @@ namespace GeneXus.Programs
 					if ( ( AV29SDTFunAtrValores.gxTpr_Items.Count >= AV41GXV1 ) && ( AV41GXV1 > 0 ) )
 					{
 						AV29SDTFunAtrValores.gxTpr_Items.CurrentItem = ((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV29SDTFunAtrValores.gxTpr_Items.Item(AV41GXV1));
+						((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV29SDTFunAtrValores.gxTpr_Items.CurrentItem).gxTpr_Funavalor = cgiGet( edtavCtlfunavalor_Internalname);
 						AV34btnHelp = cgiGet( edtavBtnhelp_Internalname);
 					}
 				}
@@ -232,6 +233,7 @@ namespace GeneXus.Programs
 				if ( ( StringUtil.StrCmp(AV16FunATipo, "CH") == 0 ) || ( StringUtil.StrCmp(AV16FunATipo, "AN") == 0 ) && ( StringUtil.StrCmp(AV14FunAMayusculas, "S") == 0 ) )
 				{
 					AV7DCAValor = StringUtil.Upper( AV7DCAValor);
+					AV20CurrentItem.gxTpr_Funavalor = AV7DCAValor;
 					AssignAttri(sPrefix, false, "AV7DCAValor", AV7DCAValor);
 				}
 				else if ( StringUtil.StrCmp(AV16FunATipo, "FE") == 0 )

@@ -58,14 +58,28 @@ CREATE TABLE IF NOT EXISTS CoCargo (
    PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
--- Scale levels with their scores (calpuntajemaxminreq).
+-- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
+   CoEAclarac TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
-   CoEGrado   TEXT COLLATE NOCASE,
    PRIMARY KEY (CoEId, CoEId1)
+);
+
+-- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
+-- competency dictionary's tables, as are the grade scales (CoEscala).
+CREATE TABLE IF NOT EXISTS CondEsc1 (
+   ConEId     INTEGER NOT NULL,
+   ConEId1    INTEGER NOT NULL,
+   ConEGrado  TEXT COLLATE NOCASE,
+   ConEAclara TEXT COLLATE NOCASE,
+   ConEPuntaj INTEGER,
+   ConEFund   INTEGER,
+   ConEPostul INTEGER,
+   PRIMARY KEY (ConEId, ConEId1)
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
@@ -226,6 +240,21 @@ CREATE TABLE IF NOT EXISTS DCAtrVal (
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
 );
 
+CREATE TABLE IF NOT EXISTS FunAtrib (
+   FunAId     INTEGER NOT NULL PRIMARY KEY,
+   FunATipo   TEXT COLLATE NOCASE,
+   FunALongit INTEGER,
+   FunADecima INTEGER,
+   FunAClasif TEXT COLLATE NOCASE,
+   FunADescri TEXT COLLATE NOCASE,
+   FunAAyuda  TEXT COLLATE NOCASE,
+   FunATabla  TEXT COLLATE NOCASE,
+   FunAMayusc TEXT COLLATE NOCASE,
+   FunAObliga TEXT COLLATE NOCASE,
+   FunAValida TEXT COLLATE NOCASE,
+   FunAValIni TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS DCReqEdu (
    CarId      INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
@@ -283,12 +312,38 @@ CREATE TABLE IF NOT EXISTS DCActPri (
 
 -- Education levels (formal 'F' or not 'N') and language levels (haydatos).
 CREATE TABLE IF NOT EXISTS EduNivel (
-   NiId     INTEGER NOT NULL PRIMARY KEY,
-   NiFormal TEXT COLLATE NOCASE NOT NULL
+   NiId       INTEGER NOT NULL PRIMARY KEY,
+   NiFormal   TEXT COLLATE NOCASE NOT NULL,
+   NiDesc     TEXT COLLATE NOCASE,
+   NiPideArea TEXT COLLATE NOCASE,
+   NiOrden    INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS IdiNivel (
-   IDINId INTEGER NOT NULL PRIMARY KEY
+   IDINId   INTEGER NOT NULL PRIMARY KEY,
+   IDINDesc TEXT COLLATE NOCASE
+);
+
+-- Parts 032, 033: the areas of knowledge and careers or courses that a description's required
+-- education names (dcreqeducacion), the languages and exams of its required languages (dcreqidiomas).
+CREATE TABLE IF NOT EXISTS EduArea (
+   ArId   INTEGER NOT NULL PRIMARY KEY,
+   ArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EduCarre (
+   CarrId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CarrDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS Idioma (
+   IDIId   INTEGER NOT NULL PRIMARY KEY,
+   IDIDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS IdiExame (
+   IDIEId   INTEGER NOT NULL PRIMARY KEY,
+   IDIEDesc TEXT COLLATE NOCASE
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -531,13 +586,15 @@ CREATE TABLE IF NOT EXISTS CoGrupo (
 );
 
 CREATE TABLE IF NOT EXISTS CoEscala (
-   CoEId  INTEGER PRIMARY KEY,
-   CoENom TEXT COLLATE NOCASE NOT NULL
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEComenta TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CondEsc (
-   ConEId  INTEGER PRIMARY KEY,
-   ConENom TEXT COLLATE NOCASE NOT NULL
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CoDiccio (
@@ -581,23 +638,6 @@ CREATE TABLE IF NOT EXISTS CargosCa (
    FunAL    INTEGER NOT NULL,
    ScrCamId TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (FunId, FunAL, ScrCamId)
-);
-
--- Parts 010, 126: the additional attributes (atribadicionales, tfunatributos); their values are FUNATRVA.
-CREATE TABLE IF NOT EXISTS FunAtrib (
-   FunAId     INTEGER NOT NULL,
-   FunATipo   TEXT COLLATE NOCASE,
-   FunALongit INTEGER,
-   FunADecima INTEGER,
-   FunAClasif TEXT COLLATE NOCASE,
-   FunADescri TEXT COLLATE NOCASE,
-   FunAAyuda  TEXT COLLATE NOCASE,
-   FunATabla  TEXT COLLATE NOCASE,
-   FunAMayusc TEXT COLLATE NOCASE,
-   FunAObliga TEXT COLLATE NOCASE,
-   FunAValida TEXT COLLATE NOCASE,
-   FunAValIni TEXT COLLATE NOCASE,
-   PRIMARY KEY (FunAId)
 );
 
 -- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
