@@ -74,3 +74,8 @@ namespace GeneXus.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
 namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
 namespace HumanoV2 { internal class NamespaceAnchor {} }
+namespace GeneXus.DataAccess { internal class NamespaceAnchor {} }
+namespace GeneXus.Webpanels { internal class NamespaceAnchor {} }
+namespace GeneXus.Resorces { internal class NamespaceAnchor {} }
+namespace GeneXus.Buffers { internal class NamespaceAnchor {} }
+namespace GeneXus.Messaging.Common { internal class NamespaceAnchor {} }

@@ -25,6 +25,12 @@ namespace GeneXus.Data
       public const int GX_MASKREADONLY = 64;
    }
 
+   /// <summary>The types of a run-time statement's constraint values (dynParam); only their number matters here.</summary>
+   public static class TypeConstants
+   {
+      public const int INT = 0;
+   }
+
    public static class GxCacheFrequency
    {
       public const int OFF = 0;

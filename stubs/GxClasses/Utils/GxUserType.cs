@@ -112,6 +112,11 @@ namespace GeneXus.Utils
       }
 
       public T Item(int index) => this[index - 1];
+      /// <summary>The 1-based position of the item (0 when it is not there).</summary>
+      public new int IndexOf(T item) => base.IndexOf(item) + 1;
+
+      /// <summary>Removes the item at a 1-based position.</summary>
+      public void RemoveItem(int index) => RemoveAt(index - 1);
 
       /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
       public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)

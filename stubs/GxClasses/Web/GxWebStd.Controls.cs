@@ -113,6 +113,12 @@ namespace GeneXus.Utils
          context.WriteHtmlText(sb.ToString());
       }
 
+      /// <summary>Opens a group (a fieldset with its caption as legend); the page writes its end (&lt;/fieldset&gt;).</summary>
+      public static void gx_group_start(IGxContext context, string name, string caption, int border, int width, string widthUnit, int height, string heightUnit, string cls, string tooltip, string helpFile)
+      {
+         context.WriteHtmlText("<fieldset id=\"" + Attr(name) + "\"" + ClassAttr(cls) + "><legend>" + HttpUtility.HtmlEncode(caption ?? "") + "</legend>");
+      }
+
       /// <summary>A combo box: a select of its items with the given value (else CurrentValue) selected.</summary>
       public static void gx_combobox_ctrl1(IGxContext context, GXCombobox combo, string name, string value, int length, string jsonclick, int format, string eventJs, string dataType, string tooltip, int visible, int enabled, int width, int widthUnit, int height, string heightUnit, int isMultiple, string style, string extra, string cls, string columnClass, string columnHeaderClass, string tags, string onchange, bool fill, int gridId, string helpFile)
       {
