@@ -35,6 +35,11 @@ namespace GeneXus.Programs {
          {
             dataArea.DispatchEvents( ) ;
          }
+         // A page that an event called (CallWebObject) is where the browser goes.
+         if ( StringUtil.Len( context.wjLoc) > 0 )
+         {
+            context.Redirect( context.wjLoc );
+         }
          if ( context.WillRedirect( ) )
          {
             return  ;

@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using GeneXus.Application;
+using GeneXus.Programs;
+using Xunit;
+
+namespace Tests
+{
+   /// <summary>
+   /// The consolidation of evaluation forms, the menu's CONSOLIDAEVAL: step 1 picks evaluations
+   /// (consolidadoevaluaciones1), step 2 lists their forms from the database with the filters and
+   /// takes the ones selected (consolidadoevaluaciones2), step 3 picks the data and exports them
+   /// (consolidadoevaluaciones3, exportacionconsolidadoevaluacionesaux).
+   /// </summary>
+   public class EvaluationConsolidationTests
+   {
+      [Fact]
+      public void PicksEvaluationsAndListsTheirForms()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Page step1 = browser.Get(() => new consolidadoevaluaciones1(), "consolidadoevaluaciones1.aspx");
+         Assert.Equal(new[] { "2", "1" }, step1.RowValues("CTLEVID_"));
+         Dictionary<string, string> form = step1.FormWith("E'FORMULARIOS'.");
+         form["CTLSELECC_0002"] = "1";
+         Page go = browser.Post(() => new consolidadoevaluaciones1(), "consolidadoevaluaciones1.aspx", form);
+         Assert.Equal("consolidadoevaluaciones2.aspx", go.Location);
+
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         Assert.Equal(200, step2.Status);
+         Assert.Equal(new[] { "Pérez, Ana", "Díaz Sosa, Bruno" }, step2.RowValues("CTLEVOFUNAPENOM_"));
+         Assert.Equal(new[] { "Vendedor", "Cajero" }, step2.RowValues("CTLEVOCARDESC1_"));
+         Assert.Equal(new[] { "Ruiz, Carla", "Ruiz, Carla" }, step2.RowValues("CTLEVRFUNAPENOM_"));
+      }
+
+      [Fact]
+      public void RefusesToGoOnWithNoFormSelectedAndKeepsTheSession()
+      {
+         Evaluations();
+         Chosen(1, 2);
+         Browser browser = new Browser();
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         string before = Session();
+         Page refused = browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", step2.FormWith("E'DATOS'."));
+         Assert.Equal(200, refused.Status);
+         Assert.Contains("Debe seleccionar al menos un formulario", refused.Html);
+         Assert.Equal(3, refused.RowValues("CTLEVID_").Count);
+         Assert.Equal(before, Session());
+      }
+
+      [Fact]
+      public void TheSelectedFormsGoOnToStepThree()
+      {
+         Evaluations();
+         Chosen(1, 2);
+         Browser browser = new Browser();
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         Dictionary<string, string> form = step2.FormWith("E'DATOS'.");
+         form[step2.Button("CTLSELECC_", "CTLEVOFUNID_", "11")] = "1";
+         Page go = browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form);
+         Assert.Equal("consolidadoevaluaciones3.aspx", go.Location);
+         SdtSDTConsolidarFormularios chosen = new SdtSDTConsolidarFormularios(new GxContext());
+         chosen.FromXml(Session(), null, "", "");
+         Assert.Equal(11, chosen.gxTpr_Formularios.Item(1).gxTpr_Evofunid);
+         Assert.Single(chosen.gxTpr_Formularios);
+      }
+
+      [Fact]
+      public void TheStateFilterCountsObjectivesOrReadsTheScoreByMethod()
+      {
+         Evaluations();
+         Chosen(1, 2);
+         Browser browser = new Browser();
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         Dictionary<string, string> form = step2.FormWith("E'RENOVAR'.");
+         form["vESTADO"] = "2";
+         // Half evaluated: evaluation 2's form scored -1; evaluation 1 (by objectives) has none.
+         Assert.Equal(new[] { "2" }, browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form).RowValues("CTLEVID_"));
+         form["vESTADO"] = "3";
+         // Evaluated: evaluation 1 has one person with every objective rated, and keeps its forms.
+         Assert.Equal(new[] { "1", "1" }, browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form).RowValues("CTLEVID_"));
+      }
+
+      static void Chosen(params int[] evaluations)
+      {
+         SdtSDTConsolidarFormularios chosen = new SdtSDTConsolidarFormularios(new GxContext());
+         foreach (int id in evaluations)
+            chosen.gxTpr_Evaluaciones.Add(new SdtSDTConsolidarFormularios_EvaluacionesItem { gxTpr_Evid = id }, 0);
+         new GxContext().GetSession().Set("SDTConsolidarFormularios", chosen.ToXml(false, true, "", ""));
+      }
+
+      static string Session() => new GxContext().GetSession().Get("SDTConsolidarFormularios");
+
+      /// <summary>
+      /// Evaluation 1 (by objectives) of Ana (10, Vendedor) and Bruno (11, Cajero) by Carla (20),
+      /// Ana's with Diego (30) as co-evaluator and put forward; evaluation 2 (by competences) of Ana,
+      /// half evaluated.
+      /// </summary>
+      static string Evaluations()
+      {
+         string folder = Program.NewDataFolder();
+         Program.LogIn(new string('S', 300));
+         new GxContext().GetSession().Set("SDTConsolidarFormularios", "");
+         GxContext context = new GxContext();
+         new obtcocafecvig(context).execute(1, System.DateTime.Today, 0, 0, out System.DateTime none); // the new database file gets its schema
+         context.CloseConnections();
+         Db.Execute(folder, "INSERT INTO Funciona (FunId, FunNom1, FunApe1, FunApe2) VALUES (10, 'Ana', 'Pérez', ''), (11, 'Bruno', 'Díaz', 'Sosa'), (20, 'Carla', 'Ruiz', ''), (30, 'Diego', 'Gil', '')");
+         Db.Execute(folder, "INSERT INTO Cargos VALUES (1, 'Vendedor'), (2, 'Cajero')");
+         Db.Execute(folder, "INSERT INTO Evaluaci (EvId, EvNom, EvFecIni, EvMetodo) VALUES (1, 'Desempeño 2023', '2023-03-01', 1), (2, 'Competencias 2023', '2023-06-01', 2)");
+         Db.Execute(folder, "INSERT INTO EVRESULT (EvId, EvOFunId, EvOCarId, EvRFunId, EVCFunId, EvCalifAEv, EvPostulad, EvFec, EvJuiGloba) VALUES (1, 10, 1, 20, 30, 4.5, 1, '2023-04-10', 'Muy bueno'), (1, 11, 2, 20, 0, 0, 0, '2023-04-11', ''), (2, 10, 1, 20, 0, -1, 0, '2023-07-01', '')");
+         Db.Execute(folder, "INSERT INTO EVOBJRES (EvId, EvOFunId, EvOCarId, EvRFunId, EvObId, EvObNom, EvObRes) VALUES (1, 10, 1, 20, 1, 'Ventas', 4), (1, 10, 1, 20, 2, 'Clientes', 5), (1, 11, 2, 20, 1, 'Caja', 0)");
+         return folder;
+      }
+   }
+}
