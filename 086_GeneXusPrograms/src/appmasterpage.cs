@@ -125,6 +125,7 @@ namespace GeneXus.Programs {
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
+            case "Diccionario competencias" : page = "codiccio"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;

@@ -42,6 +42,11 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.SecurityProxies { internal class NamespaceAnchor {} }
+namespace GeneXus.Base { internal class NamespaceAnchor {} }
+namespace GeneXus.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.actbancoentregas { internal class NamespaceAnchor {} }
+namespace GeneXus.Search.Model { internal class NamespaceAnchor {} }
 namespace GeneXus.Reports { internal class NamespaceAnchor {} }
 namespace GeneXus.Thread { internal class NamespaceAnchor {} }
 namespace GeneXus.Windows { internal class NamespaceAnchor {} }
@@ -69,7 +74,6 @@ namespace GeneXus.CrossPlatform { internal class NamespaceAnchor {} }
 namespace GeneXus.WebStream { internal class NamespaceAnchor {} }
 namespace Jayrock.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging { internal class NamespaceAnchor {} }
-namespace GeneXus.Base { internal class NamespaceAnchor {} }
 namespace GeneXus.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
 namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
@@ -79,3 +83,4 @@ namespace GeneXus.Webpanels { internal class NamespaceAnchor {} }
 namespace GeneXus.Resorces { internal class NamespaceAnchor {} }
 namespace GeneXus.Buffers { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.Art { internal class NamespaceAnchor {} }

@@ -20,6 +20,7 @@ namespace GeneXus.Application
 
    public static class GxContextWebExtensions
    {
+
       /// <summary>A path as a URL relative to the application: forward slashes, no leading "~/".</summary>
       public static string PathToRelativeUrl(this IGxContext context, string path)
       {
@@ -49,6 +50,7 @@ namespace GeneXus.Application
 
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, GXWebGrid grid) { }
-      public static string getJSONContainerResponse(this GxHttpAjaxContext ajax, GXWebGrid grid) => "";
+      /// <summary>Grid lines added on the client (a grid's "add lines"): the form shows what the page draws.</summary>
+      public static void DoAjaxAddLines(this IGxContext context, int gridId, int lines) { }
    }
 }

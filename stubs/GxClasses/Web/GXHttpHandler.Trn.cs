@@ -36,6 +36,7 @@ namespace GeneXus.Http
 
       /// <summary>The plain HTML stand-in links no theme style sheets.</summary>
       public void AddStyleSheetFile(string file, string query, bool isDefault) { }
+      public void AddStyleSheetFile(string file, string query) { }
       public void AddThemeStyleSheetFile(string kbPrefix, string file, string query) { }
       public string GetCacheInvalidationToken() => "";
       public bool isOutputEnabled() => ((GxContext)context).GX_webresponse.Enabled;

@@ -28,7 +28,8 @@ namespace GeneXus.Http
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
          SessionKey(context);
-         webExecute();
+         if (!GxWindows.OpenPrompt(context, httpContext))
+            webExecute();
          GxWindows.Finish(context, httpContext);
       }
 
@@ -111,6 +112,9 @@ namespace GeneXus.Http
             if (!string.IsNullOrEmpty(values[i])) return values[i];
          return "";
       }
+
+      /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
+      public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
 
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
