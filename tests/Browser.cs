@@ -199,6 +199,15 @@ namespace Tests
          return page + ".aspx?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(text + GeneXus.Encryption.Crypto.CheckSum(text, 6), key);
       }
 
+      /// <summary>The page and parameters of a link that a page encrypted with the session's key (Link's reverse).</summary>
+      public string Parameters(string link)
+      {
+         string key = GeneXus.Encryption.Crypto.Decrypt64(CookieValue("GX_SESSION_ID"), GeneXus.Encryption.Crypto.GetServerKey());
+         string b64 = link.Substring(link.IndexOf('?') + 1).Replace('-', '+').Replace('_', '/');
+         string text = GeneXus.Encryption.Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
+         return text.Substring(0, text.Length - 6);
+      }
+
       string Cookie()
       {
          StringBuilder sb = new StringBuilder();

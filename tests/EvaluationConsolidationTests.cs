@@ -17,8 +17,13 @@ namespace Tests
       public void PicksEvaluationsAndListsTheirForms()
       {
          Evaluations();
+         GxContext context = new GxContext();
+         new get_sdtglobal(context).execute(out SdtsdtGlobal global);
+         global.gxTpr_Rgevaldesempenio = true; // the licence's module of performance evaluation
+         new set_sdtglobal(context).execute(ref global);
          Browser browser = new Browser();
          Page step1 = browser.Get(() => new consolidadoevaluaciones1(), "consolidadoevaluaciones1.aspx");
+         Assert.Contains("<li id=\"CONSOLIDAEVAL\"><a href=\"consolidadoevaluaciones2.aspx\">", step1.Html);
          Assert.Equal(new[] { "2", "1" }, step1.RowValues("CTLEVID_"));
          Dictionary<string, string> form = step1.FormWith("E'FORMULARIOS'.");
          form["CTLSELECC_0002"] = "1";

@@ -23,7 +23,7 @@ namespace GeneXus.Programs {
    /// in earlier steps. The filters and the consolidation SDT travel between steps through the web
    /// session.
    /// </summary>
-   public class consolidadoevaluaciones3 : GXDataArea, System.Web.SessionState.IRequiresSessionState
+   public partial class consolidadoevaluaciones3 : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
       /// <summary>
       /// Standalone entry point. The page owns its context, so cleanup closes the connections only
@@ -820,6 +820,9 @@ namespace GeneXus.Programs {
             AV8SdtConsolidarFormularios.gxTpr_Compromisodesarrollo = StringUtil.StrToBool( cgiGet( chkavCtlcompromisodesarrollo_Internalname));
             AV8SdtConsolidarFormularios.gxTpr_Seguimcompromisodes = StringUtil.StrToBool( cgiGet( chkavCtlseguimcompromisodes_Internalname));
             AV8SdtConsolidarFormularios.gxTpr_Competencias = StringUtil.StrToBool( cgiGet( chkavCtlcompetencias_Internalname));
+            // The load and mark-all flags as the form posts them back (every event's iparms carry them).
+            AV13cargar = StringUtil.StrToBool( cgiGet( "vCARGAR"));
+            AV37marcarTodos = StringUtil.StrToBool( cgiGet( "vMARCARTODOS"));
             // GXKey is re-derived from the cookie on every post, so events that build encrypted
             // links use the current session key.
             GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));

@@ -16,7 +16,7 @@ namespace GeneXus.Programs {
    /// to a new .xlsx file in the temp folder. It returns the file path, a status code and a
    /// message.
    /// </summary>
-   public class exportacionconsolidadoevaluacionesaux : GXProcedure
+   public partial class exportacionconsolidadoevaluacionesaux : GXProcedure
    {
       /// <summary>
       /// Standalone entry. It builds and owns its context, which is why cleanup closes its
@@ -1518,7 +1518,7 @@ namespace GeneXus.Programs {
    /// Cursor definitions for the procedure. The index of each entry in def is the number passed to
    /// pr_default.execute.
    /// </summary>
-   public class exportacionconsolidadoevaluacionesaux__default : DataStoreHelperBase, IDataStoreHelper
+   public partial class exportacionconsolidadoevaluacionesaux__default : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )
       {

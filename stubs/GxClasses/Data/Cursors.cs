@@ -219,7 +219,7 @@ namespace GeneXus.Data.NTier
          using (SqliteCommand cmd = _ds.Db.CreateCommand())
          {
             cmd.CommandText = SqlDialect.Translate(c.Sql);
-            ParameterSetter setter = new ParameterSetter(cmd, c.Parameters);
+            ParameterSetter setter = new ParameterSetter(cmd, c.Parameters, SqlDialect.ColonParameters(cmd, c.Parameters));
             _helper.setParameters(cursor, setter, parms ?? new object[0]);
             if (c is UpdateCursor)
             {
@@ -265,11 +265,16 @@ namespace GeneXus.Data.NTier
    {
       readonly SqliteCommand _cmd;
       readonly ParDef[] _defs;
-      public ParameterSetter(SqliteCommand cmd, ParDef[] defs) { _cmd = cmd; _defs = defs; }
+      readonly string[] _order;
+      public ParameterSetter(SqliteCommand cmd, ParDef[] defs, string[] order) { _cmd = cmd; _defs = defs; _order = order; }
 
-      /// <summary>The i'th parameter's name: its definition's, else the i'th @name that the statement names.</summary>
+      /// <summary>
+      /// The i'th parameter's name: the i'th :name of a statement written so (see ColonParameters),
+      /// else its definition's, else the i'th @name that the statement names.
+      /// </summary>
       string Name(int i)
       {
+         if (_order != null && i <= _order.Length) return _order[i - 1];
          if (i <= _defs.Length) return _defs[i - 1].Name;
          List<string> names = new List<string>();
          foreach (Match m in Regex.Matches(_cmd.CommandText, @"@\w+"))
@@ -351,6 +356,31 @@ namespace GeneXus.Data.NTier
          if (top.Success)
             sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
          return sql;
+      }
+
+      static readonly Regex Colon = new Regex(@"(?<![\w:@'""]):([A-Za-z_]\w*)");
+
+      /// <summary>
+      /// SQL written with :name placeholders (another server's dialect) whose names are not those of
+      /// its parameter definitions (as some of part 026's export) binds its values by order: the
+      /// first name met takes the first value, and so on; the placeholders become @names. Null for
+      /// other SQL, whose values bind by their own names.
+      /// </summary>
+      public static string[] ColonParameters(SqliteCommand cmd, ParDef[] defs)
+      {
+         HashSet<string> defined = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+         foreach (ParDef d in defs) defined.Add(d.Name.TrimStart('@', ':'));
+         List<string> order = new List<string>();
+         bool byName = true;
+         string sql = Colon.Replace(cmd.CommandText, m =>
+         {
+            if (!order.Contains("@" + m.Groups[1].Value)) order.Add("@" + m.Groups[1].Value);
+            byName &= defined.Contains(m.Groups[1].Value);
+            return "@" + m.Groups[1].Value;
+         });
+         if (order.Count == 0 || byName) return null;
+         cmd.CommandText = sql;
+         return order.ToArray();
       }
 
       /// <summary>Values as stored: text without trailing blanks (as character columns compare), dates as ISO text.</summary>

@@ -13,6 +13,9 @@ namespace GeneXus.Utils
          if (index <= 0 || index > Count) Add(item); else Insert(index - 1, item);
       }
 
+      /// <summary>Adds a value of another type (a number of another size) as the collection's type.</summary>
+      public void Add(object item, int index) => Add((T)Convert.ChangeType(item, typeof(T)), index);
+
       /// <summary>The item at a 1-based position, as text.</summary>
       public string GetString(int index) => Convert.ToString(this[index - 1]);
    }

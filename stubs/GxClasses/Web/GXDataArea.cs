@@ -28,6 +28,9 @@ namespace GeneXus.Http
       public virtual string GetPgmdesc() => GetType().Name;
       public virtual void InitializeDynEvents() { }
       public virtual bool SupportAjaxEvent() => false;
+      /// <summary>A page embedded in another: its parameters, then its answer (none is embedded here).</summary>
+      public virtual void setparameters(object[] obj) { }
+      public virtual string getresponse(string sGXDynURL) => "";
       public virtual string AjaxOnSessionTimeout() => "";
    }
 
