@@ -106,6 +106,16 @@ namespace GeneXus.Http
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
       public string cgiGet(string name)
       {
+         string value = Posted(name);
+         // A transaction line's modified mark, which the generator's client script sets when a
+         // cell changes: set here when a cell's value differs from the one it was sent with.
+         if ((value == "" || value == "0") && name.StartsWith("nIsMod_", StringComparison.Ordinal) && RowChanged(name.Substring(name.LastIndexOf('_'))))
+            return "1";
+         return value;
+      }
+
+      string Posted(string name)
+      {
          string[] values = GxWindows.Form(context)?.GetValues(name);
          if (values == null) return "";
          for (int i = values.Length - 1; i >= 0; i--)
@@ -113,8 +123,21 @@ namespace GeneXus.Http
          return "";
       }
 
+      /// <summary>True when a cell of the row (suffix "_0001") was posted with another value than it was sent with (gxorig_cell).</summary>
+      bool RowChanged(string rowSuffix)
+      {
+         var form = GxWindows.Form(context);
+         if (form == null) return false;
+         foreach (string key in form.AllKeys)
+            if (key != null && key.StartsWith("gxorig_", StringComparison.Ordinal) && key.EndsWith(rowSuffix, StringComparison.Ordinal)
+                && Posted(key.Substring(7)) != Posted(key))
+               return true;
+         return false;
+      }
+
       /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
       public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
+      public void DeletePostValue(string name) { GxWindows.SetFormValue(context, name, null); }
 
       public string DecryptAjaxCall(string value) => value;
       public bool IsValidAjaxCall(bool insideAjaxCall) => true;
@@ -175,6 +198,16 @@ namespace GeneXus.Http
       /// </summary>
       public void AssignAttri(string component, bool sendAjax, string name, object value) { GxWindows.Assigned(context, component, name, value); }
       public void AssignProp(string component, bool sendAjax, string control, string property, string value, bool sendAjaxProp) { }
+      /// <summary>
+      /// A method of a control that the browser's script library draws (a message box's
+      /// ShowMessage): the plain HTML stand-in has no such control, so the values given to it (the
+      /// message's title and text) are shown as messages of the page.
+      /// </summary>
+      public void executeUsercontrolMethod(string component, bool sendAjax, string control, string method, string input, object[] parms)
+      {
+         foreach (object p in parms ?? new object[0])
+            if (!string.IsNullOrEmpty(Convert.ToString(p))) context.GX_msglist.addItem(Convert.ToString(p));
+      }
       public void setEventMetadata(string eventName, string metadata) { }
       public void SendSecurityToken(string cmpCtx) { }
       public void SendAjaxEncryptionKey() { }
