@@ -16,7 +16,7 @@ namespace GeneXus.Programs {
    /// to a new .xlsx file in the temp folder. It returns the file path, a status code and a
    /// message.
    /// </summary>
-   public class exportacionconsolidadoevaluacionesaux : GXProcedure
+   public partial class exportacionconsolidadoevaluacionesaux : GXProcedure
    {
       /// <summary>
       /// Standalone entry. It builds and owns its context, which is why cleanup closes its
@@ -1518,7 +1518,7 @@ namespace GeneXus.Programs {
    /// Cursor definitions for the procedure. The index of each entry in def is the number passed to
    /// pr_default.execute.
    /// </summary>
-   public class exportacionconsolidadoevaluacionesaux__default : DataStoreHelperBase, IDataStoreHelper
+   public partial class exportacionconsolidadoevaluacionesaux__default : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )
       {
@@ -1619,7 +1619,8 @@ namespace GeneXus.Programs {
          };
          def= new CursorDef[] {
              new CursorDef("P00DC2", "SELECT EvId, EvMetodo FROM TELLAVIO_EVAL WHERE EvId = :AV9FormularioItem__Evid ORDER BY EvId ",true, GxErrorMask.GX_NOMASK, false, this,prmP00DC2,1, GxCacheFrequency.OFF ,true,false )
-            ,new CursorDef("P00DC3", "SELECT T1.EEGId, T2.EEGId AS EEGId1, T1.EVCFunId, T1.EvRFunId, T2.EvOCarId, T2.EvOFunId, T1.EvId, T3.EVODcArId, T3.EVODcDepId, T1.EvFecIni, T1.EvNom, T4.EvOCarDesc, T1.EvFec, T1.EvMetodo, T1.EvCalifAEv, T1.EvJuiGloba, T1.EvFundExc, T1.EvRObs, T1.EvPuntFuer, T1.EvPuntDebi, T5.EEGDesc, T1.EvPostulad, T1.EvPostFund, T1.EvOObs, T1.EvFeedback, T2.EVCFunApe2, T2.EVCFunApe1, T2.EVCFunNom2, T2.EVCFunNom1, T6.EvRFunApe2, T6.EvRFunApe1, T6.EvRFunNom2, T6.EvRFunNom1, T7.EvOFunApe2, T7.EvOFunApe1, T7.EvOFunNom2, T7.EvOFunNom1 FROM (((((((TELLAVIO_EVAL T1 LEFT JOIN TELLAVIO_TABEVALFEED T2 ON T2.EEGId = T1.EEGId) INNER JOIN TELLAVIO_EVALEVALUADO T3 ON T3.EvId = T1.EvId) LEFT JOIN TELLAVIO_EVALEVALUADOCARGO T4 ON T4.EvOCarId = T2.EvOCarId) LEFT JOIN TELLAVIO_TABESTADOEVAL T5 ON T5.EEGId = T2.EEGId) LEFT JOIN TELLAVIO_EVALEVALUADORFUNCIONARIO T6 ON T6.EvRFunId = T1.EvRFunId) INNER JOIN TELLAVIO_EVALEVALUADOFUNCIONARIO T7 ON T7.EvOFunId = T1.EvOFunId) WHERE (T1.EvId = :AV9FormularioItem__Evid and T1.EvOFunId = :AV9FormularioItem__Evofunid and T2.EvOCarId = :AV9FormularioItem__Evocarid) AND (T1.EvRFunId = :AV9FormularioItem__Evrfunid) ORDER BY T1.EvId ",true, GxErrorMask.GX_NOMASK, false, this,prmP00DC3,1, GxCacheFrequency.OFF ,true,false )
+            // P00DC3 opened seven parentheses for its six joins; one is taken out.
+            ,new CursorDef("P00DC3", "SELECT T1.EEGId, T2.EEGId AS EEGId1, T1.EVCFunId, T1.EvRFunId, T2.EvOCarId, T2.EvOFunId, T1.EvId, T3.EVODcArId, T3.EVODcDepId, T1.EvFecIni, T1.EvNom, T4.EvOCarDesc, T1.EvFec, T1.EvMetodo, T1.EvCalifAEv, T1.EvJuiGloba, T1.EvFundExc, T1.EvRObs, T1.EvPuntFuer, T1.EvPuntDebi, T5.EEGDesc, T1.EvPostulad, T1.EvPostFund, T1.EvOObs, T1.EvFeedback, T2.EVCFunApe2, T2.EVCFunApe1, T2.EVCFunNom2, T2.EVCFunNom1, T6.EvRFunApe2, T6.EvRFunApe1, T6.EvRFunNom2, T6.EvRFunNom1, T7.EvOFunApe2, T7.EvOFunApe1, T7.EvOFunNom2, T7.EvOFunNom1 FROM ((((((TELLAVIO_EVAL T1 LEFT JOIN TELLAVIO_TABEVALFEED T2 ON T2.EEGId = T1.EEGId) INNER JOIN TELLAVIO_EVALEVALUADO T3 ON T3.EvId = T1.EvId) LEFT JOIN TELLAVIO_EVALEVALUADOCARGO T4 ON T4.EvOCarId = T2.EvOCarId) LEFT JOIN TELLAVIO_TABESTADOEVAL T5 ON T5.EEGId = T2.EEGId) LEFT JOIN TELLAVIO_EVALEVALUADORFUNCIONARIO T6 ON T6.EvRFunId = T1.EvRFunId) INNER JOIN TELLAVIO_EVALEVALUADOFUNCIONARIO T7 ON T7.EvOFunId = T1.EvOFunId) WHERE (T1.EvId = :AV9FormularioItem__Evid and T1.EvOFunId = :AV9FormularioItem__Evofunid and T2.EvOCarId = :AV9FormularioItem__Evocarid) AND (T1.EvRFunId = :AV9FormularioItem__Evrfunid) ORDER BY T1.EvId ",true, GxErrorMask.GX_NOMASK, false, this,prmP00DC3,1, GxCacheFrequency.OFF ,true,false )
             ,new CursorDef("P00DC4", "SELECT EvId, EvOFunId, EvOCarId, EvRFunId, EvObNom, EvObId FROM TELLAVIO_EVALOBJETIVOS WHERE EvId = :EvId and EvOFunId = :EvOFunId and EvOCarId = :EvOCarId and EvRFunId = :EvRFunId and EvOFunId = :AV17EvOFunId and EvOCarId = :AV18EvOCarId and EvRFunId = :AV19EvRFunId ORDER BY EvId, EvOFunId DESC, EvOCarId DESC, EvRFunId DESC, EvObId ",true, GxErrorMask.GX_NOMASK, false, this,prmP00DC4,100, GxCacheFrequency.OFF ,true,false )
             ,new CursorDef("P00DC5", "SELECT EvId, EvOFunId, EvOCarId, EvRFunId, EvObDesc, EvObId FROM TELLAVIO_EVALOBJETIVOS WHERE EvId = :EvId and EvOFunId = :EvOFunId and EvOCarId = :EvOCarId and EvRFunId = :EvRFunId and EvOFunId = :AV17EvOFunId and EvOCarId = :AV18EvOCarId and EvRFunId = :AV19EvRFunId ORDER BY EvId, EvOFunId DESC, EvOCarId DESC, EvRFunId DESC, EvObId ",true, GxErrorMask.GX_NOMASK, false, this,prmP00DC5,100, GxCacheFrequency.OFF ,true,false )
             ,new CursorDef("P00DC6", "SELECT T1.CarId, T1.CoCaFecVig, T1.DCArId, T1.DCDepId, T1.CoCId, T2.CoCNom, T2.CoCDes, T2.CoCCompTip, T1.ConEId, T1.CoCaOrden FROM (TELLAVIO_COMPETENCIACARGONIVEL T1 INNER JOIN TELLAVIO_COMPETENCIA T2 ON T2.CoCId = T1.CoCId) WHERE (T1.CarId = :AV18EvOCarId) AND (T1.CoCaFecVig = :AV30CoCaFecVig) AND (T1.DCArId = :AV42EVODcArId) AND (T1.DCDepId = :AV43EVODcDepId) ORDER BY T1.CarId, T1.CoCaFecVig DESC, T1.DCArId DESC, T1.DCDepId DESC, T1.CoCaFecVig DESC, T1.DCArId DESC, T1.DCDepId DESC, T1.DCArId DESC, T1.DCDepId DESC, T1.DCDepId DESC, T1.CoCaOrden ",true, GxErrorMask.GX_NOMASK, false, this,prmP00DC6,100, GxCacheFrequency.OFF ,true,false )

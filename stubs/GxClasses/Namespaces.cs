@@ -82,6 +82,11 @@ namespace GeneXus.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
 namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
 namespace HumanoV2 { internal class NamespaceAnchor {} }
+namespace GeneXus.DataAccess { internal class NamespaceAnchor {} }
+namespace GeneXus.Webpanels { internal class NamespaceAnchor {} }
+namespace GeneXus.Resorces { internal class NamespaceAnchor {} }
+namespace GeneXus.Buffers { internal class NamespaceAnchor {} }
+namespace GeneXus.Messaging.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.Art { internal class NamespaceAnchor {} }
 namespace GeneXus.Voice { internal class NamespaceAnchor {} }
 namespace GeneXus.Html { internal class NamespaceAnchor {} }
