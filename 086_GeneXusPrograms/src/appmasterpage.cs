@@ -35,6 +35,11 @@ namespace GeneXus.Programs {
          {
             dataArea.DispatchEvents( ) ;
          }
+         // A page that an event called (CallWebObject) is where the browser goes.
+         if ( StringUtil.Len( context.wjLoc) > 0 )
+         {
+            context.Redirect( context.wjLoc );
+         }
          if ( context.WillRedirect( ) )
          {
             return  ;
@@ -126,6 +131,8 @@ namespace GeneXus.Programs {
             case "DCNivel" : page = "dcnivel"; break;
             case "AREA" : page = "eduarea"; break;
             case "CARRERA" : page = "educarrera"; break;
+            case "Escalas grados" : page = "coescala"; break;
+            case "Escalas conductas" : page = "condesc"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

@@ -58,14 +58,28 @@ CREATE TABLE IF NOT EXISTS CoCargo (
    PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
--- Scale levels with their scores (calpuntajemaxminreq).
+-- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
+   CoEAclarac TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
-   CoEGrado   TEXT COLLATE NOCASE,
    PRIMARY KEY (CoEId, CoEId1)
+);
+
+-- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
+-- competency dictionary's tables, as are the grade scales (CoEscala).
+CREATE TABLE IF NOT EXISTS CondEsc1 (
+   ConEId     INTEGER NOT NULL,
+   ConEId1    INTEGER NOT NULL,
+   ConEGrado  TEXT COLLATE NOCASE,
+   ConEAclara TEXT COLLATE NOCASE,
+   ConEPuntaj INTEGER,
+   ConEFund   INTEGER,
+   ConEPostul INTEGER,
+   PRIMARY KEY (ConEId, ConEId1)
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
@@ -529,27 +543,70 @@ CREATE TABLE IF NOT EXISTS FUNATRVA (
 );
 
 CREATE TABLE IF NOT EXISTS EVOBJRES (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId     INTEGER,
+   EvOCarId INTEGER,
+   EvObId   INTEGER,
+   EvObDesc TEXT COLLATE NOCASE,
+   EvObNom  TEXT COLLATE NOCASE,
+   EvObRes  INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId       INTEGER,
+   EvOCarId   INTEGER,
+   EvSeId     INTEGER,
+   EvSeFecha  DATETIME,
+   EvSeComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESCND (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId      INTEGER,
+   EvOCarId  INTEGER,
+   CoCId1    INTEGER,
+   EvRCId    INTEGER,
+   EvConEId1 INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EvComNec (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId       INTEGER,
+   EvOCarId   INTEGER,
+   EvCNId     INTEGER,
+   EvCNFecha  DATETIME,
+   CompNecCod INTEGER,
+   EvCNDesc   TEXT COLLATE NOCASE,
+   EVvCNPlazo DATETIME,
+   EvCNReqCom TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULC (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER
+   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER,
+   EvResul         NUMERIC,
+   EvIngComentario TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULT (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId       INTEGER,
+   EvOCarId   INTEGER,
+   EVCFunId   INTEGER,
+   EvCalifAEv NUMERIC NOT NULL DEFAULT 0,
+   EvFec      DATETIME,
+   EvRObs     TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvOObs     TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPuntFuer TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPuntDebi TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvFundExc  TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPostulad INTEGER NOT NULL DEFAULT 0,
+   EvPostFund TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EEGId1     INTEGER,
+   EvJuiGloba TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvFeedback INTEGER,
+   EVODcArId  INTEGER,
+   EVODcDepId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS SUPERVI1 (
@@ -603,13 +660,15 @@ CREATE TABLE IF NOT EXISTS CoGrupo (
 );
 
 CREATE TABLE IF NOT EXISTS CoEscala (
-   CoEId  INTEGER PRIMARY KEY,
-   CoENom TEXT COLLATE NOCASE NOT NULL
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEComenta TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CondEsc (
-   ConEId  INTEGER PRIMARY KEY,
-   ConENom TEXT COLLATE NOCASE NOT NULL
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CoDiccio (
@@ -654,3 +713,146 @@ CREATE TABLE IF NOT EXISTS CargosCa (
    ScrCamId TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (FunId, FunAL, ScrCamId)
 );
+
+-- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
+CREATE TABLE IF NOT EXISTS Campos (
+   CamId      INTEGER NOT NULL,
+   CamDes     TEXT COLLATE NOCASE,
+   CamGrupo   INTEGER,
+   CamOrden   INTEGER,
+   CamTabla   TEXT COLLATE NOCASE,
+   CamTipo    TEXT COLLATE NOCASE,
+   CamPLEdici TEXT COLLATE NOCASE,
+   CamSumar   TEXT COLLATE NOCASE,
+   CamAtribut TEXT COLLATE NOCASE,
+   CamText    TEXT COLLATE NOCASE,
+   PRIMARY KEY (CamId)
+);
+
+-- Part 010: the reports and the fields that they show, group by, filter on and compute with.
+CREATE TABLE IF NOT EXISTS Informe (
+   InfId  INTEGER NOT NULL,
+   InfDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId)
+);
+
+CREATE TABLE IF NOT EXISTS Informe1 (
+   InfId      INTEGER NOT NULL,
+   InfCorCamp INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfAncho   NUMERIC,
+   PRIMARY KEY (InfId, InfCorCamp)
+);
+
+CREATE TABLE IF NOT EXISTS Informe2 (
+   InfId      INTEGER NOT NULL,
+   InfCorClas INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfSubtot  TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorClas)
+);
+
+CREATE TABLE IF NOT EXISTS Informe3 (
+   InfId      INTEGER NOT NULL,
+   InfCorFilt INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfCondici TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorFilt)
+);
+
+CREATE TABLE IF NOT EXISTS Informe4 (
+   InfId   INTEGER NOT NULL,
+   CamId      INTEGER NOT NULL,
+   InfCalTitu TEXT COLLATE NOCASE,
+   InfCalF1   TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, CamId)
+);
+
+-- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
+CREATE TABLE IF NOT EXISTS AcumHL (
+   AcuTipo    TEXT COLLATE NOCASE NOT NULL,
+   AcuId      INTEGER NOT NULL,
+   AcuDesc    TEXT COLLATE NOCASE,
+   AcuPeriodo TEXT COLLATE NOCASE,
+   PRIMARY KEY (AcuTipo, AcuId)
+);
+
+-- Parts 025, 026: evaluations (their method: 1 by objectives, 2 by competences), the global
+-- evaluation grades of a scale and the kinds of development commitment. The forms (EVRESULT) and
+-- what hangs on them are above.
+CREATE TABLE IF NOT EXISTS Evaluaci (
+   EvId     INTEGER NOT NULL PRIMARY KEY,
+   EvNom    TEXT COLLATE NOCASE NOT NULL,
+   EvDesc   TEXT COLLATE NOCASE,
+   EvFecIni DATETIME,
+   EvFecFin DATETIME,
+   EvMetodo INTEGER NOT NULL DEFAULT 1,
+   EEGId    INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EscEvGl1 (
+   EEGId      INTEGER NOT NULL,
+   EEGId1     INTEGER NOT NULL,
+   EEGDesc    TEXT COLLATE NOCASE NOT NULL,
+   EEGPostula INTEGER NOT NULL DEFAULT 0,
+   PRIMARY KEY (EEGId, EEGId1)
+);
+
+CREATE TABLE IF NOT EXISTS TipCompN (
+   CompNecCod INTEGER NOT NULL PRIMARY KEY,
+   CompNecDes TEXT COLLATE NOCASE
+);
+
+-- Part 026: the export's SQL (exportacionconsolidadoevaluacionesaux) names its tables TELLAVIO_*.
+-- These views are the same rows. It joins a form to its co-evaluator and to its global grade on
+-- EEGId alone: the views of forms give each form its own row number as EEGId, so that those joins
+-- find the form's own row.
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVAL AS
+   SELECT R.rowid AS EEGId, R.EvId, R.EvOFunId, R.EvOCarId, R.EvRFunId, R.EVCFunId, E.EvNom, E.EvFecIni, E.EvMetodo,
+          R.EvFec, R.EvCalifAEv, R.EvJuiGloba, R.EvFundExc, R.EvRObs, R.EvPuntFuer, R.EvPuntDebi, R.EvPostulad,
+          R.EvPostFund, R.EvOObs, R.EvFeedback
+   FROM EVRESULT R JOIN Evaluaci E ON E.EvId = R.EvId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_TABEVALFEED AS
+   SELECT R.rowid AS EEGId, R.EvOCarId, R.EvOFunId, C.FunApe2 AS EVCFunApe2, C.FunApe1 AS EVCFunApe1,
+          C.FunNom2 AS EVCFunNom2, C.FunNom1 AS EVCFunNom1
+   FROM EVRESULT R LEFT JOIN Funciona C ON C.FunId = R.EVCFunId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_TABESTADOEVAL AS
+   SELECT R.rowid AS EEGId, G.EEGDesc
+   FROM EVRESULT R JOIN Evaluaci E ON E.EvId = R.EvId JOIN EscEvGl1 G ON G.EEGId = E.EEGId AND G.EEGId1 = R.EEGId1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADO AS SELECT EvId, EVODcArId, EVODcDepId FROM EVRESULT;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADOCARGO AS SELECT CarId AS EvOCarId, CarDesc1 AS EvOCarDesc FROM Cargos;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADORFUNCIONARIO AS
+   SELECT FunId AS EvRFunId, FunApe2 AS EvRFunApe2, FunApe1 AS EvRFunApe1, FunNom2 AS EvRFunNom2, FunNom1 AS EvRFunNom1 FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADOFUNCIONARIO AS
+   SELECT FunId AS EvOFunId, FunApe2 AS EvOFunApe2, FunApe1 AS EvOFunApe1, FunNom2 AS EvOFunNom2, FunNom1 AS EvOFunNom1 FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALOBJETIVOS AS SELECT * FROM EVOBJRES;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIACARGONIVEL AS
+   SELECT C.CarId, C.CoCaFecVig, C.DCArId, C.DCDepId, C.CoCId, D.ConEId, C.CoCaOrden
+   FROM CoCargo C LEFT JOIN CoDiccio D ON D.CoCId = C.CoCId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIA AS SELECT * FROM CoDiccio;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPNEC AS SELECT * FROM EvComNec;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPNECESIDAD AS SELECT * FROM TipCompN;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIANECESIDAD AS SELECT * FROM TipCompN;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALSEGUIMIENTOCOMPROMISOS AS SELECT * FROM EVSEGREU;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIAGRADOEVA AS
+   SELECT G.CoCId, G.CoEId1, G.CoCGDes, S.CoEGrado, S.CoENA, G.CoEId1 AS CoCGOrden
+   FROM CoDicci1 G JOIN CoDiccio D ON D.CoCId = G.CoCId LEFT JOIN CoEscal1 S ON S.CoEId = D.CoEId AND S.CoEId1 = G.CoEId1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALUACIONGRADO AS SELECT CoEId, CoEId1 FROM CoEscal1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPETENCIA AS
+   SELECT EvId, EvOFunId, EvOCarId, EvRFunId, CoCId1, CoCId1 AS CoCId, EvRCId, EvConEId1 FROM EVRESCND;

@@ -36,6 +36,7 @@ namespace GeneXus.WebControls
 
       public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
       public void removeAllItems() { _items.Clear(); }
+      public void removeItem(string value) { _items.RemoveAll(item => StringUtil.StrCmp(item.Key, value) == 0); }
 
       /// <summary>The value when it is one of the items; else the first item's value.</summary>
       public override string getValidValue(string value)
@@ -70,15 +71,20 @@ namespace GeneXus.WebControls
    {
    }
 
-   public class GXCheckbox
+   /// <summary>A control's state that pages read through the base type: whether it shows and takes input.</summary>
+   public abstract class GXWebControl
+   {
+      public int Visible = 1;
+      public int Enabled = 1;
+   }
+
+   public class GXCheckbox : GXWebControl
    {
       public string Name = "";
       public string WebTags = "";
       public string Caption = "";
       public string CheckedValue = "";
       public string UncheckedValue = "";
-      public int Visible = 1;
-      public int Enabled = 1;
    }
 
    public partial class GXWebColumn
