@@ -412,12 +412,12 @@ namespace GeneXus.Programs {
    /// </summary>
    public class evaluacio__tellavio_master : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+      private static GeneXus.Data.NTier.CursorDef[] def;
       public GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
          // Always an empty cursor list, which matches the empty definition array.
-         return new GeneXus.Data.NTier.ADO.Cursor[0];
+         return new GeneXus.Data.NTier.Cursor[0];
       }
 
       private void cursorDefinitions( )
@@ -426,7 +426,7 @@ namespace GeneXus.Programs {
          // shared by every instance after that.
          if ( def == null )
          {
-            def = new GeneXus.Data.NTier.ADO.CursorDef[0];
+            def = new GeneXus.Data.NTier.CursorDef[0];
          }
       }
 

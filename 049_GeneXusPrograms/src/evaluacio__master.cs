@@ -4,13 +4,13 @@ using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Programs {
 	public class evaluacio__master : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
 	{
-		private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+		private static GeneXus.Data.NTier.CursorDef[] def;
 		public GeneXus.Data.NTier.ICursor[] getCursors( )
 		{
 			// Builds the shared definition table on first call only; the returned cursor array is
 			// always empty, so this store runs no queries.
 			cursorDefinitions() ;
-			return new GeneXus.Data.NTier.ADO.Cursor[ ] {};
+			return new GeneXus.Data.NTier.Cursor[ ] {};
 		}
 
 		private void cursorDefinitions( )
@@ -18,7 +18,7 @@ namespace GeneXus.Programs {
 			// Static field, so the empty table is created once and shared by all instances.
 			if ( def == null )
 			{
-				 def = new GeneXus.Data.NTier.ADO.CursorDef[] {};
+				 def = new GeneXus.Data.NTier.CursorDef[] {};
 			}
 		}
 

@@ -8,6 +8,7 @@ using System.Threading;
 using GeneXus;
 using GeneXus.Application;
 using GeneXus.Utils;
+using GeneXus.Procedure;
 using GeneXus.Resources;
 
 namespace GeneXus.Programs {

@@ -4,6 +4,7 @@ using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Utils;
+using GeneXus.Procedure;
 using GeneXus.Resources;
 using GeneXus.Programs;
 using System.Threading;

@@ -78,3 +78,17 @@ namespace GeneXus.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSearch { internal class NamespaceAnchor {} }
 namespace GeneXusWorkflow.Engine { internal class NamespaceAnchor {} }
 namespace HumanoV2 { internal class NamespaceAnchor {} }
+namespace GeneXus.Service { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLSerialize { internal class NamespaceAnchor {} }
+namespace GeneXus.Localization { internal class NamespaceAnchor {} }
+namespace GeneXus.Management { internal class NamespaceAnchor {} }
+namespace GeneXus.Attributes { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Engine { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.WebSocket { internal class NamespaceAnchor {} }
+namespace Artech.Core { internal class NamespaceAnchor {} }
+namespace Artech.Core.Extensions { internal class NamespaceAnchor {} }
+namespace Artech.Security { internal class NamespaceAnchor {} }
+namespace GxEncryptionLib { internal class NamespaceAnchor {} }
+namespace System.Web.Script.Serialization { internal class NamespaceAnchor {} }
+namespace GeneXus.Webservices { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.wwpbaseobjects { internal class NamespaceAnchor {} }

@@ -80,6 +80,12 @@ namespace GeneXus.Procedure
 {
    public abstract class GXProcedure : GXBaseObject
    {
+      /// <summary>Runs the procedure's work on a pool thread (a procedure submitted to run apart), in the caller's culture.</summary>
+      protected void Submit(WaitCallback work, object procedure)
+      {
+         ThreadPool.QueueUserWorkItem(PropagateCulture(work), procedure);
+      }
+
       protected void ExitApp()
       {
          if (IsMain) context.CloseConnections();

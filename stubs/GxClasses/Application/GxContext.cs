@@ -329,17 +329,23 @@ namespace GeneXus.Application
       public void ajax_rspEndCmp() { }
    }
 
-   /// <summary>The messages that a program adds for the user to read.</summary>
+   /// <summary>The messages that a program adds for the user to read, each with its code (its value) where it has one.</summary>
    public class msglist : List<string>
    {
+      readonly List<string> _values = new List<string>();
       public short DisplayMode { get; set; }
-      public void addItem(string text) { Add(text); }
-      public void addItem(string text, int type, string att) { Add(text); }
-      public void addItem(string text, int type, string att, bool keep) { Add(text); }
-      public void addItem(string text, string code, int type, string att) { Add(text); }
-      public void addItem(string text, string code, int type, string att, bool keep) { Add(text); }
+      void Add(string text, string code) { Add(text); _values.Add(code ?? ""); }
+      public void addItem(string text) { Add(text, ""); }
+      public void addItem(string text, int type, string att) { Add(text, ""); }
+      public void addItem(string text, int type, string att, bool keep) { Add(text, ""); }
+      public void addItem(string text, string code, int type, string att) { Add(text, code); }
+      public void addItem(string text, string code, int type, string att, bool keep) { Add(text, code); }
       public int ItemCount => Count;
       public string getItemText(int i) => this[i - 1];
+      /// <summary>The code of the i'th message (1-based), "" for one added without a code.</summary>
+      public string getItemValue(int i) => i >= 1 && i <= _values.Count ? _values[i - 1] : "";
+      public void removeAllItems() { Clear(); }
+      public new void Clear() { base.Clear(); _values.Clear(); }
    }
 
    public interface IGxSession

@@ -62,5 +62,40 @@ namespace GeneXus.Utils
       public void AppendAllText(string text, string encoding) => Run(() => File.AppendAllText(FullName, text, Encoding.GetEncoding(encoding)));
 
       public string GetAbsoluteName() => Path.GetFullPath(FullName);
+
+      /// <summary>Makes the file empty (a new one where there is none).</summary>
+      public void Create() => Run(() => File.WriteAllBytes(FullName, new byte[0]));
+
+      public GxSimpleCollection<string> ReadAllLines(string encoding)
+      {
+         GxSimpleCollection<string> lines = new GxSimpleCollection<string>();
+         Run(() => lines.AddRange(File.ReadAllLines(FullName, Encode(encoding))));
+         return lines;
+      }
+
+      // The file opened line by line: for writing (OpenWrite, WriteLine) or reading (OpenRead, ReadLine, Eof), until Close.
+      StreamWriter _writer;
+      StreamReader _reader;
+
+      static Encoding Encode(string encoding) => string.IsNullOrEmpty(encoding) ? new UTF8Encoding(false) : Encoding.GetEncoding(encoding);
+
+      public void OpenWrite(string encoding) => Run(() => { Close(); _writer = new StreamWriter(FullName, false, Encode(encoding)); });
+      public void OpenRead(string encoding) => Run(() => { Close(); _reader = new StreamReader(FullName, Encode(encoding)); });
+      public void WriteLine(string line) => Run(() => _writer.WriteLine(line));
+      public string ReadLine()
+      {
+         string line = "";
+         Run(() => line = _reader.ReadLine() ?? "");
+         return line;
+      }
+      public bool Eof => _reader == null || _reader.EndOfStream;
+
+      public void Close()
+      {
+         _writer?.Dispose();
+         _reader?.Dispose();
+         _writer = null;
+         _reader = null;
+      }
    }
 }

@@ -13,6 +13,9 @@ namespace GeneXus.Utils
          if (index <= 0 || index > Count) Add(item); else Insert(index - 1, item);
       }
 
+      /// <summary>The item at a 1-based position.</summary>
+      public T Item(int index) => this[index - 1];
+
       /// <summary>The item at a 1-based position, as text.</summary>
       public string GetString(int index) => Convert.ToString(this[index - 1]);
    }

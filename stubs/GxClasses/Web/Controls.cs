@@ -19,6 +19,7 @@ namespace GeneXus.WebControls
    /// <summary>A control that lists items (combo box, list box).</summary>
    public abstract class GXWebListControl
    {
+      public string CurrentValue = "";
       public abstract int ItemCount { get; }
       public abstract string getValidValue(string value);
    }
@@ -28,7 +29,6 @@ namespace GeneXus.WebControls
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
       public string Name = "";
       public string WebTags = "";
-      public string CurrentValue = "";
       public int Visible = 1;
       public int Enabled = 1;
 

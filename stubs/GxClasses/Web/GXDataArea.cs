@@ -11,7 +11,6 @@ namespace GeneXus.Http
    {
       public GXMasterPage MasterPageObj;
 
-      protected virtual void createObjects() { }
       public virtual void initialize_properties() { }
       /// <summary>The page's start: reads the posted values and runs its Start event.</summary>
       public virtual short ExecuteStartEvent() => 0;

@@ -34,6 +34,12 @@ namespace GeneXus.Http
 
       public abstract void webExecute();
 
+      /// <summary>The i'th parameter given (to a component's componentprepare, a business component's LoadKey), or null when there are fewer.</summary>
+      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
+
+      /// <summary>Makes the page's controls (a page, a component or a business component makes its own).</summary>
+      protected virtual void createObjects() { }
+
       /// <summary>
       /// The component that a page holds, made by name (nameSpace.name) with the given constructor
       /// arguments; a null component when the program has no class of that name.

@@ -63,7 +63,6 @@ namespace GeneXus.Http
       public virtual void setparameters(object[] parms) { }
       public virtual string getresponse(string dynUrl) => "";
 
-      protected virtual void createObjects() { }
       public virtual void initialize_properties() { }
       public virtual string GetPgmname() => GetType().Name;
       public virtual string GetPgmdesc() => GetType().Name;
@@ -88,8 +87,6 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
-      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:

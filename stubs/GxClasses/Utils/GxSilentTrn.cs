@@ -1,0 +1,56 @@
+// Stand-in for the generator's runtime library: business components. A business component's SDT
+// (GxSilentTrnSdt) holds the values of one row and hands its work to the program's silent
+// transaction (IGxSilentTrn, the X_bc class), which checks and writes the row as its page would.
+// The runtime's message SDT (SdtMessages_Message), whose collections procedures hand back.
+using System.Collections.Generic;
+using GeneXus.Application;
+
+namespace GeneXus.Utils
+{
+   public interface IGxSilentTrn
+   {
+      IGxContext context { get; set; }
+      void SetSDT(GxSilentTrnSdt sdt, short sdtToBc);
+      void LoadKey(object[] key);
+      void Save();
+      bool Insert();
+      int Errors();
+      msglist GetMessages();
+      string GetMode();
+   }
+
+   public abstract class GxSilentTrnSdt : GxUserType
+   {
+      IGxSilentTrn _trn;
+      readonly HashSet<string> _dirty = new HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
+
+      public GxSilentTrnSdt() { }
+      public GxSilentTrnSdt(IGxContext context) : base(context) { }
+
+      /// <summary>The program's silent transaction of this SDT (made on first use, bound to this SDT's values).</summary>
+      protected abstract IGxSilentTrn CreateTransaction();
+
+      public IGxSilentTrn getTransaction()
+      {
+         if (_trn == null)
+         {
+            _trn = CreateTransaction();
+            _trn.SetSDT(this, 0);
+         }
+         return _trn;
+      }
+
+      public void Save() { getTransaction().Save(); }
+      public bool Insert() => getTransaction().Insert();
+
+      /// <summary>A property that was given a value (UpdateDirties copies only those).</summary>
+      protected void SetDirty(string name) { _dirty.Add(name); }
+      public bool IsDirty(string name) => _dirty.Contains(name);
+   }
+
+   public class SdtMessages_Message : GxUserType
+   {
+      public SdtMessages_Message() { }
+      public SdtMessages_Message(IGxContext context) : base(context) { }
+   }
+}
