@@ -124,6 +124,7 @@ namespace GeneXus.Programs {
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;
+            case "EVALUA" : page = "evaluaciones"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

@@ -144,6 +144,7 @@ CREATE TABLE IF NOT EXISTS Funciona (
    FunCtaStrA TEXT COLLATE NOCASE,
    FunCp      INTEGER,
    FunEmail   TEXT COLLATE NOCASE,
+   FunEmailIn TEXT COLLATE NOCASE,
    FunBIncluy TEXT COLLATE NOCASE,
    FunBCodDep INTEGER,
    FunBCarCar INTEGER,
@@ -407,7 +408,7 @@ CREATE TABLE IF NOT EXISTS EVRESULC (
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULT (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER, EvId INTEGER, EvOCarId INTEGER, EvFunPubli INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS SUPERVI1 (
@@ -501,4 +502,52 @@ CREATE TABLE IF NOT EXISTS RelCarAr (
    CarIdRel   INTEGER,
    AreaIdRel  INTEGER,
    DeptoIdRel INTEGER
+);
+
+-- Part 049: evaluations (evaluacio, levaluacion, evnomrepetido), their global scales (the combo of
+-- evaluacio) and the self-service notifications that notifying the evaluators writes (notifag_bc).
+CREATE TABLE IF NOT EXISTS Evaluaci (
+   EvId       INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
+   EvNom      TEXT COLLATE NOCASE,
+   EvDesc     TEXT COLLATE NOCASE,
+   EvFecIni   DATE,
+   EvFecFin   DATE,
+   EvIngIni   DATE,
+   EvIngFin   DATE,
+   EvCNFecIni DATE,
+   EvCNFecFin DATE,
+   EvSegFecIn DATE,
+   EvSegFecFi DATE,
+   EvMetodo   INTEGER,
+   EvPublicar INTEGER,
+   EvIncObser INTEGER,
+   EvIncPunto INTEGER,
+   EvIncRecom INTEGER,
+   EvObsEvalu INTEGER,
+   EvFecIngDO DATE,
+   EvFecIngHO DATE,
+   EvAutEDFec DATE,
+   EvAutEHFec DATE,
+   EvComentar INTEGER,
+   EvFunExcel INTEGER,
+   EvJuicioGl INTEGER,
+   EvIncSegui INTEGER,
+   EvPostular INTEGER,
+   EvCantMaxP INTEGER,
+   EEGId      INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EscEvGlo (
+   EEGId  INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
+   EEGNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS NotifAG (
+   NotiFunId  INTEGER NOT NULL,
+   NotiFecha  DATE NOT NULL,
+   NotiTipo   TEXT COLLATE NOCASE NOT NULL,
+   NotiDesc   TEXT COLLATE NOCASE,
+   NotiEstado TEXT COLLATE NOCASE,
+   NotiFchVis DATETIME,
+   PRIMARY KEY (NotiFunId, NotiFecha, NotiTipo)
 );

@@ -327,6 +327,10 @@ namespace GeneXus.Data.NTier
          sql = Convert_.Replace(sql, m => "CAST(" + m.Groups[2].Value + " AS " + (m.Groups[1].Value.ToLowerInvariant().Contains("char") ? "TEXT" : m.Groups[1].Value) + ")");
          sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
+         // TOP(100) PERCENT (all the rows, so that a derived table may be ordered): no limit.
+         sql = Regex.Replace(sql, @"\bTOP\s*\(\s*100\s*\)\s*PERCENT\s+", "", RegexOptions.IgnoreCase);
+         // GETDATE() - n: n days before now.
+         sql = Regex.Replace(sql, @"\bGETDATE\(\)\s*-\s*(\d+)", "datetime('now','localtime','-$1 days')", RegexOptions.IgnoreCase);
          sql = Regex.Replace(sql, @"\bGETDATE\(\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
          Match top = Top.Match(sql);
          if (top.Success)

@@ -8,6 +8,7 @@
 // ErrDescription.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Configuration;
@@ -97,8 +98,10 @@ namespace GeneXus.Mail
       }
 
       /// <summary>
-      /// The server of the program's settings, or the pickup folder that the configuration names (its
-      /// smtp section, read outside the request: Mono maps the configuration's path through the request).
+      /// The server of the program's settings, or the pickup folder that the configuration names: the
+      /// smtp section of the application's own configuration file (web.config under the web server,
+      /// the tests' file in the tests), read from the file (in-process pages put System.Web's
+      /// configuration in place of the file's).
       /// </summary>
       SmtpClient Client()
       {
@@ -108,7 +111,8 @@ namespace GeneXus.Mail
          HttpContext.Current = null;
          try
          {
-            section = System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            section = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).GetSection("system.net/mailSettings/smtp") as SmtpSection;
             client = new SmtpClient();
          }
          finally { HttpContext.Current = current; }
