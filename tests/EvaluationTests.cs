@@ -64,9 +64,11 @@ namespace Tests
          Dictionary<string, string> form = page.FormWith("W0002EENTER.");
          form["W0002EVNOM"] = "Anual 2024 (cerrada)";
          form["W0002EVFECFIN"] = "30/11/24";
+         form["W0002EVDESC"] = "Cerrada";
          browser.Post(() => new evaluaciones(), page.Action, form);
 
          Assert.Equal(new[] { "Anual 2024 (cerrada)|2024-01-01|2024-11-30|2|0" }, Rows(folder));
+         Assert.Equal("Modifica Evaluación Anual 2024, Evaluación = Anual 2024 (cerrada), Descripción = Cerrada, Período evaluado hasta = 30/11/2024", Audit(folder));
       }
 
       [Fact]
