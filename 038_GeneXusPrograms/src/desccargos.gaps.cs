@@ -218,6 +218,13 @@ namespace GeneXus.Programs {
                            /* Execute user event: 'ModDescCargo' */
                            E16652 ();
                         }
+                        else if ( StringUtil.StrCmp(sEvt, "'MODADICIONALES'") == 0 )
+                        {
+                           context.wbHandled = 1;
+                           dynload_actions( ) ;
+                           /* Execute user event: 'ModAdicionales' */
+                           E20652 ();
+                        }
                         else if ( StringUtil.StrCmp(sEvt, "'MODIDIOMA'") == 0 )
                         {
                            context.wbHandled = 1;
@@ -253,13 +260,33 @@ namespace GeneXus.Programs {
                      sEvtType = StringUtil.Left( sEvt, 4);
                      sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-4));
                      nCmpId = (short)(NumberUtil.Val( sEvtType, "."));
+                     // The component named in its posted field (W0051, W0145) is made again,
+                     // so that the event reaches the component that the page showed.
                      if ( nCmpId == 51 )
                      {
+                        OldWebcdesccargo = cgiGet( "W0051");
+                        if ( ( StringUtil.Len( OldWebcdesccargo) == 0 ) || ( StringUtil.StrCmp(OldWebcdesccargo, WebComp_Webcdesccargo_Component) != 0 ) )
+                        {
+                           WebComp_Webcdesccargo = getWebComponent(GetType(), "GeneXus.Programs", OldWebcdesccargo, new Object[] {context} );
+                           WebComp_Webcdesccargo.ComponentInit();
+                           WebComp_Webcdesccargo.Name = "OldWebcdesccargo";
+                           WebComp_Webcdesccargo_Component = OldWebcdesccargo;
+                        }
                         WebComp_Webcdesccargo.componentprocess("W0051", "", sEvt);
+                        WebComp_Webcdesccargo_Component = OldWebcdesccargo;
                      }
                      else if ( nCmpId == 145 )
                      {
+                        OldWebcocargos = cgiGet( "W0145");
+                        if ( ( StringUtil.Len( OldWebcocargos) == 0 ) || ( StringUtil.StrCmp(OldWebcocargos, WebComp_Webcocargos_Component) != 0 ) )
+                        {
+                           WebComp_Webcocargos = getWebComponent(GetType(), "GeneXus.Programs", OldWebcocargos, new Object[] {context} );
+                           WebComp_Webcocargos.ComponentInit();
+                           WebComp_Webcocargos.Name = "OldWebcocargos";
+                           WebComp_Webcocargos_Component = OldWebcocargos;
+                        }
                         WebComp_Webcocargos.componentprocess("W0145", "", sEvt);
+                        WebComp_Webcocargos_Component = OldWebcocargos;
                      }
                   }
                   context.wbHandled = 1;
@@ -397,6 +424,8 @@ namespace GeneXus.Programs {
       protected void wb_component_652( string prefix ,
                                        GXWebComponent component )
       {
+         /* The component's program, by which a post of its event makes it again (EVT652). */
+         GxWebStd.gx_hidden_field( context, prefix, ( component is GXNullWebComponent ? "" : component.GetType().Name));
          context.WriteHtmlText( "<div id=\"gxHTMLWrp"+prefix+"\">") ;
          component.componentdraw();
          context.WriteHtmlText( "</div>") ;
@@ -456,7 +485,7 @@ namespace GeneXus.Programs {
             wb_section_652( tblTableeduformal_Internalname, tblTableeduformal_Visible, "Educación formal", imgModeducacion_Internalname, "Modificar educación", imgModeducacion_Visible, "E'MODEDUCACION'.", "W0075", WebComp_Webcdeducacion) ;
             wb_section_652( tblTableedunoformal_Internalname, tblTableedunoformal_Visible, "Educación no formal", "", "", 0, "", "W0088", WebComp_Webcdeducacion2) ;
             wb_section_652( tblTableidiomas_Internalname, tblTableidiomas_Visible, "Idiomas", imgModeducacionidioma_Internalname, "Modificar idiomas", imgModeducacionidioma_Visible, "E'MODIDIOMA'.", "W0100", WebComp_Webcdctraicioma) ;
-            wb_section_652( tblTable16_Internalname, 1, "Requisitos adicionales", "", "", 0, "", "W0115", WebComp_Webcdcreqadicionales) ;
+            wb_section_652( tblTable16_Internalname, 1, "Requisitos adicionales", imgModreqadic_Internalname, "Modificar requisitos adicionales", imgModreqadic_Visible, "E'MODADICIONALES'.", "W0115", WebComp_Webcdcreqadicionales) ;
             wb_section_652( tblTable17_Internalname, 1, "Requisitos específicos", "", "", 0, "", "W0130", WebComp_Webcdcreqespecificos) ;
             wb_section_652( tblTablecompetencias_Internalname, tblTablecompetencias_Visible, "Competencias", "", "", 0, "", "W0145", WebComp_Webcocargos) ;
             wb_section_652( tblTable19_Internalname, 1, "Funcionarios en el cargo", "", "", 0, "", "W0156", WebComp_Webfuncargos) ;

@@ -125,6 +125,8 @@ namespace GeneXus.Programs {
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;
             case "EVALUA" : page = "evaluaciones"; break;
+            case "Escalas grados" : page = "coescala"; break;
+            case "Escalas conductas" : page = "condesc"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

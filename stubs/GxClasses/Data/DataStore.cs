@@ -139,15 +139,41 @@ namespace GeneXus.Data.ADO
          }
       }
 
+      SqliteTransaction _tx;
+
+      /// <summary>The open transaction, begun by the first statement that writes (see Commit).</summary>
+      internal SqliteTransaction Transaction => _tx;
+
+      internal void BeginWrite()
+      {
+         if (_tx == null) _tx = Db.BeginTransaction();
+      }
+
+      /// <summary>Closing commits what a program wrote and did not commit or roll back.</summary>
       public void Close()
       {
+         Commit();
          _db?.Dispose();
          _db = null;
       }
 
-      /// <summary>Statements are committed as they run.</summary>
-      public void Commit() { }
-      public void Rollback() { }
+      /// <summary>
+      /// Within a web request, what was written since the last commit or rollback is kept (Commit,
+      /// or the end of the request, when the page closes its connections) or undone (Rollback), as a
+      /// transaction's pages ask (CommitDataStores, RollbackDataStores). Outside a request (a
+      /// procedure run by itself) each statement is kept as it runs.
+      /// </summary>
+      public void Commit()
+      {
+         _tx?.Commit();
+         _tx = null;
+      }
+
+      public void Rollback()
+      {
+         _tx?.Rollback();
+         _tx = null;
+      }
    }
 }
 

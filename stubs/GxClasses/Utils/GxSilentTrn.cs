@@ -1,7 +1,6 @@
 // Stand-in for the generator's runtime library: business components. A business component's SDT
 // (GxSilentTrnSdt) holds the values of one row and hands its work to the program's silent
 // transaction (IGxSilentTrn, the X_bc class), which checks and writes the row as its page would.
-// The runtime's message SDT (SdtMessages_Message), whose collections procedures hand back.
 using System.Collections.Generic;
 using GeneXus.Application;
 
@@ -46,11 +45,5 @@ namespace GeneXus.Utils
       /// <summary>A property that was given a value (UpdateDirties copies only those).</summary>
       protected void SetDirty(string name) { _dirty.Add(name); }
       public bool IsDirty(string name) => _dirty.Contains(name);
-   }
-
-   public class SdtMessages_Message : GxUserType
-   {
-      public SdtMessages_Message() { }
-      public SdtMessages_Message(IGxContext context) : base(context) { }
    }
 }

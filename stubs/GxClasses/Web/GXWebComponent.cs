@@ -121,6 +121,11 @@ namespace GeneXus.Http
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
          SessionKey(context);
+         if (GxWindows.OpenPrompt(context, httpContext))
+         {
+            GxWindows.Finish(context, httpContext);
+            return;
+         }
          ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
