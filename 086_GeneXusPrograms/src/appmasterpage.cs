@@ -129,6 +129,7 @@ namespace GeneXus.Programs {
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;
+            case "EVALUA" : page = "evaluaciones"; break;
             case "Escalas grados" : page = "coescala"; break;
             case "Escalas conductas" : page = "condesc"; break;
             default : return "";
