@@ -25,7 +25,6 @@ using GeneXus.WebServices;
 using GeneXus.Http.Server;
 using GeneXus.Mime;
 using GxEncryption;
-using GxRegex;
 namespace GeneXus.Programs
 {
    public partial class educacio : GXDataArea , System.Web.SessionState.IRequiresSessionState

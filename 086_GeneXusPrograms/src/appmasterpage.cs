@@ -131,6 +131,7 @@ namespace GeneXus.Programs {
             case "DCNivel" : page = "dcnivel"; break;
             case "AREA" : page = "eduarea"; break;
             case "CARRERA" : page = "educarrera"; break;
+            case "EVALUA" : page = "evaluaciones"; break;
             case "Escalas grados" : page = "coescala"; break;
             case "Escalas conductas" : page = "condesc"; break;
             default : return "";

@@ -369,6 +369,10 @@ namespace GeneXus.Data.NTier
          // Text joined with + to a quoted literal (UPPER(x) + ' (ANTERIOR)'): SQLite joins text with ||.
          sql = Regex.Replace(sql, @"\+\s*(?=')", "|| ");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
+         // TOP(100) PERCENT (all the rows, so that a derived table may be ordered): no limit.
+         sql = Regex.Replace(sql, @"\bTOP\s*\(\s*100\s*\)\s*PERCENT\s+", "", RegexOptions.IgnoreCase);
+         // GETDATE() - n: n days before now.
+         sql = Regex.Replace(sql, @"\bGETDATE\(\)\s*-\s*(\d+)", "datetime('now','localtime','-$1 days')", RegexOptions.IgnoreCase);
          sql = Regex.Replace(sql, @"\bGETDATE\(\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
          Match top = Top.Match(sql);
          if (top.Success)

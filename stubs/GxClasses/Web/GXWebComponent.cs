@@ -63,7 +63,6 @@ namespace GeneXus.Http
       public virtual void setparameters(object[] parms) { }
       public virtual string getresponse(string dynUrl) => "";
 
-      protected virtual void createObjects() { }
       public virtual void initialize_properties() { }
       public virtual string GetPgmname() => GetType().Name;
       public virtual string GetPgmdesc() => GetType().Name;
