@@ -19,7 +19,7 @@ namespace GeneXus.Programs {
    /// sent. The AV*A* fields keep those sent-out values so the audit text can list only the fields
    /// that changed.
    /// </summary>
-   public class familiar : GXDataArea , System.Web.SessionState.IRequiresSessionState
+   public partial class familiar : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {
       protected void INITENV( )
       {

@@ -42,6 +42,9 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace Artech.Security { internal class NamespaceAnchor {} }
+namespace GeneXus.Combos { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls { internal class NamespaceAnchor {} }
 namespace GeneXus.SecurityProxies { internal class NamespaceAnchor {} }
 namespace GeneXus.Base { internal class NamespaceAnchor {} }
 namespace GeneXus.Notifications { internal class NamespaceAnchor {} }

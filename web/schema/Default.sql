@@ -299,11 +299,23 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 -- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
 -- employee columns that it names (the reorganization, part 113, creates most of them with more).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
-   FunId INTEGER
+   FunId INTEGER,
+   DocId INTEGER,
+   TDocId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
-   FunId INTEGER
+   FunId      INTEGER NOT NULL,
+   FamId      INTEGER NOT NULL,
+   FamNom     TEXT COLLATE NOCASE NOT NULL,
+   FamPrtId   INTEGER,
+   FamNacDia  INTEGER,
+   FamNacMes  INTEGER,
+   FamNacAnio INTEGER,
+   FamNotas   TEXT COLLATE NOCASE,
+   FamEmpresa TEXT COLLATE NOCASE,
+   FamCargo   TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, FamId)
 );
 
 CREATE TABLE IF NOT EXISTS MEDAFIL (
@@ -501,4 +513,22 @@ CREATE TABLE IF NOT EXISTS RelCarAr (
    CarIdRel   INTEGER,
    AreaIdRel  INTEGER,
    DeptoIdRel INTEGER
+);
+
+-- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
+-- names), the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type), and
+-- the definitions of additional attributes by table, F for employees (phayatadicionales).
+CREATE TABLE IF NOT EXISTS Parentes (
+   PrtId  INTEGER NOT NULL PRIMARY KEY,
+   PrtDes TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS TipDocum (
+   TDocId  INTEGER NOT NULL PRIMARY KEY,
+   TDocDes TEXT COLLATE NOCASE,
+   TDocObl INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS FunAtrib (
+   FunATabla TEXT COLLATE NOCASE
 );

@@ -30,6 +30,13 @@ namespace GeneXus.Data
       public const int OFF = 0;
       public const int TIME = 1;
    }
+
+   /// <summary>The types that a run-time statement's conditions are given with (dynParam); the values are read as they come.</summary>
+   public static class TypeConstants
+   {
+      public const int SHORT = 1;
+      public const int STRING = 2;
+   }
 }
 
 namespace GeneXus.Data.NTier
