@@ -58,14 +58,28 @@ CREATE TABLE IF NOT EXISTS CoCargo (
    PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
--- Scale levels with their scores (calpuntajemaxminreq).
+-- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
+   CoEAclarac TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
-   CoEGrado   TEXT COLLATE NOCASE,
    PRIMARY KEY (CoEId, CoEId1)
+);
+
+-- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
+-- competency dictionary's tables, as are the grade scales (CoEscala).
+CREATE TABLE IF NOT EXISTS CondEsc1 (
+   ConEId     INTEGER NOT NULL,
+   ConEId1    INTEGER NOT NULL,
+   ConEGrado  TEXT COLLATE NOCASE,
+   ConEAclara TEXT COLLATE NOCASE,
+   ConEPuntaj INTEGER,
+   ConEFund   INTEGER,
+   ConEPostul INTEGER,
+   PRIMARY KEY (ConEId, ConEId1)
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
@@ -226,6 +240,21 @@ CREATE TABLE IF NOT EXISTS DCAtrVal (
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
 );
 
+CREATE TABLE IF NOT EXISTS FunAtrib (
+   FunAId     INTEGER NOT NULL PRIMARY KEY,
+   FunATipo   TEXT COLLATE NOCASE,
+   FunALongit INTEGER,
+   FunADecima INTEGER,
+   FunAClasif TEXT COLLATE NOCASE,
+   FunADescri TEXT COLLATE NOCASE,
+   FunAAyuda  TEXT COLLATE NOCASE,
+   FunATabla  TEXT COLLATE NOCASE,
+   FunAMayusc TEXT COLLATE NOCASE,
+   FunAObliga TEXT COLLATE NOCASE,
+   FunAValida TEXT COLLATE NOCASE,
+   FunAValIni TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS DCReqEdu (
    CarId      INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
@@ -283,12 +312,38 @@ CREATE TABLE IF NOT EXISTS DCActPri (
 
 -- Education levels (formal 'F' or not 'N') and language levels (haydatos).
 CREATE TABLE IF NOT EXISTS EduNivel (
-   NiId     INTEGER NOT NULL PRIMARY KEY,
-   NiFormal TEXT COLLATE NOCASE NOT NULL
+   NiId       INTEGER NOT NULL PRIMARY KEY,
+   NiFormal   TEXT COLLATE NOCASE NOT NULL,
+   NiDesc     TEXT COLLATE NOCASE,
+   NiPideArea TEXT COLLATE NOCASE,
+   NiOrden    INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS IdiNivel (
-   IDINId INTEGER NOT NULL PRIMARY KEY
+   IDINId   INTEGER NOT NULL PRIMARY KEY,
+   IDINDesc TEXT COLLATE NOCASE
+);
+
+-- Parts 032, 033: the areas of knowledge and careers or courses that a description's required
+-- education names (dcreqeducacion), the languages and exams of its required languages (dcreqidiomas).
+CREATE TABLE IF NOT EXISTS EduArea (
+   ArId   INTEGER NOT NULL PRIMARY KEY,
+   ArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EduCarre (
+   CarrId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CarrDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS Idioma (
+   IDIId   INTEGER NOT NULL PRIMARY KEY,
+   IDIDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS IdiExame (
+   IDIEId   INTEGER NOT NULL PRIMARY KEY,
+   IDIEDesc TEXT COLLATE NOCASE
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -298,6 +353,9 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 
 -- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
 -- employee columns that it names (the reorganization, part 113, creates most of them with more).
+-- Part 014 (carfu, cargofundefault): an employee's positions, by employee and number of
+-- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
+-- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
    FunId INTEGER,
    DocId INTEGER,
@@ -347,7 +405,55 @@ CREATE TABLE IF NOT EXISTS FUNADJUN (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSFU (
-   FunId INTEGER
+   FunId      INTEGER NOT NULL,
+   FunAL      INTEGER NOT NULL,
+   FunFecAnti DATE,
+   FunFecReco DATE,
+   FunAdmObr  TEXT COLLATE NOCASE,
+   FunMenJor  TEXT COLLATE NOCASE,
+   FunFecIngr DATE,
+   FunContVto DATE,
+   FunFecBaja DATE,
+   FunCauBaja INTEGER,
+   TraId      INTEGER,
+   FunCarId   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER,
+   FunAlHl    INTEGER,
+   FunCatId   INTEGER,
+   AumId      INTEGER,
+   CalFerId   TEXT COLLATE NOCASE,
+   FunDiasTra INTEGER,
+   DiLId      INTEGER,
+   FunHrsDiar NUMERIC,
+   FunHrsMens NUMERIC,
+   FunBSE     INTEGER,
+   FunApoBPS  INTEGER,
+   FunMarA    TEXT COLLATE NOCASE,
+   FunMarB    TEXT COLLATE NOCASE,
+   FunHLSegSa INTEGER,
+   FunHLInclu INTEGER,
+   FunHLTipRe INTEGER,
+   FunHLVinFu INTEGER,
+   FunHLExone INTEGER,
+   FunHLComEs INTEGER,
+   FunHLHorSe INTEGER,
+   FunHLCanDi INTEGER,
+   FunHLCateg INTEGER,
+   FunHlPais  INTEGER,
+   FunHlAsigF TEXT COLLATE NOCASE,
+   FunHlCodAc INTEGER,
+   FunPTCobra TEXT COLLATE NOCASE,
+   FunPTTipo  TEXT COLLATE NOCASE,
+   FunPTTipo1 TEXT COLLATE NOCASE,
+   FunPTInclu TEXT COLLATE NOCASE,
+   PTConId    INTEGER,
+   PTCant     NUMERIC,
+   PTCarId    INTEGER,
+   FunPtPais  INTEGER,
+   FunRubApor INTEGER,
+   FunPermane INTEGER,
+   PRIMARY KEY (FunId, FunAL)
 );
 
 CREATE TABLE IF NOT EXISTS FICHA (
@@ -359,11 +465,17 @@ CREATE TABLE IF NOT EXISTS HISTORIA (
 );
 
 CREATE TABLE IF NOT EXISTS REMUNERA (
-   FunId INTEGER
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   RemCorre INTEGER NOT NULL,
+   PRIMARY KEY (FunId, FunAL, RemCorre)
 );
 
 CREATE TABLE IF NOT EXISTS HISTOFUN (
-   FunId INTEGER
+   MesCargo INTEGER NOT NULL,
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   PRIMARY KEY (MesCargo, FunId, FunAL)
 );
 
 CREATE TABLE IF NOT EXISTS MARCAS (
@@ -383,11 +495,18 @@ CREATE TABLE IF NOT EXISTS DEDUC10 (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSCC (
-   FunId INTEGER
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunCCId   TEXT COLLATE NOCASE NOT NULL,
+   FunCCPorc NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunCCId)
 );
 
 CREATE TABLE IF NOT EXISTS AUMENTF (
-   FunId INTEGER
+   FunId  INTEGER NOT NULL,
+   FunAL  INTEGER NOT NULL,
+   AufFch DATE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, AufFch)
 );
 
 CREATE TABLE IF NOT EXISTS TARJETAS (
@@ -395,7 +514,13 @@ CREATE TABLE IF NOT EXISTS TARJETAS (
 );
 
 CREATE TABLE IF NOT EXISTS FUNATRVA (
-   FunId INTEGER
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunAId    INTEGER NOT NULL,
+   FunAValor TEXT COLLATE NOCASE,
+   FunAValF  DATE,
+   FunAValN  NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunAId)
 );
 
 CREATE TABLE IF NOT EXISTS EVOBJRES (
@@ -431,7 +556,9 @@ CREATE TABLE IF NOT EXISTS SUPERVI (
 );
 
 CREATE TABLE IF NOT EXISTS MOVIMIEN (
-   MovFunId INTEGER
+   MovId    INTEGER,
+   MovFunId INTEGER,
+   MovFunAL INTEGER
 );
 
 -- Part 011: the tasks that audit lines name (the audit report).
@@ -471,13 +598,15 @@ CREATE TABLE IF NOT EXISTS CoGrupo (
 );
 
 CREATE TABLE IF NOT EXISTS CoEscala (
-   CoEId  INTEGER PRIMARY KEY,
-   CoENom TEXT COLLATE NOCASE NOT NULL
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEComenta TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CondEsc (
-   ConEId  INTEGER PRIMARY KEY,
-   ConENom TEXT COLLATE NOCASE NOT NULL
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CoDiccio (
@@ -515,9 +644,79 @@ CREATE TABLE IF NOT EXISTS RelCarAr (
    DeptoIdRel INTEGER
 );
 
+-- Part 014: the rows of an employment that stop its delete (carfu); see also part 044's tables.
+CREATE TABLE IF NOT EXISTS CargosCa (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   ScrCamId TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, ScrCamId)
+);
+
+-- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
+CREATE TABLE IF NOT EXISTS Campos (
+   CamId      INTEGER NOT NULL,
+   CamDes     TEXT COLLATE NOCASE,
+   CamGrupo   INTEGER,
+   CamOrden   INTEGER,
+   CamTabla   TEXT COLLATE NOCASE,
+   CamTipo    TEXT COLLATE NOCASE,
+   CamPLEdici TEXT COLLATE NOCASE,
+   CamSumar   TEXT COLLATE NOCASE,
+   CamAtribut TEXT COLLATE NOCASE,
+   CamText    TEXT COLLATE NOCASE,
+   PRIMARY KEY (CamId)
+);
+
+-- Part 010: the reports and the fields that they show, group by, filter on and compute with.
+CREATE TABLE IF NOT EXISTS Informe (
+   InfId  INTEGER NOT NULL,
+   InfDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId)
+);
+
+CREATE TABLE IF NOT EXISTS Informe1 (
+   InfId      INTEGER NOT NULL,
+   InfCorCamp INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfAncho   NUMERIC,
+   PRIMARY KEY (InfId, InfCorCamp)
+);
+
+CREATE TABLE IF NOT EXISTS Informe2 (
+   InfId      INTEGER NOT NULL,
+   InfCorClas INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfSubtot  TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorClas)
+);
+
+CREATE TABLE IF NOT EXISTS Informe3 (
+   InfId      INTEGER NOT NULL,
+   InfCorFilt INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfCondici TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorFilt)
+);
+
+CREATE TABLE IF NOT EXISTS Informe4 (
+   InfId   INTEGER NOT NULL,
+   CamId      INTEGER NOT NULL,
+   InfCalTitu TEXT COLLATE NOCASE,
+   InfCalF1   TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, CamId)
+);
+
+-- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
+CREATE TABLE IF NOT EXISTS AcumHL (
+   AcuTipo    TEXT COLLATE NOCASE NOT NULL,
+   AcuId      INTEGER NOT NULL,
+   AcuDesc    TEXT COLLATE NOCASE,
+   AcuPeriodo TEXT COLLATE NOCASE,
+   PRIMARY KEY (AcuTipo, AcuId)
+);
+
 -- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
--- names), the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type), and
--- the definitions of additional attributes by table, F for employees (phayatadicionales).
+-- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type).
 CREATE TABLE IF NOT EXISTS Parentes (
    PrtId  INTEGER NOT NULL PRIMARY KEY,
    PrtDes TEXT COLLATE NOCASE NOT NULL
@@ -527,8 +726,4 @@ CREATE TABLE IF NOT EXISTS TipDocum (
    TDocId  INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
    TDocObl INTEGER
-);
-
-CREATE TABLE IF NOT EXISTS FunAtrib (
-   FunATabla TEXT COLLATE NOCASE
 );

@@ -323,6 +323,26 @@ namespace GeneXus.Application
       }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
+
+      GeneXus.WebControls.GXWebRow _sendingRow;
+
+      /// <summary>
+      /// A grid row's hidden values follow (a row) or are done (null): the row that writes its own
+      /// cells holds them in a hidden cell of its own (see GXWebGrid.Html.cs).
+      /// </summary>
+      public void ajax_sending_grid_row(object row)
+      {
+         if (row is GeneXus.WebControls.GXWebRow r)
+         {
+            _sendingRow = r;
+            r.BeginHidden();
+         }
+         else if (row == null && _sendingRow != null)
+         {
+            _sendingRow.EndHidden();
+            _sendingRow = null;
+         }
+      }
       public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public void ajax_rspStartCmp(string prefix) { }

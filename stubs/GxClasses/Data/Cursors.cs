@@ -58,6 +58,9 @@ namespace GeneXus.Data.NTier
       public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging)
          : this(name, stmt, hasNested, errMask, forUpdate, helper, parmBinds, blockSize, cacheFrequency, hasPaging, false) { }
       public CursorDef(string name, string stmt, int errMask, object[] parmBinds) { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      /// <summary>A cursor whose helper binds its values by position, in the order the statement names them.</summary>
+      public CursorDef(string name, string stmt, bool hasNested, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
+      public CursorDef(string name, string stmt, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
       public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds)
       { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
       public string Name { get; }
@@ -78,6 +81,8 @@ namespace GeneXus.Data.NTier
       DateTime getGXDate(int i);
       DateTime getGXDateTime(int i);
       bool wasNull(int i);
+      /// <summary>True when the value read last was null.</summary>
+      bool wasNull();
    }
 
    public interface IFieldSetter
@@ -214,9 +219,13 @@ namespace GeneXus.Data.NTier
       {
          Cursor c = (Cursor)_cursors[cursor];
          c.Close();
+         // Within a web request, what a program writes waits for its commit or rollback (see GxDataStore.Commit).
+         if (_context.HttpContext != null && (c is UpdateCursor || Regex.IsMatch(c.Sql, @"^\s*(INSERT|UPDATE|DELETE)\b", RegexOptions.IgnoreCase))) _ds.BeginWrite();
          using (SqliteCommand cmd = _ds.Db.CreateCommand())
          {
+            cmd.Transaction = _ds.Transaction;
             cmd.CommandText = SqlDialect.Translate(c.Sql);
+            if (c.Parameters.Length == 0) cmd.CommandText = SqlDialect.Positional(cmd.CommandText);
             ParameterSetter setter = new ParameterSetter(cmd, c.Parameters);
             _helper.setParameters(cursor, setter, parms ?? new object[0]);
             if (c is UpdateCursor)
@@ -265,7 +274,15 @@ namespace GeneXus.Data.NTier
       readonly ParDef[] _defs;
       public ParameterSetter(SqliteCommand cmd, ParDef[] defs) { _cmd = cmd; _defs = defs; }
 
-      string Name(int i) => i <= _defs.Length ? _defs[i - 1].Name : "@p" + i;
+      /// <summary>The i'th parameter's name: its definition's, else the i'th @name that the statement names.</summary>
+      string Name(int i)
+      {
+         if (i <= _defs.Length) return _defs[i - 1].Name;
+         List<string> names = new List<string>();
+         foreach (Match m in Regex.Matches(_cmd.CommandText, @"@\w+"))
+            if (!names.Contains(m.Value)) names.Add(m.Value);
+         return i <= names.Count ? names[i - 1] : "@p" + i;
+      }
 
       public void SetParameter(int i, object value)
       {
@@ -293,6 +310,7 @@ namespace GeneXus.Data.NTier
       }
 
       public bool wasNull(int i) => _r.IsDBNull(i - 1);
+      public bool wasNull() => _lastNull;
       public short getShort(int i) { object v = Value(i); return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture); }
       public int getInt(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture); }
       public long getLong(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture); }
@@ -320,12 +338,23 @@ namespace GeneXus.Data.NTier
       static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
       static readonly Regex Convert_ = new Regex(@"\bconvert\s*\(\s*(\w+)\s*,\s*([^(),]+)\)", RegexOptions.IgnoreCase);
       static readonly Regex BigintMax = new Regex(@"CAST\s*\(\s*0x7FFFFFFFFFFFFFFF\s+AS\s+bigint\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex OptionHint = new Regex(@"\s*OPTION\s*\((?:[^()]|\([^()]*\))*\)", RegexOptions.IgnoreCase);
       static readonly Regex OffsetFetch = new Regex(@"\bOFFSET\s+(@?\w+)\s+ROWS\s+FETCH\s+NEXT\s+(@?\w+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
+
+      /// <summary>Values taken by position ("?", outside quotes) get the names @p1, @p2, ... that they are bound with.</summary>
+      public static string Positional(string sql)
+      {
+         int n = 0;
+         return Regex.Replace(sql, @"'[^']*'|\?", m => m.Value == "?" ? "@p" + (++n) : m.Value);
+      }
 
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
-         sql = Regex.Replace(sql, @"\s+OPTION\s*\(\s*FAST\s+\d+\s*\)", "", RegexOptions.IgnoreCase);
+         // A row lock of a cursor that updates what it reads (FOR UPDATE OF table): SQLite locks the file.
+         sql = Regex.Replace(sql, @"\s+FOR\s+UPDATE\s+OF\s+\w+\s*$", "", RegexOptions.IgnoreCase);
+         // Query hints for SQL Server's planner (OPTION (FAST n), OPTION (OPTIMIZE FOR (...))).
+         sql = OptionHint.Replace(sql, "");
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          sql = BigintMax.Replace(sql, "9223372036854775807");
@@ -333,6 +362,8 @@ namespace GeneXus.Data.NTier
          sql = Regex.Replace(sql, @"\bconvert\s*\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", "'$1-$2-$3'", RegexOptions.IgnoreCase);
          sql = Convert_.Replace(sql, m => "CAST(" + m.Groups[2].Value + " AS " + (m.Groups[1].Value.ToLowerInvariant().Contains("char") ? "TEXT" : m.Groups[1].Value) + ")");
          sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
+         // Text joined with + to a quoted literal (UPPER(x) + ' (ANTERIOR)'): SQLite joins text with ||.
+         sql = Regex.Replace(sql, @"\+\s*(?=')", "|| ");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
          sql = Regex.Replace(sql, @"\bGETDATE\(\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
          Match top = Top.Match(sql);
