@@ -29,6 +29,8 @@ namespace GeneXus.Data
    public static class TypeConstants
    {
       public const int INT = 0;
+      public const int SHORT = 1;
+      public const int STRING = 2;
    }
 
    public static class GxCacheFrequency
@@ -36,6 +38,7 @@ namespace GeneXus.Data
       public const int OFF = 0;
       public const int TIME = 1;
    }
+
 }
 
 namespace GeneXus.Data.NTier
