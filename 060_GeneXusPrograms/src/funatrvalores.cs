@@ -163,7 +163,7 @@ namespace GeneXus.Programs
 					}
 				}
 			}
-			GridfunatrvaloresRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbavCtlfunatipo,(String)cmbavCtlfunatipo_Internalname,StringUtil.RTrim( AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funatipo),(short)1,(String)cmbavCtlfunatipo_Jsonclick,(short)0,"'"+sPrefix+"',false,''","char","",(short)0,(bool)(((GeneXus.WebControls.GXWebControl)cmbavCtlfunatipo).Enabled),(short)0,(short)0,(short)0,"px",(short)0,"px",((subGridfunatrvalores_Backcolor==-1) ? "" : "background-color:"+context.BuildHTMLColor( subGridfunatrvalores_Backcolor)+";"),"Attribute","","","","",(bool)(true),(short)1});
+			GridfunatrvaloresRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbavCtlfunatipo,(String)cmbavCtlfunatipo_Internalname,StringUtil.RTrim( AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funatipo),(short)1,(String)cmbavCtlfunatipo_Jsonclick,(short)0,"'"+sPrefix+"',false,''","char","",(short)0,cmbavCtlfunatipo.Enabled,(short)0,(short)0,(short)0,"px",(short)0,"px",((subGridfunatrvalores_Backcolor==-1) ? "" : "background-color:"+context.BuildHTMLColor( subGridfunatrvalores_Backcolor)+";"),"Attribute","","","","",(bool)(true),(short)1});
 			// The combo is shared across all rows, so its current value is reset to this row's
 			// type each time. Otherwise the next row would inherit it.
 			cmbavCtlfunatipo.CurrentValue = StringUtil.RTrim( AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funatipo);
@@ -221,7 +221,7 @@ namespace GeneXus.Programs
 			// The checkbox is handed "S" as its value and "N" as the CheckedValue. This row reads
 			// the item's flag as it stands and does not convert it.
 			chkavCtlfunamayusculas.CheckedValue = "N";
-			GridfunatrvaloresRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(String)chkavCtlfunamayusculas_Internalname,AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funamayusculas,"","",(short)0,(bool)(((GeneXus.WebControls.GXWebControl)chkavCtlfunamayusculas).Enabled),"S","Mayúsculas",StyleString,ClassString,"","",""});
+			GridfunatrvaloresRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(String)chkavCtlfunamayusculas_Internalname,AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funamayusculas,"","",(short)0,chkavCtlfunamayusculas.Enabled,"S","Mayúsculas",StyleString,ClassString,"","",""});
 			if ( GridfunatrvaloresContainer.GetWrapped() == 1 )
 			{
 				context.WriteHtmlText( "<td valign=\"middle\" align=\"\" style=\"display:none;\">") ;
@@ -236,7 +236,7 @@ namespace GeneXus.Programs
 			AssignProp(sPrefix, false, chkavCtlfunaobligatorio_Internalname, "TitleCaption", chkavCtlfunaobligatorio.Caption, !bGXsfl_8_Refreshing);
 			// This follows the same "S"/"N" value pairing as the upper-case checkbox above.
 			chkavCtlfunaobligatorio.CheckedValue = "N";
-			GridfunatrvaloresRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(String)chkavCtlfunaobligatorio_Internalname,AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funaobligatorio,"","",(short)0,(bool)(((GeneXus.WebControls.GXWebControl)chkavCtlfunaobligatorio).Enabled),"S","Obligatorio",StyleString,ClassString,"","",""});
+			GridfunatrvaloresRow.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(String)chkavCtlfunaobligatorio_Internalname,AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1).gxTpr_Funaobligatorio,"","",(short)0,chkavCtlfunaobligatorio.Enabled,"S","Obligatorio",StyleString,ClassString,"","",""});
 			if ( GridfunatrvaloresContainer.GetWrapped() == 1 )
 			{
 				context.WriteHtmlText( "<td valign=\"middle\" align=\"left\" style=\"display:none;\">") ;

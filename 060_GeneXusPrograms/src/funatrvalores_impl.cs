@@ -171,6 +171,7 @@ namespace GeneXus.Programs
 					if ( ( AV27SDTFunAtrValores.gxTpr_Items.Count >= AV36GXV1 ) && ( AV36GXV1 > 0 ) )
 					{
 						AV27SDTFunAtrValores.gxTpr_Items.CurrentItem = ((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV27SDTFunAtrValores.gxTpr_Items.Item(AV36GXV1));
+						((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV27SDTFunAtrValores.gxTpr_Items.CurrentItem).gxTpr_Funavalor = cgiGet( edtavCtlfunavalor_Internalname);
 					}
 				}
 				// If the loop did not run because no rows were posted, the row controls are still

@@ -88,3 +88,7 @@ namespace GeneXus.Controls { internal class NamespaceAnchor {} }
 namespace GeneXus.Models { internal class NamespaceAnchor {} }
 namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
 namespace GeneXus.Management { internal class NamespaceAnchor {} }
+namespace GX { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
+namespace GeneXus.MT { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls.WebControls { internal class NamespaceAnchor {} }
