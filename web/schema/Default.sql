@@ -58,14 +58,28 @@ CREATE TABLE IF NOT EXISTS CoCargo (
    PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
--- Scale levels with their scores (calpuntajemaxminreq).
+-- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
+   CoEAclarac TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
-   CoEGrado   TEXT COLLATE NOCASE,
    PRIMARY KEY (CoEId, CoEId1)
+);
+
+-- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
+-- competency dictionary's tables, as are the grade scales (CoEscala).
+CREATE TABLE IF NOT EXISTS CondEsc1 (
+   ConEId     INTEGER NOT NULL,
+   ConEId1    INTEGER NOT NULL,
+   ConEGrado  TEXT COLLATE NOCASE,
+   ConEAclara TEXT COLLATE NOCASE,
+   ConEPuntaj INTEGER,
+   ConEFund   INTEGER,
+   ConEPostul INTEGER,
+   PRIMARY KEY (ConEId, ConEId1)
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
@@ -572,13 +586,15 @@ CREATE TABLE IF NOT EXISTS CoGrupo (
 );
 
 CREATE TABLE IF NOT EXISTS CoEscala (
-   CoEId  INTEGER PRIMARY KEY,
-   CoENom TEXT COLLATE NOCASE NOT NULL
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEComenta TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CondEsc (
-   ConEId  INTEGER PRIMARY KEY,
-   ConENom TEXT COLLATE NOCASE NOT NULL
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CoDiccio (
@@ -622,4 +638,67 @@ CREATE TABLE IF NOT EXISTS CargosCa (
    FunAL    INTEGER NOT NULL,
    ScrCamId TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (FunId, FunAL, ScrCamId)
+);
+
+-- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
+CREATE TABLE IF NOT EXISTS Campos (
+   CamId      INTEGER NOT NULL,
+   CamDes     TEXT COLLATE NOCASE,
+   CamGrupo   INTEGER,
+   CamOrden   INTEGER,
+   CamTabla   TEXT COLLATE NOCASE,
+   CamTipo    TEXT COLLATE NOCASE,
+   CamPLEdici TEXT COLLATE NOCASE,
+   CamSumar   TEXT COLLATE NOCASE,
+   CamAtribut TEXT COLLATE NOCASE,
+   CamText    TEXT COLLATE NOCASE,
+   PRIMARY KEY (CamId)
+);
+
+-- Part 010: the reports and the fields that they show, group by, filter on and compute with.
+CREATE TABLE IF NOT EXISTS Informe (
+   InfId  INTEGER NOT NULL,
+   InfDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId)
+);
+
+CREATE TABLE IF NOT EXISTS Informe1 (
+   InfId      INTEGER NOT NULL,
+   InfCorCamp INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfAncho   NUMERIC,
+   PRIMARY KEY (InfId, InfCorCamp)
+);
+
+CREATE TABLE IF NOT EXISTS Informe2 (
+   InfId      INTEGER NOT NULL,
+   InfCorClas INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfSubtot  TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorClas)
+);
+
+CREATE TABLE IF NOT EXISTS Informe3 (
+   InfId      INTEGER NOT NULL,
+   InfCorFilt INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfCondici TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorFilt)
+);
+
+CREATE TABLE IF NOT EXISTS Informe4 (
+   InfId   INTEGER NOT NULL,
+   CamId      INTEGER NOT NULL,
+   InfCalTitu TEXT COLLATE NOCASE,
+   InfCalF1   TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, CamId)
+);
+
+-- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
+CREATE TABLE IF NOT EXISTS AcumHL (
+   AcuTipo    TEXT COLLATE NOCASE NOT NULL,
+   AcuId      INTEGER NOT NULL,
+   AcuDesc    TEXT COLLATE NOCASE,
+   AcuPeriodo TEXT COLLATE NOCASE,
+   PRIMARY KEY (AcuTipo, AcuId)
 );
