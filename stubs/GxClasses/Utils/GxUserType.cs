@@ -119,7 +119,6 @@ namespace GeneXus.Utils
       }
 
       public T Item(int index) => this[index - 1];
-
       /// <summary>The 1-based position of the item, 0 when it is not there.</summary>
       public new int IndexOf(T item) => base.IndexOf(item) + 1;
       public int IndexOf(object item) => item is T t ? IndexOf(t) : 0;

@@ -28,10 +28,10 @@ namespace GeneXus.Http
       public virtual string GetPgmdesc() => GetType().Name;
       public virtual void InitializeDynEvents() { }
       public virtual bool SupportAjaxEvent() => false;
+      /// <summary>A page embedded in another: its parameters, then its answer (none is embedded here).</summary>
+      public virtual void setparameters(object[] obj) { }
+      public virtual string getresponse(string sGXDynURL) => "";
       public virtual string AjaxOnSessionTimeout() => "";
-      /// <summary>A page embedded in another: its parameters, and its answer drawn in place.</summary>
-      public virtual void setparameters(object[] parms) { }
-      public virtual string getresponse(string dynUrl) => "";
    }
 
    /// <summary>A master page: the frame that its data area renders inside.</summary>
