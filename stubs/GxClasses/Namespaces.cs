@@ -124,3 +124,6 @@ namespace GeneXus.Controls.WebControls { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.Web.Transformation { internal class NamespaceAnchor {} }
 namespace GeneXus.Mock.Web { internal class NamespaceAnchor {} }
 namespace GeneXus.IO { internal class NamespaceAnchor {} }
+namespace GX { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
+namespace GeneXus.MT { internal class NamespaceAnchor {} }
