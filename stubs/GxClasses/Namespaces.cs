@@ -42,6 +42,8 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace Artech.Security { internal class NamespaceAnchor {} }
+namespace GeneXus.Combos { internal class NamespaceAnchor {} }
 namespace GeneXus.SecurityProxies { internal class NamespaceAnchor {} }
 namespace GeneXus.Base { internal class NamespaceAnchor {} }
 namespace GeneXus.Notifications { internal class NamespaceAnchor {} }
@@ -96,7 +98,6 @@ namespace GeneXus.Data.Engine { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.WebSocket { internal class NamespaceAnchor {} }
 namespace Artech.Core { internal class NamespaceAnchor {} }
 namespace Artech.Core.Extensions { internal class NamespaceAnchor {} }
-namespace Artech.Security { internal class NamespaceAnchor {} }
 namespace GxEncryptionLib { internal class NamespaceAnchor {} }
 namespace System.Web.Script.Serialization { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservices { internal class NamespaceAnchor {} }
@@ -129,3 +130,6 @@ namespace GeneXus.Controls.WebControls { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.Web.Transformation { internal class NamespaceAnchor {} }
 namespace GeneXus.Mock.Web { internal class NamespaceAnchor {} }
 namespace GeneXus.IO { internal class NamespaceAnchor {} }
+namespace GX { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
+namespace GeneXus.MT { internal class NamespaceAnchor {} }

@@ -358,11 +358,23 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 -- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
 -- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
-   FunId INTEGER
+   FunId INTEGER,
+   DocId INTEGER,
+   TDocId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
-   FunId INTEGER
+   FunId INTEGER,
+   FamId INTEGER NOT NULL,
+   FamNom TEXT COLLATE NOCASE NOT NULL,
+   FamPrtId INTEGER,
+   FamNacDia INTEGER,
+   FamNacMes INTEGER,
+   FamNacAnio INTEGER,
+   FamNotas TEXT COLLATE NOCASE,
+   FamEmpresa TEXT COLLATE NOCASE,
+   FamCargo TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, FamId)
 );
 
 CREATE TABLE IF NOT EXISTS MEDAFIL (
@@ -727,63 +739,63 @@ CREATE TABLE IF NOT EXISTS CargosCa (
 
 -- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
 CREATE TABLE IF NOT EXISTS Campos (
-   CamId      INTEGER NOT NULL,
-   CamDes     TEXT COLLATE NOCASE,
-   CamGrupo   INTEGER,
-   CamOrden   INTEGER,
-   CamTabla   TEXT COLLATE NOCASE,
-   CamTipo    TEXT COLLATE NOCASE,
+   CamId INTEGER NOT NULL,
+   CamDes TEXT COLLATE NOCASE,
+   CamGrupo INTEGER,
+   CamOrden INTEGER,
+   CamTabla TEXT COLLATE NOCASE,
+   CamTipo TEXT COLLATE NOCASE,
    CamPLEdici TEXT COLLATE NOCASE,
-   CamSumar   TEXT COLLATE NOCASE,
+   CamSumar TEXT COLLATE NOCASE,
    CamAtribut TEXT COLLATE NOCASE,
-   CamText    TEXT COLLATE NOCASE,
+   CamText TEXT COLLATE NOCASE,
    PRIMARY KEY (CamId)
 );
 
 -- Part 010: the reports and the fields that they show, group by, filter on and compute with.
 CREATE TABLE IF NOT EXISTS Informe (
-   InfId  INTEGER NOT NULL,
+   InfId INTEGER NOT NULL,
    InfDes TEXT COLLATE NOCASE,
    PRIMARY KEY (InfId)
 );
 
 CREATE TABLE IF NOT EXISTS Informe1 (
-   InfId      INTEGER NOT NULL,
+   InfId INTEGER NOT NULL,
    InfCorCamp INTEGER NOT NULL,
-   CamId      INTEGER,
-   InfAncho   NUMERIC,
+   CamId INTEGER,
+   InfAncho NUMERIC,
    PRIMARY KEY (InfId, InfCorCamp)
 );
 
 CREATE TABLE IF NOT EXISTS Informe2 (
-   InfId      INTEGER NOT NULL,
+   InfId INTEGER NOT NULL,
    InfCorClas INTEGER NOT NULL,
-   CamId      INTEGER,
-   InfSubtot  TEXT COLLATE NOCASE,
+   CamId INTEGER,
+   InfSubtot TEXT COLLATE NOCASE,
    PRIMARY KEY (InfId, InfCorClas)
 );
 
 CREATE TABLE IF NOT EXISTS Informe3 (
-   InfId      INTEGER NOT NULL,
+   InfId INTEGER NOT NULL,
    InfCorFilt INTEGER NOT NULL,
-   CamId      INTEGER,
+   CamId INTEGER,
    InfCondici TEXT COLLATE NOCASE,
    PRIMARY KEY (InfId, InfCorFilt)
 );
 
 CREATE TABLE IF NOT EXISTS Informe4 (
-   InfId   INTEGER NOT NULL,
-   CamId      INTEGER NOT NULL,
+   InfId INTEGER NOT NULL,
+   CamId INTEGER NOT NULL,
    InfCalTitu TEXT COLLATE NOCASE,
-   InfCalF1   TEXT COLLATE NOCASE,
+   InfCalF1 TEXT COLLATE NOCASE,
    PRIMARY KEY (InfId, CamId)
 );
 
 -- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
 CREATE TABLE IF NOT EXISTS AcumHL (
-   AcuTipo    TEXT COLLATE NOCASE NOT NULL,
-   AcuId      INTEGER NOT NULL,
-   AcuDesc    TEXT COLLATE NOCASE,
+   AcuTipo TEXT COLLATE NOCASE NOT NULL,
+   AcuId INTEGER NOT NULL,
+   AcuDesc TEXT COLLATE NOCASE,
    AcuPeriodo TEXT COLLATE NOCASE,
    PRIMARY KEY (AcuTipo, AcuId)
 );
@@ -902,4 +914,17 @@ CREATE TABLE IF NOT EXISTS NotifAG (
    NotiEstado TEXT COLLATE NOCASE,
    NotiFchVis DATETIME,
    PRIMARY KEY (NotiFunId, NotiFecha, NotiTipo)
+);
+
+-- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
+-- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type).
+CREATE TABLE IF NOT EXISTS Parentes (
+   PrtId  INTEGER NOT NULL PRIMARY KEY,
+   PrtDes TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS TipDocum (
+   TDocId  INTEGER NOT NULL PRIMARY KEY,
+   TDocDes TEXT COLLATE NOCASE,
+   TDocObl INTEGER
 );
