@@ -133,3 +133,14 @@ namespace GeneXus.IO { internal class NamespaceAnchor {} }
 namespace GX { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
 namespace GeneXus.MT { internal class NamespaceAnchor {} }
+namespace GeneXus.Core { internal class NamespaceAnchor {} }
+namespace GeneXus.Excel { internal class NamespaceAnchor {} }
+namespace GeneXus.Expressions { internal class NamespaceAnchor {} }
+namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
+namespace GeneXus.Index { internal class NamespaceAnchor {} }
+namespace GeneXus.Properties { internal class NamespaceAnchor {} }
+namespace GeneXus.Reorganization { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Notification { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.XForms { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Xsd { internal class NamespaceAnchor {} }
