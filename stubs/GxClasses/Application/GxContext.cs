@@ -296,7 +296,7 @@ namespace GeneXus.Application
       public GxHttpResponse(GxContext context) { _context = context; }
       public void AppendHeader(string name, string value)
       {
-         HttpContext.Current?.Response.AppendHeader(name, value);
+         (_context.HttpContext ?? HttpContext.Current)?.Response.AppendHeader(name, value);
       }
 
       public void AddString(string s)
@@ -304,6 +304,21 @@ namespace GeneXus.Application
          if (!Enabled || s == null) return;
          HttpContext http = _context.HttpContext;
          if (http != null) http.Response.Write(s);
+      }
+
+      /// <summary>The answer's content type (a file sent instead of a page).</summary>
+      public string ContentType
+      {
+         set { if (_context.HttpContext != null) _context.HttpContext.Response.ContentType = value; }
+      }
+
+      /// <summary>The answer is this file's bytes.</summary>
+      public void AddFile(string path)
+      {
+         HttpContext http = _context.HttpContext;
+         if (!Enabled || http == null) return;
+         http.Response.ClearContent();
+         http.Response.BinaryWrite(File.ReadAllBytes(GxFileIO.LocalPath(path)));
       }
    }
 
