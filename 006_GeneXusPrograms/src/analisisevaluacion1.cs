@@ -466,7 +466,7 @@ namespace GeneXus.Programs {
 
       protected void WB5P0( )
       {
-         if ( ! context.isAjaxRequest( ) )
+         if ( context.isAjaxRequest( ) )
          {
             disableOutput();
          }
@@ -537,9 +537,9 @@ namespace GeneXus.Programs {
          {
             if ( context.ExposeMetadata( ) )
             {
-               ((GXWebListControl)Form.Meta).addItem("generator", "GeneXus .NET Framework 17_0_9-159740", 0) ;
+               Form.Meta.addItem("generator", "GeneXus .NET Framework 17_0_9-159740", 0) ;
             }
-            ((GXWebListControl)Form.Meta).addItem("description", "Análisis de evaluaciones", 0) ;
+            Form.Meta.addItem("description", "Análisis de evaluaciones", 0) ;
          }
          context.wjLoc = "";
          context.nUserReturn = 0;
@@ -1048,6 +1048,7 @@ namespace GeneXus.Programs {
                if ( ( AV10SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Count >= AV37GXV1 ) && ( AV37GXV1 > 0 ) )
                {
                   AV10SDTAnalisisEvaluacion.gxTpr_Evaluaciones.CurrentItem = ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV10SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(AV37GXV1));
+                  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)(AV10SDTAnalisisEvaluacion.gxTpr_Evaluaciones.CurrentItem)).gxTpr_Selecc = (short)(context.localUtil.CToN( cgiGet( chkavCtlselecc_Internalname), ",", "."));
                }
             }
             // If no rows were posted, the row index falls back to 1 so the control names still get

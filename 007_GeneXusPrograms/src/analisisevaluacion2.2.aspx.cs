@@ -206,11 +206,11 @@ namespace GeneXus.Programs
 					GXt_char1 = "";
 					// The name and position description are looked up by id, not taken from the
 					// picker, which returns only the two ids.
-					new pgetfunapenom(context ).execute( ref  AV23FunId, out  GXt_char1) ;
+					new pgetfunapenom(context ).execute(  AV23FunId, out  GXt_char1) ;
 					AV22FuncionarioItem.gxTpr_Funapenom = GXt_char1;
 					AV22FuncionarioItem.gxTpr_Funcarid = (short)(AV20FunCarId);
 					GXt_char1 = "";
-					new pgetcardesc1(context ).execute( ref  AV20FunCarId, out  GXt_char1) ;
+					new pgetcardesc1(context ).execute(  AV20FunCarId, out  GXt_char1) ;
 					AV22FuncionarioItem.gxTpr_Funcardesc1 = GXt_char1;
 					// The sort key is the trimmed name followed by the trimmed position
 					// description. For example, "Name " and " Role" give "NameRole". Sorting on

@@ -460,7 +460,7 @@ namespace GeneXus.Programs
 		/// Session access on this page depends on the class implementing IRequiresSessionState.
 		/// Without that marker interface ASP.NET gives the handler no session state.
 		/// </summary>
-		private GeneXus.Http.IGxSession AV9WebSession ;
+		private IGxSession AV9WebSession ;
 		/// <summary>
 		/// All three stores are assigned in both constructors by name, so the names used there must
 		/// match the stores registered in the context.
@@ -509,7 +509,7 @@ namespace GeneXus.Programs
 		private GXCheckbox chkavCtlcompromisodesarrolloobj ;
 		private GXCheckbox chkavCtlcompromisoseguimientoobj ;
 		private GXCombobox cmbavEvmetodo ;
-		private GeneXus.Http.GXWebForm Form ;
+		private GXWebForm Form ;
 		private GeneXus.Application.msglist BackMsgLst ;
 		private GeneXus.Application.msglist LclMsgLst ;
 		private SdtSDTAnalisisEvaluacionResultado AV20SDTAnalisisEvaluacionResultado ;

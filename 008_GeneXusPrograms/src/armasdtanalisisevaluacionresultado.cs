@@ -417,7 +417,8 @@ namespace GeneXus.Programs {
 					{
 						AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 						AV12ValorItem.gxTpr_Tipodato = "N";
-						new leecalifobj(context ).execute( 1,  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV8SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(1)).gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  0,  (short)(AV24Valor1), out  GXt_decimal1) ;
+						new leecalifobj(context ).execute( 1,  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV8SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(1)).gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  0,  AV14FuncionarioItem.gxTpr_Funcarid, out  GXt_decimal1) ;
+						AV24Valor1 = GXt_decimal1;
 						AV12ValorItem.gxTpr_Valor = AV24Valor1;
 						S121 ();
 						if (returnInSub) {cleanup(); return;}
@@ -439,7 +440,8 @@ namespace GeneXus.Programs {
 							AV28ObjetivoItem = ((SdtSDTAnalisisEvaluacion_FuncionariosItem_ObjetivosItem)AV14FuncionarioItem.gxTpr_Objetivos.Item(AV73GXV3));
 							AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 							AV12ValorItem.gxTpr_Tipodato = "N";
-							new leecalifobj(context ).execute( 2,  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV8SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(1)).gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  (short)(AV24Valor1), out  GXt_decimal1) ;
+							new leecalifobj(context ).execute( 2,  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV8SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(1)).gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  AV14FuncionarioItem.gxTpr_Funcarid, out  GXt_decimal1) ;
+							AV24Valor1 = GXt_decimal1;
 							AV12ValorItem.gxTpr_Valor = AV24Valor1;
 							S121 ();
 							if (returnInSub) {cleanup(); return;}
@@ -730,7 +732,8 @@ namespace GeneXus.Programs {
 					{
 						AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 						AV12ValorItem.gxTpr_Tipodato = "N";
-						new leecalifobj(context ).execute( 1,  AV17EvaluacionItem.gxTpr_Evid,  ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV8SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1)).gxTpr_Funid,  0,  (short)(AV24Valor1), out  GXt_decimal1) ;
+						new leecalifobj(context ).execute( 1,  AV17EvaluacionItem.gxTpr_Evid,  ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV8SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1)).gxTpr_Funid,  0,  ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV8SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1)).gxTpr_Funcarid, out  GXt_decimal1) ;
+						AV24Valor1 = GXt_decimal1;
 						AV12ValorItem.gxTpr_Valor = AV24Valor1;
 						S121 ();
 						if (returnInSub) {cleanup(); return;}
@@ -750,7 +753,8 @@ namespace GeneXus.Programs {
 							AV28ObjetivoItem = ((SdtSDTAnalisisEvaluacion_FuncionariosItem_ObjetivosItem)AV14FuncionarioItem.gxTpr_Objetivos.Item(AV76GXV6));
 							AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 							AV12ValorItem.gxTpr_Tipodato = "N";
-							new leecalifobj(context ).execute( 2,  AV17EvaluacionItem.gxTpr_Evid,  ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV8SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1)).gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  (short)(AV24Valor1), out  GXt_decimal1) ;
+							new leecalifobj(context ).execute( 2,  AV17EvaluacionItem.gxTpr_Evid,  ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV8SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1)).gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV8SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1)).gxTpr_Funcarid, out  GXt_decimal1) ;
+							AV24Valor1 = GXt_decimal1;
 							AV12ValorItem.gxTpr_Valor = AV24Valor1;
 							S121 ();
 							if (returnInSub) {cleanup(); return;}
@@ -1104,7 +1108,8 @@ namespace GeneXus.Programs {
 						{
 							AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 							AV12ValorItem.gxTpr_Tipodato = "N";
-							new leecalifobj(context ).execute( 1,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  0,  (short)(AV24Valor1), out  GXt_decimal1) ;
+							new leecalifobj(context ).execute( 1,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  0,  AV14FuncionarioItem.gxTpr_Funcarid, out  GXt_decimal1) ;
+							AV24Valor1 = GXt_decimal1;
 							AV12ValorItem.gxTpr_Valor = AV24Valor1;
 							S121 ();
 							if (returnInSub) {cleanup(); return;}
@@ -1124,7 +1129,8 @@ namespace GeneXus.Programs {
 								AV28ObjetivoItem = ((SdtSDTAnalisisEvaluacion_FuncionariosItem_ObjetivosItem)AV14FuncionarioItem.gxTpr_Objetivos.Item(AV80GXV10));
 								AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 								AV12ValorItem.gxTpr_Tipodato = "N";
-								new leecalifobj(context ).execute( 2,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  (short)(AV24Valor1), out  GXt_decimal1) ;
+								new leecalifobj(context ).execute( 2,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  AV14FuncionarioItem.gxTpr_Funcarid, out  GXt_decimal1) ;
+								AV24Valor1 = GXt_decimal1;
 								AV12ValorItem.gxTpr_Valor = AV24Valor1;
 								S121 ();
 								if (returnInSub) {cleanup(); return;}
@@ -1445,7 +1451,8 @@ namespace GeneXus.Programs {
 							{
 								AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 								AV12ValorItem.gxTpr_Tipodato = "N";
-								new leecalifobj(context ).execute( 1,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  0,  (short)(AV24Valor1), out  GXt_decimal1) ;
+								new leecalifobj(context ).execute( 1,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  0,  AV14FuncionarioItem.gxTpr_Funcarid, out  GXt_decimal1) ;
+								AV24Valor1 = GXt_decimal1;
 								AV12ValorItem.gxTpr_Valor = AV24Valor1;
 								S121 ();
 								if (returnInSub) {cleanup(); return;}
@@ -1465,7 +1472,8 @@ namespace GeneXus.Programs {
 									AV28ObjetivoItem = ((SdtSDTAnalisisEvaluacion_FuncionariosItem_ObjetivosItem)AV14FuncionarioItem.gxTpr_Objetivos.Item(AV88GXV18));
 									AV12ValorItem = new SdtSDTAnalisisEvaluacionResultado_SeriesItem_ValoresItem(context);
 									AV12ValorItem.gxTpr_Tipodato = "N";
-									new leecalifobj(context ).execute( 2,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  (short)(AV24Valor1), out  GXt_decimal1) ;
+									new leecalifobj(context ).execute( 2,  AV17EvaluacionItem.gxTpr_Evid,  AV14FuncionarioItem.gxTpr_Funid,  AV28ObjetivoItem.gxTpr_Evobid,  AV14FuncionarioItem.gxTpr_Funcarid, out  GXt_decimal1) ;
+									AV24Valor1 = GXt_decimal1;
 									AV12ValorItem.gxTpr_Valor = AV24Valor1;
 									// This path formats the objective value with S141, so a zero
 									// shows as blank and a -1 shows as a number.

@@ -21,7 +21,7 @@ namespace GeneXus.Programs {
 		{
 			context = new GxContext(  );
 			DataStoreUtil.LoadDataStores( context);
-			dsTELLAVIO_MASTER = (GeneXus.Data.IGxDataStore)context.GetDataStore("TELLAVIO_MASTER");dsMaster = (GeneXus.Data.IGxDataStore)context.GetDataStore("Master");dsDefault = (GeneXus.Data.IGxDataStore)context.GetDataStore("Default");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");dsMaster = context.GetDataStore("Master");dsDefault = context.GetDataStore("Default");
 			IsMain = true;
 			context.SetDefaultTheme("Humano");
 		}

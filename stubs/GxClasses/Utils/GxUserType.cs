@@ -113,6 +113,16 @@ namespace GeneXus.Utils
 
       public T Item(int index) => this[index - 1];
 
+      /// <summary>The item's 1-based position; 0 when it isn't there.</summary>
+      public new int IndexOf(T item) => base.IndexOf(item) + 1;
+      public int IndexOf(object item) => item is T t ? IndexOf(t) : 0;
+
+      /// <summary>Removes the item at a 1-based position; a position outside the list removes nothing.</summary>
+      public void RemoveItem(int index)
+      {
+         if (index >= 1 && index <= Count) RemoveAt(index - 1);
+      }
+
       /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
       public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)
       {

@@ -85,6 +85,21 @@ namespace GeneXus.WebControls
       public int Enabled = 1;
    }
 
+   /// <summary>
+   /// A user control (a client-side widget such as a panel): its properties, and a container that
+   /// the page's own markup goes into. The plain HTML stand-in writes no client script for it.
+   /// </summary>
+   public class GXUserControl
+   {
+      public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
+      public void SetProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
+      public void SendProperty(IGxContext context, string prefix, bool ajax, string control, string property, string value) { Properties[property] = value; }
+      public void Render(IGxContext context, string type, string internalName, string containerName)
+      {
+         context.WriteHtmlText("<div id=\"" + containerName + "\" data-gx-control=\"" + HttpUtility.HtmlAttributeEncode(type) + "\"></div>");
+      }
+   }
+
    public partial class GXWebColumn
    {
       public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();

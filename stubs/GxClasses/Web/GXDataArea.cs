@@ -29,6 +29,9 @@ namespace GeneXus.Http
       public virtual void InitializeDynEvents() { }
       public virtual bool SupportAjaxEvent() => false;
       public virtual string AjaxOnSessionTimeout() => "";
+      /// <summary>A page served inside another (wrapped): its parameters and its answer.</summary>
+      public virtual void setparameters(object[] parms) { }
+      public virtual string getresponse(string dynUrl) => "";
    }
 
    /// <summary>A master page: the frame that its data area renders inside.</summary>

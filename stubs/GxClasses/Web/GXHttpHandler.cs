@@ -117,6 +117,11 @@ namespace GeneXus.Http
       public void setAjaxCallMode() { _ajaxCallMode = true; }
       public void setAjaxEventMode() { _ajaxCallMode = true; }
       public bool isAjaxCallMode() => _ajaxCallMode;
+      /// <summary>A client's call of one of the page's methods by name ("page.aspx?dyncall,method").</summary>
+      public void dyncall(string method)
+      {
+         GetType().GetMethod(method ?? "", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke(this, null);
+      }
       public bool isFullAjaxMode() => false;
       public bool isJsOutputEnabled() => _jsOutput;
       public void enableJsOutput() { _jsOutput = true; }

@@ -275,14 +275,20 @@ namespace GeneXus.Http
       }
 
       /// <summary>
-      /// At the end of a request: a redirect that the page asked for (a window that it opened),
-      /// or the way back to the opener of a page that returns (else to the page it came from).
+      /// At the end of a request: a redirect that the page asked for (a window that it opened, or
+      /// the page that an event went on to with CallWebObject), or the way back to the opener of a
+      /// page that returns (else to the page it came from).
       /// </summary>
       public static void Finish(IGxContext context, HttpContext http)
       {
          if (context is GxContext gx && gx.WillRedirect())
          {
             Redirect(http, gx.RedirectUrl, 302);
+            return;
+         }
+         if (!string.IsNullOrEmpty(context.wjLoc) && context.nUserReturn != 1)
+         {
+            Redirect(http, context.wjLoc, 302);
             return;
          }
          if (context.nUserReturn != 1) return;

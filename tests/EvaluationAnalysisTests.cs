@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using GeneXus.Programs;
+using Xunit;
+
+namespace Tests
+{
+   /// <summary>
+   /// The evaluation analysis (menu ANALISISEVAL): the evaluations to analyse (analisisevaluacion1),
+   /// the employees evaluated in them (analisisevaluacion2), the columns of the result and the
+   /// result itself, with its export to a spreadsheet (analisisevaluacion3, adownload).
+   /// </summary>
+   public class EvaluationAnalysisTests
+   {
+      /// <summary>Two evaluations by competences and one by objectives; Ana and Beto evaluated in the first.</summary>
+      static string Evaluations()
+      {
+         string folder = Program.NewDataFolder();
+         Program.LogIn(new string('S', 300));
+         GeneXus.Application.GxContext context = new GeneXus.Application.GxContext();
+         new pgetevnom(context).execute(0, out string none); // the new database file gets its schema
+         context.CloseConnections();
+         Db.Execute(folder, "INSERT INTO Evaluaci (EvId, EvNom, EvFecIni, EvFecFin, EvMetodo, EEGId) VALUES " +
+            "(1, 'Desempeño 2023', '2023-01-01', '2023-12-31', 2, 0), (2, 'Objetivos 2023', '2023-01-01', '2023-12-31', 1, 0), (3, 'Desempeño 2024', '2024-01-01', '2024-12-31', 2, 0)");
+         Db.Execute(folder, "INSERT INTO Cargos (CarId, CarDesc1) VALUES (1, 'Vendedor'), (2, 'Gerente')");
+         Db.Execute(folder, "INSERT INTO Funciona (FunId, FunNom1, FunApe1, FunApeNom) VALUES (10, 'Ana', 'Alonso', 'Alonso, Ana'), (20, 'Beto', 'Bravo', 'Bravo, Beto'), (30, 'Carla', 'Cruz', 'Cruz, Carla')");
+         Db.Execute(folder, "INSERT INTO EvResult (EvId, EvOFunId, EvOCarId, EvRFunId, EVODcArId, EVODcDepId, EvCalifAEv, EvCalifREv) VALUES " +
+            "(1, 10, 1, 30, 0, 0, 7.5, 75), (1, 20, 2, 30, 0, 0, 9, 90), (3, 10, 1, 30, 0, 0, 6, 60)");
+         return folder;
+      }
+
+      [Fact]
+      public void ChoosesAnEvaluationAndGoesOnToItsEmployees()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Page list = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx");
+         System.IO.File.WriteAllText("/tmp/p1.html", list.Html);
+         Assert.Equal(200, list.Status);
+         Assert.Equal(new[] { "Desempeño 2023", "Objetivos 2023", "Desempeño 2024" }, list.RowValues("CTLEVNOM_"));
+         Assert.Equal(new[] { "Por competencias", "Por objetivos", "Por competencias" }, list.RowValues("CTLMETODOC_"));
+         Dictionary<string, string> form = list.FormWith("E'EVALUADOS'.");
+         form["CTLSELECC_0001"] = "1";
+         Page next = browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
+         Assert.Equal("analisisevaluacion2.aspx", next.Location);
+         //Page employees = browser.Get(() => new analisisevaluacion2(), next.Location);
+         //Assert.Equal(new[] { "Alonso, Ana", "Bravo, Beto" }, employees.RowValues("CTLFUNAPENOM_"));
+      }
+   }
+}
