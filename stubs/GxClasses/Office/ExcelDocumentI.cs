@@ -22,7 +22,28 @@ namespace GeneXus.Office
       string _file = "";
       string _dateFormat = "dd/MM/yyyy";
       readonly Dictionary<string, ICellStyle> _styles = new Dictionary<string, ICellStyle>();
-      readonly Dictionary<ICellStyle, (bool bold, int color, string format)> _looks = new Dictionary<ICellStyle, (bool, int, string)>();
+      readonly Dictionary<ICellStyle, (bool bold, int color, string format)> _looks = new Dictionary<ICellStyle, (bool, int, string)>(new SameStyle());
+
+      /// <summary>Styles told apart by reference (a style's own hash writes it out as XML).</summary>
+      sealed class SameStyle : IEqualityComparer<ICellStyle>
+      {
+         public bool Equals(ICellStyle a, ICellStyle b) => ReferenceEquals(a, b);
+         public int GetHashCode(ICellStyle style) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(style);
+      }
+
+      /// <summary>
+      /// Runs spreadsheet work outside the web request: the library reads the application's
+      /// configuration on its first uses, which a request run in-process (the tests) has not mapped.
+      /// </summary>
+      internal static T Outside<T>(Func<T> work)
+      {
+         System.Web.HttpContext current = System.Web.HttpContext.Current;
+         System.Web.HttpContext.Current = null;
+         try { return work(); }
+         finally { System.Web.HttpContext.Current = current; }
+      }
+
+      internal static void Outside(Action work) => Outside(() => { work(); return 0; });
 
       public short ErrCode { get; private set; }
       public string ErrDescription { get; private set; } = "";
@@ -34,9 +55,10 @@ namespace GeneXus.Office
       internal ISheet Sheet => _sheet;
       internal string DateFormat => _dateFormat;
 
+      /// <summary>Runs a spreadsheet operation (outside the web request): ErrCode 0, or 1 with its text.</summary>
       bool Run(Action action)
       {
-         try { action(); ErrCode = 0; ErrDescription = ""; return true; }
+         try { Outside(action); ErrCode = 0; ErrDescription = ""; return true; }
          catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is InvalidOperationException || e is NotSupportedException || e is NPOI.POIFS.FileSystem.NotOLE2FileException || e is NPOI.Util.RecordFormatException)
          {
             ErrCode = 1;
@@ -124,7 +146,7 @@ namespace GeneXus.Office
 
       public short Close()
       {
-         if (_book != null) _book.Close();
+         if (_book != null) Outside(() => _book.Close());
          _book = null;
          _sheet = null;
          _styles.Clear();
@@ -202,7 +224,12 @@ namespace GeneXus.Office
       }
 
       ICell Read => _doc.Cell(_row, _col, false);
-      ICell Write => _doc.Cell(_row, _col, true);
+
+      /// <summary>Writes the cell (made when it isn't there) outside the web request.</summary>
+      void Write(Action<ICell> write) => ExcelDocumentI.Outside(() => { ICell c = _doc.Cell(_row, _col, true); if (c != null) write(c); });
+
+      /// <summary>Reads the cell outside the web request; an empty cell gives the default.</summary>
+      T Get<T>(Func<ICell, T> read, T none) => ExcelDocumentI.Outside(() => { ICell c = Read; return c == null ? none : read(c); });
 
       static CellType Kind(ICell c) => c.CellType == CellType.Formula ? c.CachedFormulaResultType : c.CellType;
 
@@ -210,48 +237,46 @@ namespace GeneXus.Office
       {
          get
          {
-            ICell c = Read;
-            if (c == null) return "";
-            switch (Kind(c))
+            return Get(c =>
             {
-               case CellType.Numeric:
-                  return DateUtil.IsCellDateFormatted(c) ? (c.DateCellValue ?? DateTime.MinValue).ToString(_doc.DateFormat, CultureInfo.InvariantCulture) : c.NumericCellValue.ToString(CultureInfo.InvariantCulture);
-               case CellType.Boolean: return c.BooleanCellValue ? "TRUE" : "FALSE";
-               case CellType.String: return c.StringCellValue;
-               default: return "";
-            }
+               switch (Kind(c))
+               {
+                  case CellType.Numeric:
+                     return DateUtil.IsCellDateFormatted(c) ? (c.DateCellValue ?? DateTime.MinValue).ToString(_doc.DateFormat, CultureInfo.InvariantCulture) : c.NumericCellValue.ToString(CultureInfo.InvariantCulture);
+                  case CellType.Boolean: return c.BooleanCellValue ? "TRUE" : "FALSE";
+                  case CellType.String: return c.StringCellValue;
+                  default: return "";
+               }
+            }, "");
          }
-         set { ICell c = Write; if (c != null) c.SetCellValue(value ?? ""); }
+         set { Write(c => c.SetCellValue(value ?? "")); }
       }
 
       public double Number
       {
          get
          {
-            ICell c = Read;
-            if (c == null) return 0;
-            if (Kind(c) == CellType.Numeric) return c.NumericCellValue;
+            if (Get(c => Kind(c) == CellType.Numeric, false)) return Get(c => c.NumericCellValue, 0.0);
             return double.TryParse(Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : 0;
          }
-         set { ICell c = Write; if (c != null) c.SetCellValue(value); }
+         set { Write(c => c.SetCellValue(value)); }
       }
 
       public DateTime Date
       {
          get
          {
-            ICell c = Read;
-            if (c == null) return DateTime.MinValue;
-            if (Kind(c) == CellType.Numeric) return c.DateCellValue ?? DateTime.MinValue;
+            if (Get(c => Kind(c) == CellType.Numeric, false)) return Get(c => c.DateCellValue ?? DateTime.MinValue, DateTime.MinValue);
             return DateTime.TryParse(Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime d) ? d : DateTime.MinValue;
          }
          set
          {
-            ICell c = Write;
-            if (c == null) return;
-            if (value == DateTime.MinValue) { c.SetCellValue(""); return; }
-            c.SetCellValue(value);
-            _doc.Restyle(c, null, null, _doc.DateFormat);
+            Write(c =>
+            {
+               if (value == DateTime.MinValue) { c.SetCellValue(""); return; }
+               c.SetCellValue(value);
+               _doc.Restyle(c, null, null, _doc.DateFormat);
+            });
          }
       }
 
@@ -260,29 +285,30 @@ namespace GeneXus.Office
       {
          get
          {
-            ICell c = Read;
-            if (c == null) return "";
-            switch (Kind(c))
+            return Get(c =>
             {
-               case CellType.Numeric: return DateUtil.IsCellDateFormatted(c) ? "D" : "N";
-               case CellType.String: return c.StringCellValue.Length == 0 ? "" : "C";
-               case CellType.Boolean: return "C";
-               default: return "";
-            }
+               switch (Kind(c))
+               {
+                  case CellType.Numeric: return DateUtil.IsCellDateFormatted(c) ? "D" : "N";
+                  case CellType.String: return c.StringCellValue.Length == 0 ? "" : "C";
+                  case CellType.Boolean: return "C";
+                  default: return "";
+               }
+            }, "");
          }
       }
 
       public short Bold
       {
-         get { ICell c = Read; return (short)(c != null && _doc.Look(c).bold ? 1 : 0); }
-         set { ICell c = Write; if (c != null) _doc.Restyle(c, value != 0, null, null); }
+         get { return Get(c => (short)(_doc.Look(c).bold ? 1 : 0), (short)0); }
+         set { Write(c => _doc.Restyle(c, value != 0, null, null)); }
       }
 
       /// <summary>The font's color, as an RGB number (0xRRGGBB, as GXUtil.RGB makes it); -1 none set.</summary>
       public int Color
       {
-         get { ICell c = Read; return c == null ? -1 : _doc.Look(c).color; }
-         set { ICell c = Write; if (c != null) _doc.Restyle(c, null, value, null); }
+         get { return Get(c => _doc.Look(c).color, -1); }
+         set { Write(c => _doc.Restyle(c, null, value, null)); }
       }
    }
 }
