@@ -81,7 +81,7 @@ namespace Tests
             if (name == null) continue;
             string type = Attribute(tag, "type") ?? "text";
             if (type == "submit" || type == "button") continue;
-            if (type == "checkbox" && !Regex.IsMatch(tag, "\\schecked")) continue;
+            if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(tag, "\\schecked")) continue;
             fields[name] = Attribute(tag, "value") ?? "";
          }
          foreach (Match select in Regex.Matches(Html, "<select\\b([^>]*)>(.*?)</select>", RegexOptions.Singleline))
@@ -143,6 +143,28 @@ namespace Tests
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
       public string CookieValue(string name) => _cookies.TryGetValue(name, out string value) ? value : "";
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
+
+      /// <summary>A file that a page sends (adownload): its bytes, and the header that names it.</summary>
+      public byte[] Download(Func<IHttpHandler> make, string url, out string disposition)
+      {
+         IHttpHandler page = Program.NewPage(make);
+         int q = url.IndexOf('?');
+         MemoryStream body = new MemoryStream();
+         FileRequest request = new FileRequest(q < 0 ? url : url.Substring(0, q), q < 0 ? "" : url.Substring(q + 1), Cookie(), body);
+         HttpContext http = new HttpContext(request);
+         HttpContext.Current = http;
+         try
+         {
+            page.ProcessRequest(http);
+            http.Response.Flush();
+         }
+         finally
+         {
+            HttpContext.Current = null;
+         }
+         disposition = request.Disposition;
+         return body.ToArray();
+      }
 
       Page Run(Func<IHttpHandler> make, string url, IDictionary<string, string> form)
       {
@@ -222,6 +244,21 @@ namespace Tests
          if (index == HeaderContentType) return "application/x-www-form-urlencoded";
          if (index == HeaderContentLength) return _body.Length.ToString();
          return null;
+      }
+   }
+
+   /// <summary>A request whose answer is kept as bytes, with its Content-Disposition header.</summary>
+   class FileRequest : Request
+   {
+      readonly Stream _body;
+      public string Disposition = "";
+
+      public FileRequest(string page, string query, string cookie, Stream body) : base(page, query, null, cookie, TextWriter.Null) { _body = body; }
+
+      public override void SendResponseFromMemory(byte[] data, int length) => _body.Write(data, 0, length);
+      public override void SendUnknownResponseHeader(string name, string value)
+      {
+         if (name == "Content-Disposition") Disposition = value;
       }
    }
 }

@@ -34,7 +34,6 @@ namespace Tests
          Evaluations();
          Browser browser = new Browser();
          Page list = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx");
-         System.IO.File.WriteAllText("/tmp/p1.html", list.Html);
          Assert.Equal(200, list.Status);
          Assert.Equal(new[] { "Desempeño 2023", "Objetivos 2023", "Desempeño 2024" }, list.RowValues("CTLEVNOM_"));
          Assert.Equal(new[] { "Por competencias", "Por objetivos", "Por competencias" }, list.RowValues("CTLMETODOC_"));
@@ -42,8 +41,55 @@ namespace Tests
          form["CTLSELECC_0001"] = "1";
          Page next = browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
          Assert.Equal("analisisevaluacion2.aspx", next.Location);
-         //Page employees = browser.Get(() => new analisisevaluacion2(), next.Location);
-         //Assert.Equal(new[] { "Alonso, Ana", "Bravo, Beto" }, employees.RowValues("CTLFUNAPENOM_"));
+         Page employees = browser.Get(() => new analisisevaluacion2(), next.Location);
+         Assert.Equal(new[] { "Alonso, Ana", "Bravo, Beto" }, employees.RowValues("CTLFUNAPENOM_"));
+      }
+
+      [Fact]
+      public void ShowsTheResultComputedFromTheDatabase()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Page data = ThirdStep(browser);
+         Dictionary<string, string> form = data.FormWith("E'PREVISUALIZAR'.");
+         form["CTLCALIFFINAL"] = "true";
+         form["CTLCARGO"] = "true";
+         Page result = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         System.IO.File.WriteAllText("/tmp/p3b.html", result.Html);
+         Assert.Contains("Desempeño 2023", System.Web.HttpUtility.HtmlDecode(result.Html));
+         Assert.Equal(new[] { "Funcionario", "Alonso, Ana", "Bravo, Beto" }, result.RowValues("vSERIENOMBRE_"));
+         Assert.Equal(new[] { "Cargo", "Vendedor", "Gerente" }, result.RowValues("vVALOR1_"));
+         Assert.Equal(new[] { "Calificación", "75.00", "90.00" }, result.RowValues("vVALOR2_"));
+      }
+
+      [Fact]
+      public void ExportsTheResultToASpreadsheet()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Dictionary<string, string> form = ThirdStep(browser).FormWith("E'EXPORTAREXCEL'.");
+         form["CTLCALIFFINAL"] = "true";
+         Page export = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         Assert.StartsWith("adownload.aspx?", export.Location);
+         byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+         Assert.Contains("ExportacionAnalisisEvaluacion.xlsx", disposition);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0);
+         Assert.Equal("Desempeño 2023", sheet.GetRow(0).GetCell(0).StringCellValue);
+         Assert.Equal(new[] { "Funcionario", "Calificación" }, new[] { sheet.GetRow(1).GetCell(0).StringCellValue, sheet.GetRow(1).GetCell(1).StringCellValue });
+         Assert.Equal("Bravo, Beto", sheet.GetRow(3).GetCell(0).StringCellValue);
+         Assert.Equal(90, sheet.GetRow(3).GetCell(1).NumericCellValue);
+      }
+
+      /// <summary>The first evaluation chosen, its employees taken as they are: the third step's page.</summary>
+      static Page ThirdStep(Browser browser)
+      {
+         Dictionary<string, string> form = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx").FormWith("E'EVALUADOS'.");
+         form["CTLSELECC_0001"] = "1";
+         browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
+         form = browser.Get(() => new analisisevaluacion2(), "analisisevaluacion2.aspx").FormWith("E'DATOS'.");
+         Page next = browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", form);
+         Assert.Equal("analisisevaluacion3.aspx", next.Location);
+         return browser.Get(() => new analisisevaluacion3(), next.Location);
       }
    }
 }

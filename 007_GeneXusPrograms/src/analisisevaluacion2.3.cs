@@ -73,7 +73,7 @@ namespace GeneXus.Programs {
 			AV32SDTSelFuncionarios = new GXBaseCollection<SdtSDTFuncionarios_SDTFuncionariosItem>( context, "SDTFuncionariosItem", "HumanoV2");
 			AV33SDTSelFuncionariosItem = new SdtSDTFuncionarios_SDTFuncionariosItem(context);
 			GXEncryptionTmp = "";
-			AV10window = new GeneXus.Application.GXWindow();
+			AV10window = new GXWindow();
 			AV29SDTFuncionariosEvaluacion = new GXBaseCollection<SdtSDTFuncionarios_SDTFuncionariosItem>( context, "SDTFuncionariosItem", "HumanoV2");
 			AV30SDTFuncionariosItem = new SdtSDTFuncionarios_SDTFuncionariosItem(context);
 			GXt_char1 = "";

@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using GeneXus.Programs;
 using GeneXus.Http;
 using GeneXus.Configuration;
+using GeneXus.Application;
 namespace GeneXus.Programs
 {
    public partial class analisisevaluacion2 : GXDataArea, System.Web.SessionState.IRequiresSessionState

@@ -1,3 +1,4 @@
+using GeneXus.Application;
 using GeneXus.Data.ADO;
 using GeneXus.Http;
 using GeneXus.Procedure;

@@ -94,9 +94,15 @@ namespace GeneXus.WebControls
       public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
       public void SetProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
       public void SendProperty(IGxContext context, string prefix, bool ajax, string control, string property, string value) { Properties[property] = value; }
+      /// <summary>
+      /// The control's container. The page writes the control's body after it (hidden, for the
+      /// control to show): while the control is visible, a style shows that body.
+      /// </summary>
       public void Render(IGxContext context, string type, string internalName, string containerName)
       {
          context.WriteHtmlText("<div id=\"" + containerName + "\" data-gx-control=\"" + HttpUtility.HtmlAttributeEncode(type) + "\"></div>");
+         if (!Properties.TryGetValue("Visible", out string visible) || StringUtil.StrToBool(visible))
+            context.WriteHtmlText("<style>#" + containerName + "Body{display:block !important}</style>");
       }
    }
 

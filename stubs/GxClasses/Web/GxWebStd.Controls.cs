@@ -113,6 +113,21 @@ namespace GeneXus.Utils
          context.WriteHtmlText(sb.ToString());
       }
 
+      /// <summary>A radio button group: one input of the group's name per item, the given value checked.</summary>
+      public static void gx_radio_ctrl(IGxContext context, GXRadio radio, string name, string value, string tooltip, int visible, int enabled, string style, string cls, string tags, string helpFile)
+      {
+         StringBuilder sb = new StringBuilder("<span id=\"" + Attr(name) + "\"" + ClassAttr(cls) + StyleAttr(style, visible) + ">");
+         foreach (var item in radio.Items)
+         {
+            sb.Append("<label><input type=\"radio\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(item.Key)).Append('"');
+            if (StringUtil.StrCmp(item.Key, value) == 0) sb.Append(" checked");
+            if (enabled == 0) sb.Append(" disabled");
+            sb.Append("/>").Append(HttpUtility.HtmlEncode(item.Value)).Append("</label>");
+         }
+         sb.Append("</span>");
+         context.WriteHtmlText(sb.ToString());
+      }
+
       /// <summary>A combo box: a select of its items with the given value (else CurrentValue) selected.</summary>
       public static void gx_combobox_ctrl1(IGxContext context, GXCombobox combo, string name, string value, int length, string jsonclick, int format, string eventJs, string dataType, string tooltip, int visible, int enabled, int width, int widthUnit, int height, string heightUnit, int isMultiple, string style, string extra, string cls, string columnClass, string columnHeaderClass, string tags, string onchange, bool fill, int gridId, string helpFile)
       {
