@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GeneXus.Application;
 using GeneXus.Programs;
 using Xunit;
 
@@ -16,7 +17,10 @@ namespace Tests
       {
          string folder = Program.NewDataFolder();
          Program.LogIn(new string('S', 300));
-         GeneXus.Application.GxContext context = new GeneXus.Application.GxContext();
+         GxContext context = new GxContext();
+         new get_sdtglobal(context).execute(out SdtsdtGlobal global);
+         global.gxTpr_Rgevaldesempenio = true; // the performance-review module, whose menu holds the analysis
+         new set_sdtglobal(context).execute(ref global);
          new pgetevnom(context).execute(0, out string none); // the new database file gets its schema
          context.CloseConnections();
          Db.Execute(folder, "INSERT INTO Evaluaci (EvId, EvNom, EvFecIni, EvFecFin, EvMetodo, EEGId) VALUES " +
@@ -24,7 +28,8 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO Cargos (CarId, CarDesc1) VALUES (1, 'Vendedor'), (2, 'Gerente')");
          Db.Execute(folder, "INSERT INTO Funciona (FunId, FunNom1, FunApe1, FunApeNom) VALUES (10, 'Ana', 'Alonso', 'Alonso, Ana'), (20, 'Beto', 'Bravo', 'Bravo, Beto'), (30, 'Carla', 'Cruz', 'Cruz, Carla')");
          Db.Execute(folder, "INSERT INTO EvResult (EvId, EvOFunId, EvOCarId, EvRFunId, EVODcArId, EVODcDepId, EvCalifAEv, EvCalifREv) VALUES " +
-            "(1, 10, 1, 30, 0, 0, 7.5, 75), (1, 20, 2, 30, 0, 0, 9, 90), (3, 10, 1, 30, 0, 0, 6, 60)");
+            "(1, 10, 1, 30, 0, 0, 7.5, 75), (1, 20, 2, 30, 0, 0, 9, 90), (3, 10, 1, 30, 0, 0, 6, 60), (2, 20, 2, 30, 0, 0, 8, 80)");
+         Db.Execute(folder, "INSERT INTO EvObjRes (EvId, EvOFunId, EvOCarId, EvRFunId, EvObId, EvObNom, EvObDesc, EvObPond, EvObCump) VALUES (2, 20, 2, 30, 1, 'Ventas', 'Vender un 10% más', 100, 95)");
          return folder;
       }
 
@@ -35,6 +40,7 @@ namespace Tests
          Browser browser = new Browser();
          Page list = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx");
          Assert.Equal(200, list.Status);
+         Assert.Contains("<a href=\"analisisevaluacion1.aspx\">", list.Html);
          Assert.Equal(new[] { "Desempeño 2023", "Objetivos 2023", "Desempeño 2024" }, list.RowValues("CTLEVNOM_"));
          Assert.Equal(new[] { "Por competencias", "Por objetivos", "Por competencias" }, list.RowValues("CTLMETODOC_"));
          Dictionary<string, string> form = list.FormWith("E'EVALUADOS'.");
@@ -43,6 +49,39 @@ namespace Tests
          Assert.Equal("analisisevaluacion2.aspx", next.Location);
          Page employees = browser.Get(() => new analisisevaluacion2(), next.Location);
          Assert.Equal(new[] { "Alonso, Ana", "Bravo, Beto" }, employees.RowValues("CTLFUNAPENOM_"));
+      }
+
+      [Fact]
+      public void RefusesEvaluationsOfDifferentMethods()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Dictionary<string, string> form = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx").FormWith("E'EVALUADOS'.");
+         form["CTLSELECC_0001"] = "1";
+         form["CTLSELECC_0002"] = "1";
+         Page refused = browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
+         Assert.Null(refused.Location);
+         Assert.Contains("No se permite analizar evaluaciones con distinto método", System.Web.HttpUtility.HtmlDecode(refused.Html));
+         Assert.Equal(new[] { "1", "1" }, refused.RowValues("CTLSELECC_")); // the two stay checked, the third isn't
+      }
+
+      [Fact]
+      public void AnEmployeeTakenOutIsLeftOutOfTheResult()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Dictionary<string, string> form = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx").FormWith("E'EVALUADOS'.");
+         form["CTLSELECC_0001"] = "1";
+         browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
+         Page employees = browser.Get(() => new analisisevaluacion2(), "analisisevaluacion2.aspx");
+         form = employees.FormWith(employees.Button("E'ELIMINAR'.", "CTLFUNID_", "10"));
+         employees = browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", form);
+         Assert.Equal(new[] { "Bravo, Beto" }, employees.RowValues("CTLFUNAPENOM_"));
+         browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", employees.FormWith("E'DATOS'."));
+         form = browser.Get(() => new analisisevaluacion3(), "analisisevaluacion3.aspx").FormWith("E'PREVISUALIZAR'.");
+         form["CTLCALIFFINAL"] = "true";
+         Page result = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         Assert.Equal(new[] { "Funcionario", "Bravo, Beto" }, result.RowValues("vSERIENOMBRE_"));
       }
 
       [Fact]
@@ -55,7 +94,6 @@ namespace Tests
          form["CTLCALIFFINAL"] = "true";
          form["CTLCARGO"] = "true";
          Page result = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
-         System.IO.File.WriteAllText("/tmp/p3b.html", result.Html);
          Assert.Contains("Desempeño 2023", System.Web.HttpUtility.HtmlDecode(result.Html));
          Assert.Equal(new[] { "Funcionario", "Alonso, Ana", "Bravo, Beto" }, result.RowValues("vSERIENOMBRE_"));
          Assert.Equal(new[] { "Cargo", "Vendedor", "Gerente" }, result.RowValues("vVALOR1_"));
@@ -80,11 +118,31 @@ namespace Tests
          Assert.Equal(90, sheet.GetRow(3).GetCell(1).NumericCellValue);
       }
 
+      [Fact]
+      public void ExportsAnAnalysisByObjectivesWithEachObjective()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Dictionary<string, string> form = ThirdStep(browser, "CTLSELECC_0002").FormWith("E'EXPORTAREXCEL'.");
+         form["CTLCALIFFINALOBJ"] = "true";
+         form["CTLCALIFOBJETIVO"] = "true";
+         Page export = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+         Assert.Contains("Evaluados_Objetivos_Resultado_Exportacion.xlsx", disposition);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0);
+         List<string> cells = new List<string>();
+         for (int r = 0; r <= sheet.LastRowNum; r++)
+            foreach (NPOI.SS.UserModel.ICell c in sheet.GetRow(r)) cells.Add(r + ":" + c.ColumnIndex + " " + c.ToString().Trim());
+         // The title, the employee with the final grade, then the objectives' heading and each objective's name and fulfilment.
+         Assert.Equal(new[] { "0:0 Objetivos 2023", "1:0 Funcionario", "1:1 Calificación Total", "2:0 Bravo, Beto", "2:1 80.00",
+            "3:1 Objetivos", "3:2 Nombre Objetivo", "3:3 Cumplimiento", "4:2 Ventas", "4:3 95.00" }, cells);
+      }
+
       /// <summary>The first evaluation chosen, its employees taken as they are: the third step's page.</summary>
-      static Page ThirdStep(Browser browser)
+      static Page ThirdStep(Browser browser, string evaluation = "CTLSELECC_0001")
       {
          Dictionary<string, string> form = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx").FormWith("E'EVALUADOS'.");
-         form["CTLSELECC_0001"] = "1";
+         form[evaluation] = "1";
          browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
          form = browser.Get(() => new analisisevaluacion2(), "analisisevaluacion2.aspx").FormWith("E'DATOS'.");
          Page next = browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", form);
