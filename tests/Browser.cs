@@ -70,7 +70,7 @@ namespace Tests
          }
       }
 
-      /// <summary>The form's fields as a browser posts them: inputs (checked boxes only) and selects.</summary>
+      /// <summary>The form's fields as a browser posts them: inputs (checked boxes and radios only), selects and text areas.</summary>
       public Dictionary<string, string> Fields()
       {
          Dictionary<string, string> fields = new Dictionary<string, string>();
@@ -92,7 +92,7 @@ namespace Tests
             if (!option.Success) option = Regex.Match(select.Groups[2].Value, "<option\\b[^>]*>");
             if (option.Success && !fields.ContainsKey(name)) fields[name] = Attribute(option.Value, "value") ?? "";
          }
-         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>([^<]*)</textarea>"))
+         foreach (Match area in Regex.Matches(Html, "<textarea\\b([^>]*)>\n?([^<]*)</textarea>"))
          {
             string name = Attribute(area.Groups[1].Value, "name");
             if (name != null) fields[name] = HttpUtility.HtmlDecode(area.Groups[2].Value);
@@ -141,6 +141,19 @@ namespace Tests
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
+
+      /// <summary>
+      /// A link to a page with its parameters by position, encrypted with the session's key as the
+      /// program's pages make their links (the session's cookie is given first when there is none).
+      /// </summary>
+      public string Link(string page, params string[] parms)
+      {
+         if (!_cookies.ContainsKey("GX_SESSION_ID"))
+            _cookies["GX_SESSION_ID"] = GeneXus.Encryption.Crypto.Encrypt64(GeneXus.Encryption.Crypto.GetEncryptionKey(), GeneXus.Encryption.Crypto.GetServerKey());
+         string key = GeneXus.Encryption.Crypto.Decrypt64(_cookies["GX_SESSION_ID"], GeneXus.Encryption.Crypto.GetServerKey());
+         string plain = page + string.Join(",", Array.ConvertAll(parms, HttpUtility.UrlEncode));
+         return page + "?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(plain + GeneXus.Encryption.Crypto.CheckSum(plain, 6), key);
+      }
       public string CookieValue(string name) => _cookies.TryGetValue(name, out string value) ? value : "";
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
@@ -206,6 +219,15 @@ namespace Tests
          string key = GeneXus.Encryption.Crypto.Decrypt64(_cookies["GX_SESSION_ID"], GeneXus.Encryption.Crypto.GetServerKey());
          string text = page + ".aspx" + parameters;
          return page + ".aspx?" + GeneXus.Http.GXHttpHandler.UriEncrypt64(text + GeneXus.Encryption.Crypto.CheckSum(text, 6), key);
+      }
+
+      /// <summary>The page and parameters of a link that a page encrypted with the session's key (Link's reverse).</summary>
+      public string Parameters(string link)
+      {
+         string key = GeneXus.Encryption.Crypto.Decrypt64(CookieValue("GX_SESSION_ID"), GeneXus.Encryption.Crypto.GetServerKey());
+         string b64 = link.Substring(link.IndexOf('?') + 1).Replace('-', '+').Replace('_', '/');
+         string text = GeneXus.Encryption.Crypto.Decrypt64(b64.PadRight(b64.Length + (4 - b64.Length % 4) % 4, '='), key);
+         return text.Substring(0, text.Length - 6);
       }
 
       string Cookie()

@@ -510,7 +510,7 @@ namespace GeneXus.Programs
 		private GXCheckbox chkavCtlcompromisodesarrolloobj ;
 		private GXCheckbox chkavCtlcompromisoseguimientoobj ;
 		private GXCombobox cmbavEvmetodo ;
-		private GXWebForm Form ;
+		private GeneXus.Http.GXWebForm Form ;
 		private GeneXus.Application.msglist BackMsgLst ;
 		private GeneXus.Application.msglist LclMsgLst ;
 		private SdtSDTAnalisisEvaluacionResultado AV20SDTAnalisisEvaluacionResultado ;

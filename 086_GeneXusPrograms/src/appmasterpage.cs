@@ -35,6 +35,11 @@ namespace GeneXus.Programs {
          {
             dataArea.DispatchEvents( ) ;
          }
+         // A page that an event called (CallWebObject) is where the browser goes.
+         if ( StringUtil.Len( context.wjLoc) > 0 )
+         {
+            context.Redirect( context.wjLoc );
+         }
          if ( context.WillRedirect( ) )
          {
             return  ;
@@ -120,9 +125,12 @@ namespace GeneXus.Programs {
             case "CAPACURSOS" : page = "capacurso"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
+            case "Diccionario competencias" : page = "codiccio"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;
+            case "Escalas grados" : page = "coescala"; break;
+            case "Escalas conductas" : page = "condesc"; break;
             default : return "";
          }
          return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;

@@ -11,7 +11,7 @@ namespace GeneXus.Programs {
    /// The cursors of calpuntajemaxmineval: the competences of a position for a validity date, area
    /// and department (one when a competence is given) with their scale, kind and weighting; a scale's
    /// grades that apply (CoENA 'N'); a competence's behaviours; and the lowest and the highest score
-   /// of a behaviour scale (ConEscal1).
+   /// of a behaviour scale (CondEsc1).
    /// </summary>
    public class calpuntajemaxmineval__default : DataStoreHelperBase, IDataStoreHelper
    {
@@ -60,8 +60,8 @@ namespace GeneXus.Programs {
                 new CursorDef("P00772", "scmdbuf",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00772,100, GxCacheFrequency.OFF ,true,false )
                 ,new CursorDef("P00773", "SELECT [CoEId], [CoENA], [CoEPuntaje], [CoEId1] FROM [CoEscal1] WITH (NOLOCK) WHERE ([CoEId] = @CoEId) AND ([CoENA] = 'N') ORDER BY [CoEId], [CoEId1] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00773,100, GxCacheFrequency.OFF ,false,false )
                 ,new CursorDef("P00774", "SELECT [CoCId], [CoEId1] FROM [CoDicci1] WITH (NOLOCK) WHERE [CoCId] = @AV32CoCId ORDER BY [CoCId], [CoEId1] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00774,100, GxCacheFrequency.OFF ,false,false )
-                ,new CursorDef("P00775", "SELECT TOP 1 [ConEId], [ConEPuntaj], [ConEId1] FROM [ConEscal1] WITH (NOLOCK) WHERE [ConEId] = @AV36ConEId ORDER BY [ConEPuntaj] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00775,1, GxCacheFrequency.OFF ,false,true )
-                ,new CursorDef("P00776", "SELECT TOP 1 [ConEId], [ConEPuntaj], [ConEId1] FROM [ConEscal1] WITH (NOLOCK) WHERE [ConEId] = @AV36ConEId ORDER BY [ConEPuntaj] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00776,1, GxCacheFrequency.OFF ,false,true )
+                ,new CursorDef("P00775", "SELECT TOP 1 [ConEId], [ConEPuntaj], [ConEId1] FROM [CondEsc1] WITH (NOLOCK) WHERE [ConEId] = @AV36ConEId ORDER BY [ConEPuntaj] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00775,1, GxCacheFrequency.OFF ,false,true )
+                ,new CursorDef("P00776", "SELECT TOP 1 [ConEId], [ConEPuntaj], [ConEId1] FROM [CondEsc1] WITH (NOLOCK) WHERE [ConEId] = @AV36ConEId ORDER BY [ConEPuntaj] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00776,1, GxCacheFrequency.OFF ,false,true )
             };
          }
       }

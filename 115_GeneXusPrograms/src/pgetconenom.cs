@@ -9,7 +9,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    /// <summary>
-   /// A behaviour scale's name (ConEscala.ConENom); "" when there is none.
+   /// A behaviour scale's name (CondEsc.ConENom); "" when there is none.
    /// </summary>
    public class pgetconenom : GXProcedure
    {
@@ -117,7 +117,7 @@ namespace GeneXus.Programs {
             new ParDef("@AV8ConEId",GXType.Int16,4,0)
             };
             def= new CursorDef[] {
-                new CursorDef("P00CN2", "SELECT [ConEId], [ConENom] FROM [ConEscala] WITH (NOLOCK) WHERE [ConEId] = @AV8ConEId ORDER BY [ConEId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CN2,1, GxCacheFrequency.OFF ,false,true )
+                new CursorDef("P00CN2", "SELECT [ConEId], [ConENom] FROM [CondEsc] WITH (NOLOCK) WHERE [ConEId] = @AV8ConEId ORDER BY [ConEId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CN2,1, GxCacheFrequency.OFF ,false,true )
             };
          }
       }

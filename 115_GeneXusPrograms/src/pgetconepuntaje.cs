@@ -9,7 +9,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    /// <summary>
-   /// The score of a grade of a behaviour scale (ConEscal1.ConEPuntaj); 0 when there is none.
+   /// The score of a grade of a behaviour scale (CondEsc1.ConEPuntaj); 0 when there is none.
    /// </summary>
    public class pgetconepuntaje : GXProcedure
    {
@@ -123,7 +123,7 @@ namespace GeneXus.Programs {
             new ParDef("@AV9ConEId1",GXType.Int16,4,0)
             };
             def= new CursorDef[] {
-                new CursorDef("P00CP2", "SELECT [ConEId], [ConEId1], [ConEPuntaj] FROM [ConEscal1] WITH (NOLOCK) WHERE [ConEId] = @AV8ConEId and [ConEId1] = @AV9ConEId1 ORDER BY [ConEId], [ConEId1] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CP2,1, GxCacheFrequency.OFF ,false,true )
+                new CursorDef("P00CP2", "SELECT [ConEId], [ConEId1], [ConEPuntaj] FROM [CondEsc1] WITH (NOLOCK) WHERE [ConEId] = @AV8ConEId and [ConEId1] = @AV9ConEId1 ORDER BY [ConEId], [ConEId1] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CP2,1, GxCacheFrequency.OFF ,false,true )
             };
          }
       }

@@ -58,14 +58,28 @@ CREATE TABLE IF NOT EXISTS CoCargo (
    PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
--- Scale levels with their scores (calpuntajemaxminreq).
+-- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
    CoEId      INTEGER NOT NULL,
    CoEId1     INTEGER NOT NULL,
+   CoEGrado   TEXT COLLATE NOCASE,
+   CoEAclarac TEXT COLLATE NOCASE,
    CoENA      TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
-   CoEGrado   TEXT COLLATE NOCASE,
    PRIMARY KEY (CoEId, CoEId1)
+);
+
+-- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
+-- competency dictionary's tables, as are the grade scales (CoEscala).
+CREATE TABLE IF NOT EXISTS CondEsc1 (
+   ConEId     INTEGER NOT NULL,
+   ConEId1    INTEGER NOT NULL,
+   ConEGrado  TEXT COLLATE NOCASE,
+   ConEAclara TEXT COLLATE NOCASE,
+   ConEPuntaj INTEGER,
+   ConEFund   INTEGER,
+   ConEPostul INTEGER,
+   PRIMARY KEY (ConEId, ConEId1)
 );
 
 -- Part 045: the users' password hash and failed sign-in count (pvalidausuario).
@@ -226,6 +240,21 @@ CREATE TABLE IF NOT EXISTS DCAtrVal (
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
 );
 
+CREATE TABLE IF NOT EXISTS FunAtrib (
+   FunAId     INTEGER NOT NULL PRIMARY KEY,
+   FunATipo   TEXT COLLATE NOCASE,
+   FunALongit INTEGER,
+   FunADecima INTEGER,
+   FunAClasif TEXT COLLATE NOCASE,
+   FunADescri TEXT COLLATE NOCASE,
+   FunAAyuda  TEXT COLLATE NOCASE,
+   FunATabla  TEXT COLLATE NOCASE,
+   FunAMayusc TEXT COLLATE NOCASE,
+   FunAObliga TEXT COLLATE NOCASE,
+   FunAValida TEXT COLLATE NOCASE,
+   FunAValIni TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS DCReqEdu (
    CarId      INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
@@ -283,12 +312,38 @@ CREATE TABLE IF NOT EXISTS DCActPri (
 
 -- Education levels (formal 'F' or not 'N') and language levels (haydatos).
 CREATE TABLE IF NOT EXISTS EduNivel (
-   NiId     INTEGER NOT NULL PRIMARY KEY,
-   NiFormal TEXT COLLATE NOCASE NOT NULL
+   NiId       INTEGER NOT NULL PRIMARY KEY,
+   NiFormal   TEXT COLLATE NOCASE NOT NULL,
+   NiDesc     TEXT COLLATE NOCASE,
+   NiPideArea TEXT COLLATE NOCASE,
+   NiOrden    INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS IdiNivel (
-   IDINId INTEGER NOT NULL PRIMARY KEY
+   IDINId   INTEGER NOT NULL PRIMARY KEY,
+   IDINDesc TEXT COLLATE NOCASE
+);
+
+-- Parts 032, 033: the areas of knowledge and careers or courses that a description's required
+-- education names (dcreqeducacion), the languages and exams of its required languages (dcreqidiomas).
+CREATE TABLE IF NOT EXISTS EduArea (
+   ArId   INTEGER NOT NULL PRIMARY KEY,
+   ArDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EduCarre (
+   CarrId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CarrDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS Idioma (
+   IDIId   INTEGER NOT NULL PRIMARY KEY,
+   IDIDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS IdiExame (
+   IDIEId   INTEGER NOT NULL PRIMARY KEY,
+   IDIEDesc TEXT COLLATE NOCASE
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -298,6 +353,9 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 
 -- Part 044: the tables whose rows of employees outside a range elimfuncionario deletes, with only the
 -- employee columns that it names (the reorganization, part 113, creates most of them with more).
+-- Part 014 (carfu, cargofundefault): an employee's positions, by employee and number of
+-- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
+-- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
 -- Parts 006, 007, 008, 115, 122 (the evaluation analysis) name more columns of CARGOSFU, CARGOSCC and
 -- of the evaluation results (EVRESULT, EVOBJRES, EVRESULC, EVRESCND, EvComNec, EVSEGREU).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
@@ -337,7 +395,55 @@ CREATE TABLE IF NOT EXISTS FUNADJUN (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSFU (
-   FunId INTEGER, FunAL INTEGER, FunCarId INTEGER
+   FunId      INTEGER NOT NULL,
+   FunAL      INTEGER NOT NULL,
+   FunFecAnti DATE,
+   FunFecReco DATE,
+   FunAdmObr  TEXT COLLATE NOCASE,
+   FunMenJor  TEXT COLLATE NOCASE,
+   FunFecIngr DATE,
+   FunContVto DATE,
+   FunFecBaja DATE,
+   FunCauBaja INTEGER,
+   TraId      INTEGER,
+   FunCarId   INTEGER,
+   AreaIdRel  INTEGER,
+   DeptoIdRel INTEGER,
+   FunAlHl    INTEGER,
+   FunCatId   INTEGER,
+   AumId      INTEGER,
+   CalFerId   TEXT COLLATE NOCASE,
+   FunDiasTra INTEGER,
+   DiLId      INTEGER,
+   FunHrsDiar NUMERIC,
+   FunHrsMens NUMERIC,
+   FunBSE     INTEGER,
+   FunApoBPS  INTEGER,
+   FunMarA    TEXT COLLATE NOCASE,
+   FunMarB    TEXT COLLATE NOCASE,
+   FunHLSegSa INTEGER,
+   FunHLInclu INTEGER,
+   FunHLTipRe INTEGER,
+   FunHLVinFu INTEGER,
+   FunHLExone INTEGER,
+   FunHLComEs INTEGER,
+   FunHLHorSe INTEGER,
+   FunHLCanDi INTEGER,
+   FunHLCateg INTEGER,
+   FunHlPais  INTEGER,
+   FunHlAsigF TEXT COLLATE NOCASE,
+   FunHlCodAc INTEGER,
+   FunPTCobra TEXT COLLATE NOCASE,
+   FunPTTipo  TEXT COLLATE NOCASE,
+   FunPTTipo1 TEXT COLLATE NOCASE,
+   FunPTInclu TEXT COLLATE NOCASE,
+   PTConId    INTEGER,
+   PTCant     NUMERIC,
+   PTCarId    INTEGER,
+   FunPtPais  INTEGER,
+   FunRubApor INTEGER,
+   FunPermane INTEGER,
+   PRIMARY KEY (FunId, FunAL)
 );
 
 CREATE TABLE IF NOT EXISTS FICHA (
@@ -349,11 +455,17 @@ CREATE TABLE IF NOT EXISTS HISTORIA (
 );
 
 CREATE TABLE IF NOT EXISTS REMUNERA (
-   FunId INTEGER
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   RemCorre INTEGER NOT NULL,
+   PRIMARY KEY (FunId, FunAL, RemCorre)
 );
 
 CREATE TABLE IF NOT EXISTS HISTOFUN (
-   FunId INTEGER
+   MesCargo INTEGER NOT NULL,
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   PRIMARY KEY (MesCargo, FunId, FunAL)
 );
 
 CREATE TABLE IF NOT EXISTS MARCAS (
@@ -373,11 +485,18 @@ CREATE TABLE IF NOT EXISTS DEDUC10 (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSCC (
-   FunId INTEGER, FunAL INTEGER, FunCCId TEXT COLLATE NOCASE, FunCCPorc NUMERIC
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunCCId   TEXT COLLATE NOCASE NOT NULL,
+   FunCCPorc NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunCCId)
 );
 
 CREATE TABLE IF NOT EXISTS AUMENTF (
-   FunId INTEGER
+   FunId  INTEGER NOT NULL,
+   FunAL  INTEGER NOT NULL,
+   AufFch DATE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, AufFch)
 );
 
 CREATE TABLE IF NOT EXISTS TARJETAS (
@@ -385,40 +504,89 @@ CREATE TABLE IF NOT EXISTS TARJETAS (
 );
 
 CREATE TABLE IF NOT EXISTS FUNATRVA (
-   FunId INTEGER
+   FunId     INTEGER NOT NULL,
+   FunAL     INTEGER NOT NULL,
+   FunAId    INTEGER NOT NULL,
+   FunAValor TEXT COLLATE NOCASE,
+   FunAValF  DATE,
+   FunAValN  NUMERIC,
+   PRIMARY KEY (FunId, FunAL, FunAId)
 );
 
 CREATE TABLE IF NOT EXISTS EVOBJRES (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, EvObId INTEGER, EvObNom TEXT COLLATE NOCASE,
-   EvObDesc TEXT COLLATE NOCASE, EsCOId INTEGER, EvObPond NUMERIC, EvObCump NUMERIC, EvObRes NUMERIC, EvObObs TEXT COLLATE NOCASE
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId     INTEGER,
+   EvOCarId INTEGER,
+   EvObId   INTEGER,
+   EvObDesc TEXT COLLATE NOCASE,
+   EvObNom  TEXT COLLATE NOCASE,
+   EvObRes  INTEGER,
+   EsCOId   INTEGER,
+   EvObPond NUMERIC,
+   EvObCump NUMERIC,
+   EvObObs  TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, EvSeId INTEGER, EvSeFecha DATE,
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId       INTEGER,
+   EvOCarId   INTEGER,
+   EvSeId     INTEGER,
+   EvSeFecha  DATETIME,
    EvSeComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESCND (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId1 INTEGER, EvRCId INTEGER, EvConEId1 INTEGER
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId      INTEGER,
+   EvOCarId  INTEGER,
+   CoCId1    INTEGER,
+   EvRCId    INTEGER,
+   EvConEId1 INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EvComNec (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, EvCNId INTEGER, CompNecCod INTEGER, EvCNFecha DATE,
-   EvCNDesc TEXT COLLATE NOCASE, EVvCNPlazo DATE, EvCNReqCom TEXT COLLATE NOCASE
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId       INTEGER,
+   EvOCarId   INTEGER,
+   EvCNId     INTEGER,
+   EvCNFecha  DATETIME,
+   CompNecCod INTEGER,
+   EvCNDesc   TEXT COLLATE NOCASE,
+   EVvCNPlazo DATETIME,
+   EvCNReqCom TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULC (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER, EvResul NUMERIC,
+   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER,
+   EvResul         NUMERIC,
    EvIngComentario TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULT (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, EVODcArId INTEGER, EVODcDepId INTEGER,
-   EvCalifAEv NUMERIC NOT NULL DEFAULT 0, EvCalifREv INTEGER NOT NULL DEFAULT 0, EvFunPubli INTEGER NOT NULL DEFAULT 0,
-   EvRObs TEXT COLLATE NOCASE, EvOObs TEXT COLLATE NOCASE, EvFec DATE, EvPuntFuer TEXT COLLATE NOCASE,
-   EvPuntDebi TEXT COLLATE NOCASE, EvRecomend TEXT COLLATE NOCASE, EvFundExc TEXT COLLATE NOCASE,
-   EvPostulad INTEGER NOT NULL DEFAULT 0, EvPostFund TEXT COLLATE NOCASE, EEGId1 INTEGER, EvUltFecMo DATETIME,
-   EvJuiGloba TEXT COLLATE NOCASE, EVCFunId INTEGER, EvPermEdic TEXT COLLATE NOCASE, EvFeedback INTEGER,
+   EvOFunId INTEGER, EvRFunId INTEGER,
+   EvId       INTEGER,
+   EvOCarId   INTEGER,
+   EVCFunId   INTEGER,
+   EvCalifAEv NUMERIC NOT NULL DEFAULT 0,
+   EvFec      DATETIME,
+   EvRObs     TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvOObs     TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPuntFuer TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPuntDebi TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvFundExc  TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPostulad INTEGER NOT NULL DEFAULT 0,
+   EvPostFund TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EEGId1     INTEGER,
+   EvJuiGloba TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvFeedback INTEGER,
+   EVODcArId  INTEGER,
+   EVODcDepId INTEGER,
+   EvCalifREv INTEGER NOT NULL DEFAULT 0,
+   EvFunPubli INTEGER NOT NULL DEFAULT 0,
+   EvRecomend TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvUltFecMo DATETIME,
+   EvPermEdic TEXT COLLATE NOCASE,
    EvObsPostu TEXT COLLATE NOCASE
 );
 
@@ -431,7 +599,9 @@ CREATE TABLE IF NOT EXISTS SUPERVI (
 );
 
 CREATE TABLE IF NOT EXISTS MOVIMIEN (
-   MovFunId INTEGER
+   MovId    INTEGER,
+   MovFunId INTEGER,
+   MovFunAL INTEGER
 );
 
 -- Part 011: the tasks that audit lines name (the audit report).
@@ -460,8 +630,28 @@ CREATE TABLE IF NOT EXISTS Localida (
    DptId INTEGER
 );
 
--- Parts 016, 017, 077: the competency dictionary (its scale CoEId, active or not, and its kind of
--- evaluation, 1 by grades, 2 by behaviours) and a competency's description of each grade.
+-- Parts 016-021, 077, 078: the competency dictionary (its group, its grade scale CoEId or behaviour
+-- scale ConEId, active or not, its kind of evaluation, 1 by grades, 2 by behaviours, and where it
+-- shows) and a competency's description of each grade; the groups, grade scales and behaviour
+-- scales (codicciocab, codicciodelete, codiccios__default, cocnomrepetido, pgetcoeid1,
+-- codiccioactlineas). The key of a new competency is given by the database.
+CREATE TABLE IF NOT EXISTS CoGrupo (
+   CoGId  INTEGER PRIMARY KEY,
+   CoGNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS CoEscala (
+   CoEId      INTEGER PRIMARY KEY,
+   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEComenta TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CondEsc (
+   ConEId     INTEGER PRIMARY KEY,
+   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEComent TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS CoDiccio (
    CoCId      INTEGER NOT NULL PRIMARY KEY,
    CoCNom     TEXT COLLATE NOCASE NOT NULL,
@@ -470,6 +660,8 @@ CREATE TABLE IF NOT EXISTS CoDiccio (
    CoEId      INTEGER,
    CoCActiva  INTEGER NOT NULL DEFAULT 1,
    CoCCompTip INTEGER NOT NULL DEFAULT 1,
+   CoVisuHU   TEXT COLLATE NOCASE,
+   CoVisuAG   TEXT COLLATE NOCASE,
    ConEId     INTEGER
 );
 
@@ -495,28 +687,95 @@ CREATE TABLE IF NOT EXISTS RelCarAr (
    DeptoIdRel INTEGER
 );
 
--- Parts 006, 007, 008, 115, 122: the evaluations (their method: 1 by objectives, 2 by competences),
--- the competence groups, the global grades of an evaluation group, the kinds of development
--- commitment, the cost centres, and the behaviour scales with their grades' scores.
-CREATE TABLE IF NOT EXISTS Evaluaci (
-   EvId     INTEGER NOT NULL PRIMARY KEY,
-   EvNom    TEXT COLLATE NOCASE,
-   EvFecIni DATE,
-   EvFecFin DATE,
-   EvMetodo INTEGER,
-   EEGId    INTEGER
+-- Part 014: the rows of an employment that stop its delete (carfu); see also part 044's tables.
+CREATE TABLE IF NOT EXISTS CargosCa (
+   FunId    INTEGER NOT NULL,
+   FunAL    INTEGER NOT NULL,
+   ScrCamId TEXT COLLATE NOCASE NOT NULL,
+   PRIMARY KEY (FunId, FunAL, ScrCamId)
 );
 
-CREATE TABLE IF NOT EXISTS CoGrupo (
-   CoGId  INTEGER NOT NULL PRIMARY KEY,
-   CoGNom TEXT COLLATE NOCASE
+-- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
+CREATE TABLE IF NOT EXISTS Campos (
+   CamId      INTEGER NOT NULL,
+   CamDes     TEXT COLLATE NOCASE,
+   CamGrupo   INTEGER,
+   CamOrden   INTEGER,
+   CamTabla   TEXT COLLATE NOCASE,
+   CamTipo    TEXT COLLATE NOCASE,
+   CamPLEdici TEXT COLLATE NOCASE,
+   CamSumar   TEXT COLLATE NOCASE,
+   CamAtribut TEXT COLLATE NOCASE,
+   CamText    TEXT COLLATE NOCASE,
+   PRIMARY KEY (CamId)
+);
+
+-- Part 010: the reports and the fields that they show, group by, filter on and compute with.
+CREATE TABLE IF NOT EXISTS Informe (
+   InfId  INTEGER NOT NULL,
+   InfDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId)
+);
+
+CREATE TABLE IF NOT EXISTS Informe1 (
+   InfId      INTEGER NOT NULL,
+   InfCorCamp INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfAncho   NUMERIC,
+   PRIMARY KEY (InfId, InfCorCamp)
+);
+
+CREATE TABLE IF NOT EXISTS Informe2 (
+   InfId      INTEGER NOT NULL,
+   InfCorClas INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfSubtot  TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorClas)
+);
+
+CREATE TABLE IF NOT EXISTS Informe3 (
+   InfId      INTEGER NOT NULL,
+   InfCorFilt INTEGER NOT NULL,
+   CamId      INTEGER,
+   InfCondici TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorFilt)
+);
+
+CREATE TABLE IF NOT EXISTS Informe4 (
+   InfId   INTEGER NOT NULL,
+   CamId      INTEGER NOT NULL,
+   InfCalTitu TEXT COLLATE NOCASE,
+   InfCalF1   TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, CamId)
+);
+
+-- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
+CREATE TABLE IF NOT EXISTS AcumHL (
+   AcuTipo    TEXT COLLATE NOCASE NOT NULL,
+   AcuId      INTEGER NOT NULL,
+   AcuDesc    TEXT COLLATE NOCASE,
+   AcuPeriodo TEXT COLLATE NOCASE,
+   PRIMARY KEY (AcuTipo, AcuId)
+);
+
+-- Parts 025, 026: evaluations (their method: 1 by objectives, 2 by competences), the global
+-- evaluation grades of a scale and the kinds of development commitment. The forms (EVRESULT) and
+-- what hangs on them are above.
+CREATE TABLE IF NOT EXISTS Evaluaci (
+   EvId     INTEGER NOT NULL PRIMARY KEY,
+   EvNom    TEXT COLLATE NOCASE NOT NULL,
+   EvDesc   TEXT COLLATE NOCASE,
+   EvFecIni DATETIME,
+   EvFecFin DATETIME,
+   EvMetodo INTEGER NOT NULL DEFAULT 1,
+   EEGId    INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EscEvGl1 (
    EEGId      INTEGER NOT NULL,
    EEGId1     INTEGER NOT NULL,
-   EEGDesc    TEXT COLLATE NOCASE,
-   EEGPostula INTEGER,
+   EEGDesc    TEXT COLLATE NOCASE NOT NULL,
+   EEGPostula INTEGER NOT NULL DEFAULT 0,
    PRIMARY KEY (EEGId, EEGId1)
 );
 
@@ -525,19 +784,62 @@ CREATE TABLE IF NOT EXISTS TipCompN (
    CompNecDes TEXT COLLATE NOCASE
 );
 
+-- Part 026: the export's SQL (exportacionconsolidadoevaluacionesaux) names its tables TELLAVIO_*.
+-- These views are the same rows. It joins a form to its co-evaluator and to its global grade on
+-- EEGId alone: the views of forms give each form its own row number as EEGId, so that those joins
+-- find the form's own row.
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVAL AS
+   SELECT R.rowid AS EEGId, R.EvId, R.EvOFunId, R.EvOCarId, R.EvRFunId, R.EVCFunId, E.EvNom, E.EvFecIni, E.EvMetodo,
+          R.EvFec, R.EvCalifAEv, R.EvJuiGloba, R.EvFundExc, R.EvRObs, R.EvPuntFuer, R.EvPuntDebi, R.EvPostulad,
+          R.EvPostFund, R.EvOObs, R.EvFeedback
+   FROM EVRESULT R JOIN Evaluaci E ON E.EvId = R.EvId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_TABEVALFEED AS
+   SELECT R.rowid AS EEGId, R.EvOCarId, R.EvOFunId, C.FunApe2 AS EVCFunApe2, C.FunApe1 AS EVCFunApe1,
+          C.FunNom2 AS EVCFunNom2, C.FunNom1 AS EVCFunNom1
+   FROM EVRESULT R LEFT JOIN Funciona C ON C.FunId = R.EVCFunId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_TABESTADOEVAL AS
+   SELECT R.rowid AS EEGId, G.EEGDesc
+   FROM EVRESULT R JOIN Evaluaci E ON E.EvId = R.EvId JOIN EscEvGl1 G ON G.EEGId = E.EEGId AND G.EEGId1 = R.EEGId1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADO AS SELECT EvId, EVODcArId, EVODcDepId FROM EVRESULT;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADOCARGO AS SELECT CarId AS EvOCarId, CarDesc1 AS EvOCarDesc FROM Cargos;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADORFUNCIONARIO AS
+   SELECT FunId AS EvRFunId, FunApe2 AS EvRFunApe2, FunApe1 AS EvRFunApe1, FunNom2 AS EvRFunNom2, FunNom1 AS EvRFunNom1 FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADOFUNCIONARIO AS
+   SELECT FunId AS EvOFunId, FunApe2 AS EvOFunApe2, FunApe1 AS EvOFunApe1, FunNom2 AS EvOFunNom2, FunNom1 AS EvOFunNom1 FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALOBJETIVOS AS SELECT * FROM EVOBJRES;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIACARGONIVEL AS
+   SELECT C.CarId, C.CoCaFecVig, C.DCArId, C.DCDepId, C.CoCId, D.ConEId, C.CoCaOrden
+   FROM CoCargo C LEFT JOIN CoDiccio D ON D.CoCId = C.CoCId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIA AS SELECT * FROM CoDiccio;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPNEC AS SELECT * FROM EvComNec;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPNECESIDAD AS SELECT * FROM TipCompN;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIANECESIDAD AS SELECT * FROM TipCompN;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALSEGUIMIENTOCOMPROMISOS AS SELECT * FROM EVSEGREU;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIAGRADOEVA AS
+   SELECT G.CoCId, G.CoEId1, G.CoCGDes, S.CoEGrado, S.CoENA, G.CoEId1 AS CoCGOrden
+   FROM CoDicci1 G JOIN CoDiccio D ON D.CoCId = G.CoCId LEFT JOIN CoEscal1 S ON S.CoEId = D.CoEId AND S.CoEId1 = G.CoEId1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALUACIONGRADO AS SELECT CoEId, CoEId1 FROM CoEscal1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPETENCIA AS
+   SELECT EvId, EvOFunId, EvOCarId, EvRFunId, CoCId1, CoCId1 AS CoCId, EvRCId, EvConEId1 FROM EVRESCND;
+
+-- Parts 006, 007, 008 (the evaluation analysis): the cost centres (pgetdesccosto).
 CREATE TABLE IF NOT EXISTS CCosto (
    CCId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    CCDesc TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS ConEscala (
-   ConEId  INTEGER NOT NULL PRIMARY KEY,
-   ConENom TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS ConEscal1 (
-   ConEId     INTEGER NOT NULL,
-   ConEId1    INTEGER NOT NULL,
-   ConEPuntaj INTEGER,
-   PRIMARY KEY (ConEId, ConEId1)
 );

@@ -90,6 +90,13 @@ namespace GeneXus.Utils
       }
    }
 
+   /// <summary>A message of the list that FromXml may fill (the program passes none).</summary>
+   public class SdtMessages_Message : GxUserType
+   {
+      public SdtMessages_Message() { }
+      public SdtMessages_Message(IGxContext context) : base(context) { }
+   }
+
    internal interface IGxCollection
    {
       string ToXml();
@@ -112,16 +119,12 @@ namespace GeneXus.Utils
       }
 
       public T Item(int index) => this[index - 1];
-
-      /// <summary>The item's 1-based position; 0 when it isn't there.</summary>
+      /// <summary>The 1-based position of the item, 0 when it is not there.</summary>
       public new int IndexOf(T item) => base.IndexOf(item) + 1;
       public int IndexOf(object item) => item is T t ? IndexOf(t) : 0;
 
-      /// <summary>Removes the item at a 1-based position; a position outside the list removes nothing.</summary>
-      public void RemoveItem(int index)
-      {
-         if (index >= 1 && index <= Count) RemoveAt(index - 1);
-      }
+      /// <summary>Removes the item at a 1-based position.</summary>
+      public void RemoveItem(int index) { if (index >= 1 && index <= Count) RemoveAt(index - 1); }
 
       /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
       public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)
@@ -129,7 +132,7 @@ namespace GeneXus.Utils
          return ((IGxCollection)this).ToElement(string.IsNullOrEmpty(name) ? typeof(T).Name : name).ToString(SaveOptions.DisableFormatting);
       }
       /// <summary>The item that a grid's row is on.</summary>
-      public object CurrentItem { get; set; }
+      public T CurrentItem { get; set; }
 
       string IGxCollection.ToXml() => ((IGxCollection)this).ToElement("Collection").ToString(SaveOptions.DisableFormatting);
 

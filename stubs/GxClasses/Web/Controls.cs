@@ -9,20 +9,6 @@ using GeneXus.Utils;
 
 namespace GeneXus.WebControls
 {
-   public class GXWebForm
-   {
-      public string Caption = "";
-      public string Internalname = "";
-      public int Backcolor;
-      public int Textcolor;
-      public string Background = "";
-      public string Headerrawhtml = "";
-      public GXWebFormMeta Meta = new GXWebFormMeta();
-      public GXWebFormMeta Metaequiv = new GXWebFormMeta();
-      public string Class = "";
-      public GxStringCollection Jscriptsrc = new GxStringCollection();
-   }
-
    public class GXWebFormMeta
    {
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
@@ -50,6 +36,7 @@ namespace GeneXus.WebControls
 
       public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
       public void removeAllItems() { _items.Clear(); }
+      public void removeItem(string value) { _items.RemoveAll(item => StringUtil.StrCmp(item.Key, value) == 0); }
 
       /// <summary>The value when it is one of the items; else the first item's value.</summary>
       public override string getValidValue(string value)
@@ -64,25 +51,35 @@ namespace GeneXus.WebControls
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 
-   /// <summary>A radio button group: its name and its items (value, description).</summary>
+   /// <summary>A radio button group: its name, its items (value, description) and the choice.</summary>
    public class GXRadio
    {
       readonly List<KeyValuePair<string, string>> _items = new List<KeyValuePair<string, string>>();
       public string Name = "";
       public string WebTags = "";
+      public string CurrentValue = "";
+      public int Visible = 1;
+      public int Enabled = 1;
+
       public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
+      public void removeAllItems() { _items.Clear(); }
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 
-   public class GXCheckbox
+   /// <summary>A control's state that pages read through the base type: whether it shows and takes input.</summary>
+   public abstract class GXWebControl
+   {
+      public int Visible = 1;
+      public int Enabled = 1;
+   }
+
+   public class GXCheckbox : GXWebControl
    {
       public string Name = "";
       public string WebTags = "";
       public string Caption = "";
       public string CheckedValue = "";
       public string UncheckedValue = "";
-      public int Visible = 1;
-      public int Enabled = 1;
    }
 
    /// <summary>
@@ -144,5 +141,23 @@ namespace GeneXus.WebControls
       public void ClearRows() { Rows.Clear(); }
       public void Clear() { Rows.Clear(); Columns.Clear(); }
       public string ToJavascriptSource() => "";
+   }
+}
+
+namespace GeneXus.Http
+{
+   /// <summary>The page's form: caption, meta data and classes (the programs name it GeneXus.Http.GXWebForm).</summary>
+   public class GXWebForm
+   {
+      public string Caption = "";
+      public string Internalname = "";
+      public int Backcolor;
+      public int Textcolor;
+      public string Background = "";
+      public string Headerrawhtml = "";
+      public GeneXus.WebControls.GXWebFormMeta Meta = new GeneXus.WebControls.GXWebFormMeta();
+      public GeneXus.WebControls.GXWebFormMeta Metaequiv = new GeneXus.WebControls.GXWebFormMeta();
+      public string Class = "";
+      public GxStringCollection Jscriptsrc = new GxStringCollection();
    }
 }

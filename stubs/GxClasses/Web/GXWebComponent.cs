@@ -38,9 +38,14 @@ namespace GeneXus.Http
       protected string sSFPrefix = "";
       bool _justCreated = true;
 
-      /// <summary>Made by its page: the component's objects and fields are made ready.</summary>
+      /// <summary>
+      /// Made by its page: the component's objects and fields are made ready. A post back to the
+      /// page restores the component that the page drew (not just created: its posted values are
+      /// its state); a page that gives it other parameters calls setjustcreated.
+      /// </summary>
       public virtual void ComponentInit()
       {
+         _justCreated = context == null || !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
       }
@@ -83,8 +88,6 @@ namespace GeneXus.Http
       /// <summary>The component's state travels in its own hidden fields: nothing more to write.</summary>
       public void SendWebComponentState() { }
 
-      /// <summary>The i'th parameter given to componentprepare, or null when there are fewer.</summary>
-      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
 
       /// <summary>
       /// Served by itself, the component runs inside the master page as the page's data area:
@@ -119,6 +122,11 @@ namespace GeneXus.Http
          httpContext.Response.ContentType = "text/html";
          GxWindows.TakeReturn(context, httpContext);
          SessionKey(context);
+         if (GxWindows.OpenPrompt(context, httpContext))
+         {
+            GxWindows.Finish(context, httpContext);
+            return;
+         }
          ComponentPage page = new ComponentPage(components, url, title);
          page.context = context;
          GXMasterPage master = (GXMasterPage)ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new object[] { context });
@@ -164,7 +172,6 @@ namespace GeneXus.Http
             for (int i = 0; i < _components.Length; i++)
             {
                GXWebComponent component = _components[i];
-               component._justCreated = !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
                component.ComponentInit();
                component.componentprepare(PrepareParameters(component, Prefix(i)));
                component.componentbind(new object[] { });
