@@ -42,6 +42,8 @@ namespace GeneXus.WebServices { internal class NamespaceAnchor {} }
 namespace GeneXus.Webservice { internal class NamespaceAnchor {} }
 namespace GeneXus.Win { internal class NamespaceAnchor {} }
 namespace Artech.Data { internal class NamespaceAnchor {} }
+namespace Artech.Security { internal class NamespaceAnchor {} }
+namespace GeneXus.Combos { internal class NamespaceAnchor {} }
 namespace GeneXus.SecurityProxies { internal class NamespaceAnchor {} }
 namespace GeneXus.Base { internal class NamespaceAnchor {} }
 namespace GeneXus.Notifications { internal class NamespaceAnchor {} }
@@ -87,6 +89,19 @@ namespace GeneXus.Webpanels { internal class NamespaceAnchor {} }
 namespace GeneXus.Resorces { internal class NamespaceAnchor {} }
 namespace GeneXus.Buffers { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.Service { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLSerialize { internal class NamespaceAnchor {} }
+namespace GeneXus.Localization { internal class NamespaceAnchor {} }
+namespace GeneXus.Management { internal class NamespaceAnchor {} }
+namespace GeneXus.Attributes { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Engine { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.WebSocket { internal class NamespaceAnchor {} }
+namespace Artech.Core { internal class NamespaceAnchor {} }
+namespace Artech.Core.Extensions { internal class NamespaceAnchor {} }
+namespace GxEncryptionLib { internal class NamespaceAnchor {} }
+namespace System.Web.Script.Serialization { internal class NamespaceAnchor {} }
+namespace GeneXus.Webservices { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.wwpbaseobjects { internal class NamespaceAnchor {} }
 namespace GeneXus.Art { internal class NamespaceAnchor {} }
 namespace GeneXus.Voice { internal class NamespaceAnchor {} }
 namespace GeneXus.Html { internal class NamespaceAnchor {} }
@@ -105,7 +120,6 @@ namespace log4net { internal class NamespaceAnchor {} }
 namespace GeneXus.Builder { internal class NamespaceAnchor {} }
 namespace GeneXus.Models { internal class NamespaceAnchor {} }
 namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
-namespace GeneXus.Management { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.WebControls { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.Web.Transformation { internal class NamespaceAnchor {} }
 namespace GeneXus.Mock.Web { internal class NamespaceAnchor {} }
@@ -122,7 +136,6 @@ namespace GeneXus.Security.Web { internal class NamespaceAnchor {} }
 namespace GeneXus.Artech.Runtimes.Commons { internal class NamespaceAnchor {} }
 namespace GeneXus.Artech.Security { internal class NamespaceAnchor {} }
 namespace GeneXus.Artech.Serialization { internal class NamespaceAnchor {} }
-namespace Artech.Security { internal class NamespaceAnchor {} }
 namespace HtmlAgilityPack { internal class NamespaceAnchor {} }
 namespace Excel { internal class NamespaceAnchor {} }
 namespace org.apache.logging.log4net { internal class NamespaceAnchor {} }
@@ -135,3 +148,6 @@ namespace GeneXus.Programs.plancapacitacion.wwpbaseobjects { internal class Name
 namespace GeneXus.Programs.plancapacitacion.security { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.plancapacitacion.dynamicsettings { internal class NamespaceAnchor {} }
 namespace GeneXus.Services.OData { internal class NamespaceAnchor {} }
+namespace GX { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
+namespace GeneXus.MT { internal class NamespaceAnchor {} }

@@ -29,6 +29,8 @@ namespace GeneXus.Data
    public static class TypeConstants
    {
       public const int INT = 0;
+      public const int SHORT = 1;
+      public const int STRING = 2;
    }
 
    public static class GxCacheFrequency
@@ -36,6 +38,7 @@ namespace GeneXus.Data
       public const int OFF = 0;
       public const int TIME = 1;
    }
+
 }
 
 namespace GeneXus.Data.NTier
@@ -369,6 +372,10 @@ namespace GeneXus.Data.NTier
          // Text joined with + to a quoted literal (UPPER(x) + ' (ANTERIOR)'): SQLite joins text with ||.
          sql = Regex.Replace(sql, @"\+\s*(?=')", "|| ");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
+         // TOP(100) PERCENT (all the rows, so that a derived table may be ordered): no limit.
+         sql = Regex.Replace(sql, @"\bTOP\s*\(\s*100\s*\)\s*PERCENT\s+", "", RegexOptions.IgnoreCase);
+         // GETDATE() - n: n days before now.
+         sql = Regex.Replace(sql, @"\bGETDATE\(\)\s*-\s*(\d+)", "datetime('now','localtime','-$1 days')", RegexOptions.IgnoreCase);
          sql = Regex.Replace(sql, @"\bGETDATE\(\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
          Match top = Top.Match(sql);
          if (top.Success)

@@ -15,6 +15,8 @@ namespace GeneXus.Utils
 
       /// <summary>Adds a value of another type (a number of another size) as the collection's type.</summary>
       public void Add(object item, int index) => Add((T)Convert.ChangeType(item, typeof(T)), index);
+      /// <summary>The item at a 1-based position.</summary>
+      public T Item(int index) => this[index - 1];
 
       /// <summary>The item at a 1-based position, as text.</summary>
       public string GetString(int index) => Convert.ToString(this[index - 1]);

@@ -35,6 +35,12 @@ namespace GeneXus.Http
 
       public abstract void webExecute();
 
+      /// <summary>The i'th parameter given (to a component's componentprepare, a business component's LoadKey), or null when there are fewer.</summary>
+      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
+
+      /// <summary>Makes the page's controls (a page, a component or a business component makes its own).</summary>
+      protected virtual void createObjects() { }
+
       /// <summary>
       /// The component that a page holds, made by name (nameSpace.name) with the given constructor
       /// arguments; a null component when the program has no class of that name.
@@ -138,9 +144,6 @@ namespace GeneXus.Http
       /// <summary>Changes a posted value as the rest of the request reads it (a grid row's state kept for the form drawn again).</summary>
       public void ChangePostValue(string name, string value) { GxWindows.SetFormValue(context, name, value); }
       public void DeletePostValue(string name) { GxWindows.SetFormValue(context, name, null); }
-
-      /// <summary>The i'th parameter given to componentprepare or setparameters, or null when there are fewer.</summary>
-      public static object getParm(object[] parms, int i) => parms != null && i < parms.Length ? parms[i] : null;
 
       /// <summary>A call of the page's method that the request names (its Ajax "dyncall"): the method runs.</summary>
       protected void dyncall(string method)
