@@ -387,9 +387,40 @@ CREATE TABLE IF NOT EXISTS MEDANT (
    FunId INTEGER
 );
 
+-- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
 CREATE TABLE IF NOT EXISTS EDUCACIO (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdId       INTEGER,
+   NiId       INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   EduInsDesc TEXT COLLATE NOCASE,
+   CarrId     TEXT COLLATE NOCASE,
+   EduCarrDes TEXT COLLATE NOCASE,
+   EdInicio   INTEGER,
+   EdFinaliza INTEGER,
+   EdCompl    TEXT COLLATE NOCASE,
+   EdUltAprob INTEGER,
+   EdCargaHor INTEGER,
+   EdObservac TEXT COLLATE NOCASE,
+   ArId       INTEGER,
+   EdCntMatAp INTEGER,
+   EdUltAprTi TEXT COLLATE NOCASE,
+   PaiIdEdu   TEXT COLLATE NOCASE
 );
+
+-- Part 041 (educacio): the institutions that an employee's education names.
+CREATE TABLE IF NOT EXISTS EduInsti (
+   InsId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   InsDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+-- Part 067 (funedunoformal): an employee's non-formal education with its level, area and country.
+CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
+   SELECT E.FunId, N.NiFormal, N.NiOrden, E.EdObservac, E.EdCargaHor, E.EdFinaliza, E.EdInicio, E.EduCarrDes,
+          E.CarrId, E.EduInsDesc, A.ArDesc, E.ArId, E.InsId, P.PaiNom AS PaiNomEdu, N.NiDesc, E.NiId, E.EdId, E.PaiIdEdu
+   FROM EDUCACIO E JOIN EduNivel N ON N.NiId = E.NiId
+   LEFT JOIN EduArea A ON A.ArId = E.ArId LEFT JOIN Pais P ON P.PaiId = E.PaiIdEdu
+   WHERE N.NiFormal = 'N';
 
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
    FunId INTEGER
