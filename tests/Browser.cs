@@ -45,6 +45,19 @@ namespace Tests
          return db;
       }
 
+      /// <summary>The messages that the mail stand-in wrote in the data folder's mail folder, waited for until one is written.</summary>
+      public static string[] Mails(string folder)
+      {
+         string mail = Path.Combine(folder, "mail");
+         for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
+         {
+            if (!Directory.Exists(mail) || Directory.GetFiles(mail, "*.eml").Length == 0) continue;
+            try { return Array.ConvertAll(Directory.GetFiles(mail, "*.eml"), File.ReadAllText); }
+            catch (IOException) { }
+         }
+         throw new Xunit.Sdk.XunitException("No mail in " + mail);
+      }
+
       public static string[] Sorted(IEnumerable<string> values)
       {
          List<string> list = new List<string>(values);

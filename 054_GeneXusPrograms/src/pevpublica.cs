@@ -696,6 +696,7 @@ namespace GeneXus.Programs {
       private GxSimpleCollection<string> GXt_objcol_svchar4 ;
       private SdtsdtGlobal AV17SdtGlobal ;
       private SdtSDTPreferenciasCorreo AV42SDTPreferenciasCorreo ;
+      private IGxSession AV43webSession ;
    }
 
 }

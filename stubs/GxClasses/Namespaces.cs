@@ -164,7 +164,6 @@ namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Index { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.Reorganization { internal class NamespaceAnchor {} }
-namespace GeneXus.Web.Notification { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.XForms { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Xsd { internal class NamespaceAnchor {} }

@@ -180,6 +180,8 @@ namespace GeneXus.Http
       public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
       public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
       public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
+      public string GetSecureSignedToken(string component, string value) => GetSecureSignedToken(component, value, context);
+      public string GetSecureSignedToken(string component, bool value) => GetSecureSignedToken(component, value, context);
 
       /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
       public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
