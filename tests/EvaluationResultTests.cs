@@ -67,6 +67,36 @@ namespace Tests
       }
 
       [Fact]
+      public void PublishingTheEvaluatedFormsLeavesTheOthersUnpublished()
+      {
+         string folder = Evaluation();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new evresultwc(), List);
+         Dictionary<string, string> form = page.FormWith("W0002E'PUBLICAREVALUACIONESFILTRO'.");
+         form["W0002vESTADO"] = "3";
+
+         Page after = browser.Post(() => new evresultwc(), page.Action, form);
+
+         Assert.Equal(new[] { "10:1", "30:0" }, Published(folder));
+         Assert.Equal(new[] { "10" }, after.RowValues("W0002EVOFUNID_"));
+      }
+
+      [Fact]
+      public void ARowsButtonPublishesItsFormAndThenWithdrawsIt()
+      {
+         string folder = Evaluation();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new evresultwc(), List);
+
+         Page after = browser.Post(() => new evresultwc(), page.Action, page.FormWith(page.Button("W0002E'PUBLICAREVALUACION'.", "W0002EVOFUNID_", "30")));
+         Assert.Equal(new[] { "10:0", "30:1" }, Published(folder));
+         Assert.Contains("Publicaciones realizadas.", after.Html);
+
+         browser.Post(() => new evresultwc(), after.Action, after.FormWith(after.Button("W0002E'PUBLICAREVALUACION'.", "W0002EVOFUNID_", "30")));
+         Assert.Equal(new[] { "10:0", "30:0" }, Published(folder));
+      }
+
+      [Fact]
       public void AWrongNumberInAFilterGetsItsMessageAndPublishesNothing()
       {
          string folder = Evaluation();
