@@ -9,6 +9,7 @@ using GeneXus.Encryption;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GxClasses.Web;
+using GeneXus.Http;
 using GeneXus.Application;
 using System.Web.SessionState;
 namespace GeneXus.Programs

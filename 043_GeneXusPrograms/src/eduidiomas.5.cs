@@ -31,9 +31,9 @@ namespace GeneXus.Programs
 			AddString( "[[") ;
 			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.RTrim( A1216EdIdiHDesc))+"\"");
 			AddString( "]") ;
-			// The reply is a JSON-style array: [[description]] on a miss, or [[description],101]
-			// when the row exists; the client reads the trailing 101 as found.
-			if ( (pr_default.getStatus(18) != 101) )
+			// The reply is a JSON-style array: [[description]] when the row exists, or
+			// [[description],101] on a miss, as gxLoad_24 answers.
+			if ( (pr_default.getStatus(18) == 101) )
 			{
 				AddString( ",") ;
 				AddString( "101") ;
@@ -58,7 +58,7 @@ namespace GeneXus.Programs
 			AddString( "[[") ;
 			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.RTrim( A1217EdIdiEDesc))+"\"");
 			AddString( "]") ;
-			if ( (pr_default.getStatus(19) != 101) )
+			if ( (pr_default.getStatus(19) == 101) )
 			{
 				AddString( ",") ;
 				AddString( "101") ;
@@ -83,7 +83,7 @@ namespace GeneXus.Programs
 			AddString( "[[") ;
 			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.RTrim( A1174InsDesc))+"\"");
 			AddString( "]") ;
-			if ( (pr_default.getStatus(20) != 101) )
+			if ( (pr_default.getStatus(20) == 101) )
 			{
 				AddString( ",") ;
 				AddString( "101") ;
@@ -113,7 +113,7 @@ namespace GeneXus.Programs
 			AddString( "[[") ;
 			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.RTrim( A1208IDIEDesc))+"\"");
 			AddString( "]") ;
-			if ( (pr_default.getStatus(21) != 101) )
+			if ( (pr_default.getStatus(21) == 101) )
 			{
 				AddString( ",") ;
 				AddString( "101") ;

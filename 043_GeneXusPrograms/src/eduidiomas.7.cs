@@ -323,13 +323,13 @@ public partial class eduidiomas : GXDataArea, IRequiresSessionState
             T003C13_A1174InsDesc, T003C13_A1173InsId
             }
             , new Object[] {
-            T003C14_A1208IDIEDesc, T003C14_A1202IDIId, T003C14_A1207IDIEId
+            T003C14_A1208IDIEDesc, T003C14_A1202IDIId, T003C14_A1207IDIEId, T003C14_n1207IDIEId
             }
             , new Object[] {
             T003C15_A1220EduIDIDesc, T003C15_A1219EduIDIId
             }
             , new Object[] {
-            T003C16_A1208IDIEDesc, T003C16_A1202IDIId, T003C16_A1207IDIEId
+            T003C16_A1208IDIEDesc, T003C16_A1202IDIId, T003C16_A1207IDIEId, T003C16_n1207IDIEId
             }
             , new Object[] {
             T003C17_A1174InsDesc, T003C17_A1173InsId
@@ -368,7 +368,7 @@ public partial class eduidiomas : GXDataArea, IRequiresSessionState
             T003C28_A1174InsDesc, T003C28_A1173InsId
             }
             , new Object[] {
-            T003C29_A1208IDIEDesc, T003C29_A1202IDIId, T003C29_A1207IDIEId
+            T003C29_A1208IDIEDesc, T003C29_A1202IDIId, T003C29_A1207IDIEId, T003C29_n1207IDIEId
             }
             , new Object[] {
             }
@@ -422,7 +422,7 @@ public partial class eduidiomas : GXDataArea, IRequiresSessionState
             T003C47_A1174InsDesc, T003C47_A1173InsId
             }
             , new Object[] {
-            T003C48_A1208IDIEDesc, T003C48_A1202IDIId, T003C48_A1207IDIEId
+            T003C48_A1208IDIEDesc, T003C48_A1202IDIId, T003C48_A1207IDIEId, T003C48_n1207IDIEId
             }
             , new Object[] {
             T003C49_A1204IDINId, T003C49_A1205IDINDesc
@@ -440,7 +440,7 @@ public partial class eduidiomas : GXDataArea, IRequiresSessionState
             T003C53_A1174InsDesc, T003C53_A1173InsId
             }
             , new Object[] {
-            T003C54_A1208IDIEDesc, T003C54_A1202IDIId, T003C54_A1207IDIEId
+            T003C54_A1208IDIEDesc, T003C54_A1202IDIId, T003C54_A1207IDIEId, T003C54_n1207IDIEId
             }
          }
       );

@@ -245,7 +245,7 @@ namespace GeneXus.Programs {
          // the cursor is not read past the second row.
          while ( (pr_default.getStatus(44) != 101) && ( gxhchits <= 1 ) )
          {
-            gxhchits = (int)(gxhchits+1) ;
+            gxhchits = (short)(gxhchits+1) ;
             // Only the first match is copied into the attributes; a second hit just raises the
             // count.
             if ( gxhchits <= 1 )
@@ -289,7 +289,7 @@ namespace GeneXus.Programs {
          gxhchits = 0;
          while ( (pr_default.getStatus(45) != 101) && ( gxhchits <= 1 ) )
          {
-            gxhchits = (int)(gxhchits+1) ;
+            gxhchits = (short)(gxhchits+1) ;
             if ( gxhchits <= 1 )
             {
                A1174InsDesc = T003C47_A1174InsDesc[0];
@@ -328,7 +328,7 @@ namespace GeneXus.Programs {
          gxhchits = 0;
          while ( (pr_default.getStatus(46) != 101) && ( gxhchits <= 1 ) )
          {
-            gxhchits = (int)(gxhchits+1) ;
+            gxhchits = (short)(gxhchits+1) ;
             if ( gxhchits <= 1 )
             {
                A1208IDIEDesc = T003C48_A1208IDIEDesc[0];

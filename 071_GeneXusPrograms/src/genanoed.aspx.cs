@@ -7,6 +7,7 @@ using GeneXus;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Encryption;
+using GeneXus.Application;
 
 namespace GeneXus.Programs
 {

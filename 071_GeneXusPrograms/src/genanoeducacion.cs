@@ -331,7 +331,7 @@ namespace GeneXus.Programs {
       private string A1214EdIdiObs ;
       private string A1173InsId ;
       private string A1218IdiInsDesc ;
-      private GeneXus.Http.IGxSession AV10Session ;
+      private IGxSession AV10Session ;
       private IGxDataStore dsTELLAVIO_MASTER ;
       private IGxDataStore dsMaster ;
       private IGxDataStore dsDefault ;

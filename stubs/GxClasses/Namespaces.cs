@@ -101,3 +101,6 @@ namespace GeneXus.Builder { internal class NamespaceAnchor {} }
 namespace GeneXus.Models { internal class NamespaceAnchor {} }
 namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
 namespace GeneXus.Management { internal class NamespaceAnchor {} }
+namespace GeneXus.SoapServer { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }

@@ -15,6 +15,12 @@ namespace GeneXus.Application
       string PathToRelativeUrl(string path);
       /// <summary>Alternative resolutions of an image: none.</summary>
       string GetImageSrcSet(string url);
+      /// <summary>The kind of answer a request gets (a combo box's choices: "EditChoices").</summary>
+      string Gx_out { get; set; }
+      /// <summary>Text added to the page's output.</summary>
+      void AddString(string s);
+      /// <summary>A request from a frame: none here.</summary>
+      bool IsFrmRequest();
    }
 
    public partial class GxContext
@@ -28,6 +34,9 @@ namespace GeneXus.Application
       }
 
       public string GetImageSrcSet(string url) => "";
+      public string Gx_out { get; set; }
+      public void AddString(string s) { GX_webresponse.AddString(s); }
+      public bool IsFrmRequest() => false;
    }
 
    public static class GxContextWebExtensions
