@@ -82,7 +82,9 @@ namespace GeneXus.Programs {
             AV7Page = Page( item.gxTpr_Id) ;
             if ( StringUtil.Len( AV7Page) > 0 )
             {
-               context.WriteHtmlText( "<a href=\""+formatLink(AV7Page+".aspx")+"\">") ;
+               // A page that the menu opens with its parameter ("genanoed?F") links to page.aspx?parameter.
+               AV8Link = AV7Page.Split('?');
+               context.WriteHtmlText( "<a href=\""+formatLink(AV8Link[0]+".aspx")+(AV8Link.Length > 1 ? "?"+AV8Link[1] : "")+"\">") ;
                context.SendWebValue( item.gxTpr_Text) ;
                context.WriteHtmlText( "</a>") ;
             }
@@ -126,9 +128,12 @@ namespace GeneXus.Programs {
             case "DCNivel" : page = "dcnivel"; break;
             case "Escalas grados" : page = "coescala"; break;
             case "Escalas conductas" : page = "condesc"; break;
+            case "GENANOTEDUF" : page = "genanoed?F"; break;
+            case "GENANOTEDUNF" : page = "genanoed?N"; break;
+            case "GENANOTIDI" : page = "genanoidiomas"; break;
             default : return "";
          }
-         return ClassLoader.FindType( "GeneXus.Programs."+page) == null ? "" : page;
+         return ClassLoader.FindType( "GeneXus.Programs."+page.Split('?')[0]) == null ? "" : page;
       }
 
       public override void initialize( )
@@ -139,6 +144,7 @@ namespace GeneXus.Programs {
       }
 
       private string AV7Page ;
+      private string[] AV8Link ;
       private SdtsdtGlobal AV5SdtGlobal ;
       private SdtgxuiToolbar AV6Toolbar ;
    }

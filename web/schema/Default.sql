@@ -343,7 +343,8 @@ CREATE TABLE IF NOT EXISTS Idioma (
 
 CREATE TABLE IF NOT EXISTS IdiExame (
    IDIEId   INTEGER NOT NULL PRIMARY KEY,
-   IDIEDesc TEXT COLLATE NOCASE
+   IDIEDesc TEXT COLLATE NOCASE,
+   IDIId    INTEGER
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -372,12 +373,46 @@ CREATE TABLE IF NOT EXISTS MEDANT (
    FunId INTEGER
 );
 
+-- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
 CREATE TABLE IF NOT EXISTS EDUCACIO (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdId       INTEGER,
+   NiId       INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   EduInsDesc TEXT COLLATE NOCASE,
+   CarrId     TEXT COLLATE NOCASE,
+   EduCarrDes TEXT COLLATE NOCASE,
+   EdInicio   INTEGER,
+   EdFinaliza INTEGER,
+   EdCompl    TEXT COLLATE NOCASE,
+   EdUltAprob INTEGER,
+   EdCargaHor INTEGER,
+   EdObservac TEXT COLLATE NOCASE,
+   ArId       INTEGER,
+   EdCntMatAp INTEGER,
+   EdUltAprTi TEXT COLLATE NOCASE,
+   PaiIdEdu   TEXT COLLATE NOCASE
 );
 
+-- Part 041 (educacio): the institutions that an employee's education names.
+CREATE TABLE IF NOT EXISTS EduInsti (
+   InsId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   InsDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+-- Parts 043, 071 (eduidiomas, genanoeducacion): an employee's languages.
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdIdiId    INTEGER,
+   EduIDIId   INTEGER,
+   EdIdiLee   INTEGER,
+   EdIdiHabla INTEGER,
+   EdIdiEscri INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   IdiInsDesc TEXT COLLATE NOCASE,
+   EdIdiAnios INTEGER,
+   IDIEId     INTEGER,
+   EdIdiObs   TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS WBUSQUED (
@@ -444,8 +479,18 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    PRIMARY KEY (FunId, FunAL)
 );
 
+-- Part 073 (genanolegajo): the notes in an employee's record, with the columns that its inserts name.
 CREATE TABLE IF NOT EXISTS FICHA (
-   FunId INTEGER
+   FunId      INTEGER,
+   FicCorrel  INTEGER,
+   FicFec     DATE,
+   FicCod     TEXT COLLATE NOCASE,
+   FicAnot    TEXT COLLATE NOCASE,
+   FicNumero  NUMERIC,
+   FicAdjunto TEXT COLLATE NOCASE,
+   FicCorLiq  INTEGER,
+   FicFecLeid DATETIME,
+   FicHorLeid TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS HISTORIA (
@@ -638,4 +683,43 @@ CREATE TABLE IF NOT EXISTS CargosCa (
    FunAL    INTEGER NOT NULL,
    ScrCamId TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (FunId, FunAL, ScrCamId)
+);
+
+-- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
+-- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
+-- the columns that its cursors name.
+CREATE TABLE IF NOT EXISTS CapaCurs (
+   CurId      INTEGER NOT NULL PRIMARY KEY,
+   CurNom     TEXT COLLATE NOCASE,
+   CurInterno INTEGER,
+   CurValor   NUMERIC,
+   CurCHorari INTEGER,
+   CurAnotaci INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CapaLin (
+   CapaCabId  INTEGER NOT NULL,
+   CapaLinId  INTEGER NOT NULL,
+   CurId      INTEGER,
+   CapaLinFRD DATE,
+   CapaLinFF  DATE,
+   CapaLinFRH DATE,
+   PRIMARY KEY (CapaCabId, CapaLinId)
+);
+
+CREATE TABLE IF NOT EXISTS CapaLi2 (
+   CapaCabId  INTEGER NOT NULL,
+   CapaLinId  INTEGER NOT NULL,
+   CapaIdRCD  INTEGER NOT NULL,
+   CapaLinGen INTEGER,
+   CapaLinAsi INTEGER,
+   CapaLinTip TEXT COLLATE NOCASE,
+   PRIMARY KEY (CapaCabId, CapaLinId, CapaIdRCD)
+);
+
+CREATE TABLE IF NOT EXISTS EdFunCap (
+   FunId     INTEGER NOT NULL,
+   CapaCabId INTEGER NOT NULL,
+   CapaLinId INTEGER NOT NULL,
+   PRIMARY KEY (FunId, CapaCabId, CapaLinId)
 );

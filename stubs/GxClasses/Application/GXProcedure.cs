@@ -136,6 +136,7 @@ namespace GeneXus.Encryption
          }
          catch (FormatException) { return ""; }
          catch (System.Security.Cryptography.CryptographicException) { return ""; }
+         catch (ArgumentException) { return ""; }
       }
 
       /// <summary>A checksum of length characters over the text (hex of its MD5).</summary>
