@@ -48,7 +48,7 @@ namespace Tests
 
       static List<string> Audit(string folder) => Db.Column(folder, "SELECT AudDescrip FROM Auditori");
 
-      /// <summary>The employees that the notes go to, as the employees' component leaves them in the session.</summary>
+      /// <summary>The employees that the notes go to, as the employees' component (funanotaciones) leaves them in the session.</summary>
       static void Choose(params int[] employees)
       {
          GxContext context = new GxContext();
@@ -130,10 +130,11 @@ namespace Tests
          Assert.Equal(new[] { "25 1 2 1 1 1 UTU -" }, Db.Column(folder, Languages));
       }
 
-      /// <summary>The formal education page (opened by the menu as genanoed.aspx?F) with its fields filled.</summary>
+      /// <summary>The formal education page (opened by the menu as genanoed.aspx?F) with its fields filled, for employees 25 and 26.</summary>
       static Page Generate(Browser browser, string start, string end)
       {
          Page form = browser.Get(() => new genanoed(), "genanoed.aspx?F");
+         Choose(25, 26);
          Dictionary<string, string> fields = form.FormWith("EENTER.");
          fields["vNIID"] = "Secundaria";
          fields["vEDCOMPL"] = "C";
@@ -151,15 +152,12 @@ namespace Tests
       {
          string folder = Start();
          Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiDesc, NiFormal, NiPideArea, NiOrden) VALUES (3, 'Secundaria', 'F', 'N', 3)");
-         Choose(25, 26);
 
          Browser browser = new Browser();
          Page done = Generate(browser, "2001", "2006");
 
          Assert.Equal(new[] { "25 1 3 UTU C 2001 2006 Bachillerato lote 25", "26 1 3 UTU C 2001 2006 Bachillerato lote 26" }, Db.Column(folder, Education));
-         Assert.StartsWith("msgbox.aspx?", done.Location);
-         Page message = browser.Get(() => new msgbox(), done.Location);
-         Assert.Contains("Se han generado 2 anotaciones en educación formal", System.Web.HttpUtility.HtmlDecode(message.Html));
+         Assert.StartsWith("gentegh1.aspx?", done.Location);
       }
 
       [Fact]
@@ -167,7 +165,6 @@ namespace Tests
       {
          string folder = Start();
          Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiDesc, NiFormal, NiPideArea, NiOrden) VALUES (3, 'Secundaria', 'F', 'N', 3)");
-         Choose(25);
 
          Page refused = Generate(new Browser(), "2010", "2005");
 
@@ -192,9 +189,9 @@ namespace Tests
       {
          string folder = Start();
          SeedLanguage(folder, 1);
-         Choose(25, 26);
          Browser browser = new Browser();
          Page form = browser.Get(() => new genanoidiomas(), "genanoidiomas.aspx");
+         Choose(25, 26);
          Dictionary<string, string> fields = form.FormWith("EENTER.");
          fields["vEDUIDIID"] = "Inglés";
          fields["vEDIDILEE"] = "2";
@@ -206,7 +203,7 @@ namespace Tests
 
          Assert.Equal(new[] { "25 1 1 1 1 2 UTU -", "25 2 1 2 2 1 UTU -", "26 1 1 2 2 1 UTU -" }, Db.Column(folder, Languages));
          Assert.Equal(new[] { "Universidad del Trabajo lote 26" }, Db.Column(folder, "SELECT IdiInsDesc||' '||trim(EdIdiObs) FROM EduIdiom WHERE FunId = 26"));
-         Assert.StartsWith("msgbox.aspx?", done.Location);
+         Assert.Contains("Se han generado 2 anotaciones en idiomas", System.Web.HttpUtility.HtmlDecode(browser.Get(() => new msgbox(), done.Location).Html));
       }
 
       [Fact]

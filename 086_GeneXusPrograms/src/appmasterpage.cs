@@ -35,6 +35,11 @@ namespace GeneXus.Programs {
          {
             dataArea.DispatchEvents( ) ;
          }
+         // A page that an event called (CallWebObject) is where the browser goes.
+         if ( StringUtil.Len( context.wjLoc) > 0 )
+         {
+            context.Redirect( context.wjLoc );
+         }
          if ( context.WillRedirect( ) )
          {
             return  ;
@@ -126,6 +131,9 @@ namespace GeneXus.Programs {
             case "AUDITORIA" : page = "arrptauditoria"; break;
             case "DCAreaDepto" : page = "dcareadepto"; break;
             case "DCNivel" : page = "dcnivel"; break;
+            case "AREA" : page = "eduarea"; break;
+            case "CARRERA" : page = "educarrera"; break;
+            case "EVALUA" : page = "evaluaciones"; break;
             case "Escalas grados" : page = "coescala"; break;
             case "Escalas conductas" : page = "condesc"; break;
             case "GENANOTEDUF" : page = "genanoed?F"; break;

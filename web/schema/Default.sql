@@ -5,66 +5,66 @@
 -- Profiles: encrypted key, sequence number (1-50) and encrypted data block
 -- (abmperfiles, pgrabaperfil, pprfcorrelativo).
 CREATE TABLE IF NOT EXISTS Perfiles (
-   PrfClave   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   PrfClave TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    PrfCorrela INTEGER NOT NULL DEFAULT 0,
-   PrfDatos   TEXT COLLATE NOCASE,
+   PrfDatos TEXT COLLATE NOCASE,
    PrfGruLDAP TEXT COLLATE NOCASE,
    PrfJerarqu INTEGER,
-   PrfDatosF  TEXT COLLATE NOCASE
+   PrfDatosF TEXT COLLATE NOCASE
 );
 
 -- Places of work, with each profile's permission on them in TraPerfile
 -- (abmperfiles, gprflugtra).
 CREATE TABLE IF NOT EXISTS LugarTra (
-   TraId      INTEGER NOT NULL PRIMARY KEY,
-   TraDesc    TEXT COLLATE NOCASE,
+   TraId INTEGER NOT NULL PRIMARY KEY,
+   TraDesc TEXT COLLATE NOCASE,
    TraPerfile TEXT COLLATE NOCASE
 );
 
 -- Users: name and encrypted data, whose characters 53-72 name the user's profile (abmperfiles).
 CREATE TABLE IF NOT EXISTS Usuarios (
    UsuNombre TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
-   UsuDatos  TEXT COLLATE NOCASE
+   UsuDatos TEXT COLLATE NOCASE
 );
 
 -- Audit trail, one row per 200-character line of an entry (auditoria).
 CREATE TABLE IF NOT EXISTS Auditori (
    AudCorrela INTEGER NOT NULL,
-   AudLinea   INTEGER NOT NULL,
-   AudFecha   DATE,
-   AudHora    TEXT COLLATE NOCASE,
-   UsuNombre  TEXT COLLATE NOCASE,
-   TarCodigo  INTEGER,
+   AudLinea INTEGER NOT NULL,
+   AudFecha DATE,
+   AudHora TEXT COLLATE NOCASE,
+   UsuNombre TEXT COLLATE NOCASE,
+   TarCodigo INTEGER,
    AudDescrip TEXT COLLATE NOCASE,
    PRIMARY KEY (AudCorrela, AudLinea)
 );
 
 -- Positions (pgetcardesc1).
 CREATE TABLE IF NOT EXISTS Cargos (
-   CarId    INTEGER NOT NULL PRIMARY KEY,
+   CarId INTEGER NOT NULL PRIMARY KEY,
    CarDesc1 TEXT COLLATE NOCASE
 );
 
 -- Competencies of a position, by validity date, area and department (calpuntajemaxminreq).
 CREATE TABLE IF NOT EXISTS CoCargo (
-   CoCId      INTEGER NOT NULL,
-   CarId      INTEGER,
+   CoCId INTEGER NOT NULL,
+   CarId INTEGER,
    CoCaFecVig DATE,
-   DCArId     INTEGER,
-   DCDepId    INTEGER,
-   CoCaEId1   INTEGER,
+   DCArId INTEGER,
+   DCDepId INTEGER,
+   CoCaEId1 INTEGER,
    CoCaPonder INTEGER,
-   CoCaOrden  INTEGER NOT NULL DEFAULT 0,
+   CoCaOrden INTEGER NOT NULL DEFAULT 0,
    PRIMARY KEY (CarId, CoCId, CoCaFecVig, DCArId, DCDepId)
 );
 
 -- Scale levels with their scores (calpuntajemaxminreq; the grade scale page coescala).
 CREATE TABLE IF NOT EXISTS CoEscal1 (
-   CoEId      INTEGER NOT NULL,
-   CoEId1     INTEGER NOT NULL,
-   CoEGrado   TEXT COLLATE NOCASE,
+   CoEId INTEGER NOT NULL,
+   CoEId1 INTEGER NOT NULL,
+   CoEGrado TEXT COLLATE NOCASE,
    CoEAclarac TEXT COLLATE NOCASE,
-   CoENA      TEXT COLLATE NOCASE,
+   CoENA TEXT COLLATE NOCASE,
    CoEPuntaje INTEGER,
    PRIMARY KEY (CoEId, CoEId1)
 );
@@ -72,12 +72,12 @@ CREATE TABLE IF NOT EXISTS CoEscal1 (
 -- Parts 022, 023: the grades of a behaviour scale (condesc); its scale (CondEsc) is with the
 -- competency dictionary's tables, as are the grade scales (CoEscala).
 CREATE TABLE IF NOT EXISTS CondEsc1 (
-   ConEId     INTEGER NOT NULL,
-   ConEId1    INTEGER NOT NULL,
-   ConEGrado  TEXT COLLATE NOCASE,
+   ConEId INTEGER NOT NULL,
+   ConEId1 INTEGER NOT NULL,
+   ConEGrado TEXT COLLATE NOCASE,
    ConEAclara TEXT COLLATE NOCASE,
    ConEPuntaj INTEGER,
-   ConEFund   INTEGER,
+   ConEFund INTEGER,
    ConEPostul INTEGER,
    PRIMARY KEY (ConEId, ConEId1)
 );
@@ -90,9 +90,9 @@ ALTER TABLE Usuarios ADD COLUMN UsuContErr INTEGER NOT NULL DEFAULT 0;
 -- Part 045: settings by table, parameter and index, as text, number or date (pparlc, pparln40,
 -- pparln90).
 CREATE TABLE IF NOT EXISTS Parametr (
-   ParTabla   TEXT COLLATE NOCASE NOT NULL,
+   ParTabla TEXT COLLATE NOCASE NOT NULL,
    ParParamet TEXT COLLATE NOCASE NOT NULL,
-   ParIndice  INTEGER NOT NULL,
+   ParIndice INTEGER NOT NULL,
    ParValorCa TEXT COLLATE NOCASE,
    ParValorNu NUMERIC,
    ParValorFe DATE,
@@ -101,32 +101,32 @@ CREATE TABLE IF NOT EXISTS Parametr (
 
 -- Part 125: record-card codes (tcodigo__default).
 CREATE TABLE IF NOT EXISTS FicCod (
-   FicCod     TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
-   FicDesc    TEXT COLLATE NOCASE,
+   FicCod TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   FicDesc TEXT COLLATE NOCASE,
    FicAutoges INTEGER,
-   FicReConf  INTEGER,
+   FicReConf INTEGER,
    FicPerCons INTEGER
 );
 
 -- Part 074: employees, all the columns that the reorganization (part 113) creates; widget reads
 -- FunId, FunApeNom, FunSexo, FunNacim and FunActEgr.
 CREATE TABLE IF NOT EXISTS Funciona (
-   FunId      INTEGER NOT NULL,
-   FunNom1    TEXT COLLATE NOCASE,
-   FunNom2    TEXT COLLATE NOCASE,
-   FunApe1    TEXT COLLATE NOCASE,
-   FunApe2    TEXT COLLATE NOCASE,
-   FunApeNom  TEXT COLLATE NOCASE,
-   FunNomApe  TEXT COLLATE NOCASE,
+   FunId INTEGER NOT NULL,
+   FunNom1 TEXT COLLATE NOCASE,
+   FunNom2 TEXT COLLATE NOCASE,
+   FunApe1 TEXT COLLATE NOCASE,
+   FunApe2 TEXT COLLATE NOCASE,
+   FunApeNom TEXT COLLATE NOCASE,
+   FunNomApe TEXT COLLATE NOCASE,
    FunDomici1 TEXT COLLATE NOCASE,
    FunDomici2 TEXT COLLATE NOCASE,
    FunNroCall TEXT COLLATE NOCASE,
    FunNroDept TEXT COLLATE NOCASE,
-   FunTelef   TEXT COLLATE NOCASE,
+   FunTelef TEXT COLLATE NOCASE,
    FunLocalid TEXT COLLATE NOCASE,
-   FunDepto   TEXT COLLATE NOCASE,
-   FunNacim   DATETIME,
-   FunSexo    TEXT COLLATE NOCASE,
+   FunDepto TEXT COLLATE NOCASE,
+   FunNacim DATETIME,
+   FunSexo TEXT COLLATE NOCASE,
    FunNaciona TEXT COLLATE NOCASE,
    FunDocumNr TEXT COLLATE NOCASE,
    FunDocumPa TEXT COLLATE NOCASE,
@@ -138,51 +138,52 @@ CREATE TABLE IF NOT EXISTS Funciona (
    FunLicConN TEXT COLLATE NOCASE,
    FunLicConC TEXT COLLATE NOCASE,
    FunLicConV DATETIME,
-   FunSocMed  TEXT COLLATE NOCASE,
+   FunSocMed TEXT COLLATE NOCASE,
    FunSocMedN TEXT COLLATE NOCASE,
    FunCarSalN TEXT COLLATE NOCASE,
    FunCarSalV DATETIME,
-   FunObs     TEXT COLLATE NOCASE,
-   FunActEgr  TEXT COLLATE NOCASE,
-   HorTraId   INTEGER,
-   LocId      INTEGER,
-   CobId      INTEGER,
+   FunObs TEXT COLLATE NOCASE,
+   FunActEgr TEXT COLLATE NOCASE,
+   HorTraId INTEGER,
+   LocId INTEGER,
+   CobId INTEGER,
    FunTopeMon TEXT COLLATE NOCASE,
-   FunFicto   TEXT COLLATE NOCASE,
-   BanId      INTEGER,
+   FunFicto TEXT COLLATE NOCASE,
+   BanId INTEGER,
    FunBancoDe INTEGER,
-   FunCuenta  NUMERIC,
+   FunCuenta NUMERIC,
    FunCuentaT INTEGER,
    FunCuentaM INTEGER,
    FunReciboM TEXT COLLATE NOCASE,
    FunCtaStrA TEXT COLLATE NOCASE,
-   FunCp      INTEGER,
-   FunEmail   TEXT COLLATE NOCASE,
+   FunCp INTEGER,
+   FunEmail TEXT COLLATE NOCASE,
    FunBIncluy TEXT COLLATE NOCASE,
    FunBCodDep INTEGER,
    FunBCarCar INTEGER,
    FunBVtoCar DATETIME,
-   FunBHD     TEXT COLLATE NOCASE,
+   FunBHD TEXT COLLATE NOCASE,
    FunBImpMax NUMERIC,
    FunBRetJud NUMERIC,
    FunOrdPMov INTEGER,
-   GHId       TEXT COLLATE NOCASE,
-   FunPConId  INTEGER,
-   FunApCId   INTEGER,
+   GHId TEXT COLLATE NOCASE,
+   FunPConId INTEGER,
+   FunApCId INTEGER,
    FunRelLabo INTEGER,
-   FunFPago   INTEGER,
+   FunFPago INTEGER,
    FunTxtCabR TEXT COLLATE NOCASE,
-   FunPwdAG   TEXT COLLATE NOCASE,
-   FunUsaAG   INTEGER,
+   FunPwdAG TEXT COLLATE NOCASE,
+   FunUsaAG INTEGER,
    FunSModMar INTEGER,
    FunDomici3 TEXT COLLATE NOCASE,
-   LclDomId   INTEGER,
+   LclDomId INTEGER,
    FunMedAvis TEXT COLLATE NOCASE,
-   FunMedRH   TEXT COLLATE NOCASE,
+   FunMedRH TEXT COLLATE NOCASE,
    FunMedNota TEXT COLLATE NOCASE,
    FunCelular TEXT COLLATE NOCASE,
    FunDocumVt DATETIME,
    FunUsuLDAP TEXT COLLATE NOCASE,
+   FunEmailIn TEXT COLLATE NOCASE,
    PRIMARY KEY (FunId)
 );
 
@@ -194,17 +195,17 @@ ALTER TABLE Usuarios ADD COLUMN UsuContraF DATE;
 -- departments and levels, and the rows that hang on it (elivigencia deletes them; haydatos
 -- counts education and languages).
 CREATE TABLE IF NOT EXISTS DescCarg (
-   CarId      INTEGER NOT NULL,
+   CarId INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
    DcObjetivo TEXT COLLATE NOCASE NOT NULL,
-   DCNiId     INTEGER,
-   CarId3     INTEGER,
-   DCIncEnIn  TEXT COLLATE NOCASE,
-   DCIncAIn   TEXT COLLATE NOCASE,
+   DCNiId INTEGER,
+   CarId3 INTEGER,
+   DCIncEnIn TEXT COLLATE NOCASE,
+   DCIncAIn TEXT COLLATE NOCASE,
    DCIncEnExt TEXT COLLATE NOCASE,
-   DCIncAExt  TEXT COLLATE NOCASE,
+   DCIncAExt TEXT COLLATE NOCASE,
    DCEdFNotas TEXT COLLATE NOCASE,
    DCEdNFNota TEXT COLLATE NOCASE,
    DCReqIdNot TEXT COLLATE NOCASE,
@@ -212,43 +213,43 @@ CREATE TABLE IF NOT EXISTS DescCarg (
 );
 
 CREATE TABLE IF NOT EXISTS DCArea (
-   DCArId   INTEGER NOT NULL PRIMARY KEY,
+   DCArId INTEGER NOT NULL PRIMARY KEY,
    DCArDesc TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS DCDepart (
-   DCArId    INTEGER NOT NULL,
-   DCDepId   INTEGER NOT NULL,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
    DCDepDesc TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (DCDepId, DCArId)
 );
 
 CREATE TABLE IF NOT EXISTS DCNivel (
-   DCNiId   INTEGER NOT NULL PRIMARY KEY,
+   DCNiId INTEGER NOT NULL PRIMARY KEY,
    DCNiDesc TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS DCAtrVal (
-   CarId      INTEGER NOT NULL,
+   CarId INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
-   FunAId     INTEGER NOT NULL,
-   DCAValor   TEXT COLLATE NOCASE,
-   DCAValF    DATETIME,
-   DCAValN    NUMERIC,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
+   FunAId INTEGER NOT NULL,
+   DCAValor TEXT COLLATE NOCASE,
+   DCAValF DATETIME,
+   DCAValN NUMERIC,
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, FunAId)
 );
 
 CREATE TABLE IF NOT EXISTS FunAtrib (
-   FunAId     INTEGER NOT NULL PRIMARY KEY,
-   FunATipo   TEXT COLLATE NOCASE,
+   FunAId INTEGER NOT NULL PRIMARY KEY,
+   FunATipo TEXT COLLATE NOCASE,
    FunALongit INTEGER,
    FunADecima INTEGER,
    FunAClasif TEXT COLLATE NOCASE,
    FunADescri TEXT COLLATE NOCASE,
-   FunAAyuda  TEXT COLLATE NOCASE,
-   FunATabla  TEXT COLLATE NOCASE,
+   FunAAyuda TEXT COLLATE NOCASE,
+   FunATabla TEXT COLLATE NOCASE,
    FunAMayusc TEXT COLLATE NOCASE,
    FunAObliga TEXT COLLATE NOCASE,
    FunAValida TEXT COLLATE NOCASE,
@@ -256,26 +257,26 @@ CREATE TABLE IF NOT EXISTS FunAtrib (
 );
 
 CREATE TABLE IF NOT EXISTS DCReqEdu (
-   CarId      INTEGER NOT NULL,
+   CarId INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
-   DCEduId    INTEGER NOT NULL,
-   DCEdNiId   INTEGER NOT NULL,
-   DCEdRD     TEXT COLLATE NOCASE NOT NULL,
-   DCEdCompl  TEXT COLLATE NOCASE NOT NULL,
-   DCCarrId   TEXT COLLATE NOCASE,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
+   DCEduId INTEGER NOT NULL,
+   DCEdNiId INTEGER NOT NULL,
+   DCEdRD TEXT COLLATE NOCASE NOT NULL,
+   DCEdCompl TEXT COLLATE NOCASE NOT NULL,
+   DCCarrId TEXT COLLATE NOCASE,
    DCEdCarrDe TEXT COLLATE NOCASE,
    DCEdObserv TEXT COLLATE NOCASE,
-   DCEdArId   INTEGER,
+   DCEdArId INTEGER,
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCEduId)
 );
 
 CREATE TABLE IF NOT EXISTS DCReqIdi (
-   CarId      INTEGER NOT NULL,
+   CarId INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
    DCReqIdiId INTEGER NOT NULL,
    DCEdIdiLee INTEGER NOT NULL,
    DCEdIdiObs TEXT COLLATE NOCASE,
@@ -283,27 +284,27 @@ CREATE TABLE IF NOT EXISTS DCReqIdi (
    DCEdIdiEsc INTEGER NOT NULL,
    DCEdIdiHab INTEGER NOT NULL,
    DCEduIdiID INTEGER NOT NULL,
-   DCEdIdiRD  TEXT COLLATE NOCASE NOT NULL,
+   DCEdIdiRD TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqIdiId)
 );
 
 CREATE TABLE IF NOT EXISTS DCReqEsp (
-   CarId      INTEGER NOT NULL,
+   CarId INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
    DCReqEspId INTEGER NOT NULL,
-   DCReqDesc  TEXT COLLATE NOCASE NOT NULL,
+   DCReqDesc TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (CarId, CoCaFecVig, DCArId, DCDepId, DCReqEspId)
 );
 
 CREATE TABLE IF NOT EXISTS DCActPri (
-   DCAPId     INTEGER NOT NULL,
-   CarId      INTEGER NOT NULL,
+   DCAPId INTEGER NOT NULL,
+   CarId INTEGER NOT NULL,
    CoCaFecVig DATE NOT NULL,
-   DCArId     INTEGER NOT NULL,
-   DCDepId    INTEGER NOT NULL,
-   DCAPDesc   TEXT COLLATE NOCASE,
+   DCArId INTEGER NOT NULL,
+   DCDepId INTEGER NOT NULL,
+   DCAPDesc TEXT COLLATE NOCASE,
    DCAPFrecue TEXT COLLATE NOCASE,
    DCAPPriori TEXT COLLATE NOCASE,
    DCAPIndica TEXT COLLATE NOCASE,
@@ -312,39 +313,39 @@ CREATE TABLE IF NOT EXISTS DCActPri (
 
 -- Education levels (formal 'F' or not 'N') and language levels (haydatos).
 CREATE TABLE IF NOT EXISTS EduNivel (
-   NiId       INTEGER NOT NULL PRIMARY KEY,
-   NiFormal   TEXT COLLATE NOCASE NOT NULL,
-   NiDesc     TEXT COLLATE NOCASE,
+   NiId INTEGER NOT NULL PRIMARY KEY,
+   NiFormal TEXT COLLATE NOCASE NOT NULL,
+   NiDesc TEXT COLLATE NOCASE,
    NiPideArea TEXT COLLATE NOCASE,
-   NiOrden    INTEGER
+   NiOrden INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS IdiNivel (
-   IDINId   INTEGER NOT NULL PRIMARY KEY,
+   IDINId INTEGER NOT NULL PRIMARY KEY,
    IDINDesc TEXT COLLATE NOCASE
 );
 
 -- Parts 032, 033: the areas of knowledge and careers or courses that a description's required
 -- education names (dcreqeducacion), the languages and exams of its required languages (dcreqidiomas).
 CREATE TABLE IF NOT EXISTS EduArea (
-   ArId   INTEGER NOT NULL PRIMARY KEY,
+   ArId INTEGER NOT NULL PRIMARY KEY,
    ArDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EduCarre (
-   CarrId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CarrId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    CarrDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS Idioma (
-   IDIId   INTEGER NOT NULL PRIMARY KEY,
+   IDIId INTEGER NOT NULL PRIMARY KEY,
    IDIDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS IdiExame (
-   IDIEId   INTEGER NOT NULL PRIMARY KEY,
+   IDIEId INTEGER NOT NULL PRIMARY KEY,
    IDIEDesc TEXT COLLATE NOCASE,
-   IDIId    INTEGER
+   IDIId INTEGER
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -358,11 +359,23 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 -- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
 -- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
-   FunId INTEGER
+   FunId INTEGER,
+   DocId INTEGER,
+   TDocId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
-   FunId INTEGER
+   FunId INTEGER,
+   FamId INTEGER NOT NULL,
+   FamNom TEXT COLLATE NOCASE NOT NULL,
+   FamPrtId INTEGER,
+   FamNacDia INTEGER,
+   FamNacMes INTEGER,
+   FamNacAnio INTEGER,
+   FamNotas TEXT COLLATE NOCASE,
+   FamEmpresa TEXT COLLATE NOCASE,
+   FamCargo TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, FamId)
 );
 
 CREATE TABLE IF NOT EXISTS MEDAFIL (
@@ -400,6 +413,14 @@ CREATE TABLE IF NOT EXISTS EduInsti (
    InsDesc TEXT COLLATE NOCASE NOT NULL
 );
 
+-- Part 067 (funedunoformal): an employee's non-formal education with its level, area and country.
+CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
+   SELECT E.FunId, N.NiFormal, N.NiOrden, E.EdObservac, E.EdCargaHor, E.EdFinaliza, E.EdInicio, E.EduCarrDes,
+          E.CarrId, E.EduInsDesc, A.ArDesc, E.ArId, E.InsId, P.PaiNom AS PaiNomEdu, N.NiDesc, E.NiId, E.EdId, E.PaiIdEdu
+   FROM EDUCACIO E JOIN EduNivel N ON N.NiId = E.NiId
+   LEFT JOIN EduArea A ON A.ArId = E.ArId LEFT JOIN Pais P ON P.PaiId = E.PaiIdEdu
+   WHERE N.NiFormal = 'N';
+
 -- Parts 043, 071 (eduidiomas, genanoeducacion): an employee's languages.
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
    FunId      INTEGER,
@@ -428,32 +449,32 @@ CREATE TABLE IF NOT EXISTS FUNADJUN (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSFU (
-   FunId      INTEGER NOT NULL,
-   FunAL      INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
    FunFecAnti DATE,
    FunFecReco DATE,
-   FunAdmObr  TEXT COLLATE NOCASE,
-   FunMenJor  TEXT COLLATE NOCASE,
+   FunAdmObr TEXT COLLATE NOCASE,
+   FunMenJor TEXT COLLATE NOCASE,
    FunFecIngr DATE,
    FunContVto DATE,
    FunFecBaja DATE,
    FunCauBaja INTEGER,
-   TraId      INTEGER,
-   FunCarId   INTEGER,
-   AreaIdRel  INTEGER,
+   TraId INTEGER,
+   FunCarId INTEGER,
+   AreaIdRel INTEGER,
    DeptoIdRel INTEGER,
-   FunAlHl    INTEGER,
-   FunCatId   INTEGER,
-   AumId      INTEGER,
-   CalFerId   TEXT COLLATE NOCASE,
+   FunAlHl INTEGER,
+   FunCatId INTEGER,
+   AumId INTEGER,
+   CalFerId TEXT COLLATE NOCASE,
    FunDiasTra INTEGER,
-   DiLId      INTEGER,
+   DiLId INTEGER,
    FunHrsDiar NUMERIC,
    FunHrsMens NUMERIC,
-   FunBSE     INTEGER,
-   FunApoBPS  INTEGER,
-   FunMarA    TEXT COLLATE NOCASE,
-   FunMarB    TEXT COLLATE NOCASE,
+   FunBSE INTEGER,
+   FunApoBPS INTEGER,
+   FunMarA TEXT COLLATE NOCASE,
+   FunMarB TEXT COLLATE NOCASE,
    FunHLSegSa INTEGER,
    FunHLInclu INTEGER,
    FunHLTipRe INTEGER,
@@ -463,17 +484,17 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    FunHLHorSe INTEGER,
    FunHLCanDi INTEGER,
    FunHLCateg INTEGER,
-   FunHlPais  INTEGER,
+   FunHlPais INTEGER,
    FunHlAsigF TEXT COLLATE NOCASE,
    FunHlCodAc INTEGER,
    FunPTCobra TEXT COLLATE NOCASE,
-   FunPTTipo  TEXT COLLATE NOCASE,
+   FunPTTipo TEXT COLLATE NOCASE,
    FunPTTipo1 TEXT COLLATE NOCASE,
    FunPTInclu TEXT COLLATE NOCASE,
-   PTConId    INTEGER,
-   PTCant     NUMERIC,
-   PTCarId    INTEGER,
-   FunPtPais  INTEGER,
+   PTConId INTEGER,
+   PTCant NUMERIC,
+   PTCarId INTEGER,
+   FunPtPais INTEGER,
    FunRubApor INTEGER,
    FunPermane INTEGER,
    PRIMARY KEY (FunId, FunAL)
@@ -498,16 +519,16 @@ CREATE TABLE IF NOT EXISTS HISTORIA (
 );
 
 CREATE TABLE IF NOT EXISTS REMUNERA (
-   FunId    INTEGER NOT NULL,
-   FunAL    INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
    RemCorre INTEGER NOT NULL,
    PRIMARY KEY (FunId, FunAL, RemCorre)
 );
 
 CREATE TABLE IF NOT EXISTS HISTOFUN (
    MesCargo INTEGER NOT NULL,
-   FunId    INTEGER NOT NULL,
-   FunAL    INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
    PRIMARY KEY (MesCargo, FunId, FunAL)
 );
 
@@ -528,16 +549,16 @@ CREATE TABLE IF NOT EXISTS DEDUC10 (
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSCC (
-   FunId     INTEGER NOT NULL,
-   FunAL     INTEGER NOT NULL,
-   FunCCId   TEXT COLLATE NOCASE NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
+   FunCCId TEXT COLLATE NOCASE NOT NULL,
    FunCCPorc NUMERIC,
    PRIMARY KEY (FunId, FunAL, FunCCId)
 );
 
 CREATE TABLE IF NOT EXISTS AUMENTF (
-   FunId  INTEGER NOT NULL,
-   FunAL  INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
    AufFch DATE NOT NULL,
    PRIMARY KEY (FunId, FunAL, AufFch)
 );
@@ -547,37 +568,90 @@ CREATE TABLE IF NOT EXISTS TARJETAS (
 );
 
 CREATE TABLE IF NOT EXISTS FUNATRVA (
-   FunId     INTEGER NOT NULL,
-   FunAL     INTEGER NOT NULL,
-   FunAId    INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
+   FunAId INTEGER NOT NULL,
    FunAValor TEXT COLLATE NOCASE,
-   FunAValF  DATE,
-   FunAValN  NUMERIC,
+   FunAValF DATE,
+   FunAValN NUMERIC,
    PRIMARY KEY (FunId, FunAL, FunAId)
 );
 
 CREATE TABLE IF NOT EXISTS EVOBJRES (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER,
+   EvRFunId INTEGER,
+   EvId INTEGER,
+   EvOCarId INTEGER,
+   EvObId INTEGER,
+   EvObDesc TEXT COLLATE NOCASE,
+   EvObNom TEXT COLLATE NOCASE,
+   EvObRes INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER,
+   EvRFunId INTEGER,
+   EvId INTEGER,
+   EvOCarId INTEGER,
+   EvSeId INTEGER,
+   EvSeFecha DATETIME,
+   EvSeComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESCND (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER,
+   EvRFunId INTEGER,
+   EvId INTEGER,
+   EvOCarId INTEGER,
+   CoCId1 INTEGER,
+   EvRCId INTEGER,
+   EvConEId1 INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS EvComNec (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER,
+   EvRFunId INTEGER,
+   EvId INTEGER,
+   EvOCarId INTEGER,
+   EvCNId INTEGER,
+   EvCNFecha DATETIME,
+   CompNecCod INTEGER,
+   EvCNDesc TEXT COLLATE NOCASE,
+   EVvCNPlazo DATETIME,
+   EvCNReqCom TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULC (
-   EvId INTEGER, EvOFunId INTEGER, EvOCarId INTEGER, EvRFunId INTEGER, CoCId INTEGER
+   EvId INTEGER,
+   EvOFunId INTEGER,
+   EvOCarId INTEGER,
+   EvRFunId INTEGER,
+   CoCId INTEGER,
+   EvResul NUMERIC,
+   EvIngComentario TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVRESULT (
-   EvOFunId INTEGER, EvRFunId INTEGER
+   EvOFunId INTEGER,
+   EvRFunId INTEGER,
+   EvId INTEGER,
+   EvOCarId INTEGER,
+   EVCFunId INTEGER,
+   EvCalifAEv NUMERIC NOT NULL DEFAULT 0,
+   EvFec DATETIME,
+   EvRObs TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvOObs TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPuntFuer TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPuntDebi TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvFundExc TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvPostulad INTEGER NOT NULL DEFAULT 0,
+   EvPostFund TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EEGId1 INTEGER,
+   EvJuiGloba TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvFeedback INTEGER,
+   EVODcArId INTEGER,
+   EVODcDepId INTEGER,
+   EvFunPubli INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS SUPERVI1 (
@@ -589,27 +663,27 @@ CREATE TABLE IF NOT EXISTS SUPERVI (
 );
 
 CREATE TABLE IF NOT EXISTS MOVIMIEN (
-   MovId    INTEGER,
+   MovId INTEGER,
    MovFunId INTEGER,
    MovFunAL INTEGER
 );
 
 -- Part 011: the tasks that audit lines name (the audit report).
 CREATE TABLE IF NOT EXISTS Tareas (
-   TarCodigo  INTEGER NOT NULL PRIMARY KEY,
+   TarCodigo INTEGER NOT NULL PRIMARY KEY,
    TarDescrip TEXT COLLATE NOCASE
 );
 
 -- Parts 035, 036: countries, their departments and localities (departamento's and
 -- departamentos' SQL helpers; their pages are in no part).
 CREATE TABLE IF NOT EXISTS Pais (
-   PaiId  TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   PaiId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    PaiNom TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS Departam (
-   PaiId  TEXT COLLATE NOCASE NOT NULL,
-   DptId  INTEGER NOT NULL,
+   PaiId TEXT COLLATE NOCASE NOT NULL,
+   DptId INTEGER NOT NULL,
    DptNom TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (PaiId, DptId)
 );
@@ -626,38 +700,38 @@ CREATE TABLE IF NOT EXISTS Localida (
 -- scales (codicciocab, codicciodelete, codiccios__default, cocnomrepetido, pgetcoeid1,
 -- codiccioactlineas). The key of a new competency is given by the database.
 CREATE TABLE IF NOT EXISTS CoGrupo (
-   CoGId  INTEGER PRIMARY KEY,
+   CoGId INTEGER PRIMARY KEY,
    CoGNom TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS CoEscala (
-   CoEId      INTEGER PRIMARY KEY,
-   CoENom     TEXT COLLATE NOCASE NOT NULL,
+   CoEId INTEGER PRIMARY KEY,
+   CoENom TEXT COLLATE NOCASE NOT NULL,
    CoEComenta TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CondEsc (
-   ConEId     INTEGER PRIMARY KEY,
-   ConENom    TEXT COLLATE NOCASE NOT NULL,
+   ConEId INTEGER PRIMARY KEY,
+   ConENom TEXT COLLATE NOCASE NOT NULL,
    ConEComent TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CoDiccio (
-   CoCId      INTEGER NOT NULL PRIMARY KEY,
-   CoCNom     TEXT COLLATE NOCASE NOT NULL,
-   CoCDes     TEXT COLLATE NOCASE,
-   CoGId      INTEGER,
-   CoEId      INTEGER,
-   CoCActiva  INTEGER NOT NULL DEFAULT 1,
+   CoCId INTEGER NOT NULL PRIMARY KEY,
+   CoCNom TEXT COLLATE NOCASE NOT NULL,
+   CoCDes TEXT COLLATE NOCASE,
+   CoGId INTEGER,
+   CoEId INTEGER,
+   CoCActiva INTEGER NOT NULL DEFAULT 1,
    CoCCompTip INTEGER NOT NULL DEFAULT 1,
-   CoVisuHU   TEXT COLLATE NOCASE,
-   CoVisuAG   TEXT COLLATE NOCASE,
-   ConEId     INTEGER
+   CoVisuHU TEXT COLLATE NOCASE,
+   CoVisuAG TEXT COLLATE NOCASE,
+   ConEId INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS CoDicci1 (
-   CoCId   INTEGER NOT NULL,
-   CoEId1  INTEGER NOT NULL,
+   CoCId INTEGER NOT NULL,
+   CoEId1 INTEGER NOT NULL,
    CoCGDes TEXT COLLATE NOCASE,
    PRIMARY KEY (CoCId, CoEId1)
 );
@@ -671,18 +745,210 @@ CREATE VIEW IF NOT EXISTS Sicoes_areas AS SELECT * FROM DCArea;
 
 -- Part 015: each position's area and department, 0 for none (cargos).
 CREATE TABLE IF NOT EXISTS RelCarAr (
-   RelCADId   INTEGER NOT NULL PRIMARY KEY,
-   CarIdRel   INTEGER,
-   AreaIdRel  INTEGER,
+   RelCADId INTEGER NOT NULL PRIMARY KEY,
+   CarIdRel INTEGER,
+   AreaIdRel INTEGER,
    DeptoIdRel INTEGER
 );
 
 -- Part 014: the rows of an employment that stop its delete (carfu); see also part 044's tables.
 CREATE TABLE IF NOT EXISTS CargosCa (
-   FunId    INTEGER NOT NULL,
-   FunAL    INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FunAL INTEGER NOT NULL,
    ScrCamId TEXT COLLATE NOCASE NOT NULL,
    PRIMARY KEY (FunId, FunAL, ScrCamId)
+);
+
+-- Part 126: the report generator's fields; an attribute's field is CamId 800 + FunAId (pactualizoetiquetas).
+CREATE TABLE IF NOT EXISTS Campos (
+   CamId INTEGER NOT NULL,
+   CamDes TEXT COLLATE NOCASE,
+   CamGrupo INTEGER,
+   CamOrden INTEGER,
+   CamTabla TEXT COLLATE NOCASE,
+   CamTipo TEXT COLLATE NOCASE,
+   CamPLEdici TEXT COLLATE NOCASE,
+   CamSumar TEXT COLLATE NOCASE,
+   CamAtribut TEXT COLLATE NOCASE,
+   CamText TEXT COLLATE NOCASE,
+   PRIMARY KEY (CamId)
+);
+
+-- Part 010: the reports and the fields that they show, group by, filter on and compute with.
+CREATE TABLE IF NOT EXISTS Informe (
+   InfId INTEGER NOT NULL,
+   InfDes TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId)
+);
+
+CREATE TABLE IF NOT EXISTS Informe1 (
+   InfId INTEGER NOT NULL,
+   InfCorCamp INTEGER NOT NULL,
+   CamId INTEGER,
+   InfAncho NUMERIC,
+   PRIMARY KEY (InfId, InfCorCamp)
+);
+
+CREATE TABLE IF NOT EXISTS Informe2 (
+   InfId INTEGER NOT NULL,
+   InfCorClas INTEGER NOT NULL,
+   CamId INTEGER,
+   InfSubtot TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorClas)
+);
+
+CREATE TABLE IF NOT EXISTS Informe3 (
+   InfId INTEGER NOT NULL,
+   InfCorFilt INTEGER NOT NULL,
+   CamId INTEGER,
+   InfCondici TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, InfCorFilt)
+);
+
+CREATE TABLE IF NOT EXISTS Informe4 (
+   InfId INTEGER NOT NULL,
+   CamId INTEGER NOT NULL,
+   InfCalTitu TEXT COLLATE NOCASE,
+   InfCalF1 TEXT COLLATE NOCASE,
+   PRIMARY KEY (InfId, CamId)
+);
+
+-- Part 126 (pctrldescripcion of 081): the historical accumulators, whose names an attribute's may not take.
+CREATE TABLE IF NOT EXISTS AcumHL (
+   AcuTipo TEXT COLLATE NOCASE NOT NULL,
+   AcuId INTEGER NOT NULL,
+   AcuDesc TEXT COLLATE NOCASE,
+   AcuPeriodo TEXT COLLATE NOCASE,
+   PRIMARY KEY (AcuTipo, AcuId)
+);
+
+-- Parts 025, 026: evaluations (their method: 1 by objectives, 2 by competences), the global
+-- evaluation grades of a scale and the kinds of development commitment. The forms (EVRESULT) and
+-- what hangs on them are above.
+CREATE TABLE IF NOT EXISTS Evaluaci (
+   EvId INTEGER NOT NULL PRIMARY KEY,
+   EvNom TEXT COLLATE NOCASE NOT NULL,
+   EvDesc TEXT COLLATE NOCASE,
+   EvFecIni DATETIME,
+   EvFecFin DATETIME,
+   EvMetodo INTEGER NOT NULL DEFAULT 1,
+   EEGId INTEGER,
+   EvIngIni DATE,
+   EvIngFin DATE,
+   EvCNFecIni DATE,
+   EvCNFecFin DATE,
+   EvSegFecIn DATE,
+   EvSegFecFi DATE,
+   EvPublicar INTEGER,
+   EvIncObser INTEGER,
+   EvIncPunto INTEGER,
+   EvIncRecom INTEGER,
+   EvObsEvalu INTEGER,
+   EvFecIngDO DATE,
+   EvFecIngHO DATE,
+   EvAutEDFec DATE,
+   EvAutEHFec DATE,
+   EvComentar INTEGER,
+   EvFunExcel INTEGER,
+   EvJuicioGl INTEGER,
+   EvIncSegui INTEGER,
+   EvPostular INTEGER,
+   EvCantMaxP INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS EscEvGl1 (
+   EEGId      INTEGER NOT NULL,
+   EEGId1     INTEGER NOT NULL,
+   EEGDesc    TEXT COLLATE NOCASE NOT NULL,
+   EEGPostula INTEGER NOT NULL DEFAULT 0,
+   PRIMARY KEY (EEGId, EEGId1)
+);
+
+CREATE TABLE IF NOT EXISTS TipCompN (
+   CompNecCod INTEGER NOT NULL PRIMARY KEY,
+   CompNecDes TEXT COLLATE NOCASE
+);
+
+-- Part 026: the export's SQL (exportacionconsolidadoevaluacionesaux) names its tables TELLAVIO_*.
+-- These views are the same rows. It joins a form to its co-evaluator and to its global grade on
+-- EEGId alone: the views of forms give each form its own row number as EEGId, so that those joins
+-- find the form's own row.
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVAL AS
+   SELECT R.rowid AS EEGId, R.EvId, R.EvOFunId, R.EvOCarId, R.EvRFunId, R.EVCFunId, E.EvNom, E.EvFecIni, E.EvMetodo,
+          R.EvFec, R.EvCalifAEv, R.EvJuiGloba, R.EvFundExc, R.EvRObs, R.EvPuntFuer, R.EvPuntDebi, R.EvPostulad,
+          R.EvPostFund, R.EvOObs, R.EvFeedback
+   FROM EVRESULT R JOIN Evaluaci E ON E.EvId = R.EvId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_TABEVALFEED AS
+   SELECT R.rowid AS EEGId, R.EvOCarId, R.EvOFunId, C.FunApe2 AS EVCFunApe2, C.FunApe1 AS EVCFunApe1,
+          C.FunNom2 AS EVCFunNom2, C.FunNom1 AS EVCFunNom1
+   FROM EVRESULT R LEFT JOIN Funciona C ON C.FunId = R.EVCFunId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_TABESTADOEVAL AS
+   SELECT R.rowid AS EEGId, G.EEGDesc
+   FROM EVRESULT R JOIN Evaluaci E ON E.EvId = R.EvId JOIN EscEvGl1 G ON G.EEGId = E.EEGId AND G.EEGId1 = R.EEGId1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADO AS SELECT EvId, EVODcArId, EVODcDepId FROM EVRESULT;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADOCARGO AS SELECT CarId AS EvOCarId, CarDesc1 AS EvOCarDesc FROM Cargos;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADORFUNCIONARIO AS
+   SELECT FunId AS EvRFunId, FunApe2 AS EvRFunApe2, FunApe1 AS EvRFunApe1, FunNom2 AS EvRFunNom2, FunNom1 AS EvRFunNom1 FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALEVALUADOFUNCIONARIO AS
+   SELECT FunId AS EvOFunId, FunApe2 AS EvOFunApe2, FunApe1 AS EvOFunApe1, FunNom2 AS EvOFunNom2, FunNom1 AS EvOFunNom1 FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALOBJETIVOS AS SELECT * FROM EVOBJRES;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIACARGONIVEL AS
+   SELECT C.CarId, C.CoCaFecVig, C.DCArId, C.DCDepId, C.CoCId, D.ConEId, C.CoCaOrden
+   FROM CoCargo C LEFT JOIN CoDiccio D ON D.CoCId = C.CoCId;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIA AS SELECT * FROM CoDiccio;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPNEC AS SELECT * FROM EvComNec;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPNECESIDAD AS SELECT * FROM TipCompN;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIANECESIDAD AS SELECT * FROM TipCompN;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALSEGUIMIENTOCOMPROMISOS AS SELECT * FROM EVSEGREU;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_COMPETENCIAGRADOEVA AS
+   SELECT G.CoCId, G.CoEId1, G.CoCGDes, S.CoEGrado, S.CoENA, G.CoEId1 AS CoCGOrden
+   FROM CoDicci1 G JOIN CoDiccio D ON D.CoCId = G.CoCId LEFT JOIN CoEscal1 S ON S.CoEId = D.CoEId AND S.CoEId1 = G.CoEId1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALUACIONGRADO AS SELECT CoEId, CoEId1 FROM CoEscal1;
+
+CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPETENCIA AS
+   SELECT EvId, EvOFunId, EvOCarId, EvRFunId, CoCId1, CoCId1 AS CoCId, EvRCId, EvConEId1 FROM EVRESCND;
+
+CREATE TABLE IF NOT EXISTS EscEvGlo (
+   EEGId  INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
+   EEGNom TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS NotifAG (
+   NotiFunId  INTEGER NOT NULL,
+   NotiFecha  DATE NOT NULL,
+   NotiTipo   TEXT COLLATE NOCASE NOT NULL,
+   NotiDesc   TEXT COLLATE NOCASE,
+   NotiEstado TEXT COLLATE NOCASE,
+   NotiFchVis DATETIME,
+   PRIMARY KEY (NotiFunId, NotiFecha, NotiTipo)
+);
+
+-- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
+-- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type).
+CREATE TABLE IF NOT EXISTS Parentes (
+   PrtId  INTEGER NOT NULL PRIMARY KEY,
+   PrtDes TEXT COLLATE NOCASE NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS TipDocum (
+   TDocId  INTEGER NOT NULL PRIMARY KEY,
+   TDocDes TEXT COLLATE NOCASE,
+   TDocObl INTEGER
 );
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course

@@ -25,11 +25,20 @@ namespace GeneXus.Data
       public const int GX_MASKREADONLY = 64;
    }
 
+   /// <summary>The types of a run-time statement's constraint values (dynParam); only their number matters here.</summary>
+   public static class TypeConstants
+   {
+      public const int INT = 0;
+      public const int SHORT = 1;
+      public const int STRING = 2;
+   }
+
    public static class GxCacheFrequency
    {
       public const int OFF = 0;
       public const int TIME = 1;
    }
+
 }
 
 namespace GeneXus.Data.NTier
@@ -74,6 +83,8 @@ namespace GeneXus.Data.NTier
       DateTime getGXDate(int i);
       DateTime getGXDateTime(int i);
       bool wasNull(int i);
+      /// <summary>True when the value read last was null.</summary>
+      bool wasNull();
    }
 
    public interface IFieldSetter
@@ -216,7 +227,8 @@ namespace GeneXus.Data.NTier
          {
             cmd.Transaction = _ds.Transaction;
             cmd.CommandText = SqlDialect.Translate(c.Sql);
-            ParameterSetter setter = new ParameterSetter(cmd, c.Parameters);
+            if (c.Parameters.Length == 0) cmd.CommandText = SqlDialect.Positional(cmd.CommandText);
+            ParameterSetter setter = new ParameterSetter(cmd, c.Parameters, SqlDialect.ColonParameters(cmd, c.Parameters));
             _helper.setParameters(cursor, setter, parms ?? new object[0]);
             if (c is UpdateCursor)
             {
@@ -262,11 +274,16 @@ namespace GeneXus.Data.NTier
    {
       readonly SqliteCommand _cmd;
       readonly ParDef[] _defs;
-      public ParameterSetter(SqliteCommand cmd, ParDef[] defs) { _cmd = cmd; _defs = defs; }
+      readonly string[] _order;
+      public ParameterSetter(SqliteCommand cmd, ParDef[] defs, string[] order) { _cmd = cmd; _defs = defs; _order = order; }
 
-      /// <summary>The i'th parameter's name: its definition's, else the i'th @name that the statement names.</summary>
+      /// <summary>
+      /// The i'th parameter's name: the i'th :name of a statement written so (see ColonParameters),
+      /// else its definition's, else the i'th @name that the statement names.
+      /// </summary>
       string Name(int i)
       {
+         if (_order != null && i <= _order.Length) return _order[i - 1];
          if (i <= _defs.Length) return _defs[i - 1].Name;
          List<string> names = new List<string>();
          foreach (Match m in Regex.Matches(_cmd.CommandText, @"@\w+"))
@@ -300,6 +317,7 @@ namespace GeneXus.Data.NTier
       }
 
       public bool wasNull(int i) => _r.IsDBNull(i - 1);
+      public bool wasNull() => _lastNull;
       public short getShort(int i) { object v = Value(i); return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture); }
       public int getInt(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture); }
       public long getLong(int i) { object v = Value(i); return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture); }
@@ -330,9 +348,18 @@ namespace GeneXus.Data.NTier
       static readonly Regex OptionHint = new Regex(@"\s*OPTION\s*\((?:[^()]|\([^()]*\))*\)", RegexOptions.IgnoreCase);
       static readonly Regex OffsetFetch = new Regex(@"\bOFFSET\s+(@?\w+)\s+ROWS\s+FETCH\s+NEXT\s+(@?\w+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
 
+      /// <summary>Values taken by position ("?", outside quotes) get the names @p1, @p2, ... that they are bound with.</summary>
+      public static string Positional(string sql)
+      {
+         int n = 0;
+         return Regex.Replace(sql, @"'[^']*'|\?", m => m.Value == "?" ? "@p" + (++n) : m.Value);
+      }
+
       public static string Translate(string sql)
       {
          sql = Hints.Replace(sql, "");
+         // A row lock of a cursor that updates what it reads (FOR UPDATE OF table): SQLite locks the file.
+         sql = Regex.Replace(sql, @"\s+FOR\s+UPDATE\s+OF\s+\w+\s*$", "", RegexOptions.IgnoreCase);
          // Query hints for SQL Server's planner (OPTION (FAST n), OPTION (OPTIMIZE FOR (...))).
          sql = OptionHint.Replace(sql, "");
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
@@ -342,12 +369,43 @@ namespace GeneXus.Data.NTier
          sql = Regex.Replace(sql, @"\bconvert\s*\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", "'$1-$2-$3'", RegexOptions.IgnoreCase);
          sql = Convert_.Replace(sql, m => "CAST(" + m.Groups[2].Value + " AS " + (m.Groups[1].Value.ToLowerInvariant().Contains("char") ? "TEXT" : m.Groups[1].Value) + ")");
          sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
+         // Text joined with + to a quoted literal (UPPER(x) + ' (ANTERIOR)'): SQLite joins text with ||.
+         sql = Regex.Replace(sql, @"\+\s*(?=')", "|| ");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
+         // TOP(100) PERCENT (all the rows, so that a derived table may be ordered): no limit.
+         sql = Regex.Replace(sql, @"\bTOP\s*\(\s*100\s*\)\s*PERCENT\s+", "", RegexOptions.IgnoreCase);
+         // GETDATE() - n: n days before now.
+         sql = Regex.Replace(sql, @"\bGETDATE\(\)\s*-\s*(\d+)", "datetime('now','localtime','-$1 days')", RegexOptions.IgnoreCase);
          sql = Regex.Replace(sql, @"\bGETDATE\(\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
          Match top = Top.Match(sql);
          if (top.Success)
             sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
          return sql;
+      }
+
+      static readonly Regex Colon = new Regex(@"(?<![\w:@'""]):([A-Za-z_]\w*)");
+
+      /// <summary>
+      /// SQL written with :name placeholders (another server's dialect) whose names are not those of
+      /// its parameter definitions (as some of part 026's export) binds its values by order: the
+      /// first name met takes the first value, and so on; the placeholders become @names. Null for
+      /// other SQL, whose values bind by their own names.
+      /// </summary>
+      public static string[] ColonParameters(SqliteCommand cmd, ParDef[] defs)
+      {
+         HashSet<string> defined = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+         foreach (ParDef d in defs) defined.Add(d.Name.TrimStart('@', ':'));
+         List<string> order = new List<string>();
+         bool byName = true;
+         string sql = Colon.Replace(cmd.CommandText, m =>
+         {
+            if (!order.Contains("@" + m.Groups[1].Value)) order.Add("@" + m.Groups[1].Value);
+            byName &= defined.Contains(m.Groups[1].Value);
+            return "@" + m.Groups[1].Value;
+         });
+         if (order.Count == 0 || byName) return null;
+         cmd.CommandText = sql;
+         return order.ToArray();
       }
 
       /// <summary>Values as stored: text without trailing blanks (as character columns compare), dates as ISO text.</summary>

@@ -11,7 +11,6 @@ namespace GeneXus.Http
    {
       public GXMasterPage MasterPageObj;
 
-      protected virtual void createObjects() { }
       public virtual void initialize_properties() { }
       /// <summary>The page's start: reads the posted values and runs its Start event.</summary>
       public virtual short ExecuteStartEvent() => 0;
@@ -28,6 +27,9 @@ namespace GeneXus.Http
       public virtual string GetPgmdesc() => GetType().Name;
       public virtual void InitializeDynEvents() { }
       public virtual bool SupportAjaxEvent() => false;
+      /// <summary>A page embedded in another: its parameters, then its answer (none is embedded here).</summary>
+      public virtual void setparameters(object[] obj) { }
+      public virtual string getresponse(string sGXDynURL) => "";
       public virtual string AjaxOnSessionTimeout() => "";
    }
 
