@@ -59,16 +59,16 @@ namespace Tests
       }
 
       [Fact]
-      public void ListsAnEmployeesLanguagesAndItsButtonsOpenTheLanguage()
+      public void TheEmployeesRecordListsTheLanguagesAndItsButtonsOpenTheLanguage()
       {
          string folder = Start();
          SeedLanguage(folder, 1);
          Browser browser = new Browser();
 
-         Page list = browser.Get(() => new funeduidiomas(), "funeduidiomas.aspx?25");
-         Page opens = browser.Post(() => new funeduidiomas(), "funeduidiomas.aspx?25", list.FormWith("W0002E'MODIFICAR'.0001"));
+         Page record = browser.Get(() => new ficfuncional(), browser.Link("ficfuncional", "25"));
+         Page opens = browser.Post(() => new ficfuncional(), record.Action, record.FormWith("W0082E'MODIFICAR'.0001"));
 
-         Assert.Contains("Inglés</td><td>Avanzado</td><td>Avanzado</td><td>Básico</td><td>Universidad del Trabajo</td><td>3</td>", System.Web.HttpUtility.HtmlDecode(list.Html));
+         Assert.Contains("Inglés</td><td>Avanzado</td><td>Avanzado</td><td>Básico</td><td>Universidad del Trabajo</td><td>3</td>", System.Web.HttpUtility.HtmlDecode(record.Html));
          Assert.StartsWith("eduidiomas.aspx?", opens.Location);
       }
 
