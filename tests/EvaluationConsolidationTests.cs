@@ -85,6 +85,71 @@ namespace Tests
          Assert.Equal(new[] { "1", "1" }, browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form).RowValues("CTLEVID_"));
       }
 
+      [Fact]
+      public void StepThreeOpensWithTheDataCheckBoxes()
+      {
+         Evaluations();
+         Page step3 = StepThree(new Browser(), "1");
+         Assert.Equal(200, step3.Status);
+         foreach (string box in new[] { "CTLCALIFFINAL", "CTLCALIFCARGO", "CTLEVALUADOR", "CTLJUICIOGLOBAL", "CTLCOMPETENCIAS" })
+            Assert.Contains("name=\"" + box + "\"", step3.Html);
+         Assert.Contains("Juicio global", step3.Html);
+         step3.FormWith("E'EXPORTAEXCEL'.");
+      }
+
+      [Fact]
+      public void ExportsTheChosenDataOfTheFormsToASpreadsheet()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         List<string> cells = Export(browser, StepThree(browser, "1"), "CTLCALIFFINAL", "CTLCALIFCARGO", "CTLJUICIOGLOBAL");
+         Assert.Equal(new[] { "0:0 Evaluación", "0:1 Evaluado", "0:2 Cargo", "0:3 Fecha evaluación", "0:4 Calificación", "0:5 Juicio global",
+            "1:0 Desempeño 2023", "1:1 Pérez, Ana", "1:2 Vendedor", "1:3 10-Apr-2023", "1:4 4.5", "1:5 Muy bueno" }, cells);
+      }
+
+      [Fact]
+      public void ExportsEachCompetenceOfAFormByCompetencesUnderItsHeading()
+      {
+         string folder = Evaluations();
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo) VALUES (1, '2023-01-01', 0, 0, 'Vender')");
+         Db.Execute(folder, "INSERT INTO CoCargo (CoCId, CarId, CoCaFecVig, DCArId, DCDepId, CoCaOrden) VALUES (5, 1, '2023-01-01', 0, 0, 1)");
+         Db.Execute(folder, "INSERT INTO CoDiccio (CoCId, CoCNom, CoCCompTip, ConEId) VALUES (5, 'Liderazgo', 2, 1)");
+         Db.Execute(folder, "INSERT INTO CoDicci1 (CoCId, CoEId1, CoCGDes) VALUES (5, 1, 'Guía al equipo')");
+         Db.Execute(folder, "INSERT INTO CondEsc1 (ConEId, ConEId1, ConEGrado) VALUES (1, 3, 'Siempre')");
+         Db.Execute(folder, "INSERT INTO EVRESCND (EvId, EvOFunId, EvOCarId, EvRFunId, CoCId1, EvRCId, EvConEId1) VALUES (2, 10, 1, 20, 5, 1, 3)");
+         Browser browser = new Browser();
+         List<string> cells = Export(browser, StepThree(browser, "2"), "CTLCOMPETENCIAS");
+         Assert.Equal(new[] { "0:0 Evaluación", "0:1 Evaluado", "0:2 Fecha evaluación", "0:3 Nombre competencia", "0:4 Calificacion competencia",
+            "1:0 Competencias 2023", "1:1 Pérez, Ana", "1:2 01-Jul-2023", "1:3 Liderazgo", "1:4 Siempre" }, cells);
+      }
+
+      /// <summary>Step 2 with evaluations 1 and 2, the first form of the evaluation given selected, and step 3 opened.</summary>
+      static Page StepThree(Browser browser, string evaluation)
+      {
+         Chosen(1, 2);
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         Dictionary<string, string> form = step2.FormWith("E'DATOS'.");
+         form[step2.Button("CTLSELECC_", "CTLEVID_", evaluation)] = "1";
+         Assert.Equal("consolidadoevaluaciones3.aspx", browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form).Location);
+         return browser.Get(() => new consolidadoevaluaciones3(), "consolidadoevaluaciones3.aspx");
+      }
+
+      /// <summary>Step 3's export with the data boxes given checked: the spreadsheet that adownload sends, as "row:column text" cells.</summary>
+      static List<string> Export(Browser browser, Page step3, params string[] boxes)
+      {
+         Dictionary<string, string> form = step3.FormWith("E'EXPORTAEXCEL'.");
+         foreach (string box in boxes) form[box] = "true";
+         Page export = browser.Post(() => new consolidadoevaluaciones3(), "consolidadoevaluaciones3.aspx", form);
+         Assert.StartsWith("adownload.aspx?", export.Location);
+         byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+         Assert.Contains("ExportacionConsolidadoEvaluaciones.xlsx", disposition);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0);
+         List<string> cells = new List<string>();
+         for (int r = 0; r <= sheet.LastRowNum; r++)
+            foreach (NPOI.SS.UserModel.ICell c in sheet.GetRow(r)) cells.Add(r + ":" + c.ColumnIndex + " " + c.ToString().Trim());
+         return cells;
+      }
+
       static void Chosen(params int[] evaluations)
       {
          SdtSDTConsolidarFormularios chosen = new SdtSDTConsolidarFormularios(new GxContext());

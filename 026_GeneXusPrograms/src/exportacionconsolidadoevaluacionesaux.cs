@@ -682,7 +682,7 @@ namespace GeneXus.Programs {
                if ( AV12SdtConsolidarFormularios.gxTpr_Seguimcompromisodes )
                {
                   // S121 writes two follow-up cells at AV15col+1 and AV15col+2 without moving
-                  // AV15col.
+                  // AV15col; the caller steps past them, as past the commitments above.
                   S121 ();
                   if ( returnInSub )
                   {
@@ -691,15 +691,15 @@ namespace GeneXus.Programs {
                      returnInSub = true;
                      if (true) return;
                   }
+                  AV15col = (short)(AV15col+2);
                }
                // Competencies are written only for forms with EvMetodo 2. Other forms leave those
                // columns blank.
                if ( AV12SdtConsolidarFormularios.gxTpr_Competencias && ( A1272EvMetodo == 2 ) )
                {
-                  // The first competency name lands three columns past AV15col. For example, with
-                  // AV15col = 10, any follow-up cells sit at 11 and 12, and the first name goes to
-                  // 13.
-                  AV15col = (short)(AV15col+3);
+                  // The first competency name lands in the column after AV15col, under its
+                  // heading whether or not the follow-up columns were chosen.
+                  AV15col = (short)(AV15col+1);
                   /* Using cursor P00DC6 */
                   pr_default.execute(4, new Object[] {AV18EvOCarId, AV30CoCaFecVig, AV42EVODcArId, AV43EVODcDepId});
                   while ( (pr_default.getStatus(4) != 101) )
