@@ -167,3 +167,6 @@ namespace GeneXus.Reorganization { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.XForms { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Xsd { internal class NamespaceAnchor {} }
+namespace GeneXus.SoapServer { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
