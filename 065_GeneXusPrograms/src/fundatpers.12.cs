@@ -177,7 +177,7 @@ namespace GeneXus.Programs {
 			AV25ext = "";
 			GXEncryptionTmp = "";
 			// A new window object is created here, so none is shared between initializations.
-			AV31window = new GeneXus.Application.GXWindow();
+			AV31window = new GXWindow();
 			Gx_msg = "";
 			AV74nombreArchivo = "";
 			AV75rutaServidor = "";

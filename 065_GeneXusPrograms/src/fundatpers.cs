@@ -766,11 +766,10 @@ namespace GeneXus.Programs
 		private IDataStoreProvider pr_tellavio_master ;
 		private IDataStoreProvider pr_master ;
 		/// <summary>
-		/// The global:: alias resolves GxFile from the root namespace, so a type of the same name
-		/// inside GeneXus.Programs or GeneXus cannot take over this declaration; the same holds for
-		/// GxDirectory on the next line.
+		/// The global:: alias resolves GxDirectory from the root namespace, so a type of the same name
+		/// inside GeneXus.Programs or GeneXus cannot take over this declaration.
 		/// </summary>
-		private global::GxFile AV21file ;
+		private GxFile AV21file ;
 		private global::GxDirectory AV7directory ;
 		private GXWindow AV31window ;
 	}

@@ -127,3 +127,9 @@ namespace GeneXus.IO { internal class NamespaceAnchor {} }
 namespace GX { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
 namespace GeneXus.MT { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
+namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Properties { internal class NamespaceAnchor {} }
+namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Framework { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }

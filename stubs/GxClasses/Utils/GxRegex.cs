@@ -5,6 +5,9 @@ namespace GeneXus.Utils
 {
    public static class GxRegex
    {
+      /// <summary>Whether the pattern matches somewhere in the text.</summary>
+      public static bool IsMatch(string text, string pattern) => Regex.IsMatch(text ?? "", pattern ?? "");
+
       /// <summary>The pieces of the text between the matches of the pattern.</summary>
       public static GxSimpleCollection<string> Split(string text, string pattern)
       {

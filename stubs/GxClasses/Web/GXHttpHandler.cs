@@ -164,6 +164,7 @@ namespace GeneXus.Http
       public void enableOutput() { ((GxContext)context).GX_webresponse.Enabled = true; }
       public void disableOutput() { ((GxContext)context).GX_webresponse.Enabled = false; }
       public void AddString(string s) { context.GX_webresponse.AddString(s); }
+      public void GXResponseHeaderSet(IGxContext ctx, string name, string value) { ctx.HttpContext?.Response.AppendHeader(name, value); }
       public void flushBuffer() { }
 
       public string formatLink(string link) => link;
