@@ -37,6 +37,16 @@ namespace Tests
 
       static Page Record(Browser browser) => browser.Get(() => new ficfuncional(), browser.Link("ficfuncional", "7"));
 
+      /// <summary>The record's "Modificar datos personales" opens the window fundatpers.aspx?UPD,7: its form to fill.</summary>
+      static (Page form, Dictionary<string, string> post) ChangeWindow(Browser browser)
+      {
+         Page record = Record(browser);
+         Page toWindow = browser.Post(() => new ficfuncional(), record.Action, record.FormWith("E'MODFICFUN'."));
+         Assert.StartsWith("fundatpers.aspx?", toWindow.Location);
+         Page form = browser.Get(() => new fundatpers(), toWindow.Location);
+         return (form, form.FormWith("EENTER."));
+      }
+
       [Fact]
       public void ShowsThePersonalDataInTheRecord()
       {
@@ -45,7 +55,46 @@ namespace Tests
          Page page = Record(new Browser());
 
          Assert.Equal(200, page.Status);
-         System.IO.File.WriteAllText("/tmp/h27rec.html", page.Html);
+         Dictionary<string, string> fields = page.Fields();
+         Assert.Equal("Pérez", fields["W0039FUNAPE1"]);
+         Assert.Equal("17/05/1980", fields["W0039FUNNACIM"]);
+         Assert.Equal("Montevideo", fields["W0039LCLDOMID"]);
+         Assert.Equal("Canelones", fields["W0039DPTNACNOM"]);
+         Assert.Contains("id=\"W0039BUTTON1\" disabled title=\"Confirmar\" class=\"BtnEnter\" style=\"display:none;\"", page.Html);
+      }
+
+      [Fact]
+      public void ChangesThePersonalDataThroughItsWindow()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         var (form, post) = ChangeWindow(browser);
+         post["FUNTELEF"] = "26001111";
+         post["LCLDOMID"] = "Pando";
+
+         Page back = browser.Post(() => new fundatpers(), form.Action, post);
+         Page record = browser.Post(() => new ficfuncional(), back.Location, post);
+
+         Assert.Equal(307, back.Status);
+         Assert.Equal(new[] { "26001111|20|Pando" }, Db.Column(folder, "SELECT FunTelef || '|' || LclDomId || '|' || FunLocalid FROM Funciona WHERE FunId = 7"));
+         Assert.Equal("26001111", record.Fields()["W0039FUNTELEF"]);
+         Assert.Contains("Modifica funcionario 7, Teléfono = 26001111, Localidad del domicilio = Pando", Db.Column(folder, "SELECT AudDescrip FROM Auditori"));
+      }
+
+      [Fact]
+      public void RefusesABirthDateOutOfRangeAndWritesNothing()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         var (form, post) = ChangeWindow(browser);
+         post["FUNNACIM"] = "01/01/1700";
+         post["FUNTELEF"] = "26001111";
+
+         Page after = browser.Post(() => new fundatpers(), form.Action, post);
+
+         Assert.Equal(200, after.Status);
+         Assert.Contains("Campo Nacimiento fuera de rango", after.Html);
+         Assert.Equal(new[] { "24001234" }, Db.Column(folder, "SELECT FunTelef FROM Funciona WHERE FunId = 7"));
       }
    }
 }

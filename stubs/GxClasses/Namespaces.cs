@@ -161,5 +161,4 @@ namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
 namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
-namespace GeneXus.Mail.Framework { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
