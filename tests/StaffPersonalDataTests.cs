@@ -96,5 +96,32 @@ namespace Tests
          Assert.Contains("Campo Nacimiento fuera de rango", after.Html);
          Assert.Equal(new[] { "24001234" }, Db.Column(folder, "SELECT FunTelef FROM Funciona WHERE FunId = 7"));
       }
+
+      [Fact]
+      public void ShowsForm3100InTheRecordByFilingDate()
+      {
+         string folder = Setup();
+         foreach (string sql in new[] {
+            "INSERT INTO Deduc9 (FunId, D9Id, D9FecPres, D9DocumPai, D9DocumTip, D9DocumNro, D9Nom1, D9Ape1, D9Monto, D9FecDesde) VALUES (7, 1, '2024-03-01', 1, 'CI', '12345678', 'Juan', 'Pérez', 1500, 12024)",
+            "INSERT INTO Deduc10 (FunId, D10Id, D10FecPres, D10CodDedu, D10Monto) VALUES (7, 1, '2024-03-01', 3, 800), (7, 2, '2023-02-01', 4, 100)",
+            "INSERT INTO Deduc8 (FunId, D8Id, D8FecPres, D8DocumNro, D8Nom1, D8Ape1) VALUES (7, 1, '2024-03-01', '87654321', 'Luis', 'Gómez')" })
+            Db.Execute(folder, sql);
+         Browser browser = new Browser();
+         Page record = Record(browser);
+
+         Page tab = browser.Post(() => new ficfuncional(), record.Action, record.FormWith("E'FORM3100'."));
+
+         // The date list's click event: no button posts it (the plain HTML writes no script).
+         Dictionary<string, string> post = tab.Fields();
+         post["_EventName"] = "W0099EVFECPRES.CLICK.";
+         post["W0099vFECPRES"] = "01/02/2023";
+         Page older = browser.Post(() => new ficfuncional(), tab.Action, post);
+
+         Assert.Equal(new[] { "Pérez, Juan" }, tab.RowValues("W0099D9APENOM_"));
+         Assert.Equal(new[] { "3" }, tab.RowValues("W0099D10CODDEDU_"));
+         Assert.Equal(new[] { "Gómez, Luis" }, tab.RowValues("W0099D8APENOM_"));
+         Assert.Equal(new[] { "4" }, older.RowValues("W0099D10CODDEDU_"));
+         Assert.Empty(older.RowValues("W0099D8APENOM_"));
+      }
    }
 }

@@ -121,14 +121,14 @@ namespace GeneXus.Programs {
                GXt_char1 = A1223D9CaBajaDe;
                GXt_char2 = "IRPF_CauBajas.txt";
                GXt_int3 = 0;
-               new pvercodtxtv(context ).execute( ref  GXt_char2, ref  A469D9CauBaja, ref  GXt_int3, out  GXt_char1) ;
+               new pvercodtxtv(context ).execute( ref  GXt_char2, ref  A469D9CauBaja, ref  GXt_int3, ref  GXt_char1) ;
                // The code went in by ref, so it is sent back to the client after the lookup.
                AssignAttri(sPrefix, false, "A469D9CauBaja", StringUtil.LTrimStr( (decimal)(A469D9CauBaja), 3, 0));
                A1223D9CaBajaDe = GXt_char1;
                GXt_char2 = A458D9ApeNom;
                // Builds the display name from the two given names and two surnames. The four parts
                // are passed by ref, so each is sent back to the client afterwards.
-               new pconcatapenomw(context ).execute( ref  A454D9Nom1, ref  A455D9Nom2, ref  A456D9Ape1, ref  A457D9Ape2, out  GXt_char2) ;
+               new pconcatapenomw(context ).execute( ref  A454D9Nom1, ref  A455D9Nom2, ref  A456D9Ape1, ref  A457D9Ape2, ref  GXt_char2) ;
                AssignAttri(sPrefix, false, "A454D9Nom1", A454D9Nom1);
                AssignAttri(sPrefix, false, "A455D9Nom2", A455D9Nom2);
                AssignAttri(sPrefix, false, "A456D9Ape1", A456D9Ape1);
@@ -213,7 +213,7 @@ namespace GeneXus.Programs {
                GXt_char2 = A1221D10CaBajaD;
                GXt_char1 = "IRPF_CauBajas.txt";
                GXt_int3 = 0;
-               new pvercodtxtv(context ).execute( ref  GXt_char1, ref  A406D10CauBaja, ref  GXt_int3, out  GXt_char2) ;
+               new pvercodtxtv(context ).execute( ref  GXt_char1, ref  A406D10CauBaja, ref  GXt_int3, ref  GXt_char2) ;
                AssignAttri(sPrefix, false, "A406D10CauBaja", StringUtil.LTrimStr( (decimal)(A406D10CauBaja), 3, 0));
                A1221D10CaBajaD = GXt_char2;
                // The deduction code is looked up the same way, in the IRPF_Deducciones.txt list,
@@ -221,7 +221,7 @@ namespace GeneXus.Programs {
                GXt_char2 = A400D10DesDedu;
                GXt_char1 = "IRPF_Deducciones.txt";
                GXt_int3 = 0;
-               new pvercodtxtv(context ).execute( ref  GXt_char1, ref  A399D10CodDedu, ref  GXt_int3, out  GXt_char2) ;
+               new pvercodtxtv(context ).execute( ref  GXt_char1, ref  A399D10CodDedu, ref  GXt_int3, ref  GXt_char2) ;
                A400D10DesDedu = GXt_char2;
                /* Execute user event: Load */
                E15383 ();
@@ -314,13 +314,13 @@ namespace GeneXus.Programs {
                GXt_char2 = A1222D8CaBajaDe;
                GXt_char1 = "IRPF_CauBajas.txt";
                GXt_int3 = 0;
-               new pvercodtxtv(context ).execute( ref  GXt_char1, ref  A434D8CauBaja, ref  GXt_int3, out  GXt_char2) ;
+               new pvercodtxtv(context ).execute( ref  GXt_char1, ref  A434D8CauBaja, ref  GXt_int3, ref  GXt_char2) ;
                // Here the cause code is written with two digits, while the other two grids use
                // three.
                AssignAttri(sPrefix, false, "A434D8CauBaja", StringUtil.LTrimStr( (decimal)(A434D8CauBaja), 2, 0));
                A1222D8CaBajaDe = GXt_char2;
                GXt_char2 = A429D8ApeNom;
-               new pconcatapenomw(context ).execute( ref  A425D8Nom1, ref  A426D8Nom2, ref  A427D8Ape1, ref  A428D8Ape2, out  GXt_char2) ;
+               new pconcatapenomw(context ).execute( ref  A425D8Nom1, ref  A426D8Nom2, ref  A427D8Ape1, ref  A428D8Ape2, ref  GXt_char2) ;
                AssignAttri(sPrefix, false, "A425D8Nom1", A425D8Nom1);
                AssignAttri(sPrefix, false, "A426D8Nom2", A426D8Nom2);
                AssignAttri(sPrefix, false, "A427D8Ape1", A427D8Ape1);
