@@ -123,5 +123,21 @@ namespace Tests
          Assert.Equal(new[] { "4" }, older.RowValues("W0099D10CODDEDU_"));
          Assert.Empty(older.RowValues("W0099D8APENOM_"));
       }
+
+      [Fact]
+      public void ShowsTheNonFormalEducationInTheRecordAndItsButtonsOpenTheEducation()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiFormal, NiDesc, NiOrden) VALUES (6, 'N', 'Curso', 1)");
+         Db.Execute(folder, "INSERT INTO Educacio (EdId, FunId, NiId, InsId, EduInsDesc, EdInicio, EdCargaHor) VALUES (2, 7, 6, 'NI', 'NO INDICADA', 2015, 20)");
+         Browser browser = new Browser();
+         Page record = Record(browser);
+
+         Page tab = browser.Post(() => new ficfuncional(), record.Action, record.FormWith("E'EDUCACION'."));
+         Page opens = browser.Post(() => new ficfuncional(), tab.Action, tab.FormWith(tab.Button("W0070E'MODIFICAR'.", "W0070EDID_", "2")));
+
+         Assert.Equal(new[] { "Curso" }, tab.RowValues("W0070NIDESC_"));
+         Assert.StartsWith("educacio.aspx?", opens.Location);
+      }
    }
 }
