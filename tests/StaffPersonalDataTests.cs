@@ -104,7 +104,8 @@ namespace Tests
          foreach (string sql in new[] {
             "INSERT INTO Deduc9 (FunId, D9Id, D9FecPres, D9DocumPai, D9DocumTip, D9DocumNro, D9Nom1, D9Ape1, D9Monto, D9FecDesde) VALUES (7, 1, '2024-03-01', 1, 'CI', '12345678', 'Juan', 'Pérez', 1500, 12024)",
             "INSERT INTO Deduc10 (FunId, D10Id, D10FecPres, D10CodDedu, D10Monto) VALUES (7, 1, '2024-03-01', 3, 800), (7, 2, '2023-02-01', 4, 100)",
-            "INSERT INTO Deduc8 (FunId, D8Id, D8FecPres, D8DocumNro, D8Nom1, D8Ape1) VALUES (7, 1, '2024-03-01', '87654321', 'Luis', 'Gómez')" })
+            "INSERT INTO Deduc8 (FunId, D8Id, D8FecPres, D8DocumNro, D8Nom1, D8Ape1) VALUES (7, 1, '2024-03-01', '87654321', 'Luis', 'Gómez')",
+            "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('IRPF-DEDUC', '3', 0, 'Aportes a fondos')" })
             Db.Execute(folder, sql);
          Browser browser = new Browser();
          Page record = Record(browser);
@@ -119,6 +120,7 @@ namespace Tests
 
          Assert.Equal(new[] { "Pérez, Juan" }, tab.RowValues("W0099D9APENOM_"));
          Assert.Equal(new[] { "3" }, tab.RowValues("W0099D10CODDEDU_"));
+         Assert.Equal(new[] { "Aportes a fondos" }, tab.RowValues("W0099D10DESDEDU_"));
          Assert.Equal(new[] { "Gómez, Luis" }, tab.RowValues("W0099D8APENOM_"));
          Assert.Equal(new[] { "4" }, older.RowValues("W0099D10CODDEDU_"));
          Assert.Empty(older.RowValues("W0099D8APENOM_"));
