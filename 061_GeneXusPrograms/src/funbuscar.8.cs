@@ -36,32 +36,32 @@ namespace GeneXus.Programs
 			AV71GXV1 = nGXsfl_30_idx;
 			if ( ( AV71GXV1 > 0 ) && (AV13SDTFunBuscar.gxTpr_Fundatpers.Count >= AV71GXV1) )
 			{
-				AV13SDTFunBuscar.gxTpr_Fundatpers.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunDatPersItem)AV13SDTFunBuscar.gxTpr_Fundatpers.Item(AV71GXV1)));
+				AV13SDTFunBuscar.gxTpr_Fundatpers.CurrentItem = ((SdtSDTFunBuscar_FunDatPersItem)AV13SDTFunBuscar.gxTpr_Fundatpers.Item(AV71GXV1));
 			}
 			AV75GXV5 = nGXsfl_55_idx;
 			if ( ( AV75GXV5 > 0 ) && (AV13SDTFunBuscar.gxTpr_Funfamiliar.Count >= AV75GXV5) )
 			{
-				AV13SDTFunBuscar.gxTpr_Funfamiliar.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunFamiliarItem)AV13SDTFunBuscar.gxTpr_Funfamiliar.Item(AV75GXV5)));
+				AV13SDTFunBuscar.gxTpr_Funfamiliar.CurrentItem = ((SdtSDTFunBuscar_FunFamiliarItem)AV13SDTFunBuscar.gxTpr_Funfamiliar.Item(AV75GXV5));
 			}
 			AV79GXV9 = nGXsfl_79_idx;
 			if ( ( AV79GXV9 > 0 ) && (AV13SDTFunBuscar.gxTpr_Fundatcargo.Count >= AV79GXV9) )
 			{
-				AV13SDTFunBuscar.gxTpr_Fundatcargo.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunDatCargoItem)AV13SDTFunBuscar.gxTpr_Fundatcargo.Item(AV79GXV9)));
+				AV13SDTFunBuscar.gxTpr_Fundatcargo.CurrentItem = ((SdtSDTFunBuscar_FunDatCargoItem)AV13SDTFunBuscar.gxTpr_Fundatcargo.Item(AV79GXV9));
 			}
 			AV83GXV13 = nGXsfl_102_idx;
 			if ( ( AV83GXV13 > 0 ) && (AV13SDTFunBuscar.gxTpr_Funeducacion.Count >= AV83GXV13) )
 			{
-				AV13SDTFunBuscar.gxTpr_Funeducacion.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunEducacionItem)AV13SDTFunBuscar.gxTpr_Funeducacion.Item(AV83GXV13)));
+				AV13SDTFunBuscar.gxTpr_Funeducacion.CurrentItem = ((SdtSDTFunBuscar_FunEducacionItem)AV13SDTFunBuscar.gxTpr_Funeducacion.Item(AV83GXV13));
 			}
 			AV89GXV19 = nGXsfl_131_idx;
 			if ( ( AV89GXV19 > 0 ) && (AV13SDTFunBuscar.gxTpr_Funidioma.Count >= AV89GXV19) )
 			{
-				AV13SDTFunBuscar.gxTpr_Funidioma.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunIdiomaItem)AV13SDTFunBuscar.gxTpr_Funidioma.Item(AV89GXV19)));
+				AV13SDTFunBuscar.gxTpr_Funidioma.CurrentItem = ((SdtSDTFunBuscar_FunIdiomaItem)AV13SDTFunBuscar.gxTpr_Funidioma.Item(AV89GXV19));
 			}
 			AV93GXV23 = nGXsfl_156_idx;
 			if ( ( AV93GXV23 > 0 ) && (AV13SDTFunBuscar.gxTpr_Fundocumentos.Count >= AV93GXV23) )
 			{
-				AV13SDTFunBuscar.gxTpr_Fundocumentos.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunDocumentosItem)AV13SDTFunBuscar.gxTpr_Fundocumentos.Item(AV93GXV23)));
+				AV13SDTFunBuscar.gxTpr_Fundocumentos.CurrentItem = ((SdtSDTFunBuscar_FunDocumentosItem)AV13SDTFunBuscar.gxTpr_Fundocumentos.Item(AV93GXV23));
 			}
 			returnInSub = false;
 			AV29lin = 0;
@@ -372,7 +372,7 @@ namespace GeneXus.Programs
 			AV79GXV9 = 1;
 			while ( AV79GXV9 <= AV13SDTFunBuscar.gxTpr_Fundatcargo.Count )
 			{
-				AV13SDTFunBuscar.gxTpr_Fundatcargo.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunDatCargoItem)AV13SDTFunBuscar.gxTpr_Fundatcargo.Item(AV79GXV9)));
+				AV13SDTFunBuscar.gxTpr_Fundatcargo.CurrentItem = ((SdtSDTFunBuscar_FunDatCargoItem)AV13SDTFunBuscar.gxTpr_Fundatcargo.Item(AV79GXV9));
 				// CargosActBaja values hold a query fragment compared on its exact text, including
 				// the leading space. Any other text shows a blank value.
 				if ( StringUtil.StrCmp(((SdtSDTFunBuscar_FunDatCargoItem)AV13SDTFunBuscar.gxTpr_Fundatcargo.CurrentItem).gxTpr_Atributo, "CargosActBaja") == 0 )
@@ -471,7 +471,7 @@ namespace GeneXus.Programs
 			AV75GXV5 = 1;
 			while ( AV75GXV5 <= AV13SDTFunBuscar.gxTpr_Funfamiliar.Count )
 			{
-				AV13SDTFunBuscar.gxTpr_Funfamiliar.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFunBuscar_FunFamiliarItem)AV13SDTFunBuscar.gxTpr_Funfamiliar.Item(AV75GXV5)));
+				AV13SDTFunBuscar.gxTpr_Funfamiliar.CurrentItem = ((SdtSDTFunBuscar_FunFamiliarItem)AV13SDTFunBuscar.gxTpr_Funfamiliar.Item(AV75GXV5));
 				if ( StringUtil.StrCmp(((SdtSDTFunBuscar_FunFamiliarItem)AV13SDTFunBuscar.gxTpr_Funfamiliar.CurrentItem).gxTpr_Atributo, "FamPrtId") == 0 )
 				{
 					// The stored value is converted to a numeric id and shown as its description

@@ -139,7 +139,7 @@ namespace GeneXus.Programs {
             }
          );
          /* GeneXus formulas. */
-         Gx_err = 0;
+         context.Gx_err = 0;
       }
 
       private short AV11TraId ;

@@ -184,6 +184,7 @@ CREATE TABLE IF NOT EXISTS Funciona (
    FunDocumVt DATETIME,
    FunUsuLDAP TEXT COLLATE NOCASE,
    FunEmailIn TEXT COLLATE NOCASE,
+   LclNacId INTEGER,
    PRIMARY KEY (FunId)
 );
 
@@ -360,7 +361,10 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 CREATE TABLE IF NOT EXISTS DOCUMENT (
    FunId INTEGER,
    DocId INTEGER,
-   TDocId INTEGER
+   TDocId INTEGER,
+   DocNro TEXT COLLATE NOCASE,
+   DocVto DATE,
+   PaiDocId TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
@@ -421,10 +425,24 @@ CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
    WHERE N.NiFormal = 'N';
 
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
-   FunId INTEGER
+   FunId INTEGER,
+   EdIdiId INTEGER,
+   EduIdiId INTEGER,
+   EdIdiLee INTEGER,
+   EdIdiHabla INTEGER,
+   EdIdiEscri INTEGER,
+   EdIdiAnios INTEGER,
+   InsId TEXT COLLATE NOCASE,
+   IdiInsDesc TEXT COLLATE NOCASE,
+   IDIEId INTEGER,
+   EdIdiObs TEXT COLLATE NOCASE
 );
 
+-- Part 061 (funbuscaficha, limpiawbusq, funbuscar): the employees that a search found, under the session's
+-- identifier; WBId is given by the database (an identity, left out of the search's INSERT ... SELECT).
 CREATE TABLE IF NOT EXISTS WBUSQUED (
+   WBId INTEGER PRIMARY KEY AUTOINCREMENT,
+   Identifica TEXT COLLATE NOCASE,
    FunId INTEGER
 );
 
@@ -668,6 +686,7 @@ CREATE TABLE IF NOT EXISTS Departam (
 
 CREATE TABLE IF NOT EXISTS Localida (
    LclId INTEGER NOT NULL PRIMARY KEY,
+   LclNom TEXT COLLATE NOCASE,
    PaiId TEXT COLLATE NOCASE,
    DptId INTEGER
 );

@@ -308,6 +308,12 @@ namespace GeneXus.Application
    }
 
    /// <summary>Ajax answers are not written by the plain HTML stand-in; these keep the values only.</summary>
+   /// <summary>An Ajax answer under construction (see GxHttpAjaxContext.ajax_response).</summary>
+   public class GxAjaxResponse
+   {
+      public void setContainerProperties(GeneXus.WebControls.GXWebGrid grid) { }
+   }
+
    public class GxHttpAjaxContext
    {
       readonly IGxContext _context;
@@ -344,6 +350,10 @@ namespace GeneXus.Application
          }
       }
       public string getJSONContainerResponse(GeneXus.WebControls.GXWebGrid grid) => "";
+      /// <summary>The Ajax answer that a grid's new rows or properties would go in: not sent by the plain HTML stand-in.</summary>
+      public GxAjaxResponse ajax_response { get; } = new GxAjaxResponse();
+      /// <summary>A grid sent in an Ajax answer: the plain HTML stand-in writes grids with the page.</summary>
+      public void ajax_rsp_assign_grid(string name, GeneXus.WebControls.GXWebGrid grid) { }
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public void ajax_rspStartCmp(string prefix) { }
       public void ajax_rspEndCmp() { }

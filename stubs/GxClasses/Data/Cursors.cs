@@ -357,6 +357,11 @@ namespace GeneXus.Data.NTier
 
       public static string Translate(string sql)
       {
+         // SET DATEFORMAT DMY before a statement whose date literals are day/month/year: the store keeps
+         // dates as ISO text (ToDb), so the literals are written so.
+         Match dmy = Regex.Match(sql, @"^\s*SET\s+DATEFORMAT\s+DMY\s*;?", RegexOptions.IgnoreCase);
+         if (dmy.Success)
+            sql = Regex.Replace(sql.Substring(dmy.Length), @"'(\d{1,2})/(\d{1,2})/(\d{4})'", m => "'" + m.Groups[3].Value + "-" + m.Groups[2].Value.PadLeft(2, '0') + "-" + m.Groups[1].Value.PadLeft(2, '0') + "'");
          sql = Hints.Replace(sql, "");
          // A row lock of a cursor that updates what it reads (FOR UPDATE OF table): SQLite locks the file.
          sql = Regex.Replace(sql, @"\s+FOR\s+UPDATE\s+OF\s+\w+\s*$", "", RegexOptions.IgnoreCase);
@@ -381,6 +386,35 @@ namespace GeneXus.Data.NTier
          if (top.Success)
             sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
          return sql;
+      }
+
+      static readonly Regex InsertWithoutColumns = new Regex(@"^\s*INSERT\s+INTO\s+\[?(\w+)\]?\s+(?=SELECT\b|VALUES\b)", RegexOptions.IgnoreCase);
+
+      /// <summary>
+      /// An INSERT without a column list into a table with an identity column: SQL Server leaves the
+      /// identity out of the values, SQLite counts it; the other columns are named, in their order.
+      /// </summary>
+      public static string IdentityInsert(System.Data.IDbConnection db, string sql)
+      {
+         Match m = InsertWithoutColumns.Match(sql);
+         if (!m.Success) return sql;
+         List<string> columns = new List<string>();
+         bool identity = false;
+         using (System.Data.IDbCommand cmd = db.CreateCommand())
+         {
+            cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @t COLLATE NOCASE";
+            cmd.Parameters.Add(new SqliteParameter("@t", m.Groups[1].Value));
+            if (!(Convert.ToString(cmd.ExecuteScalar()) ?? "").ToUpperInvariant().Contains("AUTOINCREMENT")) return sql;
+            cmd.CommandText = "PRAGMA table_info([" + m.Groups[1].Value + "])";
+            cmd.Parameters.Clear();
+            using (System.Data.IDataReader r = cmd.ExecuteReader())
+               while (r.Read())
+               {
+                  if (Convert.ToInt32(r["pk"]) == 1 && string.Equals(Convert.ToString(r["type"]), "INTEGER", StringComparison.OrdinalIgnoreCase)) identity = true;
+                  else columns.Add("[" + Convert.ToString(r["name"]) + "]");
+               }
+         }
+         return identity ? sql.Substring(0, m.Length).TrimEnd() + " (" + string.Join(", ", columns) + ") " + sql.Substring(m.Length) : sql;
       }
 
       static readonly Regex Colon = new Regex(@"(?<![\w:@'""]):([A-Za-z_]\w*)");

@@ -50,7 +50,7 @@ namespace GeneXus.Data.ADO
       {
          using (System.Data.IDbCommand cmd = _db.CreateCommand())
          {
-            cmd.CommandText = SqlDialect.Translate(_sql);
+            cmd.CommandText = SqlDialect.IdentityInsert(_db, SqlDialect.Translate(_sql));
             cmd.ExecuteNonQuery();
          }
       }

@@ -25,6 +25,8 @@ namespace GeneXus.Utils
          return ToElement(string.IsNullOrEmpty(name) ? XmlName : name).ToString(SaveOptions.DisableFormatting);
       }
 
+      public string ToXml(bool includeHeader, bool includeState) => ToXml(includeHeader, includeState, "", "");
+
       public bool FromXml(string xml, object messages, string name, string nameSpace)
       {
          if (string.IsNullOrWhiteSpace(xml)) return false;
