@@ -20,7 +20,6 @@
  using GeneXus.Utils;
  using GeneXus.WebControls;
  using GeneXus.XML;
- using GxEncryptionKey;
  using GxEv3Up14_MeetrikaVs3;
  using GxPDF;
 using File = System.IO.File;

@@ -167,7 +167,6 @@ namespace GeneXus.SQLObjects { internal class NamespaceAnchor {} }
 namespace GeneXus.Expr { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.Server.WebSocket { internal class NamespaceAnchor {} }
 namespace GeneXus.Ui { internal class NamespaceAnchor {} }
-namespace GxEncryptionKey { internal class NamespaceAnchor {} }
 namespace GxEv3Up14_MeetrikaVs3 { internal class NamespaceAnchor {} }
 namespace GxPDF { internal class NamespaceAnchor {} }
 namespace GeneXus.Sessions { internal class NamespaceAnchor {} }
