@@ -39,17 +39,31 @@ namespace Tests
          return folder;
       }
 
+      /// <summary>Posts a section's button, fills the criteria page that it opens, confirms it, and posts the search again as the window's return does.</summary>
+      static Page ThroughCriteria<T>(Browser browser, Page search, string button, Func<T> make, Dictionary<string, string> values) where T : IHttpHandler
+      {
+         Page toCriteria = browser.Post(() => new funbuscar(), search.Action, search.FormWith(button));
+         Page form = browser.Get(() => make(), toCriteria.Location);
+         Dictionary<string, string> post = form.FormWith("E'CONFIRMAR'.");
+         foreach (var kv in values) post[kv.Key] = kv.Value;
+         Page back = browser.Post(() => make(), form.Action, post);
+         Assert.Equal(307, back.Status);
+         return browser.Post(() => new funbuscar(), back.Location, post);
+      }
+
+      static Page Search(Browser browser, Page search) => browser.Post(() => new funbuscar(), search.Action, search.FormWith("EENTER."));
+
       [Fact]
       public void Smoke()
       {
          Setup();
          Browser browser = new Browser();
          Page page = browser.Get(() => new funbuscar(), "funbuscar.aspx");
-         System.IO.File.WriteAllText("/tmp/smoke/get.html", page.Html);
-         Assert.Equal(200, page.Status);
-         Page found = browser.Post(() => new funbuscar(), page.Action, page.FormWith("EENTER."));
+         page = ThroughCriteria(browser, page, "E'AGREGADATCARGO'.", () => new busdatcargo(), new Dictionary<string, string> { { "vCARDESC", "conta" } });
+         System.IO.File.WriteAllText("/tmp/smoke/crit.html", page.Html);
+         Page found = Search(browser, page);
          System.IO.File.WriteAllText("/tmp/smoke/enter.html", found.Html);
-         Assert.Equal(new[] { "Pérez, Ana", "Gómez, Luis", "Sosa, Eva" }, found.RowValues("FUNAPENOM_"));
+         Assert.Equal(new[] { "Pérez, Ana", "Sosa, Eva" }, found.RowValues("FUNAPENOM_"));
       }
    }
 }
