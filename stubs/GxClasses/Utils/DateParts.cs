@@ -6,6 +6,7 @@ namespace GeneXus.Utils
    public static partial class DateTimeUtil
    {
       public static int Day(DateTime d) => d == DateTime.MinValue ? 0 : d.Day;
+      public static int Month(DateTime d) => d == DateTime.MinValue ? 0 : d.Month;
       public static int Year(DateTime d) => d == DateTime.MinValue ? 0 : d.Year;
 
       /// <summary>Whole years from the first date to the second (an age on that day).</summary>
