@@ -53,17 +53,147 @@ namespace Tests
 
       static Page Search(Browser browser, Page search) => browser.Post(() => new funbuscar(), search.Action, search.FormWith("EENTER."));
 
+      static Page NewSearch(Browser browser) => browser.Get(() => new funbuscar(), "funbuscar.aspx");
+
+      static Dictionary<string, string> Values(params string[] pairs)
+      {
+         Dictionary<string, string> values = new Dictionary<string, string>();
+         for (int i = 0; i < pairs.Length; i += 2) values[pairs[i]] = pairs[i + 1];
+         return values;
+      }
+
       [Fact]
-      public void Smoke()
+      public void SearchesByPersonalData()
+      {
+         Setup();
+         // A criterion as busdatpers (part 012, not built) keeps it: names and surnames that contain "sosa".
+         SdtSDTFunBuscar criteria = new SdtSDTFunBuscar(new GxContext());
+         SdtSDTFunBuscar_FunDatPersItem item = new SdtSDTFunBuscar_FunDatPersItem();
+         item.gxTpr_Atributo = "FunNomApe"; item.gxTpr_Compara = 2; item.gxTpr_Valores = "sosa";
+         item.gxTpr_Tabla = "Funciona"; item.gxTpr_Columna = "FunNomApe"; item.gxTpr_Tipodato = "C";
+         criteria.gxTpr_Fundatpers.Add(item, 0);
+         new GxContext().GetSession().Set("SDTFunBuscar", criteria.ToXml(false, true, "", ""));
+         Browser browser = new Browser();
+
+         Page found = Search(browser, NewSearch(browser));
+
+         Assert.Equal(new[] { "Sosa, Eva" }, found.RowValues("FUNAPENOM_"));
+         Assert.Equal(new[] { "Depósito" }, found.RowValues("vTRADESC_"));
+      }
+
+      [Fact]
+      public void SearchesByPosition()
       {
          Setup();
          Browser browser = new Browser();
-         Page page = browser.Get(() => new funbuscar(), "funbuscar.aspx");
-         page = ThroughCriteria(browser, page, "E'AGREGADATCARGO'.", () => new busdatcargo(), new Dictionary<string, string> { { "vCARDESC", "conta" } });
-         System.IO.File.WriteAllText("/tmp/smoke/crit.html", page.Html);
+
+         Page page = ThroughCriteria(browser, NewSearch(browser), "E'AGREGADATCARGO'.", () => new busdatcargo(), Values("vCARDESC", "conta", "vACTBAJA", "A"));
          Page found = Search(browser, page);
-         System.IO.File.WriteAllText("/tmp/smoke/enter.html", found.Html);
+
+         Assert.Equal(new[] { "Cargo", "Situación" }, page.RowValues("CTLDESCRIPCION2_"));
          Assert.Equal(new[] { "Pérez, Ana", "Sosa, Eva" }, found.RowValues("FUNAPENOM_"));
+      }
+
+      [Fact]
+      public void SearchesByDocument()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO TipDocum (TDocId, TDocDes) VALUES (1, 'Pasaporte'), (2, 'Carné de salud')");
+         Db.Execute(folder, "INSERT INTO Document (FunId, DocId, TDocId, DocNro) VALUES (8, 1, 1, 'A123'), (9, 1, 2, 'B9')");
+         Browser browser = new Browser();
+
+         Page page = ThroughCriteria(browser, NewSearch(browser), "E'MODIFDOCUM'.", () => new busdocumento(), Values("vTDOCDES", "pasap"));
+
+         Assert.Equal(new[] { "Gómez, Luis" }, Search(browser, page).RowValues("FUNAPENOM_"));
+      }
+
+      [Fact]
+      public void SearchesByFamily()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Familiar (FunId, FamId, FamNom, FamPrtId) VALUES (7, 1, 'Juan', 1), (9, 1, 'Marta', 2)");
+         Browser browser = new Browser();
+
+         Page page = ThroughCriteria(browser, NewSearch(browser), "E'AGREGADATFAMILIAR'.", () => new busfamiliar(), Values("vFAMNOM", "juan"));
+
+         Assert.Equal(new[] { "Pérez, Ana" }, Search(browser, page).RowValues("FUNAPENOM_"));
+      }
+
+      [Fact]
+      public void SearchesByEducation()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO EduCarre (CarrId, CarrDesc) VALUES ('CO', 'Contador público'), ('AB', 'Abogacía')");
+         Db.Execute(folder, "INSERT INTO Educacio (FunId, EdId, CarrId, EdCompl) VALUES (8, 1, 'CO', 'C'), (9, 1, 'AB', 'C')");
+         Browser browser = new Browser();
+
+         Page page = ThroughCriteria(browser, NewSearch(browser), "E'AGREGAEDUCA'.", () => new buseducacion(), Values("vCARRDESC", "contador"));
+
+         Assert.Equal(new[] { "Gómez, Luis" }, Search(browser, page).RowValues("FUNAPENOM_"));
+      }
+
+      [Fact]
+      public void SearchesByLanguage()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Idioma (IDIId, IDIDesc) VALUES (1, 'Inglés'), (2, 'Francés')");
+         Db.Execute(folder, "INSERT INTO EduIdiom (FunId, EdIdiId, EduIdiId) VALUES (7, 1, 2), (9, 1, 1)");
+         Browser browser = new Browser();
+
+         Page page = ThroughCriteria(browser, NewSearch(browser), "E'AGREGAIDIOMA'.", () => new busidioma(), Values("vIDIDESC", "ingl"));
+
+         Assert.Equal(new[] { "Sosa, Eva" }, Search(browser, page).RowValues("FUNAPENOM_"));
+      }
+
+      [Fact]
+      public void OpensAnEmployeesRecordFromTheResult()
+      {
+         Setup();
+         Browser browser = new Browser();
+         Page found = Search(browser, NewSearch(browser));
+         string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(found.Html, "<a href=\"(ficfuncional\\.aspx\\?[^\"]*)\"[^>]*>G&#243;mez, Luis</a>").Groups[1].Value);
+
+         Page record = browser.Get(() => new ficfuncional(), link);
+
+         Assert.Equal("ficfuncional.aspx8", browser.Parameters(link));
+         Assert.Contains(">Gómez, Luis</span>", HttpUtility.HtmlDecode(record.Html));
+      }
+
+      [Fact]
+      public void ExportsTheResultToASpreadsheet()
+      {
+         Setup();
+         Browser browser = new Browser();
+         Page found = Search(browser, NewSearch(browser));
+         Page toExport = browser.Post(() => new funbuscar(), found.Action, found.FormWith("E'EXPORTAR'."));
+         Page form = browser.Get(() => new funbuscarexportar(), toExport.Location);
+
+         Page export = browser.Post(() => new funbuscarexportar(), form.Action, form.FormWith("E'EXPORTAR'."));
+
+         Assert.StartsWith("adownload.aspx?", export.Location);
+         byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0);
+         List<string> names = new List<string>();
+         for (int r = 1; r <= sheet.LastRowNum; r++)
+            if (sheet.GetRow(r)?.GetCell(0) != null) names.Add(sheet.GetRow(r).GetCell(0) + " " + sheet.GetRow(r).GetCell(1));
+         Assert.Equal("Datos generales", sheet.GetRow(0).GetCell(1).ToString());
+         Assert.Equal(new[] { "7 Pérez, Ana", "8 Gómez, Luis", "9 Sosa, Eva" }, names);
+         Assert.Contains("Busqueda_Exportacion.xlsx", disposition);
+      }
+
+      [Fact]
+      public void RefusesAnEducationParenthesisLeftOpen()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page page = ThroughCriteria(browser, NewSearch(browser), "E'AGREGAEDUCA'.", () => new buseducacion(), Values("vCARRDESC", "contador"));
+         Dictionary<string, string> post = page.FormWith("EENTER.");
+         post["CTLPARENTESISABRE_0001"] = "(";
+
+         Page refused = browser.Post(() => new funbuscar(), page.Action, post);
+
+         Assert.Contains("Falta cerrar paréntesis en Búsqueda por Educación", HttpUtility.HtmlDecode(refused.Html));
+         Assert.Empty(Db.Column(folder, "SELECT FunId FROM WBusqued"));
       }
    }
 }
