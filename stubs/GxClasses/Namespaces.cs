@@ -174,3 +174,6 @@ namespace GeneXus.WebSocket { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSocket.Connections { internal class NamespaceAnchor {} }
 namespace GeneXus.Preferences { internal class NamespaceAnchor {} }
 namespace GeneXus.WebControls.ExtendedFunctions { internal class NamespaceAnchor {} }
+namespace GeneXus.SoapServer { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
