@@ -364,7 +364,10 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 CREATE TABLE IF NOT EXISTS DOCUMENT (
    FunId INTEGER,
    DocId INTEGER,
-   TDocId INTEGER
+   TDocId INTEGER,
+   DocNro TEXT COLLATE NOCASE,
+   DocVto DATE,
+   PaiDocId TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
@@ -439,7 +442,11 @@ CREATE TABLE IF NOT EXISTS EDUIDIOM (
    EdIdiObs   TEXT COLLATE NOCASE
 );
 
+-- Part 061 (funbuscaficha, limpiawbusq, funbuscar): the employees that a search found, under the session's
+-- identifier; WBId is given by the database (an identity, left out of the search's INSERT ... SELECT).
 CREATE TABLE IF NOT EXISTS WBUSQUED (
+   WBId INTEGER PRIMARY KEY AUTOINCREMENT,
+   Identifica TEXT COLLATE NOCASE,
    FunId INTEGER
 );
 
