@@ -3,7 +3,6 @@ using GeneXus.Application;
 using GeneXus.Cryptography;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.File;
 using GeneXus.Messages;
 using GeneXus.Metadata;
 using GeneXus.Procedure;

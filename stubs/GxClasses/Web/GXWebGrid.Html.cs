@@ -60,11 +60,24 @@ namespace GeneXus.WebControls
       void WriteCell(string type, object[] p)
       {
          if (!Writes || p == null) return;
+         if (FreeStyle)
+         {
+            WriteFreeStyle(type, p);
+            return;
+         }
          if (_ownCells)
          {
             Start();
             _context.WriteHtmlText("<td>");
          }
+         string sent = WriteControl(type, p);
+         if (_ownCells && sent != null) GxWebStd.gx_hidden_field(_context, "gxorig_" + S(p, 0), sent);
+         _context.WriteHtmlText("</td>");
+      }
+
+      /// <summary>Writes the cell's control; the value it was sent with, for a line's row (null when none is kept).</summary>
+      string WriteControl(string type, object[] p)
+      {
          string sent = null;
          switch (type)
          {
@@ -88,8 +101,7 @@ namespace GeneXus.WebControls
                _context.SendWebValue(S(p, 1));
                break;
          }
-         if (_ownCells && sent != null) GxWebStd.gx_hidden_field(_context, "gxorig_" + S(p, 0), sent);
-         _context.WriteHtmlText("</td>");
+         return sent;
       }
 
       /// <summary>
@@ -99,7 +111,7 @@ namespace GeneXus.WebControls
       internal void WriteEnd()
       {
          if (_ownCells && !_started) return;
-         if (!Writes) return;
+         if (!Writes || FreeStyle) return;
          if (_grid != null && _grid.Properties.TryGetValue("Allowselection", out string selection) && selection == "1" && _grid.Properties.TryGetValue("GridName", out string grid))
             _context.WriteHtmlText("<td><button type=\"submit\" name=\"_EventName\" value=\"E" + grid.ToUpperInvariant() + ".ONLINEACTIVATE." + _grid.Rows.Count.ToString("0000") + "\">&#9658;</button></td>");
          _context.WriteHtmlTextNl("</tr>");

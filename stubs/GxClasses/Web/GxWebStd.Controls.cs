@@ -105,7 +105,8 @@ namespace GeneXus.Utils
       }
 
       /// <summary>
-      /// A check box that posts checkedValue under its name when checked (nothing when unchecked).
+      /// A check box that posts checkedValue under its name when checked (nothing when unchecked),
+      /// disabled or not.
       /// </summary>
       public static void gx_checkbox_ctrl(IGxContext context, string name, string value, string link, string linkTarget, int visible, int enabled, string checkedValue, string caption, string style, string cls, string tooltip, string extra, string tags)
       {
@@ -116,6 +117,10 @@ namespace GeneXus.Utils
          sb.Append(ClassAttr(cls)).Append(StyleAttr(style, visible)).Append("/>");
          if (!string.IsNullOrEmpty(caption))
             sb.Append("<label for=\"").Append(Attr(name)).Append('"').Append(StyleAttr("", visible)).Append('>').Append(HttpUtility.HtmlEncode(caption)).Append("</label>");
+         // A disabled check box posts nothing; a checked one's value goes in a hidden field of the
+         // same name, as the generator's client sends the values of disabled controls too.
+         if (enabled == 0 && StringUtil.StrCmp(value, checkedValue) == 0)
+            sb.Append("<input type=\"hidden\" name=\"").Append(Attr(name)).Append("\" value=\"").Append(Attr(checkedValue)).Append("\"/>");
          context.WriteHtmlText(sb.ToString());
       }
 
