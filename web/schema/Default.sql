@@ -357,6 +357,8 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 -- Part 014 (carfu, cargofundefault): an employee's positions, by employee and number of
 -- employment (CARGOSFU), and the columns of the rows of an employment that stop its delete
 -- (REMUNERA, HISTOFUN, CARGOSCC, AUMENTF, FUNATRVA, MOVIMIEN; CargosCa below).
+-- Parts 006, 007, 008, 115, 122 (the evaluation analysis) name more columns of CARGOSFU, CARGOSCC and
+-- of the evaluation results (EVRESULT, EVOBJRES, EVRESULC, EVRESCND, EvComNec, EVSEGREU).
 CREATE TABLE IF NOT EXISTS DOCUMENT (
    FunId INTEGER,
    DocId INTEGER,
@@ -385,9 +387,40 @@ CREATE TABLE IF NOT EXISTS MEDANT (
    FunId INTEGER
 );
 
+-- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
 CREATE TABLE IF NOT EXISTS EDUCACIO (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdId       INTEGER,
+   NiId       INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   EduInsDesc TEXT COLLATE NOCASE,
+   CarrId     TEXT COLLATE NOCASE,
+   EduCarrDes TEXT COLLATE NOCASE,
+   EdInicio   INTEGER,
+   EdFinaliza INTEGER,
+   EdCompl    TEXT COLLATE NOCASE,
+   EdUltAprob INTEGER,
+   EdCargaHor INTEGER,
+   EdObservac TEXT COLLATE NOCASE,
+   ArId       INTEGER,
+   EdCntMatAp INTEGER,
+   EdUltAprTi TEXT COLLATE NOCASE,
+   PaiIdEdu   TEXT COLLATE NOCASE
 );
+
+-- Part 041 (educacio): the institutions that an employee's education names.
+CREATE TABLE IF NOT EXISTS EduInsti (
+   InsId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   InsDesc TEXT COLLATE NOCASE NOT NULL
+);
+
+-- Part 067 (funedunoformal): an employee's non-formal education with its level, area and country.
+CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
+   SELECT E.FunId, N.NiFormal, N.NiOrden, E.EdObservac, E.EdCargaHor, E.EdFinaliza, E.EdInicio, E.EduCarrDes,
+          E.CarrId, E.EduInsDesc, A.ArDesc, E.ArId, E.InsId, P.PaiNom AS PaiNomEdu, N.NiDesc, E.NiId, E.EdId, E.PaiIdEdu
+   FROM EDUCACIO E JOIN EduNivel N ON N.NiId = E.NiId
+   LEFT JOIN EduArea A ON A.ArId = E.ArId LEFT JOIN Pais P ON P.PaiId = E.PaiIdEdu
+   WHERE N.NiFormal = 'N';
 
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
    FunId INTEGER
@@ -531,8 +564,12 @@ CREATE TABLE IF NOT EXISTS EVOBJRES (
    EvOCarId INTEGER,
    EvObId INTEGER,
    EvObDesc TEXT COLLATE NOCASE,
-   EvObNom TEXT COLLATE NOCASE,
-   EvObRes INTEGER
+   EvObNom  TEXT COLLATE NOCASE,
+   EvObRes  INTEGER,
+   EsCOId   INTEGER,
+   EvObPond NUMERIC,
+   EvObCump NUMERIC,
+   EvObObs  TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
@@ -596,9 +633,14 @@ CREATE TABLE IF NOT EXISTS EVRESULT (
    EEGId1 INTEGER,
    EvJuiGloba TEXT COLLATE NOCASE NOT NULL DEFAULT '',
    EvFeedback INTEGER,
-   EVODcArId INTEGER,
+   EVODcArId  INTEGER,
    EVODcDepId INTEGER,
-   EvFunPubli INTEGER
+   EvCalifREv INTEGER NOT NULL DEFAULT 0,
+   EvFunPubli INTEGER NOT NULL DEFAULT 0,
+   EvRecomend TEXT COLLATE NOCASE NOT NULL DEFAULT '',
+   EvUltFecMo DATETIME,
+   EvPermEdic TEXT COLLATE NOCASE,
+   EvObsPostu TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS SUPERVI1 (
@@ -869,6 +911,12 @@ CREATE VIEW IF NOT EXISTS TELLAVIO_EVALUACIONGRADO AS SELECT CoEId, CoEId1 FROM 
 
 CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPETENCIA AS
    SELECT EvId, EvOFunId, EvOCarId, EvRFunId, CoCId1, CoCId1 AS CoCId, EvRCId, EvConEId1 FROM EVRESCND;
+
+-- Parts 006, 007, 008 (the evaluation analysis): the cost centres (pgetdesccosto).
+CREATE TABLE IF NOT EXISTS CCosto (
+   CCId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CCDesc TEXT COLLATE NOCASE
+);
 
 CREATE TABLE IF NOT EXISTS EscEvGlo (
    EEGId  INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,

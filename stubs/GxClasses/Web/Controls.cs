@@ -66,11 +66,6 @@ namespace GeneXus.WebControls
       public IList<KeyValuePair<string, string>> Items => _items;
    }
 
-   /// <summary>A user control (a client-script widget): the page keeps its properties in hidden fields; nothing is drawn.</summary>
-   public class GXUserControl
-   {
-   }
-
    /// <summary>A control's state that pages read through the base type: whether it shows and takes input.</summary>
    public abstract class GXWebControl
    {
@@ -85,6 +80,27 @@ namespace GeneXus.WebControls
       public string Caption = "";
       public string CheckedValue = "";
       public string UncheckedValue = "";
+   }
+
+   /// <summary>
+   /// A user control (a client-side widget such as a panel): its properties, and a container that
+   /// the page's own markup goes into. The plain HTML stand-in writes no client script for it.
+   /// </summary>
+   public class GXUserControl
+   {
+      public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
+      public void SetProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
+      public void SendProperty(IGxContext context, string prefix, bool ajax, string control, string property, string value) { Properties[property] = value; }
+      /// <summary>
+      /// The control's container. The page writes the control's body after it (hidden, for the
+      /// control to show): while the control is visible, a style shows that body.
+      /// </summary>
+      public void Render(IGxContext context, string type, string internalName, string containerName)
+      {
+         context.WriteHtmlText("<div id=\"" + containerName + "\" data-gx-control=\"" + HttpUtility.HtmlAttributeEncode(type) + "\"></div>");
+         if (!Properties.TryGetValue("Visible", out string visible) || StringUtil.StrToBool(visible))
+            context.WriteHtmlText("<style>#" + containerName + "Body{display:block !important}</style>");
+      }
    }
 
    public partial class GXWebColumn
