@@ -35,10 +35,18 @@ namespace GeneXus.Programs {
          {
             dataArea.DispatchEvents( ) ;
          }
-         // A page that an event called (CallWebObject) is where the browser goes.
+         // A page that an event called (CallWebObject) is where the browser goes; a window that the
+         // same event opened shows over it (the browser goes to the page when the window closes).
          if ( StringUtil.Len( context.wjLoc) > 0 )
          {
-            context.Redirect( context.wjLoc );
+            if ( context.WillRedirect( ) )
+            {
+               GxWindows.MoveOpener( context, context.wjLoc );
+            }
+            else
+            {
+               context.Redirect( context.wjLoc );
+            }
          }
          if ( context.WillRedirect( ) )
          {

@@ -157,7 +157,6 @@ namespace GeneXus.Services.OData { internal class NamespaceAnchor {} }
 namespace GX { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
 namespace GeneXus.MT { internal class NamespaceAnchor {} }
-namespace GeneXus.Services.OData { internal class NamespaceAnchor {} }
 namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Diagnostics { internal class NamespaceAnchor {} }
 namespace GeneXus.Controller { internal class NamespaceAnchor {} }
