@@ -89,5 +89,58 @@ namespace Tests
          Assert.Contains("Falta indicar la fecha de evaluación", System.Web.HttpUtility.HtmlDecode(refused.Html));
          Assert.Empty(Db.Column(folder, "SELECT CoCId FROM EvResulC"));
       }
+   
+      /// <summary>The evaluation with a third competence graded by behaviours (scale 7: Nunca 1, A veces 2, Siempre 3) with two behaviours.</summary>
+      static string EvaluationWithBehaviours()
+      {
+         string folder = Evaluation();
+         foreach (string sql in new[] {
+            "INSERT INTO CondEsc (ConEId, ConENom) VALUES (7, 'Frecuencia')",
+            "INSERT INTO CondEsc1 (ConEId, ConEId1, ConEGrado, ConEAclara, ConEPuntaj, ConEFund) VALUES (7, 1, 'Nunca', 'no lo hace', 1, 0), (7, 2, 'A veces', 'a veces', 2, 0), (7, 3, 'Siempre', 'siempre', 3, 1)",
+            "INSERT INTO CoDiccio (CoCId, CoCNom, CoEId, CoCActiva, CoCCompTip, CoVisuHU, ConEId) VALUES (12, 'Orientación al cliente', 1, 1, 2, 'VE', 7)",
+            "INSERT INTO CoDicci1 (CoCId, CoEId1, CoCGDes) VALUES (12, 1, 'Escucha'), (12, 2, 'Responde')",
+            "INSERT INTO CoCargo (CarId, CoCId, CoCaFecVig, DCArId, DCDepId, CoCaPonder, CoCaEId1, CoCaOrden) VALUES (5, 12, '2024-01-01', 1, 2, 0, 2, 3)" })
+            Db.Execute(folder, sql);
+         return folder;
+      }
+
+      [Fact]
+      public void SavesAnExternalEvaluationsGradesAndBehavioursAndComputesTheScore()
+      {
+         string folder = EvaluationWithBehaviours();
+         Browser browser = new Browser();
+         Page form = browser.Get(() => new resulevalext_u(), browser.Link("resulevalext_u.aspx", "UPD", "1", "100", "5", "200", "", "1", "2", ""));
+         Assert.Equal(200, form.Status);
+         Assert.Equal(new[] { "Liderazgo", "Trabajo en equipo", "Orientación al cliente" }, form.RowValues("CTLCOCNOM_"));
+         Dictionary<string, string> post = form.FormWith("EENTER.");
+         post["vEVFEC"] = "15/07/2024";
+         post["CTLSELECC_00030001"] = "true";
+         post["CTLSELECC_00020002"] = "true";
+         post["CTLEVCONEID1_00010003"] = "2";
+         post["CTLEVCONEID1_00020003"] = "3";
+         Page saved = browser.Post(() => new resulevalext_u(), form.Action, post);
+         Assert.StartsWith("resulevalext_u.aspx?", saved.Location);
+         Assert.Equal(new[] { "10|3", "11|2" }, Db.Column(folder, "SELECT CoCId || '|' || EvResul FROM EvResulC WHERE EvResul > 0 ORDER BY CoCId"));
+         Assert.Equal(new[] { "1|2", "2|3" }, Db.Column(folder, "SELECT EvRCId || '|' || EvConEId1 FROM EvResCnd ORDER BY EvRCId"));
+         Assert.Equal(new[] { "2.5" }, Db.Column(folder, "SELECT EvCalifAEv FROM EvResult"));
+         Page shown = browser.Get(() => new resulevalext_u(), saved.Location);
+         Assert.Equal(new[] { "   3.00 (100%)", "   2.00 (50%)", "   2.50 (75%)" }, shown.RowValues("CTLPUNTAJE_"));
+      }
+
+      [Fact]
+      public void TwoGradesChosenInOneCompetenceGetTheMessageAndWriteNothing()
+      {
+         string folder = EvaluationWithBehaviours();
+         Browser browser = new Browser();
+         Page form = browser.Get(() => new resulevalext_u(), browser.Link("resulevalext_u.aspx", "UPD", "1", "100", "5", "200", "", "1", "2", ""));
+         Dictionary<string, string> post = form.FormWith("EENTER.");
+         post["vEVFEC"] = "15/07/2024";
+         post["CTLSELECC_00010002"] = "true";
+         post["CTLSELECC_00030002"] = "true";
+         Page refused = browser.Post(() => new resulevalext_u(), form.Action, post);
+         Assert.Null(refused.Location);
+         Assert.Contains("Debe seleccionar un solo valor en la competencia Trabajo en equipo", System.Web.HttpUtility.HtmlDecode(refused.Html));
+         Assert.Empty(Db.Column(folder, "SELECT CoCId FROM EvResulC UNION ALL SELECT CoCId1 FROM EvResCnd"));
+      }
    }
 }

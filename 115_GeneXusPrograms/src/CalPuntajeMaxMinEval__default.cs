@@ -97,15 +97,13 @@ namespace GeneXus.Programs {
                   return;
                case 3 :
                   ((short[]) buf[0])[0] = rslt.getShort(1);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((short[]) buf[2])[0] = rslt.getShort(2);
-                  ((short[]) buf[3])[0] = rslt.getShort(3);
+                  ((short[]) buf[1])[0] = rslt.getShort(2);
+                  ((short[]) buf[2])[0] = rslt.getShort(3);
                   return;
                case 4 :
                   ((short[]) buf[0])[0] = rslt.getShort(1);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((short[]) buf[2])[0] = rslt.getShort(2);
-                  ((short[]) buf[3])[0] = rslt.getShort(3);
+                  ((short[]) buf[1])[0] = rslt.getShort(2);
+                  ((short[]) buf[2])[0] = rslt.getShort(3);
                   return;
          }
       }

@@ -31,6 +31,9 @@ namespace GeneXus.WebControls
    {
       bool FreeStyle => _grid != null && _grid.IsFreestyle;
 
+      /// <summary>A grid inside the row, for an Ajax answer (none is sent here: the page writes it in the row).</summary>
+      public void AddGrid(string name, GXWebGrid grid) { }
+
       /// <summary>A free-style row's piece: a layout tag the page opens, or a control, each written where it stands.</summary>
       void WriteFreeStyle(string type, object[] p)
       {

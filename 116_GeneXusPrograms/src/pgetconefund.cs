@@ -1,0 +1,147 @@
+using System;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+   /// <summary>
+   /// Whether a grade of a behaviour scale asks for the justification of an excellent
+   /// (CondEsc1.ConEFund, 1 when it does); 0 when there is no such grade.
+   /// </summary>
+   public class pgetconefund : GXProcedure
+   {
+      public pgetconefund( )
+      {
+         context = new GxContext( ) ;
+         DataStoreUtil.LoadDataStores( context);
+         dsDefault = context.GetDataStore("Default");
+         IsMain = true;
+         context.SetDefaultTheme("Humano");
+      }
+
+      public pgetconefund( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      public void execute( short aP0_ConEId ,
+                           short aP1_ConEId1 ,
+                           out short aP2_ConEFund )
+      {
+         this.AV8ConEId = aP0_ConEId;
+         this.AV9ConEId1 = aP1_ConEId1;
+         this.AV10ConEFund = 0 ;
+         initialize();
+         executePrivate();
+         aP2_ConEFund=this.AV10ConEFund;
+      }
+
+      void executePrivate( )
+      {
+         AV10ConEFund = 0;
+         /* Using cursor P00CF2 */
+         pr_default.execute(0, new Object[] {AV8ConEId, AV9ConEId1});
+         while ( (pr_default.getStatus(0) != 101) )
+         {
+            A1243ConEId = P00CF2_A1243ConEId[0];
+            A1247ConEId1 = P00CF2_A1247ConEId1[0];
+            A1251ConEFund = P00CF2_A1251ConEFund[0];
+            AV10ConEFund = A1251ConEFund;
+            /* Exiting from a For First loop. */
+            if (true) break;
+         }
+         pr_default.close(0);
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         P00CF2_A1243ConEId = new short[1] ;
+         P00CF2_A1247ConEId1 = new short[1] ;
+         P00CF2_A1251ConEFund = new short[1] ;
+         pr_default = new DataStoreProvider(context, new pgetconefund__default(),
+            new Object[][] {
+                new Object[] {
+               P00CF2_A1243ConEId, P00CF2_A1247ConEId1, P00CF2_A1251ConEFund
+               }
+            }
+         );
+         context.Gx_err = 0;
+      }
+
+      private short AV8ConEId ;
+      private short AV9ConEId1 ;
+      private short AV10ConEFund ;
+      private short A1243ConEId ;
+      private short A1247ConEId1 ;
+      private short A1251ConEFund ;
+      private short[] P00CF2_A1243ConEId ;
+      private short[] P00CF2_A1247ConEId1 ;
+      private short[] P00CF2_A1251ConEFund ;
+      private short aP2_ConEFund ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
+   }
+
+   public class pgetconefund__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+        };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00CF2;
+            prmP00CF2 = new Object[] {
+            new ParDef("@AV8ConEId",GXType.Int16,4,0) ,
+            new ParDef("@AV9ConEId1",GXType.Int16,4,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P00CF2", "SELECT [ConEId], [ConEId1], [ConEFund] FROM [CondEsc1] WITH (NOLOCK) WHERE [ConEId] = @AV8ConEId and [ConEId1] = @AV9ConEId1 ORDER BY [ConEId], [ConEId1] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00CF2,1, GxCacheFrequency.OFF ,false,true )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1);
+                  ((short[]) buf[1])[0] = rslt.getShort(2);
+                  ((short[]) buf[2])[0] = rslt.getShort(3);
+                  return;
+         }
+      }
+   }
+
+}
