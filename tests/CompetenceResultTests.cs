@@ -70,7 +70,7 @@ namespace Tests
          Assert.StartsWith("msgbox.aspx?", saved.Location);
          Page warning = browser.Get(() => new msgbox(), saved.Location);
          Assert.Contains("La evaluación se guardará incompleta", System.Web.HttpUtility.HtmlDecode(warning.Html));
-         Page closed = browser.Post(() => new msgbox(), warning.Action, warning.FormWith("EENTER."));
+         Page closed = browser.Post(() => new msgbox(), warning.Action, warning.FormWith("E'ACEPTAR'."));
          Assert.Equal(302, closed.Status);
          Assert.Equal("resulevalcomp_u.aspx|DSP,1,100,5,200,,1,2,", browser.Parameters(closed.Location).Replace(".aspx", ".aspx|"));
          Assert.Equal(new[] { "10|1" }, Db.Column(folder, "SELECT CoCId || '|' || EvResul FROM EvResulC"));

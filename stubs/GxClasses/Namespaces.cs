@@ -161,3 +161,6 @@ namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Diagnostics { internal class NamespaceAnchor {} }
 namespace GeneXus.Controller { internal class NamespaceAnchor {} }
 namespace GeneXus.Security.Cryptography { internal class NamespaceAnchor {} }
+namespace GeneXus.SoapServer { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }

@@ -344,7 +344,8 @@ CREATE TABLE IF NOT EXISTS Idioma (
 
 CREATE TABLE IF NOT EXISTS IdiExame (
    IDIEId INTEGER NOT NULL PRIMARY KEY,
-   IDIEDesc TEXT COLLATE NOCASE
+   IDIEDesc TEXT COLLATE NOCASE,
+   IDIId INTEGER
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -422,8 +423,19 @@ CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
    LEFT JOIN EduArea A ON A.ArId = E.ArId LEFT JOIN Pais P ON P.PaiId = E.PaiIdEdu
    WHERE N.NiFormal = 'N';
 
+-- Parts 043, 071 (eduidiomas, genanoeducacion): an employee's languages.
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdIdiId    INTEGER,
+   EduIDIId   INTEGER,
+   EdIdiLee   INTEGER,
+   EdIdiHabla INTEGER,
+   EdIdiEscri INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   IdiInsDesc TEXT COLLATE NOCASE,
+   EdIdiAnios INTEGER,
+   IDIEId     INTEGER,
+   EdIdiObs   TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS WBUSQUED (
@@ -490,8 +502,18 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    PRIMARY KEY (FunId, FunAL)
 );
 
+-- Part 073 (genanolegajo): the notes in an employee's record, with the columns that its inserts name.
 CREATE TABLE IF NOT EXISTS FICHA (
-   FunId INTEGER
+   FunId      INTEGER,
+   FicCorrel  INTEGER,
+   FicFec     DATE,
+   FicCod     TEXT COLLATE NOCASE,
+   FicAnot    TEXT COLLATE NOCASE,
+   FicNumero  NUMERIC,
+   FicAdjunto TEXT COLLATE NOCASE,
+   FicCorLiq  INTEGER,
+   FicFecLeid DATETIME,
+   FicHorLeid TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS HISTORIA (
@@ -944,4 +966,43 @@ CREATE TABLE IF NOT EXISTS TipDocum (
    TDocId  INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
    TDocObl INTEGER
+);
+
+-- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
+-- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
+-- the columns that its cursors name.
+CREATE TABLE IF NOT EXISTS CapaCurs (
+   CurId      INTEGER NOT NULL PRIMARY KEY,
+   CurNom     TEXT COLLATE NOCASE,
+   CurInterno INTEGER,
+   CurValor   NUMERIC,
+   CurCHorari INTEGER,
+   CurAnotaci INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CapaLin (
+   CapaCabId  INTEGER NOT NULL,
+   CapaLinId  INTEGER NOT NULL,
+   CurId      INTEGER,
+   CapaLinFRD DATE,
+   CapaLinFF  DATE,
+   CapaLinFRH DATE,
+   PRIMARY KEY (CapaCabId, CapaLinId)
+);
+
+CREATE TABLE IF NOT EXISTS CapaLi2 (
+   CapaCabId  INTEGER NOT NULL,
+   CapaLinId  INTEGER NOT NULL,
+   CapaIdRCD  INTEGER NOT NULL,
+   CapaLinGen INTEGER,
+   CapaLinAsi INTEGER,
+   CapaLinTip TEXT COLLATE NOCASE,
+   PRIMARY KEY (CapaCabId, CapaLinId, CapaIdRCD)
+);
+
+CREATE TABLE IF NOT EXISTS EdFunCap (
+   FunId     INTEGER NOT NULL,
+   CapaCabId INTEGER NOT NULL,
+   CapaLinId INTEGER NOT NULL,
+   PRIMARY KEY (FunId, CapaCabId, CapaLinId)
 );

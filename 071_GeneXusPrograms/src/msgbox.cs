@@ -8,10 +8,10 @@ using GeneXus.Utils;
 using GeneXus.WebControls;
 namespace GeneXus.Programs {
    /// <summary>
-   /// The message popup that the program's pages open (msgbox.aspx with title and message, and a
-   /// third value that some callers give: "Confirmar", "S" or "N", whose use is not in the code; it
-   /// is kept and not read). It shows the title and the message with one button, Aceptar, that
-   /// closes it and returns to the page that opened it (nUserReturn = 1, no value returned).
+   /// The message popup that the program's pages open to tell something: msgbox.aspx with
+   /// (title, message[, kind]). It shows the title and the message with the button Aceptar, which
+   /// returns to the page that opened it (nUserReturn = 1) with no value. The kind ("S" or "N", as
+   /// its callers pass it) is kept with the page's own URL; its use is not in the program's code.
    /// </summary>
    public class msgbox : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
@@ -37,12 +37,11 @@ namespace GeneXus.Programs {
 
       public void execute( string aP0_Titulo ,
                            string aP1_Mensaje ,
-                           string aP2_Opcion )
+                           string aP2_Tipo )
       {
          this.AV5Titulo = aP0_Titulo;
          this.AV6Mensaje = aP1_Mensaje;
-         this.AV7Opcion = aP2_Opcion;
-         nGotPars = 1;
+         this.AV7Tipo = aP2_Tipo;
          executePrivate();
       }
 
@@ -56,7 +55,7 @@ namespace GeneXus.Programs {
       {
       }
 
-      /// <summary>The parameters come by position in the (encrypted) URL: title, message and the third value.</summary>
+      /// <summary>The parameters come by position in the (encrypted) URL: title, message, kind.</summary>
       protected void INITWEB( )
       {
          initialize_properties( ) ;
@@ -64,7 +63,7 @@ namespace GeneXus.Programs {
          {
             AV5Titulo = GetFirstPar( "Titulo");
             AV6Mensaje = GetNextPar( );
-            AV7Opcion = GetNextPar( );
+            AV7Tipo = GetNextPar( );
             nGotPars = 1;
          }
       }
@@ -102,15 +101,15 @@ namespace GeneXus.Programs {
          return (short)(GxWebError) ;
       }
 
-      /// <summary>Runs the button that the post names in _EventName: EENTER.</summary>
+      /// <summary>Runs the button that the post names in _EventName: E'ACEPTAR'.</summary>
       public override void DispatchEvents( )
       {
          if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
          {
             sEvt = cgiGet( "_EventName");
-            if ( StringUtil.StrCmp(sEvt, "EENTER.") == 0 )
+            if ( StringUtil.StrCmp(sEvt, "E'ACEPTAR'.") == 0 )
             {
-               /* Execute user event: Enter */
+               /* Execute user event: 'Aceptar' */
                E11012 ();
             }
          }
@@ -137,11 +136,11 @@ namespace GeneXus.Programs {
          sStyleString = "";
          GxWebStd.gx_table_start( context, tblTable1_Internalname, tblTable1_Internalname, "", "Table", 0, "center", "", 1, 2, sStyleString, "", "", 0);
          context.WriteHtmlText( "<tbody><tr><td>") ;
-         GxWebStd.gx_label_ctrl( context, lblTitulo_Internalname, AV5Titulo, "", "", "", "'"+""+"'"+",false,"+"''", "", "LabelBlack", 0, "", 1, 1, 0, 0, "HLP_MsgBox.htm");
+         GxWebStd.gx_label_ctrl( context, lblTitulo_Internalname, AV5Titulo, "", "", "", "'"+""+"'"+",false,"+"''", "", "TextBlockTitle", 0, "", 1, 1, 0, 0, "HLP_MsgBox.htm");
          context.WriteHtmlText( "</td></tr><tr><td>") ;
          GxWebStd.gx_label_ctrl( context, lblMensaje_Internalname, AV6Mensaje, "", "", "", "'"+""+"'"+",false,"+"''", "", "TextBlock", 0, "", 1, 1, 0, 0, "HLP_MsgBox.htm");
          context.WriteHtmlText( "</td></tr><tr><td>") ;
-         GxWebStd.gx_button_ctrl( context, bttBtnenter_Internalname, "", "Aceptar", "", 5, "Aceptar", "", "", "BtnEnter", 1, 1, "standard", "'',false,'EENTER.'", "", "", context.GetButtonType( ), "HLP_MsgBox.htm");
+         GxWebStd.gx_button_ctrl( context, bttBtnaceptar_Internalname, "", "Aceptar", "", 5, "Aceptar", "", "", "BtnEnter", 1, 1, "standard", "'',false,'E\\'ACEPTAR\\'.'", "", "", context.GetButtonType( ), "HLP_MsgBox.htm");
          context.WriteHtmlText( "</td></tr></tbody></table>") ;
       }
 
@@ -160,7 +159,7 @@ namespace GeneXus.Programs {
       /// <summary>The page's own URL with its parameters, so that its post keeps them.</summary>
       public override String GetSelfLink( )
       {
-         GXEncryptionTmp = "msgbox.aspx"+UrlEncode(StringUtil.RTrim(AV5Titulo)) + "," + UrlEncode(StringUtil.RTrim(AV6Mensaje)) + "," + UrlEncode(StringUtil.RTrim(AV7Opcion));
+         GXEncryptionTmp = "msgbox.aspx"+UrlEncode(StringUtil.RTrim(AV5Titulo)) + "," + UrlEncode(StringUtil.RTrim(AV6Mensaje)) + "," + UrlEncode(StringUtil.RTrim(AV7Tipo));
          return formatLink("msgbox.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey) ;
       }
 
@@ -174,10 +173,10 @@ namespace GeneXus.Programs {
          return "Mensaje" ;
       }
 
-      /// <summary>Closes the message: returns to the page that opened it.</summary>
+      /// <summary>Returns to the opener, with no value.</summary>
       protected void E11012( )
       {
-         /* Enter Routine */
+         /* 'Aceptar' Routine */
          context.setWebReturnParms(new Object[] {});
          context.setWebReturnParmsMetadata(new Object[] {});
          context.wjLocDisableFrm = 1;
@@ -190,7 +189,7 @@ namespace GeneXus.Programs {
          tblTable1_Internalname = "TABLE1";
          lblTitulo_Internalname = "TITULO";
          lblMensaje_Internalname = "MENSAJE";
-         bttBtnenter_Internalname = "BTNENTER";
+         bttBtnaceptar_Internalname = "BTNACEPTAR";
       }
 
       public override void cleanup( )
@@ -205,7 +204,7 @@ namespace GeneXus.Programs {
       {
          AV5Titulo = "";
          AV6Mensaje = "";
-         AV7Opcion = "";
+         AV7Tipo = "";
          sEvt = "";
          sStyleString = "";
          GXKey = "";
@@ -219,7 +218,7 @@ namespace GeneXus.Programs {
       private short initialized ;
       private string AV5Titulo ;
       private string AV6Mensaje ;
-      private string AV7Opcion ;
+      private string AV7Tipo ;
       private string sEvt ;
       private string sStyleString ;
       private string GXKey ;
@@ -227,7 +226,7 @@ namespace GeneXus.Programs {
       private string tblTable1_Internalname ;
       private string lblTitulo_Internalname ;
       private string lblMensaje_Internalname ;
-      private string bttBtnenter_Internalname ;
+      private string bttBtnaceptar_Internalname ;
       private GXWebForm Form ;
       private IGxDataStore dsTELLAVIO_MASTER ;
       private IGxDataStore dsMaster ;
