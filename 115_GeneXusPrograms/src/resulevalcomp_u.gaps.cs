@@ -684,7 +684,6 @@ namespace GeneXus.Programs {
          imgImgdetallado_Link = formatLink("resulevalext_u.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey);
          GXEncryptionTmp = "resulevalcomp_u.aspx"+UrlEncode(StringUtil.RTrim("UPD"))+","+UrlEncode(StringUtil.LTrimStr(AV12EvId,8,0))+","+UrlEncode(StringUtil.LTrimStr(AV20EvOFunId,9,0))+","+UrlEncode(StringUtil.LTrimStr(AV18EvOCarId,4,0))+","+UrlEncode(StringUtil.LTrimStr(AV24EvRFunId,9,0))+","+UrlEncode(StringUtil.RTrim(AV50llamador))+","+UrlEncode(StringUtil.LTrimStr(AV91EVODcArId,4,0))+","+UrlEncode(StringUtil.LTrimStr(AV90EVODcDepId,4,0))+","+UrlEncode(StringUtil.RTrim(AV89Puntaje));
          imgImgmodificar_Link = formatLink("resulevalcomp_u.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey);
-         AV58webSession.Set("ResulEvalExtComp", "Comp");
       }
 
       /// <summary>
