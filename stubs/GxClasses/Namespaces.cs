@@ -164,3 +164,7 @@ namespace GeneXus.Security.Cryptography { internal class NamespaceAnchor {} }
 namespace GeneXus.SoapServer { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
+namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
+namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Properties { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
