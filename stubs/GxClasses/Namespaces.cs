@@ -174,11 +174,14 @@ namespace GeneXus.WebSocket { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSocket.Connections { internal class NamespaceAnchor {} }
 namespace GeneXus.Preferences { internal class NamespaceAnchor {} }
 namespace GeneXus.WebControls.ExtendedFunctions { internal class NamespaceAnchor {} }
+namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
+namespace GeneXus.Diagnostics { internal class NamespaceAnchor {} }
+namespace GeneXus.Controller { internal class NamespaceAnchor {} }
+namespace GeneXus.Security.Cryptography { internal class NamespaceAnchor {} }
 namespace GeneXus.SoapServer { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
 namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
-namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
