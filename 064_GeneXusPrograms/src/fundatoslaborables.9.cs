@@ -9,6 +9,7 @@ using GeneXus.Procedure;
 using GeneXus.Resources;
 using GeneXus.Utils;
 using GeneXus.Web;
+using GeneXus.Http;
 using System.Web.SessionState;
 using System.Data.SqlTypes;
 

@@ -35,8 +35,9 @@ namespace GeneXus.Programs {
          {
             dataArea.DispatchEvents( ) ;
          }
-         // A page that an event called (CallWebObject) is where the browser goes.
-         if ( StringUtil.Len( context.wjLoc) > 0 )
+         // A page that an event called (CallWebObject) is where the browser goes, unless the event
+         // also opened a window: the window comes first (its return brings the browser back).
+         if ( ( StringUtil.Len( context.wjLoc) > 0 ) && ! context.WillRedirect( ) )
          {
             context.Redirect( context.wjLoc );
          }

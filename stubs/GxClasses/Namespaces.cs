@@ -157,3 +157,9 @@ namespace GeneXus.Services.OData { internal class NamespaceAnchor {} }
 namespace GX { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
 namespace GeneXus.MT { internal class NamespaceAnchor {} }
+namespace GeneXus.Core { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Sdt { internal class NamespaceAnchor {} }
+namespace GeneXus.WW { internal class NamespaceAnchor {} }
+namespace GeneXus.WW.SDT { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.GXChart { internal class NamespaceAnchor {} }
+namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }

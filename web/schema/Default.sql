@@ -487,6 +487,7 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    FunPtPais INTEGER,
    FunRubApor INTEGER,
    FunPermane INTEGER,
+   FunImp1 NUMERIC,
    PRIMARY KEY (FunId, FunAL)
 );
 
@@ -495,7 +496,12 @@ CREATE TABLE IF NOT EXISTS FICHA (
 );
 
 CREATE TABLE IF NOT EXISTS HISTORIA (
-   FunId INTEGER
+   FunId INTEGER,
+   HPLFch DATE,
+   HCorLiq INTEGER,
+   HCorLin INTEGER,
+   HAL INTEGER,
+   HMovTipo TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS REMUNERA (
@@ -654,7 +660,8 @@ CREATE TABLE IF NOT EXISTS SUPERVI (
 CREATE TABLE IF NOT EXISTS MOVIMIEN (
    MovId INTEGER,
    MovFunId INTEGER,
-   MovFunAL INTEGER
+   MovFunAL INTEGER,
+   MovCant NUMERIC
 );
 
 -- Part 011: the tasks that audit lines name (the audit report).
@@ -944,4 +951,26 @@ CREATE TABLE IF NOT EXISTS TipDocum (
    TDocId  INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
    TDocObl INTEGER
+);
+
+-- Part 064 (fundatoslaborables): the employee's place, schedule, place of payment and schedule
+-- group, whose descriptions the work data shows.
+CREATE TABLE IF NOT EXISTS Locales (
+   LocId INTEGER NOT NULL PRIMARY KEY,
+   LocDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS Horarios (
+   HorId INTEGER NOT NULL PRIMARY KEY,
+   HorDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS LugarCob (
+   CobId INTEGER NOT NULL PRIMARY KEY,
+   CobDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS GruposHo (
+   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHDesc TEXT COLLATE NOCASE
 );

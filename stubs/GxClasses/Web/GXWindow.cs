@@ -336,6 +336,7 @@ namespace GeneXus.Http
       {
          if (context is GxContext gx && gx.WillRedirect())
          {
+            if (context.nUserReturn == 1) TakePlace(context, http);
             Redirect(http, gx.RedirectUrl, 302);
             return;
          }
@@ -348,6 +349,33 @@ namespace GeneXus.Http
          if (Return(context, http)) return;
          if (http.Request.UrlReferrer != null)
             Redirect(http, http.Request.UrlReferrer.ToString(), 302);
+      }
+
+      /// <summary>
+      /// A window that returns and opens another window in the same request (carfu, saved, opens
+      /// funatrvalores): the new window takes its place over its opener, so that its return goes
+      /// back to that opener, with the opener's kept form.
+      /// </summary>
+      static void TakePlace(IGxContext context, HttpContext http)
+      {
+         IGxSession session = context.GetSession();
+         List<string> stack = Stack(session);
+         if (stack.Count < 2) return;
+         string opened = stack[stack.Count - 1];
+         NameValueCollection window = Deserialize(session.Get(WindowKey + opened));
+         string page = PageName(http.Request.Path);
+         for (int i = stack.Count - 2; i >= 0; i--)
+         {
+            NameValueCollection own = Deserialize(session.Get(WindowKey + stack[i]));
+            if (!string.Equals(own["popup"], page, StringComparison.OrdinalIgnoreCase)) continue;
+            own["popup"] = window["popup"];
+            own["names"] = window["names"];
+            session.Set(WindowKey + opened, Serialize(own));
+            session.Remove(WindowKey + stack[i]);
+            stack.RemoveAt(i);
+            session.Set(StackKey, string.Join(",", stack));
+            return;
+         }
       }
 
       /// <summary>A redirect answer: the status and the location, with nothing else written.</summary>
