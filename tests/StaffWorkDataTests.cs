@@ -8,17 +8,24 @@ using Xunit;
 
 namespace Tests
 {
+   /// <summary>
+   /// The employee's work data (fundatoslaborables, prefix W0095) inside the staff record
+   /// (ficfuncional): the employee's positions from CargosFu; Agregar and a row's Modificar open
+   /// carfu in a window, whose save (and the window of attribute values it opens) returns to the
+   /// record; a row's Eliminar asks confirm and deletes through pelimcarfuncionario.
+   /// </summary>
    public class StaffWorkDataTests
    {
-      static string Setup()
+      /// <summary>Employee 7 with two positions: 1 in an area and department, 2 without.</summary>
+      static string Setup(string permissions = null)
       {
          string folder = Program.NewDataFolder();
-         Program.LogIn(new string('M', 300));
+         Program.LogIn(permissions ?? new string('M', 300));
          GxContext context = new GxContext();
          ((GxDataStore)context.GetDataStore("Default")).Db.Close();
          context.CloseConnections();
          foreach (string sql in new[] {
-            "INSERT INTO Funciona (FunId, FunApeNom, FunNomApe, LocId, GHId) VALUES (7, 'Pérez, Ana', 'Ana Pérez', 2, 'A1')",
+            "INSERT INTO Funciona (FunId, FunApeNom, FunNomApe, LocId) VALUES (7, 'Pérez, Ana', 'Ana Pérez', 2)",
             "INSERT INTO Locales (LocId, LocDesc) VALUES (2, 'Sucursal norte')",
             "INSERT INTO Cargos (CarId, CarDesc1) VALUES (1, 'Analista'), (2, 'Jefe de sección')",
             "INSERT INTO LugarTra (TraId, TraDesc) VALUES (1, 'Casa central')",
@@ -29,55 +36,126 @@ namespace Tests
          return folder;
       }
 
-      [Fact]
-      public void Explore()
+      static Page Record(Browser browser) => browser.Get(() => new ficfuncional(), browser.Link("ficfuncional", "7"));
+
+      static List<string> Rows(string folder) => Db.Column(folder, "SELECT FunAL || ' ' || FunCarId FROM CargosFu WHERE FunId = 7 ORDER BY FunAL");
+
+      /// <summary>Posts the record's button, saves carfu with the changes, and follows the windows back to the record.</summary>
+      static Page ThroughCarfu(Browser browser, Page record, string button, Action<Dictionary<string, string>> change)
       {
-         string folder = Setup();
-         Browser browser = new Browser();
-         Page page = browser.Get(() => new ficfuncional(), browser.Link("ficfuncional", "7"));
-         System.IO.File.WriteAllText("/tmp/t3/page.html", page.Html);
-         Assert.Equal(new[] { "1", "2" }, page.RowValues("W0095vFUNAL_"));
-         Page toConfirm = browser.Post(() => new ficfuncional(), page.Action, page.FormWith(page.Button("W0095E'ELIMINAR'.", "W0095vFUNAL_", "2")));
-         System.IO.File.WriteAllText("/tmp/t3/del.html", toConfirm.Status + " " + toConfirm.Location + "\n" + toConfirm.Html);
-         Page confirmPage = browser.Get(() => new confirm(), toConfirm.Location);
-         System.IO.File.WriteAllText("/tmp/t3/conf.html", confirmPage.Html);
-         Dictionary<string, string> yes = confirmPage.FormWith("E'SI'.");
-         Page back = browser.Post(() => new confirm(), confirmPage.Action, yes);
-         Page after = browser.Post(() => new ficfuncional(), back.Location, yes);
-         System.IO.File.WriteAllText("/tmp/t3/after.html", after.Status + " " + after.Location + "\n" + after.Html);
-         System.IO.File.WriteAllText("/tmp/t3/db.txt", string.Join("\n", Db.Column(folder, "SELECT FunAL FROM CargosFu")) + "\n" + string.Join("\n", Db.Column(folder, "SELECT AudDescrip FROM Auditori")));
+         Page toCarfu = browser.Post(() => new ficfuncional(), record.Action, record.FormWith(button));
+         Assert.StartsWith("carfu.aspx?", toCarfu.Location);
+         Page form = browser.Get(() => new carfu(), toCarfu.Location);
+         Dictionary<string, string> post = form.FormWith("EENTER.");
+         change(post);
+         Page toValues = browser.Post(() => new carfu(), form.Action, post);
+         Assert.StartsWith("funatrvalores.aspx?", toValues.Location);
+         Page values = browser.Get(() => new funatrvalores(), toValues.Location);
+         Dictionary<string, string> confirmValues = values.FormWith("EENTER.");
+         Page back = browser.Post(() => new funatrvalores(), values.Action, confirmValues);
+         Assert.StartsWith("ficfuncional.aspx?", back.Location);
+         return browser.Post(() => new ficfuncional(), back.Location, confirmValues);
       }
 
       [Fact]
-      public void ExploreAdd()
+      public void ShowsTheEmployeesPositionsInTheRecord()
+      {
+         Setup();
+
+         Page page = Record(new Browser());
+
+         Assert.Equal(new[] { "1", "2" }, page.RowValues("W0095vFUNAL_"));
+         Assert.Equal(new[] { "Analista", "Jefe de sección" }, page.RowValues("W0095vFUNCARDESC1_"));
+         Assert.Equal(new[] { "Adm/Mens", "Obr/Jorn" }, page.RowValues("W0095vADMOBRMENJOR_"));
+         Assert.Equal(new[] { "Sistemas", "" }, page.RowValues("W0095vAREAIDRELDESC_"));
+         Assert.Equal("Sucursal norte", page.Fields()["W0095vLOCDESC"]);
+      }
+
+      [Fact]
+      public void AddsAPositionThroughCarfu()
       {
          string folder = Setup();
          Browser browser = new Browser();
-         Page page = browser.Get(() => new ficfuncional(), browser.Link("ficfuncional", "7"));
-         Page toCarfu = browser.Post(() => new ficfuncional(), page.Action, page.FormWith("W0095E'AGREGAR'."));
-         string log = toCarfu.Status + " " + toCarfu.Location + "\n";
-         System.IO.File.WriteAllText("/tmp/t3/add.txt", log);
-         Page carfuPage = browser.Get(() => new carfu(), toCarfu.Location);
-         System.IO.File.WriteAllText("/tmp/t3/carfu.html", carfuPage.Html);
-         Dictionary<string, string> form = carfuPage.FormWith("EENTER.");
-         form["FUNAL"] = "3"; form["FUNCARID"] = "2"; form["TRAID"] = "1"; form["FUNFECINGR"] = "15/03/22";
-         Page added = browser.Post(() => new carfu(), carfuPage.Action, form);
-         log += added.Status + " " + added.Location + "\n";
-         System.IO.File.WriteAllText("/tmp/t3/added.html", added.Html);
-         System.IO.File.WriteAllText("/tmp/t3/add.txt", log);
-         Page atr = browser.Get(() => new funatrvalores(), added.Location);
-         log += atr.Status + "\n" + atr.Html.Length + "\n";
-         System.IO.File.WriteAllText("/tmp/t3/add.txt", log);
-         System.IO.File.WriteAllText("/tmp/t3/atr.html", atr.Html);
-         Dictionary<string, string> f2 = atr.FormWith("EENTER.");
-         Page back = browser.Post(() => new funatrvalores(), atr.Action, f2);
-         log += back.Status + " " + back.Location + "\n";
-         Page c2 = back.Location.StartsWith("ficfuncional") ? browser.Post(() => new ficfuncional(), back.Location, f2) : browser.Post(() => new carfu(), back.Location, f2);
-         log += string.Join(",", c2.RowValues("W0095vFUNAL_")) + "\n";
-         log += c2.Status + " " + c2.Location + "\n";
-         System.IO.File.WriteAllText("/tmp/t3/c2.html", c2.Html);
-         log += string.Join(",", Db.Column(folder, "SELECT FunAL || ' ' || FunCarId FROM CargosFu"));
-         System.IO.File.WriteAllText("/tmp/t3/add.txt", log);
+
+         Page after = ThroughCarfu(browser, Record(browser), "W0095E'AGREGAR'.", post => { post["FUNAL"] = "3"; post["FUNCARID"] = "2"; post["TRAID"] = "1"; post["FUNFECINGR"] = "15/03/22"; });
+
+         Assert.Equal(new[] { "1 1", "2 2", "3 2" }, Rows(folder));
+         Assert.Contains("3", after.RowValues("W0095vFUNAL_"));
+      }
+
+      [Fact]
+      public void ChangesAPositionThroughCarfu()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page record = Record(browser);
+
+         Page after = ThroughCarfu(browser, record, record.Button("W0095E'MODIFICAR'.", "W0095vFUNAL_", "2"), post => post["FUNCARID"] = "1");
+
+         Assert.Equal(new[] { "1 1", "2 1" }, Rows(folder));
+         Assert.Equal(new[] { "Analista", "Analista" }, after.RowValues("W0095vFUNCARDESC1_"));
+      }
+
+      [Fact]
+      public void DeletesAPositionAfterTheConfirmAnswersYes()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page record = Record(browser);
+
+         Page toConfirm = browser.Post(() => new ficfuncional(), record.Action, record.FormWith(record.Button("W0095E'ELIMINAR'.", "W0095vFUNAL_", "2")));
+         Page confirmPage = browser.Get(() => new confirm(), toConfirm.Location);
+         Assert.Contains("¿Confirma eliminación de acumulación laboral 2?", HttpUtility.HtmlDecode(confirmPage.Html));
+         Dictionary<string, string> yes = confirmPage.FormWith("E'SI'.");
+         Page back = browser.Post(() => new confirm(), confirmPage.Action, yes);
+         Page after = browser.Post(() => new ficfuncional(), back.Location, yes);
+
+         // The component goes on to the record again (its CallWebObject), which shows the one left.
+         Assert.StartsWith("ficfuncional.aspx?", after.Location);
+         Assert.Equal(new[] { "1 1" }, Rows(folder));
+         Assert.Contains(Db.Column(folder, "SELECT AudDescrip FROM Auditori"), line => line.StartsWith("Elimina cargo funcionario         7, Acumulacion laboral   2"));
+      }
+
+      [Fact]
+      public void RefusesToDeleteAPositionWithHistoryAndWritesNothing()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Historia (FunId, HAL, HPLFch, HCorLiq, HCorLin) VALUES (7, 2, '2021-06-30', 1, 1)");
+         Browser browser = new Browser();
+         Page record = Record(browser);
+
+         Page refused = browser.Post(() => new ficfuncional(), record.Action, record.FormWith(record.Button("W0095E'ELIMINAR'.", "W0095vFUNAL_", "2")));
+
+         Assert.Equal(200, refused.Status);
+         Assert.Contains("No se puede eliminar la acumulación 2 del funcionario 7 hay información en el histórico", HttpUtility.HtmlDecode(refused.Html));
+         Assert.Equal(new[] { "1 1", "2 2" }, Rows(folder));
+      }
+
+      [Fact]
+      public void WithConsultationOnlyThePositionsShowWithoutTheButtonsThatChangeThem()
+      {
+         char[] permissions = new string('M', 300).ToCharArray();
+         permissions[105] = 'C';
+         Setup(new string(permissions));
+
+         Page page = Record(new Browser());
+
+         Assert.Equal(new[] { "1", "2" }, page.RowValues("W0095vFUNAL_"));
+         Assert.Contains("id=\"W0095IMGAGREGAR\" title=\"Agregar\" class=\"Image\" style=\"display:none;\"", page.Html);
+         Assert.Contains("<td valign=\"middle\" align=\"\" style=\"display:none;\"><button type=\"submit\" name=\"_EventName\" value=\"W0095E&#39;ELIMINAR&#39;.0001\"", page.Html);
+      }
+
+      [Fact]
+      public void APositionsLinkOpensItsLatestDescription()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo) VALUES (1, '2019-01-01', 1, 1, 'Antes'), (1, '2022-01-01', 1, 1, 'Analizar')");
+         Browser browser = new Browser();
+         string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(Record(browser).Html, "href=\"(aabredesccargos.aspx[^\"]*)\"").Groups[1].Value);
+
+         Page toDescription = browser.Get(() => new aabredesccargos(), link);
+
+         Assert.Equal(browser.Link("desccargo.aspx", "1", "20220101", "1", "1", "DSP"), toDescription.Location);
       }
    }
 }

@@ -341,9 +341,13 @@ namespace GeneXus.Programs {
          pr_default.close(1);
          /* Using cursor H002Q4 */
          pr_default.execute(2, new Object[] {A81FunId});
-         // Second pass over the positions grid with a different cursor. It feeds the same grid and
-         // the same paging counters, and it never sets the area and department values. Those keep
-         // whatever the first pass left in them.
+         // Second pass over the positions grid with a different cursor (the positions without an
+         // area and department). It feeds the same grid and the same paging counters; its rows show
+         // no area and department (cleared here, else they kept the first pass's last ones).
+         AV61AreaIdRel = 0;
+         AV62AreaIdRelDesc = "";
+         AV60DeptoIdRel = 0;
+         AV63DeptoRelDesc = "";
          while ( (pr_default.getStatus(2) != 101) )
          {
             A129TraId = H002Q4_A129TraId[0];
@@ -447,8 +451,7 @@ namespace GeneXus.Programs {
             pr_default.readNext(2);
          }
          pr_default.close(2);
-         // The area dropdown gets its value only after both passes. It shows the area of the last
-         // row read by the first pass, or the earlier value if that pass read nothing.
+         // The area dropdown gets its value only after both passes.
          dynavAreaidrel.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV61AreaIdRel), 4, 0));
       }
 
