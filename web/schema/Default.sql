@@ -175,6 +175,7 @@ CREATE TABLE IF NOT EXISTS Funciona (
    FunPwdAG TEXT COLLATE NOCASE,
    FunUsaAG INTEGER,
    FunSModMar INTEGER,
+   LclNacId INTEGER,
    FunDomici3 TEXT COLLATE NOCASE,
    LclDomId INTEGER,
    FunMedAvis TEXT COLLATE NOCASE,
@@ -344,7 +345,8 @@ CREATE TABLE IF NOT EXISTS Idioma (
 
 CREATE TABLE IF NOT EXISTS IdiExame (
    IDIEId INTEGER NOT NULL PRIMARY KEY,
-   IDIEDesc TEXT COLLATE NOCASE
+   IDIEDesc TEXT COLLATE NOCASE,
+   IDIId INTEGER
 );
 
 -- Part 002: the users' columns that pgrabausuario's insert names and leaves empty.
@@ -362,7 +364,10 @@ ALTER TABLE Usuarios ADD COLUMN UsuPermi TEXT COLLATE NOCASE;
 CREATE TABLE IF NOT EXISTS DOCUMENT (
    FunId INTEGER,
    DocId INTEGER,
-   TDocId INTEGER
+   TDocId INTEGER,
+   DocNro TEXT COLLATE NOCASE,
+   DocVto DATE,
+   PaiDocId TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
@@ -422,11 +427,26 @@ CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
    LEFT JOIN EduArea A ON A.ArId = E.ArId LEFT JOIN Pais P ON P.PaiId = E.PaiIdEdu
    WHERE N.NiFormal = 'N';
 
+-- Parts 043, 071 (eduidiomas, genanoeducacion): an employee's languages.
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
-   FunId INTEGER
+   FunId      INTEGER,
+   EdIdiId    INTEGER,
+   EduIDIId   INTEGER,
+   EdIdiLee   INTEGER,
+   EdIdiHabla INTEGER,
+   EdIdiEscri INTEGER,
+   InsId      TEXT COLLATE NOCASE,
+   IdiInsDesc TEXT COLLATE NOCASE,
+   EdIdiAnios INTEGER,
+   IDIEId     INTEGER,
+   EdIdiObs   TEXT COLLATE NOCASE
 );
 
+-- Part 061 (funbuscaficha, limpiawbusq, funbuscar): the employees that a search found, under the session's
+-- identifier; WBId is given by the database (an identity, left out of the search's INSERT ... SELECT).
 CREATE TABLE IF NOT EXISTS WBUSQUED (
+   WBId INTEGER PRIMARY KEY AUTOINCREMENT,
+   Identifica TEXT COLLATE NOCASE,
    FunId INTEGER
 );
 
@@ -491,8 +511,18 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    PRIMARY KEY (FunId, FunAL)
 );
 
+-- Part 073 (genanolegajo): the notes in an employee's record, with the columns that its inserts name.
 CREATE TABLE IF NOT EXISTS FICHA (
-   FunId INTEGER
+   FunId      INTEGER,
+   FicCorrel  INTEGER,
+   FicFec     DATE,
+   FicCod     TEXT COLLATE NOCASE,
+   FicAnot    TEXT COLLATE NOCASE,
+   FicNumero  NUMERIC,
+   FicAdjunto TEXT COLLATE NOCASE,
+   FicCorLiq  INTEGER,
+   FicFecLeid DATETIME,
+   FicHorLeid TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS HISTORIA (
@@ -523,15 +553,53 @@ CREATE TABLE IF NOT EXISTS MARCAS (
 );
 
 CREATE TABLE IF NOT EXISTS DEDUC8 (
-   FunId INTEGER
+   FunId INTEGER,
+   D8Id INTEGER,
+   D8FecPres DATETIME,
+   D8DocumPai INTEGER,
+   D8DocumTip TEXT COLLATE NOCASE,
+   D8DocumNro TEXT COLLATE NOCASE,
+   D8Nom1 TEXT COLLATE NOCASE,
+   D8Nom2 TEXT COLLATE NOCASE,
+   D8Ape1 TEXT COLLATE NOCASE,
+   D8Ape2 TEXT COLLATE NOCASE,
+   D8FecDesde INTEGER,
+   D8CauBaja INTEGER,
+   D8CorLiq INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS DEDUC9 (
-   FunId INTEGER
+   FunId INTEGER,
+   D9Id INTEGER,
+   D9FecPres DATETIME,
+   D9DocumPai INTEGER,
+   D9DocumTip TEXT COLLATE NOCASE,
+   D9DocumNro TEXT COLLATE NOCASE,
+   D9Nom1 TEXT COLLATE NOCASE,
+   D9Nom2 TEXT COLLATE NOCASE,
+   D9Ape1 TEXT COLLATE NOCASE,
+   D9Ape2 TEXT COLLATE NOCASE,
+   D9RelFilia INTEGER,
+   D9CodReg INTEGER,
+   D9CodCausa INTEGER,
+   D9Porcenta NUMERIC,
+   D9Monto NUMERIC,
+   D9FecDesde INTEGER,
+   D9CauBaja INTEGER,
+   D9CorLiq INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS DEDUC10 (
-   FunId INTEGER
+   FunId INTEGER,
+   D10Id INTEGER,
+   D10FecPres DATETIME,
+   D10CodDedu INTEGER,
+   D10CatDedu INTEGER,
+   D10Monto NUMERIC,
+   D10FecDesd INTEGER,
+   D10FecHast INTEGER,
+   D10CauBaja INTEGER,
+   D10CorLiq INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS CARGOSCC (
@@ -686,6 +754,7 @@ CREATE TABLE IF NOT EXISTS Departam (
 
 CREATE TABLE IF NOT EXISTS Localida (
    LclId INTEGER NOT NULL PRIMARY KEY,
+   LclNom TEXT COLLATE NOCASE,
    PaiId TEXT COLLATE NOCASE,
    DptId INTEGER
 );
@@ -973,4 +1042,43 @@ CREATE TABLE IF NOT EXISTS LugarCob (
 CREATE TABLE IF NOT EXISTS GruposHo (
    GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
+);
+
+-- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
+-- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
+-- the columns that its cursors name.
+CREATE TABLE IF NOT EXISTS CapaCurs (
+   CurId      INTEGER NOT NULL PRIMARY KEY,
+   CurNom     TEXT COLLATE NOCASE,
+   CurInterno INTEGER,
+   CurValor   NUMERIC,
+   CurCHorari INTEGER,
+   CurAnotaci INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS CapaLin (
+   CapaCabId  INTEGER NOT NULL,
+   CapaLinId  INTEGER NOT NULL,
+   CurId      INTEGER,
+   CapaLinFRD DATE,
+   CapaLinFF  DATE,
+   CapaLinFRH DATE,
+   PRIMARY KEY (CapaCabId, CapaLinId)
+);
+
+CREATE TABLE IF NOT EXISTS CapaLi2 (
+   CapaCabId  INTEGER NOT NULL,
+   CapaLinId  INTEGER NOT NULL,
+   CapaIdRCD  INTEGER NOT NULL,
+   CapaLinGen INTEGER,
+   CapaLinAsi INTEGER,
+   CapaLinTip TEXT COLLATE NOCASE,
+   PRIMARY KEY (CapaCabId, CapaLinId, CapaIdRCD)
+);
+
+CREATE TABLE IF NOT EXISTS EdFunCap (
+   FunId     INTEGER NOT NULL,
+   CapaCabId INTEGER NOT NULL,
+   CapaLinId INTEGER NOT NULL,
+   PRIMARY KEY (FunId, CapaCabId, CapaLinId)
 );

@@ -378,6 +378,13 @@ namespace GeneXus.Http
          }
       }
 
+      /// <summary>True when the request opened a window and the URL names the request's own page (a reload of the opener).</summary>
+      public static bool OverSamePage(IGxContext context, string url)
+      {
+         HttpContext http = context?.HttpContext;
+         return http != null && context is GxContext gx && gx.WillRedirect() && PageName(url) == PageName(http.Request.Path);
+      }
+
       /// <summary>A redirect answer: the status and the location, with nothing else written.</summary>
       static void Redirect(HttpContext http, string url, int status)
       {
