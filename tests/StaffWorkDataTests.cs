@@ -11,8 +11,8 @@ namespace Tests
    /// <summary>
    /// The employee's work data (fundatoslaborables, prefix W0095) inside the staff record
    /// (ficfuncional): the employee's positions from CargosFu; Agregar and a row's Modificar open
-   /// carfu in a window, whose save (and the window of attribute values it opens) returns to the
-   /// record; a row's Eliminar asks confirm and deletes through pelimcarfuncionario.
+   /// carfu in a window over the record, whose save opens the window of attribute values in its place,
+   /// which closes on the record; a row's Eliminar asks confirm and deletes through pelimcarfuncionario.
    /// </summary>
    public class StaffWorkDataTests
    {
@@ -53,8 +53,10 @@ namespace Tests
          Page values = browser.Get(() => new funatrvalores(), toValues.Location);
          Dictionary<string, string> confirmValues = values.FormWith("EENTER.");
          Page back = browser.Post(() => new funatrvalores(), values.Action, confirmValues);
+         // The window shows over the record that the button also called: when it closes, the browser goes there.
+         Assert.Equal(302, back.Status);
          Assert.StartsWith("ficfuncional.aspx?", back.Location);
-         return browser.Post(() => new ficfuncional(), back.Location, confirmValues);
+         return browser.Get(() => new ficfuncional(), back.Location);
       }
 
       [Fact]
