@@ -87,7 +87,7 @@ namespace GeneXus.Programs {
          endTrnMsgTxt = "";
          endTrnMsgCod = "";
          GXEncryptionTmp = "";
-         AV22Window = new GeneXus.Application.GXWindow();
+         AV22Window = new GXWindow();
          AV12DocVtoDLT = DateTime.MinValue;
          GXt_char2 = "";
          GXt_char3 = "";
@@ -303,7 +303,7 @@ namespace GeneXus.Programs {
    /// </summary>
    public class documentos__tellavio_master : GeneXus.Data.NTier.DataStoreHelperBase, IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+      private static GeneXus.Data.NTier.CursorDef[] def ;
 
       public ICursor[] getCursors( )
       {
@@ -317,7 +317,7 @@ namespace GeneXus.Programs {
          // Later calls leave it alone.
          if ( def == null )
          {
-            def = new GeneXus.Data.NTier.ADO.CursorDef[ 0] ;
+            def = new GeneXus.Data.NTier.CursorDef[ 0] ;
          }
       }
 
@@ -349,7 +349,7 @@ namespace GeneXus.Programs {
    /// </summary>
    public class documentos__master : GeneXus.Data.NTier.DataStoreHelperBase, IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+      private static GeneXus.Data.NTier.CursorDef[] def ;
 
       public ICursor[] getCursors( )
       {
@@ -362,7 +362,7 @@ namespace GeneXus.Programs {
          // Built once on the first call and shared through the static field.
          if ( def == null )
          {
-            def = new GeneXus.Data.NTier.ADO.CursorDef[ 0] ;
+            def = new GeneXus.Data.NTier.CursorDef[ 0] ;
          }
       }
 

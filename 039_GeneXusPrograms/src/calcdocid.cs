@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using GeneXus.Application;
+using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;

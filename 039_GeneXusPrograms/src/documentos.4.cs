@@ -503,7 +503,7 @@ namespace GeneXus.Programs
 				// GXt_int1 is a temporary for the out parameter, so A1147DocId is assigned only
 				// once calcdocid returns.
 				GXt_int1 = A1147DocId;
-				new calcdocid(context ).execute( ref  A81FunId, out  GXt_int1) ;
+				new calcdocid(context ).execute(  A81FunId, out  GXt_int1) ;
 				A1147DocId = GXt_int1;
 				AssignAttri("", false, "A1147DocId", StringUtil.LTrimStr( (decimal)(A1147DocId), 4, 0));
 			}

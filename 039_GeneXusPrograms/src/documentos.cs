@@ -1,4 +1,5 @@
 using System;
+using GeneXus.Application;
 using GeneXus.Programs;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
@@ -722,6 +723,6 @@ namespace GeneXus.Programs {
       private DateTime[] T00323_A1150DocVto ;
       private short[] T00323_A1153TDocId ;
       private string[] T00323_A1157PaiDocId ;
-      private GeneXus.Application.GXWindow AV22Window ;
+      private GXWindow AV22Window ;
    }
 }

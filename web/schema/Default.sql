@@ -367,7 +367,9 @@ CREATE TABLE IF NOT EXISTS DOCUMENT (
    TDocId INTEGER,
    DocNro TEXT COLLATE NOCASE,
    DocVto DATE,
-   PaiDocId TEXT COLLATE NOCASE
+   PaiDocId TEXT COLLATE NOCASE,
+   DocCat TEXT COLLATE NOCASE,
+   DocControl TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
@@ -1003,7 +1005,8 @@ CREATE TABLE IF NOT EXISTS NotifAG (
 );
 
 -- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
--- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type).
+-- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type)
+-- and whether it has an expiry date (039's documentos, TDocVto "S").
 CREATE TABLE IF NOT EXISTS Parentes (
    PrtId  INTEGER NOT NULL PRIMARY KEY,
    PrtDes TEXT COLLATE NOCASE NOT NULL
@@ -1012,7 +1015,8 @@ CREATE TABLE IF NOT EXISTS Parentes (
 CREATE TABLE IF NOT EXISTS TipDocum (
    TDocId  INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
-   TDocObl INTEGER
+   TDocObl INTEGER,
+   TDocVto TEXT COLLATE NOCASE
 );
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
