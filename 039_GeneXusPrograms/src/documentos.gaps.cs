@@ -415,6 +415,11 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "</tr>") ;
          context.WriteHtmlText( "<tr class='Table'>") ;
          context.WriteHtmlText( "<td class='Table'>") ;
+         sStyleString = "";
+         if ( tblOcultas_Visible == 0 )
+         {
+            sStyleString = sStyleString + "display:none;";
+         }
          GxWebStd.gx_table_start( context, tblOcultas_Internalname, tblOcultas_Internalname, "", "Table", 0, "", "", 1, 2, sStyleString, "", "", 0);
          context.WriteHtmlText( "<tbody>") ;
          context.WriteHtmlText( "<tr>") ;
