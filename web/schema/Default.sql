@@ -367,7 +367,9 @@ CREATE TABLE IF NOT EXISTS DOCUMENT (
    TDocId INTEGER,
    DocNro TEXT COLLATE NOCASE,
    DocVto DATE,
-   PaiDocId TEXT COLLATE NOCASE
+   PaiDocId TEXT COLLATE NOCASE,
+   DocCat TEXT COLLATE NOCASE,
+   DocControl TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
@@ -1010,7 +1012,8 @@ CREATE TABLE IF NOT EXISTS NotifAG (
 );
 
 -- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
--- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type).
+-- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type)
+-- and whether it has an expiry date (039's documentos, TDocVto "S").
 CREATE TABLE IF NOT EXISTS Parentes (
    PrtId  INTEGER NOT NULL PRIMARY KEY,
    PrtDes TEXT COLLATE NOCASE NOT NULL
@@ -1019,7 +1022,8 @@ CREATE TABLE IF NOT EXISTS Parentes (
 CREATE TABLE IF NOT EXISTS TipDocum (
    TDocId  INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
-   TDocObl INTEGER
+   TDocObl INTEGER,
+   TDocVto TEXT COLLATE NOCASE
 );
 
 -- Part 064 (fundatoslaborables): the employee's place, schedule, place of payment and schedule
