@@ -167,6 +167,10 @@ namespace GeneXus.Reorganization { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.XForms { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Xsd { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Sdt { internal class NamespaceAnchor {} }
+namespace GeneXus.WW { internal class NamespaceAnchor {} }
+namespace GeneXus.WW.SDT { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.GXChart { internal class NamespaceAnchor {} }
 namespace SpreadsheetTools.Model { internal class NamespaceAnchor {} }
 namespace SpreadsheetTools.Helpers { internal class NamespaceAnchor {} }
 namespace OfficeOpenXml { internal class NamespaceAnchor {} }
