@@ -133,7 +133,7 @@ namespace GeneXus.Programs
       private IGxDataStore dsTELLAVIO_MASTER ;
       private IGxDataStore dsMaster ;
       private IGxDataStore dsDefault ;
-      private GeneXus.Http.IGxSession AV23WebSession ;
+      private GeneXus.Application.IGxSession AV23WebSession ;
 		private SdtsdtGlobal AV13SdtGlobal ;
 	}
 

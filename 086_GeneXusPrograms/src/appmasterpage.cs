@@ -114,7 +114,7 @@ namespace GeneXus.Programs {
          string page;
          switch ( id )
          {
-            case "FICFUN" : page = "ficfuncional"; break;
+            case "FICFUN" : page = "lisficfuncional"; break;
             case "BUSCAR" : page = "funbuscar"; break;
             case "DOCVENC" : page = "vencdoc"; break;
             case "DOCVENCCUMPLE" : page = "venccumple"; break;

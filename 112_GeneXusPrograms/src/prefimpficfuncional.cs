@@ -1981,8 +1981,8 @@ namespace GeneXus.Programs {
 			AV13OK = "";
 			AV30nomArchPDF = "";
 			AV28archPDF = "";
-			AV27HttpRequest = new GeneXus.Http.Server.GxHttpRequest( context);
-			AV24Window = new GeneXus.Application.GXWindow();
+			AV27HttpRequest = new GeneXus.Http.GxHttpRequest( context);
+			AV24Window = new GeneXus.Utils.GXWindow();
 			GXt_char5 = "";
 			GXt_char4 = "";
 			GXt_char2 = "";
@@ -2156,9 +2156,9 @@ namespace GeneXus.Programs {
 		private GeneXus.WebControls.GXCheckbox chkavPidedatosmedicos ;
 		private GeneXus.Application.msglist BackMsgLst ;
 		private GeneXus.Application.msglist LclMsgLst ;
-		private GeneXus.Http.Server.GxHttpRequest AV27HttpRequest ;
+		private GeneXus.Http.GxHttpRequest AV27HttpRequest ;
 		private GeneXus.Http.GXWebForm Form ;
-		private GeneXus.Application.GXWindow AV24Window ;
+		private GeneXus.Utils.GXWindow AV24Window ;
 	}
 
 }

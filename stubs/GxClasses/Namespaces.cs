@@ -182,3 +182,7 @@ namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }

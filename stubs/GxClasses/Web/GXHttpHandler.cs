@@ -168,6 +168,8 @@ namespace GeneXus.Http
       public void flushBuffer() { }
 
       public string formatLink(string link) => link;
+      /// <summary>A link with its parameters by position (each given already encoded); their names go unused.</summary>
+      public string formatLink(string link, object[] parms, string[] names) => link + "?" + string.Join(",", parms ?? new object[0]);
       public static string UrlEncode(string s) => HttpUtility.UrlEncode(s ?? "");
 
       /// <summary>Encrypts the text to URL-safe Base64 (without its '=' padding) with the session key.</summary>
@@ -236,5 +238,7 @@ namespace GeneXus.Http
       readonly IGxContext _context;
       public GxHttpRequest(IGxContext context) { _context = context; }
       public string Method => _context.GetRequestMethod();
+      /// <summary>The application's virtual path without its last slash ("" at the site's root).</summary>
+      public string ScriptPath => (_context.HttpContext?.Request.ApplicationPath ?? "").TrimEnd('/');
    }
 }
