@@ -157,7 +157,9 @@ namespace Tests
          Page done = Generate(browser, "2001", "2006");
 
          Assert.Equal(new[] { "25 1 3 UTU C 2001 2006 Bachillerato lote 25", "26 1 3 UTU C 2001 2006 Bachillerato lote 26" }, Db.Column(folder, Education));
-         Assert.StartsWith("gentegh1.aspx?", done.Location);
+         // The message opens over the page that the event calls, where the browser goes when it closes.
+         Page message = browser.Get(() => new msgbox(), done.Location);
+         Assert.StartsWith("gentegh1.aspx?", browser.Post(() => new msgbox(), message.Action, message.FormWith("E'ACEPTAR'.")).Location);
       }
 
       [Fact]
