@@ -190,3 +190,7 @@ namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
 namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }
