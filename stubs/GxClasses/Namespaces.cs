@@ -196,3 +196,7 @@ namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
 namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }
