@@ -133,6 +133,7 @@ namespace GeneXus.Programs {
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "capacurso"; break;
+            case "CAPAPLAN" : page = "plancapacitacion.capacab"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
             case "Diccionario competencias" : page = "codiccio"; break;

@@ -318,7 +318,7 @@ namespace GeneXus.Programs.plancapacitacion {
          {
             // The master page is loaded by name through reflection and shares this request's data
             // stores and HTTP context.
-            MasterPageObj = ((GeneXus.Http.GXMasterPage) (GeneXus.Metadata.ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)})));
+            MasterPageObj = ((GeneXus.Http.GXMasterPage) (ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)})));
             MasterPageObj.setDataArea(this,false);
             ValidateSpaRequest();
             MasterPageObj.webExecute();

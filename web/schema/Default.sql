@@ -1034,6 +1034,7 @@ CREATE TABLE IF NOT EXISTS CapaLin (
    CapaLinFRD DATE,
    CapaLinFF  DATE,
    CapaLinFRH DATE,
+   EstadoOrde INTEGER,
    PRIMARY KEY (CapaCabId, CapaLinId)
 );
 
@@ -1052,4 +1053,26 @@ CREATE TABLE IF NOT EXISTS EdFunCap (
    CapaCabId INTEGER NOT NULL,
    CapaLinId INTEGER NOT NULL,
    PRIMARY KEY (FunId, CapaCabId, CapaLinId)
+);
+
+-- Parts 091 and 092 (capacab, capacab_bc, pimpplancapa): the training plans (CapaCab), and the course
+-- attachments of a plan (FichaCur) that keep a plan from being deleted; CapaLin's EstadoOrde (3 finished)
+-- gives a plan's progress (kpi_avance).
+CREATE TABLE IF NOT EXISTS CapaCab (
+   CapaCabId  INTEGER NOT NULL PRIMARY KEY,
+   CabFecCrea DATETIME,
+   CabFecUltM DATETIME,
+   CapaCabNom TEXT COLLATE NOCASE,
+   CapaFecIni DATE,
+   CapaFecFin DATE,
+   CapaFecMax DATE,
+   CabOrigen  TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS FichaCur (
+   CapaCabId  INTEGER NOT NULL,
+   CurId      INTEGER NOT NULL,
+   CorrAdjCur INTEGER NOT NULL,
+   DocAdjCur  TEXT COLLATE NOCASE,
+   PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );

@@ -391,6 +391,15 @@ namespace GeneXus.Application
       public string getItemValue(int i) => i >= 1 && i <= _values.Count ? _values[i - 1] : "";
       public void removeAllItems() { Clear(); }
       public new void Clear() { base.Clear(); _values.Clear(); }
+      /// <summary>The messages as a JSON array of objects with their id (code) and description.</summary>
+      public string ToJSonString(bool includeState)
+      {
+         System.Text.StringBuilder sb = new System.Text.StringBuilder("[");
+         for (int i = 0; i < Count; i++)
+            sb.Append(i == 0 ? "" : ",").Append("{\"Id\":\"").Append(JsonText(getItemValue(i + 1))).Append("\",\"Type\":1,\"Description\":\"").Append(JsonText(this[i])).Append("\"}");
+         return sb.Append("]").ToString();
+      }
+      static string JsonText(string s) => (s ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"");
    }
 
    public interface IGxSession

@@ -13,6 +13,7 @@ namespace GeneXus.Utils
       void LoadKey(object[] key);
       void Save();
       bool Insert();
+      bool Update();
       int Errors();
       msglist GetMessages();
       string GetMode();
@@ -41,6 +42,10 @@ namespace GeneXus.Utils
 
       public void Save() { getTransaction().Save(); }
       public bool Insert() => getTransaction().Insert();
+      public bool Update() => getTransaction().Update();
+      /// <summary>Whether the last Save, Insert or Update raised no error.</summary>
+      public bool Success() => getTransaction().Errors() == 0;
+      public msglist GetMessages() => getTransaction().GetMessages();
 
       /// <summary>A property that was given a value (UpdateDirties copies only those).</summary>
       protected void SetDirty(string name) { _dirty.Add(name); }
