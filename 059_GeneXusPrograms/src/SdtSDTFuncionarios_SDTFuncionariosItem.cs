@@ -58,16 +58,24 @@ namespace GeneXus.Programs
 			set { gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Marcado = value; }
 		}
 
+		public string gxTpr_Funidstr
+		{
+			get { return gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funidstr ; }
+			set { gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funidstr = value; }
+		}
+
 		public void initialize( )
 		{
 			gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funapenom = "";
 			gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Edobservaciones = "";
 			gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funcardesc1 = "";
+			gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funidstr = "";
 		}
 
 		protected int gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funid ;
 		protected string gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funapenom ;
 		protected string gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Edobservaciones ;
+		protected string gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funidstr ;
 		protected short gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Marcado ;
 		protected short gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funcarid ;
 		protected string gxTv_SdtSDTFuncionarios_SDTFuncionariosItem_Funcardesc1 ;

@@ -28,7 +28,7 @@ namespace GeneXus.Programs
          // CurrentItem is left as it was. An empty collection never gets a current item.
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          // Cleared before the subroutine so that only S112 can raise it during this event.
          returnInSub = false;
@@ -83,7 +83,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          // String comparison, as with the other flag filters.
@@ -121,7 +121,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( StringUtil.StrCmp(AV21FunMenJor, AV63FunMenJorAnt) != 0 )
@@ -158,7 +158,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( StringUtil.StrCmp(AV22CCIdDesde, AV64CCIdDesdeAnt) != 0 )
@@ -194,7 +194,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( StringUtil.StrCmp(AV24CCIdHasta, AV65CCIdHastaAnt) != 0 )
@@ -231,7 +231,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( ( AV26CarIdDesde != AV66CarIdDesdeAnt ) )
@@ -268,7 +268,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( ( AV27CarIdHasta != AV67CarIdHastaAnt ) )
@@ -304,7 +304,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( ( AV8TraIdDesde != AV68TraIdDesdeAnt ) )
@@ -340,7 +340,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( ( AV30TraIdHasta != AV69TraIdHastaAnt ) )
@@ -376,7 +376,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( ( AV16CobIdDesde != AV70CobIdDesdeAnt ) )
@@ -412,7 +412,7 @@ namespace GeneXus.Programs
          AV118GXV1 = (int)(nGXsfl_143_idx+GRDFUNCIONARIOS_nFirstRecordOnPage);
          if ( ( AV118GXV1 > 0 ) && ( AV49SDTFuncionarios.Count >= AV118GXV1 ) )
          {
-            AV49SDTFuncionarios.CurrentItem = (GeneXus.Utils.IGxXMLSerializable)(((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
+            AV49SDTFuncionarios.CurrentItem = (((SdtSDTFuncionarios_SDTFuncionariosItem)AV49SDTFuncionarios.Item(AV118GXV1)));
          }
          returnInSub = false;
          if ( ( AV32CobIdHasta != AV71CobIdHastaAnt ) )

@@ -5,6 +5,7 @@ using GeneXus.Db;
 using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Application;
 using GeneXus.Http;
 namespace GeneXus.Programs
 {

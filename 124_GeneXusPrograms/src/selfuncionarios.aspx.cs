@@ -11,7 +11,7 @@ using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http;
 using GeneXus.Data;
-using GxEncryptionKey = GeneXus.Security.GxEncryptionKey;
+using GxEncryptionKey = GeneXus.Encryption.Crypto;
 using GeneXus.Programs;
 namespace GeneXus.Programs {
    public partial class selfuncionarios : GXDataArea , System.Web.SessionState.IRequiresSessionState

@@ -182,3 +182,6 @@ namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Store { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.Loader { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DynamicSchema { internal class NamespaceAnchor {} }

@@ -1053,3 +1053,20 @@ CREATE TABLE IF NOT EXISTS EdFunCap (
    CapaLinId INTEGER NOT NULL,
    PRIMARY KEY (FunId, CapaCabId, CapaLinId)
 );
+
+-- Part 124 (selfuncionarios: the choice of employees filters by them; the same tables as part 122's): the
+-- branches, places of payment and schedule groups.
+CREATE TABLE IF NOT EXISTS Locales (
+   LocId   INTEGER NOT NULL PRIMARY KEY,
+   LocDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS LugarCob (
+   CobId   INTEGER NOT NULL PRIMARY KEY,
+   CobDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS GrupoHor (
+   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHDesc TEXT COLLATE NOCASE
+);
