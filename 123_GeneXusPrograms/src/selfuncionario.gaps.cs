@@ -158,6 +158,7 @@ namespace GeneXus.Programs {
       public override void RenderHtmlContent( )
       {
          E130T2 ();
+         GxWebStd.gx_msg_list( context, "", context.GX_msglist.DisplayMode, "", "ErrorViewer", "", "false");
          GxWebStd.gx_table_start( context, tblTable1_Internalname, tblTable1_Internalname, "", "Table", 0, "", "", 1, 2, "", "", "", 0);
          context.WriteHtmlText( "<tbody><tr><td>") ;
          GxWebStd.gx_label_ctrl( context, lblTextblock1_Internalname, "Estado", "", "", "", "'',false,''", "", "TextBlock", 0, "", 1, 1, 0, 0, "HLP_SelFuncionario.htm");
