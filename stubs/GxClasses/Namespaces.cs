@@ -194,3 +194,6 @@ namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }
+namespace GeneXus.Store { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.Loader { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DynamicSchema { internal class NamespaceAnchor {} }

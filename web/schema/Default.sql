@@ -396,28 +396,28 @@ CREATE TABLE IF NOT EXISTS MEDANT (
 
 -- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
 CREATE TABLE IF NOT EXISTS EDUCACIO (
-   FunId      INTEGER,
-   EdId       INTEGER,
-   NiId       INTEGER,
-   InsId      TEXT COLLATE NOCASE,
+   FunId INTEGER,
+   EdId INTEGER,
+   NiId INTEGER,
+   InsId TEXT COLLATE NOCASE,
    EduInsDesc TEXT COLLATE NOCASE,
-   CarrId     TEXT COLLATE NOCASE,
+   CarrId TEXT COLLATE NOCASE,
    EduCarrDes TEXT COLLATE NOCASE,
-   EdInicio   INTEGER,
+   EdInicio INTEGER,
    EdFinaliza INTEGER,
-   EdCompl    TEXT COLLATE NOCASE,
+   EdCompl TEXT COLLATE NOCASE,
    EdUltAprob INTEGER,
    EdCargaHor INTEGER,
    EdObservac TEXT COLLATE NOCASE,
-   ArId       INTEGER,
+   ArId INTEGER,
    EdCntMatAp INTEGER,
    EdUltAprTi TEXT COLLATE NOCASE,
-   PaiIdEdu   TEXT COLLATE NOCASE
+   PaiIdEdu TEXT COLLATE NOCASE
 );
 
 -- Part 041 (educacio): the institutions that an employee's education names.
 CREATE TABLE IF NOT EXISTS EduInsti (
-   InsId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   InsId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    InsDesc TEXT COLLATE NOCASE NOT NULL
 );
 
@@ -431,17 +431,17 @@ CREATE VIEW IF NOT EXISTS vEduNoFormalGrilla AS
 
 -- Parts 043, 071 (eduidiomas, genanoeducacion): an employee's languages.
 CREATE TABLE IF NOT EXISTS EDUIDIOM (
-   FunId      INTEGER,
-   EdIdiId    INTEGER,
-   EduIDIId   INTEGER,
-   EdIdiLee   INTEGER,
+   FunId INTEGER,
+   EdIdiId INTEGER,
+   EduIDIId INTEGER,
+   EdIdiLee INTEGER,
    EdIdiHabla INTEGER,
    EdIdiEscri INTEGER,
-   InsId      TEXT COLLATE NOCASE,
+   InsId TEXT COLLATE NOCASE,
    IdiInsDesc TEXT COLLATE NOCASE,
    EdIdiAnios INTEGER,
-   IDIEId     INTEGER,
-   EdIdiObs   TEXT COLLATE NOCASE
+   IDIEId INTEGER,
+   EdIdiObs TEXT COLLATE NOCASE
 );
 
 -- Part 061 (funbuscaficha, limpiawbusq, funbuscar): the employees that a search found, under the session's
@@ -515,14 +515,14 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
 
 -- Part 073 (genanolegajo): the notes in an employee's record, with the columns that its inserts name.
 CREATE TABLE IF NOT EXISTS FICHA (
-   FunId      INTEGER,
-   FicCorrel  INTEGER,
-   FicFec     DATE,
-   FicCod     TEXT COLLATE NOCASE,
-   FicAnot    TEXT COLLATE NOCASE,
-   FicNumero  NUMERIC,
+   FunId INTEGER,
+   FicCorrel INTEGER,
+   FicFec DATE,
+   FicCod TEXT COLLATE NOCASE,
+   FicAnot TEXT COLLATE NOCASE,
+   FicNumero NUMERIC,
    FicAdjunto TEXT COLLATE NOCASE,
-   FicCorLiq  INTEGER,
+   FicCorLiq INTEGER,
    FicFecLeid DATETIME,
    FicHorLeid TEXT COLLATE NOCASE
 );
@@ -640,12 +640,12 @@ CREATE TABLE IF NOT EXISTS EVOBJRES (
    EvOCarId INTEGER,
    EvObId INTEGER,
    EvObDesc TEXT COLLATE NOCASE,
-   EvObNom  TEXT COLLATE NOCASE,
-   EvObRes  INTEGER,
-   EsCOId   INTEGER,
+   EvObNom TEXT COLLATE NOCASE,
+   EvObRes INTEGER,
+   EsCOId INTEGER,
    EvObPond NUMERIC,
    EvObCump NUMERIC,
-   EvObObs  TEXT COLLATE NOCASE
+   EvObObs TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
@@ -709,7 +709,7 @@ CREATE TABLE IF NOT EXISTS EVRESULT (
    EEGId1 INTEGER,
    EvJuiGloba TEXT COLLATE NOCASE NOT NULL DEFAULT '',
    EvFeedback INTEGER,
-   EVODcArId  INTEGER,
+   EVODcArId INTEGER,
    EVODcDepId INTEGER,
    EvCalifREv INTEGER NOT NULL DEFAULT 0,
    EvFunPubli INTEGER NOT NULL DEFAULT 0,
@@ -924,9 +924,9 @@ CREATE TABLE IF NOT EXISTS Evaluaci (
 );
 
 CREATE TABLE IF NOT EXISTS EscEvGl1 (
-   EEGId      INTEGER NOT NULL,
-   EEGId1     INTEGER NOT NULL,
-   EEGDesc    TEXT COLLATE NOCASE NOT NULL,
+   EEGId INTEGER NOT NULL,
+   EEGId1 INTEGER NOT NULL,
+   EEGDesc TEXT COLLATE NOCASE NOT NULL,
    EEGPostula INTEGER NOT NULL DEFAULT 0,
    PRIMARY KEY (EEGId, EEGId1)
 );
@@ -992,20 +992,20 @@ CREATE VIEW IF NOT EXISTS TELLAVIO_EVALCOMPETENCIA AS
 
 -- Parts 006, 007, 008 (the evaluation analysis): the cost centres (pgetdesccosto).
 CREATE TABLE IF NOT EXISTS CCosto (
-   CCId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CCId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    CCDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS EscEvGlo (
-   EEGId  INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
+   EEGId INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
    EEGNom TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS NotifAG (
-   NotiFunId  INTEGER NOT NULL,
-   NotiFecha  DATE NOT NULL,
-   NotiTipo   TEXT COLLATE NOCASE NOT NULL,
-   NotiDesc   TEXT COLLATE NOCASE,
+   NotiFunId INTEGER NOT NULL,
+   NotiFecha DATE NOT NULL,
+   NotiTipo TEXT COLLATE NOCASE NOT NULL,
+   NotiDesc TEXT COLLATE NOCASE,
    NotiEstado TEXT COLLATE NOCASE,
    NotiFchVis DATETIME,
    PRIMARY KEY (NotiFunId, NotiFecha, NotiTipo)
@@ -1015,12 +1015,12 @@ CREATE TABLE IF NOT EXISTS NotifAG (
 -- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type)
 -- and whether it has an expiry date (039's documentos, TDocVto "S").
 CREATE TABLE IF NOT EXISTS Parentes (
-   PrtId  INTEGER NOT NULL PRIMARY KEY,
+   PrtId INTEGER NOT NULL PRIMARY KEY,
    PrtDes TEXT COLLATE NOCASE NOT NULL
 );
 
 CREATE TABLE IF NOT EXISTS TipDocum (
-   TDocId  INTEGER NOT NULL PRIMARY KEY,
+   TDocId INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
    TDocObl INTEGER,
    TDocVto TEXT COLLATE NOCASE
@@ -1052,29 +1052,29 @@ CREATE TABLE IF NOT EXISTS GruposHo (
 -- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
 -- the columns that its cursors name.
 CREATE TABLE IF NOT EXISTS CapaCurs (
-   CurId      INTEGER NOT NULL PRIMARY KEY,
-   CurNom     TEXT COLLATE NOCASE,
+   CurId INTEGER NOT NULL PRIMARY KEY,
+   CurNom TEXT COLLATE NOCASE,
    CurInterno INTEGER,
-   CurValor   NUMERIC,
+   CurValor NUMERIC,
    CurCHorari INTEGER,
    CurAnotaci INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS CapaLin (
-   CapaCabId  INTEGER NOT NULL,
-   CapaLinId  INTEGER NOT NULL,
-   CurId      INTEGER,
+   CapaCabId INTEGER NOT NULL,
+   CapaLinId INTEGER NOT NULL,
+   CurId INTEGER,
    CapaLinFRD DATE,
-   CapaLinFF  DATE,
+   CapaLinFF DATE,
    CapaLinFRH DATE,
    EstadoOrde INTEGER,
    PRIMARY KEY (CapaCabId, CapaLinId)
 );
 
 CREATE TABLE IF NOT EXISTS CapaLi2 (
-   CapaCabId  INTEGER NOT NULL,
-   CapaLinId  INTEGER NOT NULL,
-   CapaIdRCD  INTEGER NOT NULL,
+   CapaCabId INTEGER NOT NULL,
+   CapaLinId INTEGER NOT NULL,
+   CapaIdRCD INTEGER NOT NULL,
    CapaLinGen INTEGER,
    CapaLinAsi INTEGER,
    CapaLinTip TEXT COLLATE NOCASE,
@@ -1082,7 +1082,7 @@ CREATE TABLE IF NOT EXISTS CapaLi2 (
 );
 
 CREATE TABLE IF NOT EXISTS EdFunCap (
-   FunId     INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
    CapaCabId INTEGER NOT NULL,
    CapaLinId INTEGER NOT NULL,
    PRIMARY KEY (FunId, CapaCabId, CapaLinId)
@@ -1108,4 +1108,9 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    CorrAdjCur INTEGER NOT NULL,
    DocAdjCur  TEXT COLLATE NOCASE,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
+);
+
+CREATE TABLE IF NOT EXISTS GrupoHor (
+   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHDesc TEXT COLLATE NOCASE
 );

@@ -91,12 +91,15 @@ namespace GeneXus.Http
       {
          _nextPar = 0;
          string named = Request?.QueryString[name];
-         if (named != null) return named;
+         if (named != null) { _nextPar = 1; return named; }
          return GetNextPar();
       }
 
+      /// <summary>The next parameter: by position, or in a link of named parameters (formatLink with names), the next one's value.</summary>
       public string GetNextPar()
       {
+         if (Positional.Count == 0 && Request != null && Request.QueryString.HasKeys())
+            return _nextPar < Request.QueryString.Count ? Request.QueryString[_nextPar++] ?? "" : "";
          return _nextPar < Positional.Count ? Positional[_nextPar++] : "";
       }
 
@@ -168,8 +171,13 @@ namespace GeneXus.Http
       public void flushBuffer() { }
 
       public string formatLink(string link) => link;
-      /// <summary>A link with its parameters by position (each given already encoded); their names go unused.</summary>
-      public string formatLink(string link, object[] parms, string[] names) => link + "?" + string.Join(",", parms ?? new object[0]);
+      /// <summary>A link with its parameters by name (a prompt's "gx00j0.aspx?pCarId=5"), as GetPar reads them.</summary>
+      public string formatLink(string link, object[] parms, string[] names)
+      {
+         List<string> pairs = new List<string>();
+         for (int i = 0; i < (parms?.Length ?? 0); i++) pairs.Add((names != null && i < names.Length ? names[i] : "p" + i) + "=" + Convert.ToString(parms[i]));
+         return pairs.Count == 0 ? link : link + "?" + string.Join("&", pairs);
+      }
       public static string UrlEncode(string s) => HttpUtility.UrlEncode(s ?? "");
 
       /// <summary>Encrypts the text to URL-safe Base64 (without its '=' padding) with the session key.</summary>
