@@ -157,6 +157,30 @@ namespace Tests
       public string CookieValue(string name) => _cookies.TryGetValue(name, out string value) ? value : "";
       public Page Post(Func<IHttpHandler> make, string url, IDictionary<string, string> form) => Run(make, url, form ?? new Dictionary<string, string>());
 
+      /// <summary>Posts the form with a file in one of its fields, as a browser posts a form of enctype multipart/form-data.</summary>
+      public Page PostFile(Func<IHttpHandler> make, string url, IDictionary<string, string> form, string field, string fileName, string content)
+      {
+         IHttpHandler page = Program.NewPage(make);
+         int q = url.IndexOf('?');
+         StringWriter output = new StringWriter();
+         HttpContext http = new HttpContext(new MultipartRequest(q < 0 ? url : url.Substring(0, q), q < 0 ? "" : url.Substring(q + 1), form, field, fileName, content, Cookie(), output));
+         HttpContext.Current = http;
+         Page answer = new Page();
+         try
+         {
+            page.ProcessRequest(http);
+            answer.Status = http.Response.StatusCode;
+            answer.Location = http.Response.RedirectLocation?.TrimStart('/');
+            http.Response.Flush();
+         }
+         finally
+         {
+            HttpContext.Current = null;
+         }
+         answer.Html = output.ToString();
+         return answer;
+      }
+
       /// <summary>A file that a page sends (adownload): its bytes, and the header that names it.</summary>
       public byte[] Download(Func<IHttpHandler> make, string url, out string disposition)
       {
@@ -266,6 +290,32 @@ namespace Tests
          if (index == HeaderContentType) return "application/x-www-form-urlencoded";
          if (index == HeaderContentLength) return _body.Length.ToString();
          return null;
+      }
+   }
+
+   /// <summary>A post of a form with a file (multipart/form-data).</summary>
+   class MultipartRequest : Request
+   {
+      const string Boundary = "----gxtestboundary";
+      readonly byte[] _multipart;
+
+      public MultipartRequest(string page, string query, IDictionary<string, string> form, string field, string fileName, string content, string cookie, TextWriter output)
+         : base(page, query, null, cookie, output)
+      {
+         StringBuilder sb = new StringBuilder();
+         foreach (var kv in form)
+            sb.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + kv.Key + "\"\r\n\r\n" + kv.Value + "\r\n");
+         sb.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/plain\r\n\r\n" + content + "\r\n--" + Boundary + "--\r\n");
+         _multipart = Encoding.UTF8.GetBytes(sb.ToString());
+      }
+
+      public override string GetHttpVerbName() => "POST";
+      public override byte[] GetPreloadedEntityBody() => _multipart;
+      public override string GetKnownRequestHeader(int index)
+      {
+         if (index == HeaderContentType) return "multipart/form-data; boundary=" + Boundary;
+         if (index == HeaderContentLength) return _multipart.Length.ToString();
+         return base.GetKnownRequestHeader(index);
       }
    }
 

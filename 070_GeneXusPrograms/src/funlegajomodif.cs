@@ -14,8 +14,8 @@ using GeneXus.Search;
 using GeneXus.Storage;
 using GeneXus.WebControls;
 using GeneXus.Metadata;
-using GxEncryption = GeneXus.Encryption;
 namespace GeneXus.Programs {
+   using GxEncryption = GeneXus.Encryption;
    public partial class funlegajomodif : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {
       /// <summary>

@@ -120,6 +120,7 @@ namespace GeneXus.Programs {
             case "DOCVENCCUMPLE" : page = "venccumple"; break;
             case "ATRADIC" : page = "atribadicionales"; break;
             case "CARGOS" : page = "cargos"; break;
+            case "CODIGOS" : page = "tcodigo"; break;
             case "DESCCARGO" : page = "desccargos"; break;
             case "ORGANIGRAMA" : page = "organigrama"; break;
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;

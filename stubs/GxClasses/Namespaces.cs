@@ -182,3 +182,5 @@ namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.DB { internal class NamespaceAnchor {} }
+namespace GeneXus.Builders { internal class NamespaceAnchor {} }

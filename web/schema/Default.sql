@@ -524,6 +524,22 @@ CREATE TABLE IF NOT EXISTS FICHA (
    FicHorLeid TEXT COLLATE NOCASE
 );
 
+-- Part 125 (tcodigo): the concepts that name a file entry's code (the code's deletion checks them).
+CREATE TABLE IF NOT EXISTS Concept (
+   ConId     INTEGER NOT NULL PRIMARY KEY,
+   ConFicCod TEXT COLLATE NOCASE
+);
+
+-- Parts 069, 070 (funlegajo, funlegajomodif, pdeladjunto, pgrabaadjunto): the documents attached to an entry of an
+-- employee's file, as the reorganization (113) creates Ficha1.
+CREATE TABLE IF NOT EXISTS Ficha1 (
+   FunId      INTEGER NOT NULL,
+   FicCorrel  INTEGER NOT NULL,
+   FicCorrAdj INTEGER NOT NULL,
+   FicDocAdju TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, FicCorrel, FicCorrAdj)
+);
+
 CREATE TABLE IF NOT EXISTS HISTORIA (
    FunId INTEGER
 );

@@ -13,11 +13,32 @@ namespace GeneXus.Utils
       int _next;
       string _delimiter = ",";
 
-      /// <summary>The program names files with backslashes; this machine uses slashes.</summary>
+      /// <summary>
+      /// The program names files with backslashes; this machine uses slashes. Its file names ignore
+      /// case, as Windows' do (a page upper-cases the attachments folder): a folder or file that is
+      /// there under another case is the one named.
+      /// </summary>
       public static string LocalPath(string path)
       {
          if (string.IsNullOrEmpty(path) || Path.DirectorySeparatorChar == '\\') return path ?? "";
-         return path.Replace('\\', '/').Replace("//", "/");
+         path = path.Replace('\\', '/').Replace("//", "/");
+         return Path.IsPathRooted(path) ? MatchCase(path) : path;
+      }
+
+      static string MatchCase(string path)
+      {
+         if (File.Exists(path) || Directory.Exists(path)) return path;
+         string current = "/";
+         foreach (string part in path.Split('/'))
+         {
+            if (part.Length == 0) continue;
+            string next = Path.Combine(current, part);
+            if (!File.Exists(next) && !Directory.Exists(next) && Directory.Exists(current))
+               foreach (string entry in Directory.GetFileSystemEntries(current))
+                  if (string.Equals(Path.GetFileName(entry), part, StringComparison.OrdinalIgnoreCase)) { next = entry; break; }
+            current = next;
+         }
+         return current;
       }
 
       public short dfropen(string file, int length, string fieldDelimiter, string stringDelimiter, string encoding)

@@ -24,6 +24,17 @@ namespace GeneXus.Utils
          if (s.Length == 0 || s.Replace("/", "").Trim().Length == 0) return 1;
          return CToD(s, dateFormat) == DateTime.MinValue ? 0 : 1;
       }
+
+      /// <summary>1 when the text is a date-time (day/month/year, hh:mm:ss) or empty, 0 when it is not one.</summary>
+      public int VCDateTime(string s, int dateFormat, int timeFormat)
+      {
+         s = (s ?? "").Trim();
+         if (s.Length == 0 || s.Replace("/", "").Replace(":", "").Trim().Length == 0) return 1;
+         return CToT(s) == DateTime.MinValue ? 0 : 1;
+      }
+
+      /// <summary>The date-time that the text gives (day/month/year hh:mm:ss); none for empty or wrong text.</summary>
+      public DateTime CToT(string s) => CToT(s, 0);
    }
 
    public static partial class DateTimeUtil

@@ -103,6 +103,9 @@ namespace GeneXus.WebControls
       }
    }
 
+   /// <summary>Whether a grid cell's text wraps (the generated rows name WrapMode.On).</summary>
+   public enum WrapMode { Off, On }
+
    public partial class GXWebColumn
    {
       public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();

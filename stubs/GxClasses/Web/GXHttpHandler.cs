@@ -181,6 +181,7 @@ namespace GeneXus.Http
       public string GetSecureSignedToken(string component, DateTime value, IGxContext ctx) => Crypto.CheckSum(value.ToString("yyyyMMdd"), 32);
       public string GetSecureSignedToken(string component, GxUserType value, IGxContext ctx) => Crypto.CheckSum(value.ToXml(false, true, "", ""), 32);
       public string GetSecureSignedToken<T>(string component, GXBaseCollection<T> value, IGxContext ctx) where T : GxUserType => Crypto.CheckSum(((IGxCollection)value).ToXml(), 32);
+      public string GetSecureSignedToken<T>(string component, GxSimpleCollection<T> value, IGxContext ctx) => Crypto.CheckSum(string.Join(",", value ?? new GxSimpleCollection<T>()), 32);
 
       /// <summary>The hash of the values that the form must post back unchanged (see GXUtil.CheckEncryptedHash).</summary>
       public string GetEncryptedHash(string value, string key) => GXUtil.GetEncryptedHash(value, key);
@@ -236,5 +237,7 @@ namespace GeneXus.Http
       readonly IGxContext _context;
       public GxHttpRequest(IGxContext context) { _context = context; }
       public string Method => _context.GetRequestMethod();
+      /// <summary>The application's virtual path without its last slash ("" at the site's root).</summary>
+      public string ScriptPath => (_context.HttpContext?.Request.ApplicationPath ?? "").TrimEnd('/');
    }
 }

@@ -101,7 +101,11 @@ namespace GeneXus.WebControls
          if (_ownCells && !_started) return;
          if (!Writes) return;
          if (_grid != null && _grid.Properties.TryGetValue("Allowselection", out string selection) && selection == "1" && _grid.Properties.TryGetValue("GridName", out string grid))
-            _context.WriteHtmlText("<td><button type=\"submit\" name=\"_EventName\" value=\"E" + grid.ToUpperInvariant() + ".ONLINEACTIVATE." + _grid.Rows.Count.ToString("0000") + "\">&#9658;</button></td>");
+         {
+            // A component's grid posts its event with the component's prefix (its CmpContext).
+            _grid.Properties.TryGetValue("CmpContext", out string cmp);
+            _context.WriteHtmlText("<td><button type=\"submit\" name=\"_EventName\" value=\"" + (cmp ?? "") + "E" + grid.ToUpperInvariant() + ".ONLINEACTIVATE." + _grid.Rows.Count.ToString("0000") + "\">&#9658;</button></td>");
+         }
          _context.WriteHtmlTextNl("</tr>");
       }
 
