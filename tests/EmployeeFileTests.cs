@@ -153,6 +153,39 @@ namespace Tests
       }
 
       [Fact]
+      public void DeletesAnAttachmentOfAnEntryAfterConfirming()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page entry = browser.Get(() => new funlegajomodif(), browser.Link("funlegajomodif", "UPD", "7", "2"));
+         Page toConfirm = browser.Post(() => new funlegajomodif(), entry.Action, entry.FormWith("E'ELIMINARADJUNTO'.0001"));
+         Page confirm = browser.Get(() => new confirm(), toConfirm.Location);
+         Page back = browser.Post(() => new confirm(), confirm.Action, confirm.FormWith("E'SI'."));
+
+         Page after = browser.Post(() => new funlegajomodif(), back.Location, new Dictionary<string, string>());
+
+         Assert.Empty(after.RowValues("vFICDOCADJUNTO_"));
+         Assert.Empty(Db.Column(folder, "SELECT FicDocAdju FROM Ficha1"));
+         Assert.Equal(new[] { "2" }, Db.Column(folder, "SELECT COUNT(*) FROM Ficha WHERE FunId = 7"));
+         Assert.True(File.Exists(Path.Combine(folder, "adjuntos", "Eliminados", "7_acta.txt")));
+         Assert.Contains(Db.Column(folder, "SELECT AudDescrip FROM Auditori"), line => line.StartsWith("Elimina documento adjunto: 7_acta.txt, funcionario = 7, Fecha = 10/05/21"));
+      }
+
+      [Fact]
+      public void KeepsTheFileOfADeletedAttachmentThatAnotherEmployeeNames()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Ficha1 (FunId, FicCorrel, FicCorrAdj, FicDocAdju) VALUES (8, 3, 1, '7_acta.txt')");
+         int funId = 7, ficCorrel = 2, ficCorrAdj = 1;
+         string carpeta = Path.Combine(folder, "adjuntos");
+
+         new pdeladjunto().execute(ref funId, ref ficCorrel, ref ficCorrAdj, ref carpeta);
+
+         Assert.Equal(new[] { "8" }, Db.Column(folder, "SELECT FunId FROM Ficha1"));
+         Assert.True(File.Exists(Path.Combine(folder, "adjuntos", "7_acta.txt")));
+      }
+
+      [Fact]
       public void RefusesAnEntryWithoutCodeOrAnnotationAndWritesNothing()
       {
          string folder = Setup();

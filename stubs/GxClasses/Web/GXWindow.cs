@@ -187,7 +187,23 @@ namespace GeneXus.Http
             stack.RemoveAt(0);
          }
          session.Set(StackKey, string.Join(",", stack));
+         http.Items[OpenedItem] = id;
          context.Redirect(url);
+      }
+
+      const string OpenedItem = "GxWindows.Opened";
+
+      /// <summary>
+      /// The values that the event assigned after it opened the window go into the kept form too:
+      /// the client opens the window when the event's answer has come, with all its values.
+      /// </summary>
+      static void KeepAssigned(IGxContext context, HttpContext http)
+      {
+         if (!(http.Items[OpenedItem] is string id) || !(http.Items[AssignedItem] is Dictionary<string, string> assigned)) return;
+         IGxSession session = context.GetSession();
+         NameValueCollection window = Deserialize(session.Get(WindowKey + id));
+         foreach (var kv in assigned) window["f." + kv.Key] = kv.Value;
+         session.Set(WindowKey + id, Serialize(window));
       }
 
       /// <summary>
@@ -334,6 +350,7 @@ namespace GeneXus.Http
       /// </summary>
       public static void Finish(IGxContext context, HttpContext http)
       {
+         KeepAssigned(context, http);
          if (context is GxContext gx && gx.WillRedirect())
          {
             Redirect(http, gx.RedirectUrl, 302);
