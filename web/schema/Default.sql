@@ -367,7 +367,9 @@ CREATE TABLE IF NOT EXISTS DOCUMENT (
    TDocId INTEGER,
    DocNro TEXT COLLATE NOCASE,
    DocVto DATE,
-   PaiDocId TEXT COLLATE NOCASE
+   PaiDocId TEXT COLLATE NOCASE,
+   DocCat TEXT COLLATE NOCASE,
+   DocControl TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FAMILIAR (
@@ -507,6 +509,7 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    FunPtPais INTEGER,
    FunRubApor INTEGER,
    FunPermane INTEGER,
+   FunImp1 NUMERIC,
    PRIMARY KEY (FunId, FunAL)
 );
 
@@ -541,7 +544,12 @@ CREATE TABLE IF NOT EXISTS Ficha1 (
 );
 
 CREATE TABLE IF NOT EXISTS HISTORIA (
-   FunId INTEGER
+   FunId INTEGER,
+   HPLFch DATE,
+   HCorLiq INTEGER,
+   HCorLin INTEGER,
+   HAL INTEGER,
+   HMovTipo TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS REMUNERA (
@@ -738,7 +746,8 @@ CREATE TABLE IF NOT EXISTS SUPERVI (
 CREATE TABLE IF NOT EXISTS MOVIMIEN (
    MovId INTEGER,
    MovFunId INTEGER,
-   MovFunAL INTEGER
+   MovFunAL INTEGER,
+   MovCant NUMERIC
 );
 
 -- Part 011: the tasks that audit lines name (the audit report).
@@ -1019,7 +1028,8 @@ CREATE TABLE IF NOT EXISTS NotifAG (
 );
 
 -- Parts 055, 056, 065: the kinships of family members (familiar; FAMILIAR above, with the columns that familiar
--- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type).
+-- names), and the types of document with whether one is mandatory (docsobligatorios; DOCUMENT above, with its type)
+-- and whether it has an expiry date (039's documentos, TDocVto "S").
 CREATE TABLE IF NOT EXISTS Parentes (
    PrtId  INTEGER NOT NULL PRIMARY KEY,
    PrtDes TEXT COLLATE NOCASE NOT NULL
@@ -1028,7 +1038,30 @@ CREATE TABLE IF NOT EXISTS Parentes (
 CREATE TABLE IF NOT EXISTS TipDocum (
    TDocId  INTEGER NOT NULL PRIMARY KEY,
    TDocDes TEXT COLLATE NOCASE,
-   TDocObl INTEGER
+   TDocObl INTEGER,
+   TDocVto TEXT COLLATE NOCASE
+);
+
+-- Part 064 (fundatoslaborables): the employee's place, schedule, place of payment and schedule
+-- group, whose descriptions the work data shows.
+CREATE TABLE IF NOT EXISTS Locales (
+   LocId INTEGER NOT NULL PRIMARY KEY,
+   LocDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS Horarios (
+   HorId INTEGER NOT NULL PRIMARY KEY,
+   HorDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS LugarCob (
+   CobId INTEGER NOT NULL PRIMARY KEY,
+   CobDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS GruposHo (
+   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHDesc TEXT COLLATE NOCASE
 );
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
