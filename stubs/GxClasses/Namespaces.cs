@@ -196,7 +196,12 @@ namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
 namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.DB { internal class NamespaceAnchor {} }
+namespace GeneXus.Builders { internal class NamespaceAnchor {} }
 namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }
+namespace GeneXus.Store { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.Loader { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DynamicSchema { internal class NamespaceAnchor {} }
