@@ -40,11 +40,11 @@ namespace Tests
       }
 
       /// <summary>Posts a section's button, fills the criteria page that it opens, confirms it, and posts the search again as the window's return does.</summary>
-      static Page ThroughCriteria<T>(Browser browser, Page search, string button, Func<T> make, Dictionary<string, string> values) where T : IHttpHandler
+      static Page ThroughCriteria<T>(Browser browser, Page search, string button, Func<T> make, Dictionary<string, string> values, string confirm = "E'CONFIRMAR'.") where T : IHttpHandler
       {
          Page toCriteria = browser.Post(() => new funbuscar(), search.Action, search.FormWith(button));
          Page form = browser.Get(() => make(), toCriteria.Location);
-         Dictionary<string, string> post = form.FormWith("E'CONFIRMAR'.");
+         Dictionary<string, string> post = form.FormWith(confirm);
          foreach (var kv in values) post[kv.Key] = kv.Value;
          Page back = browser.Post(() => make(), form.Action, post);
          Assert.Equal(307, back.Status);
@@ -62,23 +62,90 @@ namespace Tests
          return values;
       }
 
+      static Page ThroughPersonalData(Browser browser, Page search, params string[] values) =>
+         ThroughCriteria(browser, search, "E'MODIFDATOS'.", () => new busdatpers(), Values(values), "EENTER.");
+
       [Fact]
-      public void SearchesByPersonalData()
+      public void AddsAPersonalDataCriterionThroughItsPage()
       {
          Setup();
-         // A criterion as busdatpers (part 012, not built) keeps it: names and surnames that contain "sosa".
-         SdtSDTFunBuscar criteria = new SdtSDTFunBuscar(new GxContext());
-         SdtSDTFunBuscar_FunDatPersItem item = new SdtSDTFunBuscar_FunDatPersItem();
-         item.gxTpr_Atributo = "FunNomApe"; item.gxTpr_Compara = 2; item.gxTpr_Valores = "sosa";
-         item.gxTpr_Tabla = "Funciona"; item.gxTpr_Columna = "FunNomApe"; item.gxTpr_Tipodato = "C";
-         criteria.gxTpr_Fundatpers.Add(item, 0);
-         new GxContext().GetSession().Set("SDTFunBuscar", criteria.ToXml(false, true, "", ""));
          Browser browser = new Browser();
 
-         Page found = Search(browser, NewSearch(browser));
+         Page page = ThroughPersonalData(browser, NewSearch(browser), "vFUNNOMAPEVALORES", "sosa");
+         Page found = Search(browser, page);
 
+         Assert.Equal(new[] { "Nombres y apellidos", "Activo/Egresado" }, page.RowValues("CTLDESCRIPCION_"));
          Assert.Equal(new[] { "Sosa, Eva" }, found.RowValues("FUNAPENOM_"));
          Assert.Equal(new[] { "Depósito" }, found.RowValues("vTRADESC_"));
+      }
+
+      [Fact]
+      public void ChangesThePersonalDataCriteria()
+      {
+         Setup();
+         Browser browser = new Browser();
+         Page page = ThroughPersonalData(browser, NewSearch(browser), "vFUNNOMAPEVALORES", "sosa");
+         Page toCriteria = browser.Post(() => new funbuscar(), page.Action, page.FormWith("E'MODIFDATOS'."));
+         Assert.Equal("sosa", browser.Get(() => new busdatpers(), toCriteria.Location).Fields()["vFUNNOMAPEVALORES"]);
+
+         Page changed = ThroughPersonalData(browser, page, "vFUNNOMAPEVALORES", "", "vFUNSEXOVALORES", "M");
+
+         Assert.Equal(new[] { "Sexo", "Activo/Egresado" }, changed.RowValues("CTLDESCRIPCION_"));
+         Assert.Equal(new[] { "Masculino", "T" }, changed.RowValues("vVALORESDATPERS_"));
+         Assert.Equal(new[] { "Gómez, Luis" }, Search(browser, changed).RowValues("FUNAPENOM_"));
+      }
+
+      [Fact]
+      public void RemovesThePersonalDataCriteriaAfterTheConfirmation()
+      {
+         Setup();
+         Browser browser = new Browser();
+         Page page = ThroughPersonalData(browser, NewSearch(browser), "vFUNNOMAPEVALORES", "sosa");
+         Page toConfirm = browser.Post(() => new funbuscar(), page.Action, page.FormWith("E'ELIMINADATOS'."));
+         Page confirmPage = browser.Get(() => new confirm(), toConfirm.Location);
+         Page back = browser.Post(() => new confirm(), confirmPage.Action, confirmPage.FormWith("E'SI'."));
+
+         Page after = browser.Post(() => new funbuscar(), back.Location, new Dictionary<string, string>());
+
+         Assert.Empty(after.RowValues("CTLDESCRIPCION_"));
+         Assert.Equal(3, Search(browser, after).RowValues("FUNAPENOM_").Count);
+      }
+
+      /// <summary>Opens the personal-data page from the search and confirms it with the values given.</summary>
+      static Page ConfirmPersonalData(Browser browser, params string[] values)
+      {
+         Page search = NewSearch(browser);
+         Page toCriteria = browser.Post(() => new funbuscar(), search.Action, search.FormWith("E'MODIFDATOS'."));
+         Page form = browser.Get(() => new busdatpers(), toCriteria.Location);
+         Dictionary<string, string> post = form.FormWith("EENTER.");
+         foreach (var kv in Values(values)) post[kv.Key] = kv.Value;
+         return browser.Post(() => new busdatpers(), form.Action, post);
+      }
+
+      [Fact]
+      public void RefusesABirthDateThatIsNoDate()
+      {
+         Setup();
+         Browser browser = new Browser();
+
+         Page refused = ConfirmPersonalData(browser, "vFUNNOMAPEVALORES", "sosa", "vFUNNACIMVALORES", "31/02/80");
+
+         Assert.Equal(200, refused.Status);
+         Assert.Contains("Nacimiento: Fecha incorrecta", HttpUtility.HtmlDecode(refused.Html));
+         Assert.Empty(NewSearch(browser).RowValues("CTLDESCRIPCION_"));
+      }
+
+      [Fact]
+      public void RefusesEachLocalityNameThatNoLocalityContains()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Localida (LclId, LclNom) VALUES (1, 'Montevideo')");
+         Browser browser = new Browser();
+
+         string html = HttpUtility.HtmlDecode(ConfirmPersonalData(browser, "vLCLDOMNOMVALORES", "video,Rivera").Html);
+
+         Assert.Contains("No existe una localidad que contenga 'Rivera'", html);
+         Assert.DoesNotContain("'video'", html);
       }
 
       [Fact]

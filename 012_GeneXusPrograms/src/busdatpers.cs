@@ -57,6 +57,7 @@ namespace GeneXus.Programs
                   continue;
                }
                AV41SDTFunAtrValores.gxTpr_Items.CurrentItem = ((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV41SDTFunAtrValores.gxTpr_Items.Item(AV46GXV1));
+               ((SdtSDTFunAtrValores_SDTFunAtrValoresItems)AV41SDTFunAtrValores.gxTpr_Items.CurrentItem).gxTpr_Valores = cgiGet( edtavCtlvalores_Internalname);
             }
             // When no grid rows were posted, control properties are still initialised for row
             // "0001" so that later rendering has valid names.

@@ -6,7 +6,8 @@ namespace GeneXus.Programs
 	/// <summary>
 	/// A criterion of the search by personal data: the attribute (Atributo) and its title (Descripcion), the values typed
 	/// (Valores: a list with commas, a range a:b), how they compare (Compara: 0 equal, 1 not equal, 2 contains, 3 does
-	/// not contain), the table and column of the condition, the type of data (C text, N number, F date) and a help text.
+	/// not contain), the table and column of the condition, the type of data (C text, N number, F date), a help text and, for an additional attribute's
+	/// criterion (Atributo FunAtrValores), the attribute (Funaid, set by busdatpers).
 	/// </summary>
 	public class SdtSDTFunBuscar_FunDatPersItem : GxUserType
 	{
@@ -69,6 +70,12 @@ namespace GeneXus.Programs
 			set { gxTv_SdtSDTFunBuscar_FunDatPersItem_Tipodato = value; }
 		}
 
+		public short gxTpr_Funaid
+		{
+			get { return gxTv_SdtSDTFunBuscar_FunDatPersItem_Funaid ; }
+			set { gxTv_SdtSDTFunBuscar_FunDatPersItem_Funaid = value; }
+		}
+
 		public void initialize( )
 		{
 			gxTv_SdtSDTFunBuscar_FunDatPersItem_Atributo = "";
@@ -79,6 +86,7 @@ namespace GeneXus.Programs
 			gxTv_SdtSDTFunBuscar_FunDatPersItem_Tabla = "";
 			gxTv_SdtSDTFunBuscar_FunDatPersItem_Columna = "";
 			gxTv_SdtSDTFunBuscar_FunDatPersItem_Tipodato = "";
+			gxTv_SdtSDTFunBuscar_FunDatPersItem_Funaid = 0;
 		}
 
 		protected string gxTv_SdtSDTFunBuscar_FunDatPersItem_Atributo ;
@@ -89,5 +97,6 @@ namespace GeneXus.Programs
 		protected string gxTv_SdtSDTFunBuscar_FunDatPersItem_Tabla ;
 		protected string gxTv_SdtSDTFunBuscar_FunDatPersItem_Columna ;
 		protected string gxTv_SdtSDTFunBuscar_FunDatPersItem_Tipodato ;
+		protected short gxTv_SdtSDTFunBuscar_FunDatPersItem_Funaid ;
 	}
 }

@@ -182,3 +182,5 @@ namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.HttpHandlerFactory { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Expression { internal class NamespaceAnchor {} }
+namespace GeneXus.Gx.BusinessRules { internal class NamespaceAnchor {} }

@@ -376,6 +376,8 @@ namespace GeneXus.Data.NTier
          sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
          // Text joined with + to a quoted literal (UPPER(x) + ' (ANTERIOR)'): SQLite joins text with ||.
          sql = Regex.Replace(sql, @"\+\s*(?=')", "|| ");
+         // A quoted literal joined with + to a parameter ('%' + @name): the same.
+         sql = Regex.Replace(sql, @"'\s*\+\s*(?=@)", "' || ");
          sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
          // TOP(100) PERCENT (all the rows, so that a derived table may be ordered): no limit.
          sql = Regex.Replace(sql, @"\bTOP\s*\(\s*100\s*\)\s*PERCENT\s+", "", RegexOptions.IgnoreCase);

@@ -168,6 +168,14 @@ namespace GeneXus.Http
       public void flushBuffer() { }
 
       public string formatLink(string link) => link;
+      /// <summary>A link with named parameters (values already URL-encoded): "page.aspx?name=value&amp;...".</summary>
+      public string formatLink(string link, object[] parms, string[] names)
+      {
+         System.Text.StringBuilder sb = new System.Text.StringBuilder(link);
+         for (int i = 0; i < parms.Length; i++)
+            sb.Append(i == 0 ? "?" : "&").Append(names != null && i < names.Length ? names[i] + "=" : "").Append(Convert.ToString(parms[i]));
+         return sb.ToString();
+      }
       public static string UrlEncode(string s) => HttpUtility.UrlEncode(s ?? "");
 
       /// <summary>Encrypts the text to URL-safe Base64 (without its '=' padding) with the session key.</summary>

@@ -5,7 +5,9 @@
 // (AddColumnProperties) and closes the row when the grid takes it (AddRow).
 // A transaction's lines (a row made by GetNew(context), without its grid) are written by the row
 // alone: its <tr>, a <td> for each cell, and a hidden cell for the row's hidden values (between
-// ajax_sending_grid_row(row) and ajax_sending_grid_row(null)). The generator's client script
+// ajax_sending_grid_row(row) and ajax_sending_grid_row(null)). A free-style grid's row (its
+// "row" and "cell" properties, closed by the grid's CloseTag) lays its cells out itself: each
+// "cell" opens a <td> of the item's row, which CloseTag("cell") ends. The generator's client script
 // marks such a row modified (its field nIsMod_<level>_<row>) when a cell changes; here each cell
 // also carries the value it was sent with (gxorig_<cell>), and the handler reads a row whose
 // cells differ from them as modified (GXHttpHandler.cgiGet).
@@ -27,6 +29,7 @@ namespace GeneXus.WebControls
       GXWebGrid _grid;
       bool _ownCells;
       bool _started;
+      bool _free;
 
       public GXWebRow() { }
 
@@ -68,6 +71,16 @@ namespace GeneXus.WebControls
          string sent = null;
          switch (type)
          {
+            case "row":
+               _free = true;
+               return;
+            case "cell":
+               _free = true;
+               _context.WriteHtmlText("<td>");
+               return;
+            case "label":
+               GxWebStd.gx_label_ctrl(_context, S(p, 0), S(p, 1), S(p, 2), S(p, 3), S(p, 4), S(p, 5), S(p, 6), S(p, 7), I(p, 8), S(p, 9), I(p, 10), I(p, 11), I(p, 12), I(p, 13), "");
+               break;
             case "edit":
                // A grid cell is never a password: the flag at that place marks the cells whose
                // Enabled the page changes (as the order of a scale's line).
@@ -89,7 +102,7 @@ namespace GeneXus.WebControls
                break;
          }
          if (_ownCells && sent != null) GxWebStd.gx_hidden_field(_context, "gxorig_" + S(p, 0), sent);
-         _context.WriteHtmlText("</td>");
+         if (!_free) _context.WriteHtmlText("</td>");
       }
 
       /// <summary>
@@ -115,6 +128,11 @@ namespace GeneXus.WebControls
       /// <summary>Every grid is written as HTML (see the top of this file), whatever the page sets.</summary>
       public void SetWrapped(int wrapped) { }
       public int GetWrapped() => 1;
+      /// <summary>Ends a free-style row's cell (see the top of this file); its rows are the item's row.</summary>
+      public void CloseTag(string tag)
+      {
+         if (tag == "cell") _context?.WriteHtmlText("</td>");
+      }
       /// <summary>The values of a grid drawn by client script: none here.</summary>
       public string GridValuesHidden() => "";
    }

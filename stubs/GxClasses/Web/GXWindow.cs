@@ -78,6 +78,7 @@ namespace GeneXus.Http
       const string ReturnedKey = "GxWindows.Returned";
       const string WindowKey = "GxWindow.";
       const string AssignedItem = "GxWindows.Assigned";
+      const string OpenedItem = "GxWindows.Opened";
       const string FormItem = "GxWindows.Form";
       const int MaxOpen = 10;
 
@@ -179,6 +180,7 @@ namespace GeneXus.Http
          IGxSession session = context.GetSession();
          string id = Guid.NewGuid().ToString("N");
          session.Set(WindowKey + id, Serialize(window));
+         http.Items[OpenedItem] = id;
          List<string> stack = Stack(session);
          stack.Add(id);
          while (stack.Count > MaxOpen)
@@ -334,6 +336,15 @@ namespace GeneXus.Http
       /// </summary>
       public static void Finish(IGxContext context, HttpContext http)
       {
+         // The opener's kept form is as the browser holds it after the whole event: the values that
+         // the event assigned after opening the window too.
+         if (http.Items[OpenedItem] is string opened && http.Items[AssignedItem] is Dictionary<string, string> assigned && context.GetSession().Get(WindowKey + opened) != null)
+         {
+            IGxSession session = context.GetSession();
+            NameValueCollection window = Deserialize(session.Get(WindowKey + opened));
+            foreach (var kv in assigned) window["f." + kv.Key] = kv.Value;
+            session.Set(WindowKey + opened, Serialize(window));
+         }
          if (context is GxContext gx && gx.WillRedirect())
          {
             Redirect(http, gx.RedirectUrl, 302);
