@@ -503,8 +503,11 @@ namespace GeneXus.Programs {
          GxWebStd.gx_table_start( context, tblTable3_Internalname, tblTable3_Internalname, "", "Table", 0, "", "", 1, 2, sStyleString, "", "", 0);
          context.WriteHtmlText( "<tbody><tr><td>") ;
          TempTags = "";
+         ClassString = "BtnEnter";
+         StyleString = "";
          GxWebStd.gx_button_ctrl( context, bttButton1_Internalname, "", "Confirmar", bttButton1_Jsonclick, 5, "Confirmar", "", StyleString, ClassString, 1, 1, "standard", "'',false,'EENTER.'", TempTags, "", context.GetButtonType( ), "HLP_BusDatPers.htm");
          context.WriteHtmlText( "</td><td>") ;
+         ClassString = "BtnCancel";
          GxWebStd.gx_button_ctrl( context, bttButton2_Internalname, "", "Cancelar", bttButton2_Jsonclick, 1, "Cancelar", "", StyleString, ClassString, 1, 1, "standard", "'',false,'ECANCEL.'", TempTags, "", context.GetButtonType( ), "HLP_BusDatPers.htm");
          context.WriteHtmlText( "</td></tr></tbody></table>") ;
          wb_table5_163_3F2e( true) ;
