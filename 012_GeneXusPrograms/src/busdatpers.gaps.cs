@@ -488,6 +488,7 @@ namespace GeneXus.Programs {
          ucGxui_panel1.SetProperty("Border", Gxui_panel1_Border);
          ucGxui_panel1.Render(context, "gxui.panel", Gxui_panel1_Internalname, "GXUI_PANEL1Container");
          context.WriteHtmlText( "<div class=\"gx_usercontrol_child\" id=\"GXUI_PANEL1ContainerBody\" style=\"display:none;\">") ;
+         GridatradicContainer.SetIsFreestyle(true);
          GxWebStd.gx_table_start( context, subGridatradic_Internalname, subGridatradic_Internalname, "", subGridatradic_Class, 0, "", "", 1, 2, "", "", "", 0);
       }
 

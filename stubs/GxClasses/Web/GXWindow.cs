@@ -78,8 +78,8 @@ namespace GeneXus.Http
       const string ReturnedKey = "GxWindows.Returned";
       const string WindowKey = "GxWindow.";
       const string AssignedItem = "GxWindows.Assigned";
-      const string OpenedItem = "GxWindows.Opened";
       const string FormItem = "GxWindows.Form";
+      const string OpenedItem = "GxWindows.Opened";
       const int MaxOpen = 10;
 
       /// <summary>The form that the request reads: the opener's kept form on its return, else the posted one.</summary>
@@ -193,6 +193,22 @@ namespace GeneXus.Http
       }
 
       /// <summary>
+      /// The window that this request opened shows over the page that the same event called
+      /// (CallWebObject): when it closes, the browser goes to that page (a GET), not back to the
+      /// form that opened it.
+      /// </summary>
+      public static void MoveOpener(IGxContext context, string url)
+      {
+         HttpContext http = context?.HttpContext;
+         if (http == null || !(http.Items[OpenedItem] is string id)) return;
+         IGxSession session = context.GetSession();
+         NameValueCollection window = Deserialize(session.Get(WindowKey + id));
+         window["opener"] = url;
+         window["get"] = "1";
+         session.Set(WindowKey + id, Serialize(window));
+      }
+
+      /// <summary>
       /// A page that returns goes back to the window's opener: its values are put into the opener's
       /// kept form, and the answer is a 307 redirect (the browser posts again) to the opener's URL.
       /// False when the page is no open window's popup.
@@ -220,6 +236,7 @@ namespace GeneXus.Http
             for (int n = 0; n < names.Length && n + offset < values.Length; n++)
                PutReturned(back, window["component"] ?? "", names[n], Text(values[n + offset]));
             back["state"] = "returned";
+            back["get"] = window["get"] ?? "";
             session.Set(WindowKey + id, Serialize(back));
             List<string> returned = Returned(session);
             returned.Add(id);
@@ -229,7 +246,7 @@ namespace GeneXus.Http
                returned.RemoveAt(0);
             }
             session.Set(ReturnedKey, string.Join(",", returned));
-            Redirect(http, window["opener"], 307);
+            Redirect(http, window["opener"], window["get"] == "1" ? 302 : 307);
             return true;
          }
          return false;
