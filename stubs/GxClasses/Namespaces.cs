@@ -192,3 +192,7 @@ namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Expression { internal class NamespaceAnchor {} }
 namespace GeneXus.Gx.BusinessRules { internal class NamespaceAnchor {} }
+namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }

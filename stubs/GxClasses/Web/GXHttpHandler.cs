@@ -168,14 +168,8 @@ namespace GeneXus.Http
       public void flushBuffer() { }
 
       public string formatLink(string link) => link;
-      /// <summary>A link with named parameters (values already URL-encoded): "page.aspx?name=value&amp;...".</summary>
-      public string formatLink(string link, object[] parms, string[] names)
-      {
-         System.Text.StringBuilder sb = new System.Text.StringBuilder(link);
-         for (int i = 0; i < parms.Length; i++)
-            sb.Append(i == 0 ? "?" : "&").Append(names != null && i < names.Length ? names[i] + "=" : "").Append(Convert.ToString(parms[i]));
-         return sb.ToString();
-      }
+      /// <summary>A link with its parameters by position (each given already encoded); their names go unused.</summary>
+      public string formatLink(string link, object[] parms, string[] names) => link + "?" + string.Join(",", parms ?? new object[0]);
       public static string UrlEncode(string s) => HttpUtility.UrlEncode(s ?? "");
 
       /// <summary>Encrypts the text to URL-safe Base64 (without its '=' padding) with the session key.</summary>
@@ -244,5 +238,7 @@ namespace GeneXus.Http
       readonly IGxContext _context;
       public GxHttpRequest(IGxContext context) { _context = context; }
       public string Method => _context.GetRequestMethod();
+      /// <summary>The application's virtual path without its last slash ("" at the site's root).</summary>
+      public string ScriptPath => (_context.HttpContext?.Request.ApplicationPath ?? "").TrimEnd('/');
    }
 }
