@@ -128,11 +128,13 @@ namespace GeneXus.Programs {
             case "DOCVENCCUMPLE" : page = "venccumple"; break;
             case "ATRADIC" : page = "atribadicionales"; break;
             case "CARGOS" : page = "cargos"; break;
+            case "CODIGOS" : page = "tcodigo"; break;
             case "DESCCARGO" : page = "desccargos"; break;
             case "ORGANIGRAMA" : page = "organigrama"; break;
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "capacurso"; break;
+            case "CAPAPLAN" : page = "plancapacitacion.capacab"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
             case "Diccionario competencias" : page = "codiccio"; break;

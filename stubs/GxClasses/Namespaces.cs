@@ -192,7 +192,12 @@ namespace GeneXus.Properties { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Expression { internal class NamespaceAnchor {} }
 namespace GeneXus.Gx.BusinessRules { internal class NamespaceAnchor {} }
+namespace GeneXus.DB { internal class NamespaceAnchor {} }
+namespace GeneXus.Builders { internal class NamespaceAnchor {} }
 namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Schema { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.SOAP { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }
+namespace GeneXus.Store { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.Loader { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.DynamicSchema { internal class NamespaceAnchor {} }

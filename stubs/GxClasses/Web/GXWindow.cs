@@ -193,6 +193,19 @@ namespace GeneXus.Http
       }
 
       /// <summary>
+      /// The values that the event assigned after it opened the window go into the kept form too:
+      /// the client opens the window when the event's answer has come, with all its values.
+      /// </summary>
+      static void KeepAssigned(IGxContext context, HttpContext http)
+      {
+         if (!(http.Items[OpenedItem] is string id) || !(http.Items[AssignedItem] is Dictionary<string, string> assigned)) return;
+         IGxSession session = context.GetSession();
+         NameValueCollection window = Deserialize(session.Get(WindowKey + id));
+         foreach (var kv in assigned) window["f." + kv.Key] = kv.Value;
+         session.Set(WindowKey + id, Serialize(window));
+      }
+
+      /// <summary>
       /// The window that this request opened shows over the page that the same event called
       /// (CallWebObject): when it closes, the browser goes to that page (a GET), not back to the
       /// form that opened it.
@@ -353,15 +366,7 @@ namespace GeneXus.Http
       /// </summary>
       public static void Finish(IGxContext context, HttpContext http)
       {
-         // The opener's kept form is as the browser holds it after the whole event: the values that
-         // the event assigned after opening the window too.
-         if (http.Items[OpenedItem] is string opened && http.Items[AssignedItem] is Dictionary<string, string> assigned && context.GetSession().Get(WindowKey + opened) != null)
-         {
-            IGxSession session = context.GetSession();
-            NameValueCollection window = Deserialize(session.Get(WindowKey + opened));
-            foreach (var kv in assigned) window["f." + kv.Key] = kv.Value;
-            session.Set(WindowKey + opened, Serialize(window));
-         }
+         KeepAssigned(context, http);
          if (context is GxContext gx && gx.WillRedirect())
          {
             if (context.nUserReturn == 1) TakePlace(context, http);
