@@ -196,6 +196,8 @@ namespace GeneXus.Data.Cursor { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Synchronization { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.WebSpinEdit { internal class NamespaceAnchor {} }
 namespace GeneXus.Deploy.AzureCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Expression { internal class NamespaceAnchor {} }
+namespace GeneXus.Gx.BusinessRules { internal class NamespaceAnchor {} }
 namespace GeneXus.DB { internal class NamespaceAnchor {} }
 namespace GeneXus.Builders { internal class NamespaceAnchor {} }
 namespace GeneXus.Webx.Authentication { internal class NamespaceAnchor {} }
