@@ -133,3 +133,9 @@ namespace GeneXus.IO { internal class NamespaceAnchor {} }
 namespace GX { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
 namespace GeneXus.MT { internal class NamespaceAnchor {} }
+namespace GeneXus.Controller { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.HttpClient { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.Handling { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Exception { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSystem { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.RestServices { internal class NamespaceAnchor {} }

@@ -51,6 +51,7 @@ namespace GeneXus.Application
 
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, GXWebGrid grid) { }
+      public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, object grid) { }
       /// <summary>Grid lines added on the client (a grid's "add lines"): the form shows what the page draws.</summary>
       public static void DoAjaxAddLines(this IGxContext context, int gridId, int lines) { }
    }

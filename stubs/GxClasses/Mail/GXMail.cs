@@ -85,7 +85,7 @@ namespace GeneXus.Mail
                client.Send(mail);
             }
          }
-         catch (Exception e) when (e is SmtpException || e is FormatException || e is ArgumentException || e is InvalidOperationException || e is IOException)
+         catch (System.Exception e) when (e is SmtpException || e is FormatException || e is ArgumentException || e is InvalidOperationException || e is IOException)
          {
             Error(1, e.Message);
          }

@@ -7,6 +7,7 @@ namespace GeneXus.Utils
    {
       public static int Day(DateTime d) => d == DateTime.MinValue ? 0 : d.Day;
       public static int Year(DateTime d) => d == DateTime.MinValue ? 0 : d.Year;
+      public static int Month(DateTime d) => d == DateTime.MinValue ? 0 : d.Month;
 
       /// <summary>Whole years from the first date to the second (an age on that day).</summary>
       public static int Age(DateTime from, DateTime to)
