@@ -78,6 +78,25 @@ namespace Tests
       }
 
       [Fact]
+      public void ExportsTheResultToASpreadsheet()
+      {
+         Evaluations();
+         Browser browser = new Browser();
+         Page list = browser.Get(() => new evresultobjwc(), List);
+         browser.Post(() => new evresultobjwc(), list.Action, CopyFrom(list, "1"));
+         Page result = browser.Get(() => new evresultcopiaresultado(), "evresultcopiaresultado.aspx");
+         DateTime before = DateTime.Now.AddSeconds(-1);
+
+         Page exported = browser.Post(() => new evresultcopiaresultado(), result.Action, result.FormWith("E'EXPORTAR'."));
+
+         Assert.Contains("Haga clic para descargar el archivo", exported.Html);
+         string file = System.Linq.Enumerable.Single(System.IO.Directory.GetFiles("/tmp", "*_EvResultExpCopiaResultado.xls"), f => System.IO.File.GetLastWriteTime(f) >= before);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(System.IO.File.OpenRead(file)).GetSheetAt(0);
+         Assert.Equal("Ríos, Eva", sheet.GetRow(4).GetCell(0).StringCellValue);
+         Assert.Equal("Ya existe en la evaluación", sheet.GetRow(3).GetCell(5).StringCellValue);
+      }
+
+      [Fact]
       public void AFormAlreadyInTheEvaluationIsNotCopiedAndGetsItsMessage()
       {
          string folder = Evaluations();
