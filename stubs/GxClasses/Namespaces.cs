@@ -207,3 +207,8 @@ namespace GeneXus.XML.XMLReplace { internal class NamespaceAnchor {} }
 namespace GeneXus.Store { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.NTier.Loader { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DynamicSchema { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.HttpClient { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.Handling { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Exception { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSystem { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.RestServices { internal class NamespaceAnchor {} }
