@@ -178,59 +178,16 @@ namespace GeneXus.Programs {
          subGridescalas_Internalname = "GRIDESCALAS_"+sGXsfl_132_fel_idx;
       }
 
-      private short subGridescalas_Backcolorstyle ;
-      private short subGridescalas_Backstyle ;
-      private int AV92GXV1 ;
-      private int AV96GXV5 ;
-      private int subGridescalas_Islastpage ;
-      private int edtavCtlescovid_Enabled ;
-      private int edtavCtlescovpord_Enabled ;
-      private int edtavGuion_Enabled ;
-      private int edtavCtlescovporh_Enabled ;
-      private int edtavCtlescovacl_Enabled ;
-      private int subGridescalas_Backcolor ;
-      private int subGridescalas_Allbackcolor ;
-      private string AV61guion ;
-      private string edtavGuion_Internalname ;
-      private string edtavCtlevobdesc1_Internalname ;
-      private string edtavCtlevobdesc_Internalname ;
-      private string edtavCtlescovid_Internalname ;
-      private string edtavCtlescovpord_Internalname ;
-      private string edtavCtlescovporh_Internalname ;
-      private string edtavCtlescovacl_Internalname ;
-      private string edtavCtlevobcump_Internalname ;
-      private string edtavCtlevobobs_Internalname ;
-      private string subGridescalas_Class ;
-      private string subGridescalas_Linesclass ;
-      private string ROClassString ;
-      private string edtavCtlescovid_Jsonclick ;
-      private string edtavCtlescovpord_Jsonclick ;
-      private string edtavGuion_Jsonclick ;
-      private string edtavCtlescovporh_Jsonclick ;
-      private string edtavCtlescovacl_Jsonclick ;
-      private string lblTextblockevnomobj_Internalname ;
-      private string lblTextblockevrescla_Internalname ;
-      private string lblTextblockevobcump_Internalname ;
-      private string lblTextblockevobpond4_Internalname ;
-      private string lblTextblockevobpond2_Internalname ;
-      private string subGridescalas_Internalname ;
-      private GXWebGrid GridescalasContainer ;
-      private GXWebRow GridescalasRow ;
       /// <summary>
       /// Evaluation results collection; each item is an objective that holds its own Escalas
       /// collection shown in the nested grid.
       /// </summary>
-      private GXBaseCollection<SdtSDTEvObjRes_SDTEvObjResItem> AV57SDTEvObjRes ;
       /// <summary>
       /// One-based index of the current scale row within its grid.
       /// </summary>
-      private int nGXsfl_167_idx ;
       /// <summary>
       /// Four-digit scale index followed by the parent objective suffix; used in the gxrow
       /// attribute and control names.
       /// </summary>
-      private string sGXsfl_167_idx ;
-      private string sGXsfl_132_idx ;
-      private string sGXsfl_132_fel_idx ;
    }
 }

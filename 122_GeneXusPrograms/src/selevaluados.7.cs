@@ -299,214 +299,30 @@ namespace GeneXus.Programs {
       /// disabled. initialize sets all of them to 0, so anything that should be editable must be
       /// enabled again after initialize runs.
       /// </summary>
-      private int edtavEvrfunapenom_Enabled ;
-      private int edtavEvcfunapenom_Enabled ;
-      private int edtavFuncardesc1_Enabled ;
-      private int edtavTradesc_Enabled ;
-      private int edtavFunccdesc_Enabled ;
-      private int edtavLocdesc_Enabled ;
-      private int edtavGhdesc_Enabled ;
-      private int edtavCobdesc_Enabled ;
-      private int edtavCantseleccionados_Enabled ;
-      private int edtavCtlevofunapenom_Enabled ;
-      private int edtavCtlevofunid_Enabled ;
-      private int edtavCtlevocarid_Enabled ;
-      private int edtavCtlevocardesc1_Enabled ;
-      private string gxfirstwebparm ;
-      private string gxfirstwebparm_bkp ;
-      private string AV30FunCCId ;
-      private string AV33GHId ;
-      private string AV18comenzando ;
-      private string AV56Seleccion ;
-      private string AV15carga ;
-      private string A87FunApe1 ;
-      private string A88FunApe2 ;
-      private string A85FunNom1 ;
-      private string A86FunNom2 ;
-      private string A84FunApeNom ;
-      private string AV44terminando ;
-      private string A118FunActEgr ;
-      private string A395GHId ;
-      private string AV59GHSinLugarTra ;
-      private string A126FunCarDesc ;
-      private string A213FunCCId ;
-      private string AV45TraDesc ;
-      private string sDynURL ;
-      private string FormProcess ;
-      private string bodyStyle ;
-      private string GXKey ;
-      private string GXEncryptionTmp ;
-      private string GX_FocusControl ;
-      private string sPrefix ;
-      private string sStyleString ;
-      private string sEvt ;
-      private string EvtGridId ;
-      private string EvtRowId ;
-      private string sEvtType ;
-      private string GXDecQS ;
-      private string AV69EvPermEdicion ;
-      private string AV21EvRFunApeNom ;
-      private string AV66EVCFunApeNom ;
-      private string AV25FunCarDesc1 ;
-      private string AV29FunCCDesc ;
-      private string AV35LocDesc ;
-      private string AV32GHDesc ;
-      private string AV16CobDesc ;
-      private string AV19comenzandoAnt ;
-      private string AV34GHIdAnt ;
-      private string AV31FunCCIdAnt ;
-      private string hsh ;
-      private string scmdbuf ;
-      private string AV10mal ;
-      private string GXt_char15 ;
-      private string GXt_char13 ;
-      private string GXt_char9 ;
-      private string GXt_char8 ;
-      private string GXt_char7 ;
-      private string GXt_char6 ;
-      private string GXt_char5 ;
-      private string GXt_char1 ;
-      private string GXt_char16 ;
       /// <summary>
       /// lV44terminando is kept apart from AV44terminando. The l-prefixed copy is the value bound
       /// into a query, so it can be changed without altering the value shown on screen.
       /// </summary>
-      private string lV44terminando ;
-      private string AV61LugarTraPermiso ;
-      private string AV43selecc ;
-      private string TempTags ;
-      private string ClassString ;
-      private string StyleString ;
-      private string bttButton1_Jsonclick ;
-      private string bttButton2_Jsonclick ;
-      private string subGridevaluados_Linesclass ;
-      private string sImgUrl ;
-      private string lblTextblock2_Jsonclick ;
-      private string lblTextblock10_Jsonclick ;
-      private string lblTextblock11_Jsonclick ;
-      private string imgImgbuscargo_Jsonclick ;
-      private string lblTextblock12_Jsonclick ;
-      private string imgImgbuslugtrab_Jsonclick ;
-      private string lblTextblock13_Jsonclick ;
-      private string imgImgbusccosto_Jsonclick ;
-      private string lblTextblock16_Jsonclick ;
-      private string imgImgbuslocal_Jsonclick ;
-      private string lblTextblock15_Jsonclick ;
-      private string imgImgbusturno_Jsonclick ;
-      private string lblTextblock14_Jsonclick ;
-      private string imgImgbuslugcobro_Jsonclick ;
-      private string bttBtnrenovar_Jsonclick ;
-      private string lblTextblock1_Jsonclick ;
-      private string imgImgbusevaluador_Jsonclick ;
-      private string lblTextblock3_Jsonclick ;
-      private string imgImgbuscoevaluador_Jsonclick ;
-      private string lblTextblock4_Jsonclick ;
-      private string GXCCtl ;
-      private string ROClassString ;
-      private DateTime AV64EvUltFecModEvaluado ;
-      private DateTime A151FunFecBaja ;
-      private DateTime AV49EvFecIni ;
       /// <summary>
       /// AV50fecNull starts at DateTime.MinValue and serves as the empty date to compare against or
       /// assign.
       /// </summary>
-      private DateTime AV50fecNull ;
-      private DateTime A1267EvFecIni ;
-      private bool AV68EvFunPublicar ;
-      private string AV71EvObsPostulado ;
-      private string AV83Imgseleccionar_GXI ;
-      private string AV57imgSeleccionar ;
-      private GXWebGrid GridevaluadosContainer ;
-      private GXWebRow GridevaluadosRow ;
-      private GXWebColumn GridevaluadosColumn ;
-      private GXProperties forbiddenHiddens ;
-      private GXCheckbox chkavCtlselecc ;
-      private GXCombobox dynavCtlevodcarid ;
-      private GXCombobox dynavCtlevodcdepid ;
       /// <summary>
       /// This single provider runs every cursor on the page. All the H004G* buffers below belong to
       /// it and are only valid after its fetch.
       /// </summary>
-      private IDataStoreProvider pr_default ;
       /// <summary>
       /// These are the per-cursor row buffers registered with pr_default in initialize. Their
       /// element types must match the column types of the cursor that fills them.
       /// </summary>
-      private int[] H004G2_A1265EvId ;
-      private DateTime[] H004G2_A1267EvFecIni ;
-      private short[] H004G2_A1272EvMetodo ;
-      private string[] H004G3_A118FunActEgr ;
-      private bool[] H004G3_n118FunActEgr ;
-      private DateTime[] H004G3_A151FunFecBaja ;
-      private bool[] H004G3_n151FunFecBaja ;
-      private short[] H004G3_A522LocId ;
-      private bool[] H004G3_n522LocId ;
-      private string[] H004G3_A395GHId ;
-      private bool[] H004G3_n395GHId ;
-      private short[] H004G3_A524CobId ;
-      private bool[] H004G3_n524CobId ;
-      private short[] H004G3_A129TraId ;
-      private bool[] H004G3_n129TraId ;
-      private short[] H004G3_A125FunCarId ;
-      private bool[] H004G3_n125FunCarId ;
-      private string[] H004G3_A84FunApeNom ;
-      private int[] H004G3_A81FunId ;
-      private short[] H004G3_A82FunAL ;
-      private short[] H004G3_A1484DeptoIdRel ;
-      private bool[] H004G3_n1484DeptoIdRel ;
-      private short[] H004G3_A1485AreaIdRel ;
-      private bool[] H004G3_n1485AreaIdRel ;
-      private string[] H004G3_A126FunCarDesc ;
-      private bool[] H004G3_n126FunCarDesc ;
-      private string[] H004G3_A86FunNom2 ;
-      private bool[] H004G3_n86FunNom2 ;
-      private string[] H004G3_A85FunNom1 ;
-      private bool[] H004G3_n85FunNom1 ;
-      private string[] H004G3_A88FunApe2 ;
-      private bool[] H004G3_n88FunApe2 ;
-      private string[] H004G3_A87FunApe1 ;
-      private bool[] H004G3_n87FunApe1 ;
-      private short[] H004G4_AV20cont ;
-      private short[] H004G5_A1277EvOCarId ;
-      private int[] H004G5_A1273EvOFunId ;
-      private int[] H004G5_A1265EvId ;
-      private int[] H004G5_A1274EvRFunId ;
-      private int[] H004G6_A1274EvRFunId ;
-      private short[] H004G6_A1277EvOCarId ;
-      private int[] H004G6_A1273EvOFunId ;
-      private int[] H004G6_A1265EvId ;
-      private int[] H004G7_A1274EvRFunId ;
-      private short[] H004G7_A1277EvOCarId ;
-      private int[] H004G7_A1273EvOFunId ;
-      private int[] H004G7_A1265EvId ;
       /// <summary>
       /// These message lists are created fresh in initialize, so messages from an earlier request
       /// are not carried into this one.
       /// </summary>
-      private msglist BackMsgLst ;
-      private msglist LclMsgLst ;
-      private short[] H004G8_A1315DCArId ;
-      private string[] H004G8_A1316DCArDesc ;
-      private short[] H004G9_A1315DCArId ;
-      private short[] H004G9_A1317DCDepId ;
-      private string[] H004G9_A1318DCDepDesc ;
-      private short[] H004G10_A1315DCArId ;
-      private string[] H004G10_A1316DCArDesc ;
-      private short[] H004G11_A1315DCArId ;
-      private short[] H004G11_A1317DCDepId ;
-      private string[] H004G11_A1318DCDepDesc ;
       /// <summary>
       /// AV39SDTEvResult is the working list of chosen evaluees, and AV40SDTEvResultAnt is the one
       /// it is compared with. Both must stay non-null because initialize always creates them.
       /// </summary>
-      private GXBaseCollection<SdtSDTEvResult_SDTEvResultItem> AV39SDTEvResult ;
-      private GXBaseCollection<SdtSDTEvResult_SDTEvResultItem> AV40SDTEvResultAnt ;
-      private IGxSession AV11webSession ;
-      private GXWebForm Form ;
-      private GXWindow AV12window ;
-      private SdtsdtGlobal AV58sdtGlobal ;
-      private SdtSDTEvResult_SDTEvResultItem AV41SDTEvResultItem ;
-      private SdtSDTEvResult_SDTEvResultItem AV42SDTEvResultItemAnt ;
    }
 
 }

@@ -332,70 +332,10 @@ namespace GeneXus.Programs
          }
       }
 
-      private short AV63EvMetodo ;
-      private short subGridevaluados_Backcolorstyle ;
-      private short subGridevaluados_Backstyle ;
-      private int AV74GXV1 ;
-      private int subGridevaluados_Islastpage ;
-      private int edtavCtlevofunapenom_Enabled ;
-      private int edtavCtlevofunid_Enabled ;
-      private int edtavCtlevocarid_Enabled ;
-      private int edtavCtlevocardesc1_Enabled ;
-      private int subGridevaluados_Allbackcolor ;
-      private int subGridevaluados_Backcolor ;
-      private string AV69EvPermEdicion ;
-      private string chkavCtlselecc_Internalname ;
-      private string edtavCtlevofunapenom_Internalname ;
-      private string edtavCtlevofunid_Internalname ;
-      private string edtavCtlevocarid_Internalname ;
-      private string edtavCtlevocardesc1_Internalname ;
-      private string dynavCtlevodcarid_Internalname ;
-      private string dynavCtlevodcdepid_Internalname ;
-      private string chkavAutoevaluacion_Internalname ;
-      private string chkavMostrarincluidos_Internalname ;
-      private string chkavMostrarincluidosant_Internalname ;
-      private string ClassString ;
-      private string StyleString ;
-      private string subGridevaluados_Class ;
-      private string subGridevaluados_Linesclass ;
-      private string GXCCtl ;
-      private string ROClassString ;
-      private string edtavCtlevofunapenom_Jsonclick ;
-      private string edtavCtlevofunid_Jsonclick ;
-      private string edtavCtlevocarid_Jsonclick ;
-      private string edtavCtlevocardesc1_Jsonclick ;
-      private string dynavCtlevodcarid_Jsonclick ;
-      private string dynavCtlevodcdepid_Jsonclick ;
-      private bool AV51MostrarIncluidos ;
-      private bool AV62autoevaluacion ;
-      private bool AV52MostrarIncluidosAnt ;
-      private GXWebGrid GridevaluadosContainer ;
-      private GXWebRow GridevaluadosRow ;
-      private GXCheckbox chkavAutoevaluacion ;
-      private GXCombobox cmbavEvpermedicion ;
-      private GXCheckbox chkavMostrarincluidos ;
-      private GXCheckbox chkavCtlselecc ;
-      private GXCombobox dynavCtlevodcarid ;
-      private GXCombobox dynavCtlevodcdepid ;
-      private GXCheckbox chkavMostrarincluidosant ;
-      private GXCombobox cmbavEvmetodo ;
-      private IDataStoreProvider pr_default ;
-      private short[] H004G8_A1315DCArId ;
-      private string[] H004G8_A1316DCArDesc ;
-      private short[] H004G9_A1317DCDepId ;
-      private string[] H004G9_A1318DCDepDesc ;
-      private short[] H004G10_A1315DCArId ;
-      private string[] H004G10_A1316DCArDesc ;
-      private short[] H004G11_A1317DCDepId ;
-      private string[] H004G11_A1318DCDepDesc ;
-      private GXBaseCollection<SdtSDTEvResult_SDTEvResultItem> AV39SDTEvResult ;
       /// <summary>
       /// Starts at 1 to match the 1-based row counter, and sGXsfl_128_idx below holds the same
       /// value in padded form. Keep the two in step.
       /// </summary>
-      private int nGXsfl_128_idx=1 ;
-      private string sGXsfl_128_idx="0001" ;
-      private bool bGXsfl_128_Refreshing=false ;
    }
 
 }
