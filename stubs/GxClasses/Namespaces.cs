@@ -120,6 +120,12 @@ namespace log4net { internal class NamespaceAnchor {} }
 namespace GeneXus.Builder { internal class NamespaceAnchor {} }
 namespace GeneXus.Models { internal class NamespaceAnchor {} }
 namespace GeneXus.WebReports { internal class NamespaceAnchor {} }
+namespace GxEncryption { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.UI { internal class NamespaceAnchor {} }
+namespace GeneXus.WebRemoting { internal class NamespaceAnchor {} }
+namespace GeneXus.WebServices.WSHelper { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.persona_educativa { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Framework { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.WebControls { internal class NamespaceAnchor {} }
 namespace GeneXus.Controls.Web.Transformation { internal class NamespaceAnchor {} }
 namespace GeneXus.Mock.Web { internal class NamespaceAnchor {} }
