@@ -16,9 +16,9 @@ namespace GeneXus.Programs {
 		{
 			context = new GxContext( ) ;
 			DataStoreUtil.LoadDataStores( context);
-			dsTELLAVIO_MASTER = (GeneXus.Data.IGxDataStore)(this.context.GetDataStore("TELLAVIO_MASTER"));
-			dsMaster = (GeneXus.Data.IGxDataStore)(this.context.GetDataStore("Master"));
-			dsDefault = (GeneXus.Data.IGxDataStore)(this.context.GetDataStore("Default"));
+			dsTELLAVIO_MASTER = (IGxDataStore)(this.context.GetDataStore("TELLAVIO_MASTER"));
+			dsMaster = (IGxDataStore)(this.context.GetDataStore("Master"));
+			dsDefault = (IGxDataStore)(this.context.GetDataStore("Default"));
 			IsMain = true ;
 			context.SetDefaultTheme("Humano");
 		}
@@ -27,9 +27,9 @@ namespace GeneXus.Programs {
 		{
 			this.context = context;
 			IsMain = false;
-			dsTELLAVIO_MASTER = (GeneXus.Data.IGxDataStore)(context.GetDataStore("TELLAVIO_MASTER"));
-			dsMaster = (GeneXus.Data.IGxDataStore)(context.GetDataStore("Master"));
-			dsDefault = (GeneXus.Data.IGxDataStore)(context.GetDataStore("Default"));
+			dsTELLAVIO_MASTER = (IGxDataStore)(context.GetDataStore("TELLAVIO_MASTER"));
+			dsMaster = (IGxDataStore)(context.GetDataStore("Master"));
+			dsDefault = (IGxDataStore)(context.GetDataStore("Default"));
 		}
 
 		public void execute( int aP0_EvId ,

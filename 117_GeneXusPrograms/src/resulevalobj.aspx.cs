@@ -32,9 +32,9 @@ namespace GeneXus.Programs
          AV96GXV5 = nGXsfl_167_idx;
          // The scale index is only used when the objective index is also in range, because the
          // scale collection is read through that objective item.
-         if ( ( AV92GXV1 > 0 ) && ( AV57SDTEvObjRes.Count >= AV92GXV1 ) && ( AV96GXV5 > 0 ) && ( ((SdtSDTEvObjRes_SDTEvObjResItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas).Count >= AV96GXV5 ) )
+         if ( ( AV92GXV1 > 0 ) && ( AV57SDTEvObjRes.Count >= AV92GXV1 ) && ( AV96GXV5 > 0 ) && ( ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Count >= AV96GXV5 ) )
          {
-            ((SdtSDTEvObjRes_SDTEvObjResItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas).CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem_EscalasItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Item(AV96GXV5));
+            ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem_EscalasItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Item(AV96GXV5));
          }
          returnInSub = false;
          // "N" means no validation error so far and "S" means at least one was found. Nothing is
@@ -56,7 +56,7 @@ namespace GeneXus.Programs
             // Saves the review header with mode "G". The out and ref values it returns, including
             // the date, are pushed back to the client one by one below so the form shows what was
             // stored.
-            new lgeevaluado(context ).execute( "G", AV14EvId, AV25EvOFunId, AV23EvOCarId, AV29EvRFunId, out  AV85EVODcArId, out  AV84EVODcDepId, out  AV79EVCFunId, ref  AV11EvFec, out  AV30EvRObs, out  AV26EvOObs, out  AV41EvPuntFuertes, out  AV40EvPuntDebiles, out  AV42EvRecomendaciones, out  AV62EvFundExc, out  AV9EvCalifREval, out  AV8EvCalifAEval, out  AV65EvPostulado, out  AV64EvPostFund, out  AV67EEGId1, out  AV71EvUltFecModEvaluado, out  AV77EvJuiGlobal, out  AV80EvFunPublicar, out  AV81EvPermEdicion, out  AV82EvFeedback, out  AV88EvObsPostulado) ;
+            new lgeevaluado(context ).execute( "G", AV14EvId, AV25EvOFunId, AV23EvOCarId, AV29EvRFunId, ref  AV85EVODcArId, ref  AV84EVODcDepId, ref  AV79EVCFunId, ref  AV11EvFec, ref  AV30EvRObs, ref  AV26EvOObs, ref  AV41EvPuntFuertes, ref  AV40EvPuntDebiles, ref  AV42EvRecomendaciones, ref  AV62EvFundExc, ref  AV9EvCalifREval, ref  AV8EvCalifAEval, ref  AV65EvPostulado, ref  AV64EvPostFund, ref  AV67EEGId1, ref  AV71EvUltFecModEvaluado, ref  AV77EvJuiGlobal, ref  AV80EvFunPublicar, ref  AV81EvPermEdicion, ref  AV82EvFeedback, ref  AV88EvObsPostulado) ;
             AssignAttri("", false, "AV85EVODcArId", StringUtil.LTrimStr( (decimal)(AV85EVODcArId), 4, 0));
             AssignAttri("", false, "AV84EVODcDepId", StringUtil.LTrimStr( (decimal)(AV84EVODcDepId), 4, 0));
             AssignAttri("", false, "AV79EVCFunId", StringUtil.LTrimStr( (decimal)(AV79EVCFunId), 9, 0));
@@ -93,7 +93,7 @@ namespace GeneXus.Programs
                GXt_int10 = AV58SDTEvObjResItem.gxTpr_Evobcump;
                GXt_int11 = AV58SDTEvObjResItem.gxTpr_Evobres;
                GXt_char12 = AV58SDTEvObjResItem.gxTpr_Evobobs;
-               new lgeevobjres(context ).execute( "G", AV14EvId, AV25EvOFunId, AV23EvOCarId, AV29EvRFunId, AV58SDTEvObjResItem.gxTpr_Evobid, out  GXt_char7, out  GXt_char8, out  GXt_int3, out  GXt_int9, out  GXt_int10, out  GXt_int11, out  GXt_char12) ;
+               new lgeevobjres(context ).execute( "G", AV14EvId, AV25EvOFunId, AV23EvOCarId, AV29EvRFunId, AV58SDTEvObjResItem.gxTpr_Evobid, ref  GXt_char7, ref  GXt_char8, ref  GXt_int3, ref  GXt_int9, ref  GXt_int10, ref  GXt_int11, ref  GXt_char12) ;
                AV58SDTEvObjResItem.gxTpr_Evobnom = GXt_char7;
                AV58SDTEvObjResItem.gxTpr_Evobdesc = GXt_char8;
                AV58SDTEvObjResItem.gxTpr_Escoid = (short)(GXt_int3);
@@ -170,9 +170,9 @@ namespace GeneXus.Programs
             AV57SDTEvObjRes.CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1));
          }
          AV96GXV5 = nGXsfl_167_idx;
-         if ( ( AV92GXV1 > 0 ) && ( AV57SDTEvObjRes.Count >= AV92GXV1 ) && ( AV96GXV5 > 0 ) && ( ((SdtSDTEvObjRes_SDTEvObjResItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas).Count >= AV96GXV5 ) )
+         if ( ( AV92GXV1 > 0 ) && ( AV57SDTEvObjRes.Count >= AV92GXV1 ) && ( AV96GXV5 > 0 ) && ( ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Count >= AV96GXV5 ) )
          {
-            ((SdtSDTEvObjRes_SDTEvObjResItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas).CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem_EscalasItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Item(AV96GXV5));
+            ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem_EscalasItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Item(AV96GXV5));
          }
          returnInSub = false;
          AV103GXV12 = 1;
@@ -446,9 +446,9 @@ namespace GeneXus.Programs
       {
          returnInSub = false;
          AV96GXV5 = 1;
-         while ( AV96GXV5 <= ((SdtSDTEvObjRes_SDTEvObjResItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas).Count )
+         while ( AV96GXV5 <= ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Count )
          {
-            ((SdtSDTEvObjRes_SDTEvObjResItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas).CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem_EscalasItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Item(AV96GXV5));
+            ((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.CurrentItem = ((SdtSDTEvObjRes_SDTEvObjResItem_EscalasItem)((SdtSDTEvObjRes_SDTEvObjResItem)AV57SDTEvObjRes.Item(AV92GXV1)).gxTpr_Escalas.Item(AV96GXV5));
             if ( ( wbStart != -1 ) )
             {
                wbStart = 167;
