@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data;
+using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Programs;
 using GeneXus.Programs.genexusutilities;
@@ -460,7 +461,7 @@ namespace GeneXus.Programs
 		/// Session access on this page depends on the class implementing IRequiresSessionState.
 		/// Without that marker interface ASP.NET gives the handler no session state.
 		/// </summary>
-		private GeneXus.Http.IGxSession AV9WebSession ;
+		private IGxSession AV9WebSession ;
 		/// <summary>
 		/// All three stores are assigned in both constructors by name, so the names used there must
 		/// match the stores registered in the context.
