@@ -310,7 +310,7 @@ namespace GeneXus.Programs
          GXt_char12 = "Funciona";
          GXt_char8 = "RutaFotos";
          GXt_int11 = 0;
-         new pparlc(context ).execute( ref  GXt_char12, ref  GXt_char8, out  GXt_int11, out  AV51rutafotos) ;
+         new pparlc(context ).execute( ref  GXt_char12, ref  GXt_char8, ref  GXt_int11, ref  AV51rutafotos) ;
          AssignAttri("", false, "AV51rutafotos", AV51rutafotos);
          AV51rutafotos = StringUtil.Trim( AV51rutafotos);
          AssignAttri("", false, "AV51rutafotos", AV51rutafotos);

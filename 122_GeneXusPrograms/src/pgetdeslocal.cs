@@ -22,6 +22,7 @@ namespace GeneXus.Programs
 			return new Cursor[] {new ForEachCursor(def[0])};
 		}
 
+		private static CursorDef[] def;
 		private void cursorDefinitions( )
 		{
 			if ( def == null )

@@ -1,4 +1,5 @@
 using System;
+using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Data;

@@ -158,7 +158,6 @@ namespace GX { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.DbUtils { internal class NamespaceAnchor {} }
 namespace GeneXus.MT { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Events { internal class NamespaceAnchor {} }
-namespace GeneXus.Http.Util { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Notifications { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }

@@ -945,3 +945,36 @@ CREATE TABLE IF NOT EXISTS TipDocum (
    TDocDes TEXT COLLATE NOCASE,
    TDocObl INTEGER
 );
+
+-- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
+-- compliance of objectives with their grades, and the branches, places of payment and schedule
+-- groups that the choice of employees filters by.
+CREATE TABLE IF NOT EXISTS EscCuObj (
+   EsCOId    INTEGER NOT NULL PRIMARY KEY,
+   EsCONom   TEXT COLLATE NOCASE NOT NULL,
+   EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
+);
+
+CREATE TABLE IF NOT EXISTS EsCuObjV (
+   EsCOId    INTEGER NOT NULL,
+   EsCoVId   INTEGER NOT NULL,
+   EsCoVAcl  TEXT COLLATE NOCASE NOT NULL,
+   EsCoVPorD INTEGER,
+   EsCoVPorH INTEGER,
+   PRIMARY KEY (EsCOId, EsCoVId)
+);
+
+CREATE TABLE IF NOT EXISTS Locales (
+   LocId   INTEGER NOT NULL PRIMARY KEY,
+   LocDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS LugarCob (
+   CobId   INTEGER NOT NULL PRIMARY KEY,
+   CobDesc TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS GrupoHor (
+   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHDesc TEXT COLLATE NOCASE
+);

@@ -337,6 +337,8 @@ namespace GeneXus.Application
          if (xml != null) GxWebStd.gx_hidden_field(_context, name, Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)));
       }
       public void ajax_rsp_assign_sdt_attri(string component, bool sendAjax, string name, object value) { }
+      /// <summary>A grid's rows sent as Ajax data: the plain HTML stand-in writes every grid as HTML, so nothing is sent.</summary>
+      public void ajax_rsp_assign_grid(string name, object grid) { }
       public void ajax_rsp_assign_attri(string component, bool sendAjax, string name, string value) { }
 
       GeneXus.WebControls.GXWebRow _sendingRow;

@@ -167,6 +167,13 @@ namespace GeneXus.Http
       public void flushBuffer() { }
 
       public string formatLink(string link) => link;
+      /// <summary>A link with its parameters by name (a prompt's "gx00j0.aspx?pCarId=5"), as GetPar reads them.</summary>
+      public string formatLink(string link, object[] parms, string[] names)
+      {
+         List<string> pairs = new List<string>();
+         for (int i = 0; i < (parms?.Length ?? 0); i++) pairs.Add((names != null && i < names.Length ? names[i] : "p" + i) + "=" + Convert.ToString(parms[i]));
+         return pairs.Count == 0 ? link : link + "?" + string.Join("&", pairs);
+      }
       public static string UrlEncode(string s) => HttpUtility.UrlEncode(s ?? "");
 
       /// <summary>Encrypts the text to URL-safe Base64 (without its '=' padding) with the session key.</summary>

@@ -128,3 +128,22 @@ namespace GeneXus.Utils
       public string Item(int index) => this[index - 1];
    }
 }
+
+namespace GeneXus.WebControls
+{
+   public partial class GXWebGrid
+   {
+      /// <summary>Closes a cell, row or table that a row of a written grid opened (the grid is always written, see the top of this file).</summary>
+      public void CloseTag(string tag)
+      {
+         if (_context == null) return;
+         _context.WriteHtmlText(tag == "cell" ? "</td>" : tag == "row" ? "</tr>" : tag == "table" ? "</table>" : "");
+      }
+   }
+
+   public partial class GXWebRow
+   {
+      /// <summary>A grid inside a row's cell: its rows were written as the page sent them, so nothing is left to write.</summary>
+      public void AddGrid(string name, GXWebGrid grid) { }
+   }
+}
