@@ -212,3 +212,8 @@ namespace GeneXus.Db.Handling { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Exception { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSystem { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.RestServices { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Events { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
+namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
+namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
+namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
