@@ -217,3 +217,9 @@ namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
 namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
+namespace GeneXus.Scheduler { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Text { internal class NamespaceAnchor {} }

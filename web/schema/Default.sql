@@ -1171,3 +1171,20 @@ CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
 );
+
+-- Parts 104 and 106 (seldestinatarios, selgenerico): the external trainers (CapaExt) and the external trainees (CapacExt).
+CREATE TABLE IF NOT EXISTS CapaExt (
+   CapaId INTEGER NOT NULL PRIMARY KEY,
+   CapaFecCre DATETIME,
+   CapaFecUlt DATETIME,
+   CapaDesc TEXT COLLATE NOCASE,
+   CapaOrigen TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CapacExt (
+   CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CapacFecCr DATETIME,
+   CapacFecUl DATETIME,
+   CapacExtNo TEXT COLLATE NOCASE,
+   CapacOrige TEXT COLLATE NOCASE
+);
