@@ -1134,6 +1134,15 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
+-- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
+CREATE TABLE IF NOT EXISTS CapaExt (
+   CapaId     INTEGER NOT NULL PRIMARY KEY,
+   CapaFecCre DATETIME,
+   CapaFecUlt DATETIME,
+   CapaDesc   TEXT COLLATE NOCASE,
+   CapaOrigen TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
