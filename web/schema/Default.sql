@@ -1134,6 +1134,15 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
+-- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
+CREATE TABLE IF NOT EXISTS CapaExt (
+   CapaId     INTEGER NOT NULL PRIMARY KEY,
+   CapaFecCre DATETIME,
+   CapaFecUlt DATETIME,
+   CapaDesc   TEXT COLLATE NOCASE,
+   CapaOrigen TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
@@ -1170,21 +1179,4 @@ CREATE TABLE IF NOT EXISTS LugarCob (
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
-);
-
--- Parts 104 and 106 (seldestinatarios, selgenerico): the external trainers (CapaExt) and the external trainees (CapacExt).
-CREATE TABLE IF NOT EXISTS CapaExt (
-   CapaId INTEGER NOT NULL PRIMARY KEY,
-   CapaFecCre DATETIME,
-   CapaFecUlt DATETIME,
-   CapaDesc TEXT COLLATE NOCASE,
-   CapaOrigen TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS CapacExt (
-   CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
-   CapacFecCr DATETIME,
-   CapacFecUl DATETIME,
-   CapacExtNo TEXT COLLATE NOCASE,
-   CapacOrige TEXT COLLATE NOCASE
 );
