@@ -14,9 +14,6 @@ using GeneXus.Search;
 using GeneXus.Utils;
 using GeneXus.Web;
 using GeneXus.Web.Security;
-using Class = GeneXus.Utils.Class;
-using Path = GeneXus.Utils.Path;
-using File = GeneXus.Utils.File;
 namespace GeneXus.Programs {
    /// <summary>
    /// Builds a single EnvCorreo record holding one line per recipient, either for documents
@@ -500,7 +497,7 @@ namespace GeneXus.Programs {
                AV72GXV3 = 1;
                while ( AV72GXV3 <= AV8Messages.Count )
                {
-                  AV62Message = (SdtMessages_Message)AV8Messages.Item(AV72GXV3);
+                  AV62Message = (GeneXus.Utils.SdtMessages_Message)AV8Messages.Item(AV72GXV3);
                   GX_msglist.addItem("Error al grabar envío de correo electrónico: "+AV62Message.gxTpr_Description);
                   AV72GXV3 = (int)(AV72GXV3+1);
                }
@@ -647,7 +644,7 @@ namespace GeneXus.Programs {
                AV76GXV5 = 1;
                while ( AV76GXV5 <= AV8Messages.Count )
                {
-                  AV62Message = (SdtMessages_Message)AV8Messages.Item(AV76GXV5);
+                  AV62Message = (GeneXus.Utils.SdtMessages_Message)AV8Messages.Item(AV76GXV5);
                   GX_msglist.addItem("Error al grabar envío de correo electrónico: "+AV62Message.gxTpr_Description);
                   AV76GXV5 = (int)(AV76GXV5+1);
                }
@@ -982,7 +979,7 @@ namespace GeneXus.Programs {
          GXt_char7 = "";
          GXt_char5 = "";
          AV14EnvCorreo = new SdtEnvCorreo(context);
-         AV8Messages = new GXBaseCollection<SdtMessages_Message>( context, "Message", "GeneXus");
+         AV8Messages = new GXBaseCollection<GeneXus.Utils.SdtMessages_Message>( context, "Message", "GeneXus");
          AV34SDTGrabaEnvCorreoPalClave = new GXBaseCollection<SdtSDTGrabaEnvCorreoPalClave_SDTGrabaEnvCorreoPalClaveItem>( context, "SDTGrabaEnvCorreoPalClaveItem", "HumanoV2");
          scmdbuf = "";
          A1150DocVto = DateTime.MinValue;
@@ -1043,7 +1040,7 @@ namespace GeneXus.Programs {
          P007U3_n1568FunEmailIn = new bool[] {false} ;
          P007U3_A84FunApeNom = new string[] {""} ;
          P007U3_A1147DocId = new short[1] ;
-         AV62Message = new SdtMessages_Message(context);
+         AV62Message = new GeneXus.Utils.SdtMessages_Message(context);
          P007U4_A118FunActEgr = new string[] {""} ;
          P007U4_n118FunActEgr = new bool[] {false} ;
          P007U4_A81FunId = new int[1] ;
@@ -1293,12 +1290,12 @@ namespace GeneXus.Programs {
       private short aP8_retN ;
       private IDataStoreProvider pr_tellavio_master ;
       private IDataStoreProvider pr_master ;
-      private GXBaseCollection<SdtMessages_Message> AV8Messages ;
+      private GXBaseCollection<GeneXus.Utils.SdtMessages_Message> AV8Messages ;
       private GxSimpleCollection<string> AV64col_FunEmail ;
       private GXBaseCollection<SdtSDTGrabaEnvCorreoPalClave_SDTGrabaEnvCorreoPalClaveItem> AV34SDTGrabaEnvCorreoPalClave ;
       private SdtEnvCorreo AV14EnvCorreo ;
       private SdtEnvCorreo_EnvCorreo1 AV15EnvCorreo1 ;
-      private SdtMessages_Message AV62Message ;
+      private GeneXus.Utils.SdtMessages_Message AV62Message ;
       private SdtSDTGrabaEnvCorreoPalClave_SDTGrabaEnvCorreoPalClaveItem AV35SDTGrabaEnvCorreoPalClaveItem ;
    }
 

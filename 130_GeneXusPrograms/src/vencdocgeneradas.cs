@@ -233,7 +233,7 @@ namespace GeneXus.Programs
 		/// <summary>
 		/// Shared by all instances and built lazily by cursorDefinitions on first use.
 		/// </summary>
-		private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+		private static GeneXus.Data.NTier.CursorDef[] def;
 		/// <summary>
 		/// Counts one employee's documents of types flagged 'S' for expiry. Each optional filter
 		/// adds a WHERE clause only when it is set. A document type of 0 and a DateTime.MinValue

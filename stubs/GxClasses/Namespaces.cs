@@ -223,3 +223,5 @@ namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Patterns { internal class NamespaceAnchor {} }
+namespace GeneXus.Server { internal class NamespaceAnchor {} }

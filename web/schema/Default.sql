@@ -1180,3 +1180,23 @@ CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
 );
+
+-- Mail batches (parts 130, 129: envcorreo_bc, alertasdepuracion): the batch with its date and
+-- subject (ECoId numbered by the database), and one line per recipient (EnvCorr1).
+CREATE TABLE IF NOT EXISTS EnvCorre (
+   ECoId INTEGER PRIMARY KEY AUTOINCREMENT,
+   ECoFec DATETIME,
+   ECoAsunto TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EnvCorr1 (
+   ECoId INTEGER NOT NULL,
+   ECoId1 INTEGER NOT NULL,
+   ECoFec1 DATETIME,
+   ECoCorreoD TEXT COLLATE NOCASE,
+   ECoNombreD TEXT COLLATE NOCASE,
+   ECoCuerpo TEXT COLLATE NOCASE,
+   ECoEstado INTEGER,
+   ECoTextAux TEXT COLLATE NOCASE,
+   PRIMARY KEY (ECoId, ECoId1)
+);

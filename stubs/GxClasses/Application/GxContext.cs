@@ -402,6 +402,13 @@ namespace GeneXus.Application
          return sb.Append("]").ToString();
       }
       static string JsonText(string s) => (s ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"");
+      /// <summary>The messages as the collection of messages that a business component's GetMessages gives.</summary>
+      public static implicit operator GXBaseCollection<SdtMessages_Message>(msglist l)
+      {
+         GXBaseCollection<SdtMessages_Message> c = new GXBaseCollection<SdtMessages_Message>(null, "Message", "GeneXus");
+         for (int i = 1; i <= l.Count; i++) c.Add(new SdtMessages_Message { gxTpr_Description = l.getItemText(i) }, 0);
+         return c;
+      }
    }
 
    public interface IGxSession

@@ -45,6 +45,8 @@ namespace GeneXus.Utils
       public bool Update() => getTransaction().Update();
       /// <summary>Whether the last Save, Insert or Update raised no error.</summary>
       public bool Success() => getTransaction().Errors() == 0;
+      /// <summary>Whether the last Save, Insert or Update raised an error.</summary>
+      public bool Fail() => getTransaction().Errors() != 0;
       public msglist GetMessages() => getTransaction().GetMessages();
 
       /// <summary>A property that was given a value (UpdateDirties copies only those).</summary>

@@ -97,6 +97,7 @@ namespace GeneXus.Utils
    {
       public SdtMessages_Message() { }
       public SdtMessages_Message(IGxContext context) : base(context) { }
+      public string gxTpr_Description { get; set; } = "";
    }
 
    internal interface IGxCollection
@@ -127,6 +128,9 @@ namespace GeneXus.Utils
 
       /// <summary>Removes the item at a 1-based position.</summary>
       public void RemoveItem(int index) { if (index >= 1 && index <= Count) RemoveAt(index - 1); }
+      /// <summary>Removes the item at a 1-based position (a business component's line).</summary>
+      public void RemoveElement(int index) { RemoveItem(index); }
+      public void ClearCollection() { Clear(); }
 
       /// <summary>Writes the items as XML: an element of the given name holding one element per item.</summary>
       public string ToXml(bool includeHeader, bool includeState, string name, string nameSpace)

@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using GeneXus.Application;
+using GeneXus.Data.ADO;
+using GeneXus.Programs;
+using Xunit;
+
+namespace Tests
+{
+   /// <summary>
+   /// Alerts and mail: the documents that expire in a range (vencdoc, the menu's DOCVENC) with its
+   /// export (vencdocexporta, sent by adownload), the birthdays in a range (venccumple, DOCVENCCUMPLE),
+   /// and the mail batches (envcorreo_bc through SdtEnvCorreo, grabaenvcorreocumple, alertasdepuracion).
+   /// </summary>
+   public class AlertsTests
+   {
+      static readonly DateTime Today = DateTime.Today;
+
+      static string D(int days) => Today.AddDays(days).ToString("yyyy-MM-dd");
+
+      /// <summary>Employees 7 and 8; 7's health card expires in 10 days, its licence (not controlled) in 20, 8's card in a year.</summary>
+      static string Setup()
+      {
+         string folder = Program.NewDataFolder();
+         Program.LogIn(new string('M', 300));
+         GxContext context = new GxContext();
+         ((GxDataStore)context.GetDataStore("Default")).Db.Close();
+         context.CloseConnections();
+         foreach (string sql in new[] {
+            "INSERT INTO Funciona (FunId, FunApeNom, FunEmail, FunActEgr, FunNacim) VALUES (7, 'Pérez, Ana', 'ana@x.uy', 'A', '1980-" + Today.AddDays(5).ToString("MM-dd") + "'), (8, 'Gómez, Luis', 'luis@x.uy', 'A', '1990-01-01')",
+            "INSERT INTO TipDocum (TDocId, TDocDes, TDocObl, TDocVto) VALUES (1, 'Cédula', 1, 'N'), (4, 'Carné de salud', 0, 'S'), (5, 'Libreta', 0, 'S')",
+            "INSERT INTO LugarTra (TraId, TraDesc) VALUES (3, 'Central')",
+            "INSERT INTO CargosFu (FunId, FunAL, TraId, FunFecBaja) VALUES (7, 1, 3, '1753-01-01')",
+            "INSERT INTO Document (FunId, DocId, TDocId, DocNro, DocVto, DocCat, DocControl) VALUES (7, 1, 4, 'C9', '" + D(10) + "', 'A', 'S'), (7, 2, 5, 'L1', '" + D(20) + "', 'B', 'N'), (8, 1, 4, 'C8', '" + D(400) + "', 'A', 'S'), (8, 2, 1, '123', '" + D(3) + "', '', 'S')" })
+            Db.Execute(folder, sql);
+         return folder;
+      }
+
+      static Page Documents(Browser browser) => browser.Get(() => new vencdoc(), "vencdoc.aspx");
+
+      [Fact]
+      public void ListsTheControlledDocumentsThatExpireInTheRange()
+      {
+         Setup();
+         Browser browser = new Browser();
+
+         Page page = Documents(browser);
+
+         Assert.Equal(200, page.Status);
+         Assert.Equal(new[] { "Pérez, Ana" }, page.RowValues("vFUNAPENOM_"));
+         Assert.Equal(new[] { "Carné de salud" }, page.RowValues("vTDOCDES_"));
+         Assert.Equal(new[] { "Central" }, page.RowValues("vTRADESC_"));
+         Assert.Equal("1", page.Fields()["vCANT"]);
+      }
+      [Fact]
+      public void ExportsTheListedDocumentsToASpreadsheet()
+      {
+         Setup();
+         Browser browser = new Browser();
+         Page page = Documents(browser);
+
+         Page export = browser.Post(() => new vencdoc(), page.Action, page.FormWith("E'EXPORTAR'."));
+
+         Assert.StartsWith("adownload.aspx?", export.Location);
+         byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0);
+         Assert.Equal(1, sheet.LastRowNum);
+         Assert.Equal("Pérez, Ana", sheet.GetRow(1).GetCell(0).ToString());
+         Assert.Contains("Vencimiento_Documentos_Exportacion.xlsx", disposition);
+      }
+
+      [Fact]
+      public void AReversedRangeListsNothingAndSendsNothing()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page page = Documents(browser);
+         Dictionary<string, string> post = page.FormWith("ERFR.");
+         post["vDOCVTODESDE"] = Today.AddDays(30).ToString("dd/MM/yy");
+         post["vDOCVTOHASTA"] = Today.ToString("dd/MM/yy");
+         Page filtered = browser.Post(() => new vencdoc(), page.Action, post);
+
+         Page sent = browser.Post(() => new vencdoc(), filtered.Action, filtered.FormWith("E'ENVIARCORREO'."));
+
+         Assert.Empty(filtered.RowValues("vFUNAPENOM_"));
+         Assert.Contains("No hay documentos que cumplan el filtro", sent.Html);
+         Assert.Empty(Db.Column(folder, "SELECT ECoId FROM EnvCorre"));
+      }
+   }
+}
