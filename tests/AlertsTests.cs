@@ -27,7 +27,7 @@ namespace Tests
          ((GxDataStore)context.GetDataStore("Default")).Db.Close();
          context.CloseConnections();
          foreach (string sql in new[] {
-            "INSERT INTO Funciona (FunId, FunApeNom, FunEmail, FunActEgr, FunNacim) VALUES (7, 'Pérez, Ana', 'ana@x.uy', 'A', '1980-" + Today.AddDays(5).ToString("MM-dd") + "'), (8, 'Gómez, Luis', 'luis@x.uy', 'A', '1990-01-01')",
+            "INSERT INTO Funciona (FunId, FunApeNom, FunEmail, FunActEgr, FunNacim) VALUES (7, 'Pérez, Ana', 'ana@x.uy', 'A', '1980-" + Today.AddDays(5).ToString("MM-dd") + "'), (8, 'Gómez, Luis', 'luis@x.uy', 'A', '1990-" + Today.AddDays(60).ToString("MM-dd") + "')",
             "INSERT INTO TipDocum (TDocId, TDocDes, TDocObl, TDocVto) VALUES (1, 'Cédula', 1, 'N'), (4, 'Carné de salud', 0, 'S'), (5, 'Libreta', 0, 'S')",
             "INSERT INTO LugarTra (TraId, TraDesc) VALUES (3, 'Central')",
             "INSERT INTO CargosFu (FunId, FunAL, TraId, FunFecBaja) VALUES (7, 1, 3, '1753-01-01')",
@@ -85,6 +85,94 @@ namespace Tests
          Assert.Empty(filtered.RowValues("vFUNAPENOM_"));
          Assert.Contains("No hay documentos que cumplan el filtro", sent.Html);
          Assert.Empty(Db.Column(folder, "SELECT ECoId FROM EnvCorre"));
+      }
+      static Page Birthdays(Browser browser) => browser.Get(() => new venccumple(), "venccumple.aspx");
+
+      [Fact]
+      public void ListsTheBirthdaysInTheRange()
+      {
+         Setup();
+         Browser browser = new Browser();
+
+         Page page = Birthdays(browser);
+
+         Assert.Equal(200, page.Status);
+         Assert.Equal(new[] { "Pérez, Ana" }, page.RowValues("CTLFUNAPENOM_"));
+         DateTime birthday = Today.AddDays(5);
+         Assert.Equal(new[] { (Today.Year - 1980 - (birthday.Year > Today.Year ? 0 : 1)).ToString() }, page.RowValues("CTLEDADC_").ConvertAll(a => a.Trim()));
+         Assert.Equal(new[] { "Central" }, page.RowValues("CTLTRADESC_"));
+      }
+
+      [Fact]
+      public void AConfirmedSendRecordsAMessageForEachRecipientAndDropsOldBatches()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO EnvCorre (ECoId, ECoFec, ECoAsunto) VALUES (1, '2000-01-01', 'viejo')");
+         Db.Execute(folder, "INSERT INTO EnvCorr1 (ECoId, ECoId1, ECoCorreoD) VALUES (1, 1, 'x@x.uy')");
+         Browser browser = new Browser();
+         Page page = Birthdays(browser);
+         Dictionary<string, string> answer = page.FormWith("ERFR.");
+         answer["vRESPUESTA"] = "S";
+
+         Page sent = browser.Post(() => new venccumple(), page.Action, answer);
+
+         Assert.StartsWith("envioalertas.aspx?", sent.Location);
+         Assert.Equal(new[] { "Próximos cumpleaños" }, Db.Column(folder, "SELECT ECoAsunto FROM EnvCorre"));
+         Assert.Equal(new[] { "ana@x.uy 0", "luis@x.uy 0" }, Db.Column(folder, "SELECT ECoCorreoD || ' ' || ECoEstado FROM EnvCorr1 ORDER BY ECoId1"));
+         Assert.All(Db.Column(folder, "SELECT ECoCuerpo FROM EnvCorr1"), body => Assert.Contains("Nombre: Pérez, Ana", body));
+      }
+
+      [Fact]
+      public void AReversedBirthdayRangeGetsItsMessageAndSendsNothing()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page page = Birthdays(browser);
+         Dictionary<string, string> post = page.FormWith("ERFR.");
+         post["vDOCVTODESDE"] = Today.AddDays(30).ToString("dd/MM/yy");
+         post["vDOCVTOHASTA"] = Today.ToString("dd/MM/yy");
+         Page filtered = browser.Post(() => new venccumple(), page.Action, post);
+
+         Page sent = browser.Post(() => new venccumple(), filtered.Action, filtered.FormWith("E'ENVIARCORREO'."));
+
+         Assert.Contains("La fecha desde debe ser menor que la fecha hasta", filtered.Html);
+         Assert.Empty(filtered.RowValues("CTLFUNAPENOM_"));
+         Assert.Contains("No hay funcionarios que cumplan el filtro", sent.Html);
+         Assert.Empty(Db.Column(folder, "SELECT ECoId FROM EnvCorre"));
+      }
+
+      [Fact]
+      public void ExportsTheBirthdaysToASpreadsheet()
+      {
+         Setup();
+         Browser browser = new Browser();
+         Page page = Birthdays(browser);
+
+         Page export = browser.Post(() => new venccumple(), page.Action, page.FormWith("E'EXPORTAR'."));
+
+         Assert.StartsWith("adownload.aspx?", export.Location);
+         byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0);
+         Assert.Equal(1, sheet.LastRowNum);
+         Assert.Equal("Pérez, Ana", sheet.GetRow(1).GetCell(0).ToString());
+         Assert.Contains("Cumpleaños_Exportacion.xlsx", disposition);
+      }
+      [Fact]
+      public void IncludesTheFamilyWhenAsked()
+      {
+         string folder = Setup();
+         DateTime born = Today.AddDays(7).AddYears(-10);
+         Db.Execute(folder, "INSERT INTO Parentes (PrtId, PrtDes) VALUES (1, 'Hijo')");
+         Db.Execute(folder, "INSERT INTO Familiar (FunId, FamId, FamNom, FamPrtId, FamNacDia, FamNacMes, FamNacAnio) VALUES (8, 1, 'Juan', 1, " + born.Day + ", " + born.Month + ", " + born.Year + ")");
+         Browser browser = new Browser();
+         Page page = Birthdays(browser);
+         Dictionary<string, string> post = page.FormWith("ERFR.");
+         post["vINCLUIRFAMILIARES"] = "true";
+
+         Page withFamily = browser.Post(() => new venccumple(), page.Action, post);
+
+         Assert.Equal(new[] { "Pérez, Ana", "Gómez, Luis" }, withFamily.RowValues("CTLFUNAPENOM_"));
+         Assert.Equal(new[] { "", "Juan" }, withFamily.RowValues("CTLFAMNOM_"));
       }
    }
 }

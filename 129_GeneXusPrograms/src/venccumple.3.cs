@@ -277,7 +277,7 @@ namespace GeneXus.Programs {
                   AV58SDTVencCumpleItem.gxTpr_Tradesc = AV41TraDesc;
                   AV49SDTVencCumple.Add(AV58SDTVencCumpleItem, 0);
                   gx_BV38 = true ;
-                  AV11CantCumple = (int)(AV11CantCumple+1);
+                  AV11CantCumple = (short)(AV11CantCumple+1);
                   AssignAttri("", false, "AV11CantCumple", StringUtil.LTrimStr( (decimal)(AV11CantCumple), 4, 0));
                }
             }

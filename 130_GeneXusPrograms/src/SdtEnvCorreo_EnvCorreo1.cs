@@ -6,7 +6,7 @@ namespace GeneXus.Programs
 	/// <summary>
 	/// A line of a mail batch (EnvCorreo's level EnvCorreo1): one message to one recipient, with its
 	/// address, name, body, state (0 to send) and the text that names what it is about; the copies of
-	/// the values as read (_Z), the mode and whether it was changed.
+	/// the values as read (_Z), the mode and whether it was changed (Modified, set by giving a value).
 	/// </summary>
 	public class SdtEnvCorreo_EnvCorreo1 : GxUserType
 	{
@@ -36,43 +36,64 @@ namespace GeneXus.Programs
 		public short gxTpr_Ecoid1
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Ecoid1 ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Ecoid1 = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Ecoid1 = value;
+			}
 		}
 
 		public DateTime gxTpr_Ecofec1
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Ecofec1 ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Ecofec1 = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Ecofec1 = value;
+			}
 		}
 
 		public string gxTpr_Ecocorreodest
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Ecocorreodest ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Ecocorreodest = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Ecocorreodest = value;
+			}
 		}
 
 		public string gxTpr_Econombredest
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Econombredest ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Econombredest = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Econombredest = value;
+			}
 		}
 
 		public string gxTpr_Ecocuerpo
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Ecocuerpo ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Ecocuerpo = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Ecocuerpo = value;
+			}
 		}
 
 		public short gxTpr_Ecoestado
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Ecoestado ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Ecoestado = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Ecoestado = value;
+			}
 		}
 
 		public string gxTpr_Ecotextaux
 		{
 			get { return gxTv_SdtEnvCorreo_EnvCorreo1_Ecotextaux ; }
-			set { gxTv_SdtEnvCorreo_EnvCorreo1_Ecotextaux = value; }
+			set {
+				gxTv_SdtEnvCorreo_EnvCorreo1_Modified = 1;
+				gxTv_SdtEnvCorreo_EnvCorreo1_Ecotextaux = value;
+			}
 		}
 
 		public short gxTpr_Ecoid1_Z
