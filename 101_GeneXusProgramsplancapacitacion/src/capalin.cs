@@ -27,7 +27,7 @@ namespace GeneXus.Programs.plancapacitacion {
    /// requests from the same browser session run one after the other, not in parallel. A slow step
    /// in this component therefore delays every other request in that session.
    /// </summary>
-   public class capalin : GXWebComponent, System.Web.SessionState.IRequiresSessionState
+   public partial class capalin : GXWebComponent, System.Web.SessionState.IRequiresSessionState
    {
       short Z1500EstadoOrde ;
       short Z1519CapaLinCar ;

@@ -6,11 +6,11 @@ namespace GeneXus.Programs.plancapacitacion {
    /// </summary>
    public class capalin__master : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+      private static GeneXus.Data.NTier.CursorDef[] def;
       public GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
-         return new GeneXus.Data.NTier.ADO.Cursor[]{ };
+         return new GeneXus.Data.NTier.Cursor[]{ };
       }
 
       private void cursorDefinitions( )
@@ -19,7 +19,7 @@ namespace GeneXus.Programs.plancapacitacion {
          // empty array in place.
          if ( def == null )
          {
-            def = new GeneXus.Data.NTier.ADO.CursorDef[] {
+            def = new GeneXus.Data.NTier.CursorDef[] {
           };
          }
       }

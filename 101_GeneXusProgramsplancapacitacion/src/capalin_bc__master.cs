@@ -11,7 +11,7 @@ public class capalin_bc__master:GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.
    public GeneXus.Data.NTier.ICursor[] getCursors( )
    {
       cursorDefinitions();
-      return new GeneXus.Data.NTier.ADO.Cursor[] {
+      return new GeneXus.Data.NTier.Cursor[] {
        };
 
    }
@@ -21,7 +21,7 @@ public class capalin_bc__master:GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.
       // Built on first use only, then reused through the static field.
       if ( def == null )
       {
-         def = new GeneXus.Data.NTier.ADO.CursorDef[]{
+         def = new GeneXus.Data.NTier.CursorDef[]{
          };
       }
    }
@@ -32,7 +32,7 @@ public class capalin_bc__master:GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.
    {
    }
 
-   static GeneXus.Data.NTier.ADO.CursorDef[] def;
+   static GeneXus.Data.NTier.CursorDef[] def;
 
    public override string getDataStoreName( )
    {

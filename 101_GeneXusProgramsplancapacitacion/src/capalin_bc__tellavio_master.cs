@@ -12,7 +12,7 @@ public class capalin_bc__tellavio_master:GeneXus.Data.NTier.DataStoreHelperBase,
    public GeneXus.Data.NTier.ICursor[] getCursors( )
    {
       cursorDefinitions();
-      return new GeneXus.Data.NTier.ADO.Cursor[] {
+      return new GeneXus.Data.NTier.Cursor[] {
        };
 
    }
@@ -22,7 +22,7 @@ public class capalin_bc__tellavio_master:GeneXus.Data.NTier.DataStoreHelperBase,
       // The definitions are built once and kept in a static field shared by every instance.
       if ( def == null )
       {
-         def = new GeneXus.Data.NTier.ADO.CursorDef[]{
+         def = new GeneXus.Data.NTier.CursorDef[]{
          };
       }
    }
@@ -33,7 +33,7 @@ public class capalin_bc__tellavio_master:GeneXus.Data.NTier.DataStoreHelperBase,
    {
    }
 
-   static GeneXus.Data.NTier.ADO.CursorDef[] def;
+   static GeneXus.Data.NTier.CursorDef[] def;
 
    public override string getDataStoreName( )
    {

@@ -217,3 +217,4 @@ namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
 namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
+namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }

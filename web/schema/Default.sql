@@ -1079,6 +1079,7 @@ CREATE TABLE IF NOT EXISTS CapaCurs (
    CurId INTEGER NOT NULL PRIMARY KEY,
    CurNom TEXT COLLATE NOCASE,
    CurInterno INTEGER,
+   CurModalid TEXT COLLATE NOCASE,
    CurValor NUMERIC,
    CurCHorari INTEGER,
    CurAnotaci INTEGER
@@ -1092,7 +1093,27 @@ CREATE TABLE IF NOT EXISTS CapaLin (
    CapaLinFF DATE,
    CapaLinFRH DATE,
    EstadoOrde INTEGER,
+   LinFecCrea DATETIME,
+   LinFecUltM DATETIME,
+   CapaLinPla INTEGER,
+   CapaLinPE NUMERIC,
+   CapaLinPR NUMERIC,
+   CapaLinFPD DATE,
+   CapaLinFPH DATE,
+   CapaLinObs TEXT COLLATE NOCASE,
+   CapaLinAlc NUMERIC,
+   CapaLinPre NUMERIC,
+   LinOrigen TEXT COLLATE NOCASE,
+   CapaLinCar INTEGER,
+   CapaLinArI INTEGER,
+   CapaLinDep INTEGER,
    PRIMARY KEY (CapaCabId, CapaLinId)
+);
+
+-- Part 101 (capalin): the states of a plan's line (EstadoOrde 3 is finished).
+CREATE TABLE IF NOT EXISTS CapaEsta (
+   EstadoOrde INTEGER NOT NULL PRIMARY KEY,
+   EstadoDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CapaLi2 (
@@ -1100,8 +1121,12 @@ CREATE TABLE IF NOT EXISTS CapaLi2 (
    CapaLinId INTEGER NOT NULL,
    CapaIdRCD INTEGER NOT NULL,
    CapaLinGen INTEGER,
+   CapaLinGDe TEXT COLLATE NOCASE,
    CapaLinAsi INTEGER,
    CapaLinTip TEXT COLLATE NOCASE,
+   Li2Origen TEXT COLLATE NOCASE,
+   Li2FecCrea DATETIME,
+   Li2FecUltM DATETIME,
    PRIMARY KEY (CapaCabId, CapaLinId, CapaIdRCD)
 );
 

@@ -2,6 +2,7 @@ using System;
 
 namespace GeneXus.Programs.plancapacitacion {
    using System;
+   using GeneXus.Data;
    using GeneXus.Data.ADO;
    using GeneXus.Data.NTier;
    using GeneXus.Data.NTier.ADO;
