@@ -47,10 +47,101 @@ namespace Tests
       public void AddsALineWithItsCourseAndDates()
       {
          string folder = Start();
-         Page saved = Confirm("0", "INS", ("CURID", "5"), ("CAPALINFPD", "01/04/24"), ("CAPALINFPH", "30/04/24"));
+         Confirm("0", "INS", ("CURID", "5"), ("CAPALINFPD", "01/04/24"), ("CAPALINFPH", "30/04/24"));
 
-         System.IO.File.WriteAllText("/tmp/t/out.html", saved.Html + string.Join("\n", Lines(folder)) + string.Join("\n", Audit(folder)));
          Assert.Equal(new[] { "1 1 5 2024-04-01 2024-04-30 1" }, Lines(folder));
+         Assert.StartsWith("Agrega curso          5-Excel avanzado al Plan de capacitación 1-Plan 2024", Audit(folder)[0]);
+      }
+
+      const string Line = "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, CapaLinFPD, CapaLinFPH, EstadoOrde, CapaLinArI, CapaLinDep, CapaLinPla, LinOrigen) VALUES (1, 1, 5, '2024-04-01', '2024-04-30', 1, 9999, 9999, 0, '')";
+
+      [Fact]
+      public void ShowsALineFromTheDatabase()
+      {
+         string folder = Start();
+         Db.Execute(folder, Line);
+         Browser browser = new Browser();
+         Dictionary<string, string> fields = browser.Get(() => new capalin(), browser.Link("plancapacitacion.capalin.aspx", "1", "1", "", "DSP")).Fields();
+
+         Assert.Equal(new[] { "Plan 2024", "5", "Excel avanzado", "01/04/24", "30/04/24", "V" },
+            new[] { fields["CAPACABNOM"], fields["CURID"], fields["CURNOM"], fields["CAPALINFPD"], fields["CAPALINFPH"], fields["CURMODALID"] });
+      }
+
+      [Fact]
+      public void ChangesALinesDatesAndState()
+      {
+         string folder = Start();
+         Db.Execute(folder, Line);
+         Confirm("1", "UPD", ("CAPALINFPH", "15/05/24"), ("ESTADOORDE", "3"));
+
+         Assert.Equal(new[] { "1 1 5 2024-04-01 2024-05-15 3" }, Lines(folder));
+         Assert.Contains("Fecha probable hasta", Audit(folder)[0]);
+      }
+
+      [Fact]
+      public void DeletesALine()
+      {
+         string folder = Start();
+         Db.Execute(folder, Line);
+         Confirm("1", "DLT");
+
+         Assert.Empty(Lines(folder));
+         Assert.Single(Audit(folder));
+      }
+
+      [Fact]
+      public void KeepsALineThatIsInAnEmployeesRecord()
+      {
+         string folder = Start();
+         Db.Execute(folder, Line);
+         Db.Execute(folder, "INSERT INTO EdFunCap VALUES (7, 1, 1)");
+         Page page = Confirm("1", "DLT");
+
+         Assert.Contains("GXM_del", page.Html);
+         Assert.Single(Lines(folder));
+      }
+
+      [Fact]
+      public void RefusesADateBeforeThePlanAndWritesNothing()
+      {
+         string folder = Start();
+         Page page = Confirm("0", "INS", ("CURID", "5"), ("CAPALINFPD", "01/02/24"), ("CAPALINFPH", "30/04/24"));
+
+         Assert.Contains("La fecha probable desde debe ser mayor a la de inicio del plan.", HttpUtility.HtmlDecode(page.Html));
+         Assert.Empty(Lines(folder));
+         Assert.Empty(Audit(folder));
+      }
+
+      [Fact]
+      public void RefusesALineWithoutACourse()
+      {
+         string folder = Start();
+         Page page = Confirm("0", "INS", ("CURID", ""), ("CAPALINFPD", "01/04/24"));
+
+         Assert.Contains("No existe 'CapaCurso'.", HttpUtility.HtmlDecode(page.Html));
+         Assert.Empty(Lines(folder));
+      }
+
+      [Fact]
+      public void RefusesAnEndBeforeTheStartOfTheLine()
+      {
+         string folder = Start();
+         Page page = Confirm("0", "INS", ("CURID", "5"), ("CAPALINFPD", "20/04/24"), ("CAPALINFPH", "10/04/24"));
+
+         Assert.Contains("La fecha probable desde debe ser menor a la fecha probable hasta.", HttpUtility.HtmlDecode(page.Html));
+         Assert.Empty(Lines(folder));
+      }
+
+      [Fact]
+      public void TakesBackTheEducationRowThatALinePutInARecord()
+      {
+         string folder = Start();
+         Db.Execute(folder, "INSERT INTO EdFunCap VALUES (7, 1, 1), (7, 1, 2)");
+         new peliminaeduplancapa().execute(7, 1, 1, out string ret);
+         new peliminaeduplancapa().execute(7, 1, 9, out string missing);
+
+         Assert.Equal(new[] { "", "N" }, new[] { ret, missing });
+         Assert.Equal(new[] { "7 1 2" }, Db.Column(folder, "SELECT FunId || ' ' || CapaCabId || ' ' || CapaLinId FROM EdFunCap"));
       }
    }
 }
