@@ -223,3 +223,4 @@ namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
+namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
