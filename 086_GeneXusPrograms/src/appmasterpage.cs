@@ -133,7 +133,7 @@ namespace GeneXus.Programs {
             case "ORGANIGRAMA" : page = "organigrama"; break;
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
-            case "CAPACURSOS" : page = "capacurso"; break;
+            case "CAPACURSOS" : page = "plancapacitacion.capacurso"; break;
             case "CAPAPLAN" : page = "plancapacitacion.capacab"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;

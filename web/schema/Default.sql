@@ -1074,14 +1074,20 @@ CREATE TABLE IF NOT EXISTS GruposHo (
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
 -- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
--- the columns that its cursors name.
+-- the columns that its cursors name; part 095 (capacurso, capacurso_bc) adds the course's other columns.
 CREATE TABLE IF NOT EXISTS CapaCurs (
    CurId INTEGER NOT NULL PRIMARY KEY,
    CurNom TEXT COLLATE NOCASE,
    CurInterno INTEGER,
    CurValor NUMERIC,
    CurCHorari INTEGER,
-   CurAnotaci INTEGER
+   CurAnotaci INTEGER,
+   CurFecCrea DATETIME,
+   CurFecUltM DATETIME,
+   CurObjetiv TEXT COLLATE NOCASE,
+   CurTemas TEXT COLLATE NOCASE,
+   CurModalid TEXT COLLATE NOCASE,
+   CurOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CapaLin (
@@ -1132,6 +1138,18 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    CorrAdjCur INTEGER NOT NULL,
    DocAdjCur  TEXT COLLATE NOCASE,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
+);
+
+-- Part 094 (capacur2_bc): a course's documents (CapaCur2), numbered within the course.
+CREATE TABLE IF NOT EXISTS CapaCur2 (
+   CurId      INTEGER NOT NULL,
+   CurDocId   INTEGER NOT NULL,
+   Cur2FecCre DATETIME,
+   Cur2FecUlt DATETIME,
+   CurNomDoc  TEXT COLLATE NOCASE,
+   CurDocRuta TEXT COLLATE NOCASE,
+   Cur2Origen TEXT COLLATE NOCASE,
+   PRIMARY KEY (CurId, CurDocId)
 );
 
 CREATE TABLE IF NOT EXISTS GrupoHor (

@@ -137,7 +137,14 @@ namespace GeneXus.Utils
    /// <summary>Local formats: dates as dd/mm/yy (the program's locale), times as hh:mm:ss.</summary>
    public partial class LocalUtil
    {
-      public decimal CToN(string s, string decSep, string thousandSep) => NumberUtil.Val((s ?? "").Replace(thousandSep ?? "\0", ""), decSep);
+      public decimal CToN(string s, string decSep, string thousandSep)
+      {
+         s = s ?? "";
+         // A value that Format wrote (its decimals after a point, as a read-only edit posts it back) is read as written.
+         int dot = thousandSep == "." && !s.Contains(decSep ?? "\0") ? s.LastIndexOf('.') : -1;
+         if (dot >= 0 && s.Length - dot - 1 != 3) return NumberUtil.Val(s.Substring(0, dot).Replace(".", "") + s.Substring(dot), ".");
+         return NumberUtil.Val(s.Replace(thousandSep ?? "\0", ""), decSep);
+      }
       public decimal CToN(string s) => NumberUtil.Val(s, ".");
 
       public DateTime CToT(string s, int mode)
