@@ -90,5 +90,32 @@ namespace Tests
          Assert.Single(Courses(folder));
          Assert.Empty(Audit(folder));
       }
+      [Fact]
+      public void KeepsACourseThatAPlanLineUses()
+      {
+         string folder = Start();
+         Db.Execute(folder, "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, EstadoOrde) VALUES (1, 1, 3, 1)");
+         Page page = Confirm("3", "DLT");
+
+         Assert.Contains("GXM_del", page.Html);
+         Assert.Single(Courses(folder));
+         Assert.Empty(Audit(folder));
+      }
+
+      [Fact]
+      public void TheBusinessComponentAddsNumberedAfterTheLastAndChangesOnlyWhatItWasGiven()
+      {
+         string folder = Start();
+         GxContext context = new GxContext();
+         SdtCapaCurso added = new SdtCapaCurso(context) { gxTpr_Curid = 9, gxTpr_Curnom = "Word", gxTpr_Curmodalidad = "P" };
+         Assert.True(added.Insert());
+         SdtCapaCurso changed = new SdtCapaCurso(context) { gxTpr_Curid = 3, gxTpr_Curnom = "Excel 2" };
+         Assert.True(changed.Update());
+         SdtCapaCurso unnamed = new SdtCapaCurso(context) { gxTpr_Curnom = " " };
+         Assert.False(unnamed.Insert());
+
+         Assert.Equal(new[] { "3 Excel 2 Tablas 1 V 90 100", "4 Word  0 P 0 0" }, Courses(folder));
+         Assert.Contains("Debe indicar nombre del curso.", unnamed.GetMessages().ToJSonString(false));
+      }
    }
 }
