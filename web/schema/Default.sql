@@ -1074,7 +1074,7 @@ CREATE TABLE IF NOT EXISTS GruposHo (
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
 -- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
--- the columns that its cursors name.
+-- the columns that its cursors name; part 095 (capacurso, capacurso_bc) adds the course's other columns.
 CREATE TABLE IF NOT EXISTS CapaCurs (
    CurId INTEGER NOT NULL PRIMARY KEY,
    CurNom TEXT COLLATE NOCASE,
@@ -1082,7 +1082,12 @@ CREATE TABLE IF NOT EXISTS CapaCurs (
    CurModalid TEXT COLLATE NOCASE,
    CurValor NUMERIC,
    CurCHorari INTEGER,
-   CurAnotaci INTEGER
+   CurAnotaci INTEGER,
+   CurFecCrea DATETIME,
+   CurFecUltM DATETIME,
+   CurObjetiv TEXT COLLATE NOCASE,
+   CurTemas TEXT COLLATE NOCASE,
+   CurOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CapaLin (
@@ -1157,6 +1162,18 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    CorrAdjCur INTEGER NOT NULL,
    DocAdjCur  TEXT COLLATE NOCASE,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
+);
+
+-- Part 094 (capacur2_bc): a course's documents (CapaCur2), numbered within the course.
+CREATE TABLE IF NOT EXISTS CapaCur2 (
+   CurId      INTEGER NOT NULL,
+   CurDocId   INTEGER NOT NULL,
+   Cur2FecCre DATETIME,
+   Cur2FecUlt DATETIME,
+   CurNomDoc  TEXT COLLATE NOCASE,
+   CurDocRuta TEXT COLLATE NOCASE,
+   Cur2Origen TEXT COLLATE NOCASE,
+   PRIMARY KEY (CurId, CurDocId)
 );
 
 -- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
