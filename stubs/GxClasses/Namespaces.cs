@@ -217,3 +217,11 @@ namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
 namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
+namespace GeneXus.Validation { internal class NamespaceAnchor {} }
+namespace GeneXus.Server { internal class NamespaceAnchor {} }
+namespace GeneXus.Metadata.Linq { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.wwpbase { internal class NamespaceAnchor {} }
+namespace GeneXus.XML.Atom { internal class NamespaceAnchor {} }
+namespace GeneXus.Mime.Atom { internal class NamespaceAnchor {} }
+namespace System.Runtime.Caching { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }

@@ -1131,6 +1131,7 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    CurId      INTEGER NOT NULL,
    CorrAdjCur INTEGER NOT NULL,
    DocAdjCur  TEXT COLLATE NOCASE,
+   DocSizeCur INTEGER,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 

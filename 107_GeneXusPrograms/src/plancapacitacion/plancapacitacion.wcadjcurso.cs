@@ -2494,7 +2494,7 @@ namespace GeneXus.Programs.plancapacitacion {
            new ParDef("AV12CurId",GXType.Int64,10,0)
            };
            def= new CursorDef[] {
-               new CursorDef("H009W2", "SELECT [CorrAdjCur], [CapaCabId], [CurId], [DocAdjCur] FROM [CCCAPCURDOCA] WITH (NOLOCK) WHERE ([CapaCabId] = @AV9CapaCabId) AND ([CurId] = @AV12CurId) ORDER BY [CapaCabId], [CurId], [CorrAdjCur] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH009W2,2, GxCacheFrequency.OFF ,true,false )
+               new CursorDef("H009W2", "SELECT [CorrAdjCur], [CapaCabId], [CurId], [DocAdjCur] FROM [FichaCur] WITH (NOLOCK) WHERE ([CapaCabId] = @AV9CapaCabId) AND ([CurId] = @AV12CurId) ORDER BY [CapaCabId], [CurId], [CorrAdjCur] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH009W2,2, GxCacheFrequency.OFF ,true,false )
            };
         }
      }

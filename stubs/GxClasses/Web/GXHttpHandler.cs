@@ -120,6 +120,9 @@ namespace GeneXus.Http
          // cell changes: set here when a cell's value differs from the one it was sent with.
          if ((value == "" || value == "0") && name.StartsWith("nIsMod_", StringComparison.Ordinal) && RowChanged(name.Substring(name.LastIndexOf('_'))))
             return "1";
+         // A grid's current row (GRID_ROW), which the client keeps: in a form kept by a window, the row of the event that opened it.
+         if (value == "" && name.EndsWith("_ROW", StringComparison.Ordinal))
+            return Posted(GxWindows.CurrentRowField);
          return value;
       }
 
@@ -235,7 +238,13 @@ namespace GeneXus.Http
          foreach (object p in parms ?? new object[0])
             if (!string.IsNullOrEmpty(Convert.ToString(p))) context.GX_msglist.addItem(Convert.ToString(p));
       }
-      public void setEventMetadata(string eventName, string metadata) { }
+      /// <summary>
+      /// A method of an external object, as a global event ("GlobalEvents", "RefWCCapL_D") that the
+      /// client raises for the other components of the page to refresh: no client script is written,
+      /// and each component reads the database anew when the page is drawn again, so nothing is done here.
+      /// </summary>
+      public void executeExternalObjectMethod(string component, bool sendAjax, string objectName, string method, object[] parms, bool isEvent) { }
+
       public void SendSecurityToken(string cmpCtx) { }
       public void SendAjaxEncryptionKey() { }
       public void SendComponentObjects() { }

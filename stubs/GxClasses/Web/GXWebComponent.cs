@@ -107,7 +107,8 @@ namespace GeneXus.Http
             return;
          }
          _urlCreated = true;
-         Serve(context, httpContext, OwnUrl(), GetPgmdesc(), this);
+         // Its form posts back to the URL with its parameters, which prepare the component on each request.
+         Serve(context, httpContext, OwnUrl() + (query.IndexOf('=') < 0 ? query : ""), GetPgmdesc(), this);
       }
 
       /// <summary>
@@ -209,7 +210,11 @@ namespace GeneXus.Http
             string evt = cgiGet("_EventName");
             for (int i = 0; i < _components.Length; i++)
                if (evt.StartsWith(Prefix(i), StringComparison.Ordinal))
+               {
+                  _components[i].InitializeDynEvents();
+                  _components[i].TakeEventInputs(Prefix(i));
                   _components[i].componentprocess(Prefix(i), "", evt.Substring(Prefix(i).Length));
+               }
          }
 
          public override void RenderHtmlHeaders()

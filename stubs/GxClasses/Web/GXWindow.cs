@@ -177,6 +177,10 @@ namespace GeneXus.Http
          window["f._EventName"] = window["component"].Length > 0 ? window["component"] + "ERFR." : "";
          window["f._EventGridId"] = "";
          window["f._EventRowId"] = "";
+         // The grid row of the event (its name's suffix, ".0001") stays the grids' current row, which
+         // the opener reads back (GRID_ROW) when it refreshes after the window.
+         Match row = EventRow.Match(posted == null ? "" : LastValue(posted.GetValues("_EventName")));
+         window["f." + CurrentRowField] = row.Success ? row.Groups[1].Value : "";
          IGxSession session = context.GetSession();
          string id = Guid.NewGuid().ToString("N");
          session.Set(WindowKey + id, Serialize(window));
@@ -301,6 +305,9 @@ namespace GeneXus.Http
 
       static readonly Regex ComponentPrefix = new Regex(@"^(W\d{4})+$|^MP");
       static readonly Regex EventComponent = new Regex(@"^((?:W\d{4})+)E");
+      static readonly Regex EventRow = new Regex(@"\.(\d{4})$");
+      /// <summary>The field of a kept form that holds the grid row of the event that opened the window.</summary>
+      public const string CurrentRowField = "_GridCurrentRow";
 
       /// <summary>
       /// The returned value goes into the opener's fields of the variable: those of the component

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Data.ADO;
+using GeneXus.Programs;
+using GeneXus.Programs.plancapacitacion;
+using Xunit;
+
+namespace Tests
+{
+   /// <summary>
+   /// The components of a training plan's line: a course's attachments (plancapacitacion.wcadjcurso,
+   /// served by itself with "CurId,CapaCabId", prefix W0002), uploaded through selfile, downloaded
+   /// through adownload, deleted after confirm.
+   /// </summary>
+   public class TrainingLineTests
+   {
+      /// <summary>Plan 1 with course 5 and one attachment in the attachments folder.</summary>
+      static string Start()
+      {
+         string folder = Program.NewDataFolder();
+         Program.LogIn(new string('M', 300));
+         ((GxDataStore)new GxContext().GetDataStore("Default")).Db.Close();
+         Directory.CreateDirectory(Path.Combine(folder, "adjuntos"));
+         File.WriteAllText(Path.Combine(folder, "adjuntos", "5_programa.txt"), "programa");
+         foreach (string sql in new[] {
+            "INSERT INTO CapaCab (CapaCabId, CapaCabNom) VALUES (1, 'Plan 2024')",
+            "INSERT INTO FichaCur (CapaCabId, CurId, CorrAdjCur, DocAdjCur) VALUES (1, 5, 1, '5_programa.txt'), (1, 6, 1, '6_otro.txt')",
+            "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa, ParValorNu) VALUES ('funciona', 'RutaAdjun', 0, '" + Path.Combine(folder, "adjuntos") + "', 0)" })
+            Db.Execute(folder, sql);
+         return folder;
+      }
+
+      static List<string> Attachments(string folder) => Db.Column(folder, "SELECT CurId || ' ' || CorrAdjCur || ' ' || DocAdjCur FROM FichaCur ORDER BY CurId, CorrAdjCur");
+
+      [Fact]
+      public void ListsACourseAttachmentsForDownload()
+      {
+         Start();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+
+         Assert.Equal(new[] { "5_programa.txt" }, page.RowValues("W0002vDOCADJCUR_"));
+         string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(page.Html, "href=\"(adownload.aspx[^\"]*)\"").Groups[1].Value);
+         Assert.Equal("programa", System.Text.Encoding.UTF8.GetString(browser.Download(() => new adownload(), link, out string disposition)));
+      }
+         [Fact]
+      public void UploadsAnAttachmentToTheCourse()
+      {
+         string folder = Start();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+         Page toFile = browser.Post(() => new wcadjcurso(), page.Action, page.FormWith("W0002E'IMPORTARADJUNTOS'."));
+         Assert.StartsWith("selfile.aspx?", toFile.Location);
+         Page file = browser.Get(() => new selfile(), toFile.Location);
+         Page back = browser.PostFile(() => new selfile(), file.Action, file.FormWith("E'CONFIRMAR'."), "vARCHIVO", "temario.txt", "temario");
+         Page after = browser.Post(() => new wcadjcurso(), back.Location, new Dictionary<string, string>());
+
+         Assert.Equal(new[] { "5 1 5_programa.txt", "5 2 5_temario.txt", "6 1 6_otro.txt" }, Attachments(folder));
+         Assert.Equal("temario", File.ReadAllText(Path.Combine(folder, "adjuntos", "5_temario.txt")));
+         Assert.Equal(new[] { "5_programa.txt", "5_temario.txt" }, after.RowValues("W0002vDOCADJCUR_"));
+      }
+
+      [Fact]
+      public void DeletesAnAttachmentAfterConfirming()
+      {
+         string folder = Start();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+         Page toConfirm = browser.Post(() => new wcadjcurso(), page.Action, page.FormWith("W0002E'ELIMINAR'.0001"));
+         Assert.StartsWith("confirm.aspx?", toConfirm.Location);
+         Page confirm = browser.Get(() => new confirm(), toConfirm.Location);
+         Page back = browser.Post(() => new confirm(), confirm.Action, confirm.FormWith("E'SI'."));
+         Page after = browser.Post(() => new wcadjcurso(), back.Location, new Dictionary<string, string>());
+
+         Assert.Equal(new[] { "6 1 6_otro.txt" }, Attachments(folder));
+         Assert.True(File.Exists(Path.Combine(folder, "adjuntos", "Eliminados", "5_programa.txt")));
+         Assert.Empty(after.RowValues("W0002vDOCADJCUR_"));
+      }
+   }
+}
