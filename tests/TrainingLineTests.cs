@@ -13,7 +13,7 @@ namespace Tests
    /// <summary>
    /// The components of a training plan's line: a course's attachments (plancapacitacion.wcadjcurso,
    /// served by itself with "CurId,CapaCabId", prefix W0002), uploaded through selfile, downloaded
-   /// through adownload, deleted after confirm.
+   /// through adownload, deleted after confirm; a trainee's name (pbuscanombrecapacitado).
    /// </summary>
    public class TrainingLineTests
    {
@@ -78,6 +78,16 @@ namespace Tests
          Assert.Equal(new[] { "6 1 6_otro.txt" }, Attachments(folder));
          Assert.True(File.Exists(Path.Combine(folder, "adjuntos", "Eliminados", "5_programa.txt")));
          Assert.Empty(after.RowValues("W0002vDOCADJCUR_"));
+      }
+         [Fact]
+      public void NamesATraineeAsTheEmployeeElseTheOutsideTrainer()
+      {
+         string folder = Start();
+         Db.Execute(folder, "INSERT INTO Funciona (FunId, FunApeNom) VALUES (7, ' Pérez, Ana ')");
+         Db.Execute(folder, "INSERT INTO CapacExt (CapacExtDo, CapacExtNo) VALUES ('7', 'Instituto'), ('1234567890', 'Docente externo')");
+
+         Assert.Equal("Pérez, Ana", new pbuscanombrecapacitado().executeUdp(7));
+         Assert.Equal("Docente externo", new pbuscanombrecapacitado().executeUdp(1234567890));
       }
    }
 }

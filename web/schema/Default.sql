@@ -1140,6 +1140,15 @@ CREATE TABLE IF NOT EXISTS GrupoHor (
    GHDesc TEXT COLLATE NOCASE
 );
 
+-- Part 109 (pbuscanombrecapacitado): the outside trainers, by document.
+CREATE TABLE IF NOT EXISTS CapacExt (
+   CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CapacFecCr DATETIME,
+   CapacFecUl DATETIME,
+   CapacExtNo TEXT COLLATE NOCASE,
+   CapacOrige TEXT COLLATE NOCASE
+);
+
 -- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
 -- compliance of objectives with their grades, and the branches, places of payment and schedule
 -- groups that the choice of employees filters by.
