@@ -225,3 +225,8 @@ namespace GeneXus.XML.Atom { internal class NamespaceAnchor {} }
 namespace GeneXus.Mime.Atom { internal class NamespaceAnchor {} }
 namespace System.Runtime.Caching { internal class NamespaceAnchor {} }
 namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
+namespace GeneXus.Scheduler { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Text { internal class NamespaceAnchor {} }
