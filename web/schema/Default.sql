@@ -1161,6 +1161,7 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    CurId      INTEGER NOT NULL,
    CorrAdjCur INTEGER NOT NULL,
    DocAdjCur  TEXT COLLATE NOCASE,
+   DocSizeCur INTEGER,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
@@ -1188,6 +1189,15 @@ CREATE TABLE IF NOT EXISTS CapaExt (
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
+);
+
+-- Part 109 (pbuscanombrecapacitado): the outside trainers, by document.
+CREATE TABLE IF NOT EXISTS CapacExt (
+   CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CapacFecCr DATETIME,
+   CapacFecUl DATETIME,
+   CapacExtNo TEXT COLLATE NOCASE,
+   CapacOrige TEXT COLLATE NOCASE
 );
 
 -- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
