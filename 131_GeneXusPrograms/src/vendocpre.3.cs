@@ -111,9 +111,7 @@ namespace GeneXus.Programs
 				AV47DestinatariosItem.gxTpr_Nombre = AV46DestinatarioPrueba;
 				AV52SDTEnvioEmail.gxTpr_Destinatarios.Add(AV47DestinatariosItem, 0);
 				new envioemail(context ).execute(  AV38metodoEnvio,  "",  AV19NombreRemitente,  AV8CorreoRemitente,  AV29ServidorUsuario,  AV26ServidorContrasenia,  AV28ServidorSMTP,  AV27ServidorReqAut,  AV36PuertoSMTP,  AV37SSL_TLS,  AV52SDTEnvioEmail,  AV44Asunto,  AV45Cuerpo,  "",  "", out  AV51retN, out  AV50retMsg) ;
-				// The result is judged by AV48errormail and AV49errormsg, not by the outputs
-				// AV51retN and AV50retMsg that this call returns.
-				if ( AV48errormail != 0 )
+				if ( AV51retN != 0 )
 				{
 					// The message box URL is encrypted with a per-session key kept in the
 					// GX_SESSION_ID cookie. If the cookie is missing, it is created before the key
@@ -125,7 +123,7 @@ namespace GeneXus.Programs
 					GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), GeneXus.Encryption.Crypto.GetServerKey( ));
 					// The message text is URL-encoded and a 6-character checksum is added before
 					// encryption, so msgbox.aspx can check the parameters.
-					GXEncryptionTmp = "msgbox.aspx"+UrlEncode(StringUtil.RTrim(""))+","+UrlEncode(StringUtil.RTrim(AV49errormsg));
+					GXEncryptionTmp = "msgbox.aspx"+UrlEncode(StringUtil.RTrim(""))+","+UrlEncode(StringUtil.RTrim(AV50retMsg));
 					context.PopUp(formatLink("msgbox.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+GeneXus.Encryption.Crypto.CheckSum( GXEncryptionTmp, 6), GXKey), new Object[] {});
 				}
 				else
@@ -501,7 +499,7 @@ namespace GeneXus.Programs
 			// %Destinatario%," the signs are at 6 and 19, so the name read is the 12 characters
 			// between them. Positions are 1-based, and 0 means no '%' was found.
 			AV24posPorcIni = (short)(StringUtil.StringSearch( AV9CuerpoAux, "%", 1));
-			AV23posPorcFin = (short)(StringUtil.StringSearch( AV9CuerpoAux, "%", 2));
+			AV23posPorcFin = (short)(StringUtil.StringSearch( AV9CuerpoAux, "%", AV24posPorcIni+1));
 			while ( AV24posPorcIni != 0 && AV23posPorcFin != 0 )
 			{
 				// A pair of '%' signs 20 or more characters apart is not treated as a placeholder.

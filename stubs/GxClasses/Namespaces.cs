@@ -217,3 +217,10 @@ namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
 namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
+namespace GeneXus.Deploy.AzureCloud.Utils { internal class NamespaceAnchor {} }
+namespace GeneXus.Utils.Simple { internal class NamespaceAnchor {} }
+namespace GeneXus.Www { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLTool.Simple { internal class NamespaceAnchor {} }
+namespace GeneXus.Metrics { internal class NamespaceAnchor {} }
+namespace GeneXus.XtendedDB { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Core { internal class NamespaceAnchor {} }
