@@ -47,6 +47,7 @@ namespace Tests
          Page page = browser.Get(() => new envioalertas(), "envioalertas.aspx");
 
          Assert.Equal(200, page.Status);
+         Assert.Contains("id=\"MENU\"", page.Html);
       }
 
       [Fact]
