@@ -224,3 +224,10 @@ namespace GeneXus.XMLTool.Simple { internal class NamespaceAnchor {} }
 namespace GeneXus.Metrics { internal class NamespaceAnchor {} }
 namespace GeneXus.XtendedDB { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Core { internal class NamespaceAnchor {} }
+namespace GeneXus.Scheduler { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Text { internal class NamespaceAnchor {} }
+namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
