@@ -104,7 +104,7 @@ namespace Tests
       }
 
       [Fact]
-      public void AConfirmedSendRecordsAMessageForEachRecipientAndDropsOldBatches()
+      public void AConfirmedSendMailsEachRecipientOnceAndDropsOldBatches()
       {
          string folder = Setup();
          Db.Execute(folder, "INSERT INTO EnvCorre (ECoId, ECoFec, ECoAsunto) VALUES (1, '2000-01-01', 'viejo')");
@@ -120,6 +120,12 @@ namespace Tests
          Assert.Equal(new[] { "Próximos cumpleaños" }, Db.Column(folder, "SELECT ECoAsunto FROM EnvCorre"));
          Assert.Equal(new[] { "ana@x.uy 0", "luis@x.uy 0" }, Db.Column(folder, "SELECT ECoCorreoD || ' ' || ECoEstado FROM EnvCorr1 ORDER BY ECoId1"));
          Assert.All(Db.Column(folder, "SELECT ECoCuerpo FROM EnvCorr1"), body => Assert.Contains("Nombre: Pérez, Ana", body));
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('VencDocP', 'CorrRemite', 0, 'rrhh@x.uy'), ('VencDocP', 'NomRemite', 0, 'RRHH')");
+         for (int load = 0; load < 3; load++) browser.Get(() => new envioalertas(), sent.Location);
+         string[] mails = Db.Mails(folder);
+         Assert.Equal(2, mails.Length);
+         Assert.Single(mails, m => m.Contains("<luis@x.uy>"));
+         Assert.Single(mails, m => m.Contains("<ana@x.uy>"));
       }
 
       [Fact]

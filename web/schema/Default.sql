@@ -1074,14 +1074,20 @@ CREATE TABLE IF NOT EXISTS GruposHo (
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
 -- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
--- the columns that its cursors name.
+-- the columns that its cursors name; part 095 (capacurso, capacurso_bc) adds the course's other columns.
 CREATE TABLE IF NOT EXISTS CapaCurs (
    CurId INTEGER NOT NULL PRIMARY KEY,
    CurNom TEXT COLLATE NOCASE,
    CurInterno INTEGER,
+   CurModalid TEXT COLLATE NOCASE,
    CurValor NUMERIC,
    CurCHorari INTEGER,
-   CurAnotaci INTEGER
+   CurAnotaci INTEGER,
+   CurFecCrea DATETIME,
+   CurFecUltM DATETIME,
+   CurObjetiv TEXT COLLATE NOCASE,
+   CurTemas TEXT COLLATE NOCASE,
+   CurOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CapaLin (
@@ -1092,7 +1098,27 @@ CREATE TABLE IF NOT EXISTS CapaLin (
    CapaLinFF DATE,
    CapaLinFRH DATE,
    EstadoOrde INTEGER,
+   LinFecCrea DATETIME,
+   LinFecUltM DATETIME,
+   CapaLinPla INTEGER,
+   CapaLinPE NUMERIC,
+   CapaLinPR NUMERIC,
+   CapaLinFPD DATE,
+   CapaLinFPH DATE,
+   CapaLinObs TEXT COLLATE NOCASE,
+   CapaLinAlc NUMERIC,
+   CapaLinPre NUMERIC,
+   LinOrigen TEXT COLLATE NOCASE,
+   CapaLinCar INTEGER,
+   CapaLinArI INTEGER,
+   CapaLinDep INTEGER,
    PRIMARY KEY (CapaCabId, CapaLinId)
+);
+
+-- Part 101 (capalin): the states of a plan's line (EstadoOrde 3 is finished).
+CREATE TABLE IF NOT EXISTS CapaEsta (
+   EstadoOrde INTEGER NOT NULL PRIMARY KEY,
+   EstadoDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CapaLi2 (
@@ -1100,8 +1126,12 @@ CREATE TABLE IF NOT EXISTS CapaLi2 (
    CapaLinId INTEGER NOT NULL,
    CapaIdRCD INTEGER NOT NULL,
    CapaLinGen INTEGER,
+   CapaLinGDe TEXT COLLATE NOCASE,
    CapaLinAsi INTEGER,
    CapaLinTip TEXT COLLATE NOCASE,
+   Li2Origen TEXT COLLATE NOCASE,
+   Li2FecCrea DATETIME,
+   Li2FecUltM DATETIME,
    PRIMARY KEY (CapaCabId, CapaLinId, CapaIdRCD)
 );
 
@@ -1131,7 +1161,20 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    CurId      INTEGER NOT NULL,
    CorrAdjCur INTEGER NOT NULL,
    DocAdjCur  TEXT COLLATE NOCASE,
+   DocSizeCur INTEGER,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
+);
+
+-- Part 094 (capacur2_bc): a course's documents (CapaCur2), numbered within the course.
+CREATE TABLE IF NOT EXISTS CapaCur2 (
+   CurId      INTEGER NOT NULL,
+   CurDocId   INTEGER NOT NULL,
+   Cur2FecCre DATETIME,
+   Cur2FecUlt DATETIME,
+   CurNomDoc  TEXT COLLATE NOCASE,
+   CurDocRuta TEXT COLLATE NOCASE,
+   Cur2Origen TEXT COLLATE NOCASE,
+   PRIMARY KEY (CurId, CurDocId)
 );
 
 -- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
@@ -1146,6 +1189,15 @@ CREATE TABLE IF NOT EXISTS CapaExt (
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
+);
+
+-- Part 109 (pbuscanombrecapacitado): the outside trainers, by document.
+CREATE TABLE IF NOT EXISTS CapacExt (
+   CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CapacFecCr DATETIME,
+   CapacFecUl DATETIME,
+   CapacExtNo TEXT COLLATE NOCASE,
+   CapacOrige TEXT COLLATE NOCASE
 );
 
 -- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
@@ -1181,8 +1233,7 @@ CREATE TABLE IF NOT EXISTS GrupoHor (
    GHDesc TEXT COLLATE NOCASE
 );
 
--- Mail batches (parts 130, 129: envcorreo_bc, alertasdepuracion): the batch with its date and
--- subject (ECoId numbered by the database), and one line per recipient (EnvCorr1).
+-- Parts 047, 129, 130: the alert mails (a message, EnvCorre, and its recipients, EnvCorr1, with the state of each send).
 CREATE TABLE IF NOT EXISTS EnvCorre (
    ECoId INTEGER PRIMARY KEY AUTOINCREMENT,
    ECoFec DATETIME,
