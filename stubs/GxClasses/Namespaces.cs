@@ -217,3 +217,8 @@ namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
 namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Internal { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Extensions { internal class NamespaceAnchor {} }
+namespace ExifLibrary { internal class NamespaceAnchor {} }
+namespace NNK.GeneXus { internal class NamespaceAnchor {} }
+namespace jsoncwmk { internal class NamespaceAnchor {} }

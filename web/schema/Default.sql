@@ -1134,6 +1134,21 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
+-- Parts 093 and 097: the external trainees (CapacExt, capacext_bc) and the training states (CapaEsta,
+-- capaestadosw__default).
+CREATE TABLE IF NOT EXISTS CapacExt (
+   CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CapacFecCr DATETIME,
+   CapacFecUl DATETIME,
+   CapacExtNo TEXT COLLATE NOCASE,
+   CapacOrige TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS CapaEsta (
+   EstadoOrde INTEGER NOT NULL PRIMARY KEY,
+   EstadoDesc TEXT COLLATE NOCASE
+);
+
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE

@@ -232,10 +232,6 @@ namespace GeneXus.Programs.plancapacitacion {
 
       protected void OnLoadActions4Y182( )
       {
-         // O values are the ones read when the record was loaded; S122 compares the new name
-         // against them.
-         AV8ACapacExtDo = O1577CapacExtDo;
-         AV10ACapacExtNo = O1578CapacExtNo;
       }
 
       protected void CheckExtendedTable4Y182( )
@@ -1521,43 +1517,43 @@ namespace GeneXus.Programs.plancapacitacion {
         {
            Object[] prmBC004Y2;
            prmBC004Y2 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            Object[] prmBC004Y3;
            prmBC004Y3 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            Object[] prmBC004Y4;
            prmBC004Y4 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            Object[] prmBC004Y5;
            prmBC004Y5 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            Object[] prmBC004Y9;
            prmBC004Y9 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true} ,
+           new ParDef("@CapacExtDo",GXType.NChar,60,0) ,
            new ParDef("@CapacFecCr",GXType.DateTime,8,5){Nullable=true} ,
            new ParDef("@CapacFecUl",GXType.DateTime,8,5){Nullable=true} ,
-           new ParDef("@CapacExtNo",GXType.NChar,100,0){Nullable=true} ,
+           new ParDef("@CapacExtNo",GXType.NChar,100,0) ,
            new ParDef("@CapacOrige",GXType.NChar,30,0){Nullable=true}
            };
            Object[] prmBC004Y10;
            prmBC004Y10 = new Object[] {
            new ParDef("@CapacFecCr",GXType.DateTime,8,5){Nullable=true} ,
            new ParDef("@CapacFecUl",GXType.DateTime,8,5){Nullable=true} ,
-           new ParDef("@CapacExtNo",GXType.NChar,100,0){Nullable=true} ,
+           new ParDef("@CapacExtNo",GXType.NChar,100,0) ,
            new ParDef("@CapacOrige",GXType.NChar,30,0){Nullable=true} ,
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            Object[] prmBC004Y11;
            prmBC004Y11 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            Object[] prmBC004Y12;
            prmBC004Y12 = new Object[] {
-           new ParDef("@CapacExtDo",GXType.NChar,60,0){Nullable=true}
+           new ParDef("@CapacExtDo",GXType.NChar,60,0)
            };
            def= new CursorDef[] {
                new CursorDef("BC004Y2", "SELECT [CapacExtDo], [CapacFecCr], [CapacFecUl], [CapacExtNo], [CapacOrige] FROM [CapacExt] WITH (UPDLOCK) WHERE [CapacExtDo] = @CapacExtDo ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmBC004Y2,1, GxCacheFrequency.OFF ,true,false )
