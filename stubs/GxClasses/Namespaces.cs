@@ -222,3 +222,9 @@ namespace GeneXus.Data.Extensions { internal class NamespaceAnchor {} }
 namespace ExifLibrary { internal class NamespaceAnchor {} }
 namespace NNK.GeneXus { internal class NamespaceAnchor {} }
 namespace jsoncwmk { internal class NamespaceAnchor {} }
+namespace GeneXus.Scheduler { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
+namespace GeneXus.Text { internal class NamespaceAnchor {} }
