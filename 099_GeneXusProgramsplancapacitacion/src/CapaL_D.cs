@@ -18,7 +18,7 @@ using GeneXus.Programs;
 namespace GeneXus.Programs.plancapacitacion {
    /// <summary>
    /// Web panel that lists the rows of DanCapaLin for one CapaCabId/CapaLinId pair whose CapaLinTip
-   /// is not 'D', ten per page, and lets the user tick attendance. The four key values come in by
+   /// is 'D' (the recipients), ten per page, and lets the user tick attendance. The four key values come in by
    /// parameter or by the encrypted query string and go back to the caller unchanged on Enter or
    /// 'SALIR'.
    /// </summary>
@@ -2527,8 +2527,8 @@ namespace GeneXus.Programs.plancapacitacion {
    }
 
    /// <summary>
-   /// Cursor definitions. All three filter on CapaCabId and CapaLinId and exclude rows where
-   /// CapaLinTip is 'D', so the rows, the count and the order value stay consistent.
+   /// Cursor definitions. All three filter on CapaCabId and CapaLinId and keep only the rows where
+   /// CapaLinTip is 'D' (the recipients, whose attendance calculakpi counts), so the rows, the count and the order value stay consistent.
    /// </summary>
    public class capal_d__default : DataStoreHelperBase, IDataStoreHelper
    {
@@ -2564,9 +2564,9 @@ namespace GeneXus.Programs.plancapacitacion {
           new ParDef("CapaLinId",GXType.Int64,10,0)
           };
           def= new CursorDef[] {
-              new CursorDef("H009R2", "SELECT CapaCabId, CapaLinId, CapaLinTip, CapaIdRCD, CapaLinGen, CapaLinAsi, EstadoOrde FROM DanCapaLin T1 WHERE CapaCabId = :CapaCabId and CapaLinId = :CapaLinId and CapaLinTip <> 'D' ORDER BY CapaCabId, CapaLinId ",true, GxErrorMask.GX_NOMASK, false, this,prmH009R2,0, GxCacheFrequency.OFF ,true,false )
-             ,new CursorDef("H009R3", "SELECT COUNT(*) FROM DanCapaLin T1 WHERE CapaCabId = :CapaCabId and CapaLinId = :CapaLinId and CapaLinTip <> 'D' ",true, GxErrorMask.GX_NOMASK, false, this,prmH009R3,1, GxCacheFrequency.OFF ,true,false )
-             ,new CursorDef("H009R4", "SELECT EstadoOrde FROM DanCapaLin T1 WHERE CapaCabId = :CapaCabId and CapaLinId = :CapaLinId and CapaLinTip <> 'D' ORDER BY CapaCabId, CapaLinId ",true, GxErrorMask.GX_NOMASK, false, this,prmH009R4,1, GxCacheFrequency.OFF ,true,false )
+              new CursorDef("H009R2", "SELECT CapaCabId, CapaLinId, CapaLinTip, CapaIdRCD, CapaLinGen, CapaLinAsi, EstadoOrde FROM DanCapaLin T1 WHERE CapaCabId = :CapaCabId and CapaLinId = :CapaLinId and CapaLinTip = 'D' ORDER BY CapaCabId, CapaLinId ",true, GxErrorMask.GX_NOMASK, false, this,prmH009R2,0, GxCacheFrequency.OFF ,true,false )
+             ,new CursorDef("H009R3", "SELECT COUNT(*) FROM DanCapaLin T1 WHERE CapaCabId = :CapaCabId and CapaLinId = :CapaLinId and CapaLinTip = 'D' ",true, GxErrorMask.GX_NOMASK, false, this,prmH009R3,1, GxCacheFrequency.OFF ,true,false )
+             ,new CursorDef("H009R4", "SELECT EstadoOrde FROM DanCapaLin T1 WHERE CapaCabId = :CapaCabId and CapaLinId = :CapaLinId and CapaLinTip = 'D' ORDER BY CapaCabId, CapaLinId ",true, GxErrorMask.GX_NOMASK, false, this,prmH009R4,1, GxCacheFrequency.OFF ,true,false )
           };
        }
     }

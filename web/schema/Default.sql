@@ -1092,6 +1092,10 @@ CREATE TABLE IF NOT EXISTS CapaLin (
    CapaLinFF DATE,
    CapaLinFRH DATE,
    EstadoOrde INTEGER,
+   CapaLinPE NUMERIC,
+   CapaLinPR NUMERIC,
+   CapaLinPre NUMERIC,
+   CapaLinAlc NUMERIC,
    PRIMARY KEY (CapaCabId, CapaLinId)
 );
 
@@ -1102,6 +1106,10 @@ CREATE TABLE IF NOT EXISTS CapaLi2 (
    CapaLinGen INTEGER,
    CapaLinAsi INTEGER,
    CapaLinTip TEXT COLLATE NOCASE,
+   CapaLinGDe TEXT COLLATE NOCASE,
+   Li2FecCrea DATETIME,
+   Li2FecUltM DATETIME,
+   Li2Origen TEXT COLLATE NOCASE,
    PRIMARY KEY (CapaCabId, CapaLinId, CapaIdRCD)
 );
 
@@ -1171,3 +1179,11 @@ CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
 );
+
+-- Parts 099 and 100 (capal_d, capali2; 111's calculakpi): the people of a line as capal_d's cursors name
+-- them (DanCapaLin: CapaLi2 with its line's state), and the courses as capali2's cursors name them (CapaCurso).
+CREATE VIEW IF NOT EXISTS DanCapaLin AS
+   SELECT T1.CapaCabId, T1.CapaLinId, T1.CapaIdRCD, T1.CapaLinGen, T1.CapaLinAsi, T1.CapaLinTip, T2.EstadoOrde
+   FROM CapaLi2 T1 INNER JOIN CapaLin T2 ON T2.CapaCabId = T1.CapaCabId AND T2.CapaLinId = T1.CapaLinId;
+
+CREATE VIEW IF NOT EXISTS CapaCurso AS SELECT * FROM CapaCurs;

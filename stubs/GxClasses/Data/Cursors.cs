@@ -60,6 +60,10 @@ namespace GeneXus.Data.NTier
       public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging)
          : this(name, stmt, hasNested, errMask, forUpdate, helper, parmBinds, blockSize, cacheFrequency, hasPaging, false) { }
       public CursorDef(string name, string stmt, int errMask, object[] parmBinds) { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      /// <summary>The form without the update flag (100's capali2): a read, and a write with its values.</summary>
+      public CursorDef(string name, string stmt, bool hasNested, int errMask, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging, bool hasSingleRow)
+         : this(name, stmt, hasNested, errMask, false, helper, parmBinds, blockSize, cacheFrequency, hasPaging, hasSingleRow) { }
+      public CursorDef(string name, string stmt, int errMask, IDataStoreHelper helper, object[] parmBinds) : this(name, stmt, errMask, parmBinds) { }
       /// <summary>A cursor whose helper binds its values by position, in the order the statement names them.</summary>
       public CursorDef(string name, string stmt, bool hasNested, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
       public CursorDef(string name, string stmt, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
@@ -374,6 +378,8 @@ namespace GeneXus.Data.NTier
          sql = Regex.Replace(sql, @"\bconvert\s*\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", "'$1-$2-$3'", RegexOptions.IgnoreCase);
          sql = Convert_.Replace(sql, m => "CAST(" + m.Groups[2].Value + " AS " + (m.Groups[1].Value.ToLowerInvariant().Contains("char") ? "TEXT" : m.Groups[1].Value) + ")");
          sql = OffsetFetch.Replace(sql, "LIMIT $2 OFFSET $1");
+         // OFFSET n LIMIT m (another server's order, 100's capali2): SQLite takes LIMIT first.
+         sql = Regex.Replace(sql, @"\bOFFSET\s+(\d+)\s+LIMIT\s+(\d+)", "LIMIT $2 OFFSET $1", RegexOptions.IgnoreCase);
          // Text joined with + to a quoted literal (UPPER(x) + ' (ANTERIOR)'): SQLite joins text with ||.
          sql = Regex.Replace(sql, @"\+\s*(?=')", "|| ");
          // A quoted literal joined with + to a parameter ('%' + @name): the same.
