@@ -81,12 +81,23 @@ namespace Tests
       }
 
       [Fact]
-      public void AddsAPersonNumberedAfterTheLast()
+      public void AddsAPersonChosenInThePickerNumberedAfterTheLast()
       {
          string folder = Start();
-         Page page = Confirm("0", "R", "INS", ("CAPALINGEN", "12"), ("CAPALINGDE", "Diaz, Eva"));
+         Db.Execute(folder, "UPDATE Funciona SET FunActEgr = 'A'");
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new capali2(), browser.Link("plancapacitacion.capali2.aspx", "1", "1", "0", "0", "R", "2", "INS"));
+         Dictionary<string, string> prompt = page.FormWith("EENTER.");
+         prompt["_EventName"] = "EPROMPT_1531.GXPROMPT.";   // the image's link posts it through the client script
+         Page opened = browser.Post(() => new capali2(), page.Action, prompt);
+         Page picker = browser.Get(() => new selgenerico(), opened.Location);
+         Dictionary<string, string> chosen = picker.FormWith(picker.Button("EENTER.", "vCAPALINGEN_", "12"));
+         Page back = browser.Post(() => new selgenerico(), picker.Action, chosen);
+         Page filled = browser.Post(() => new capali2(), back.Location, chosen);
+         Assert.Equal(new[] { "12", "Diaz, Eva" }, new[] { filled.Fields()["CAPALINGEN"], filled.Fields()["CAPALINGDE"] });
 
-         Assert.Equal("4 12 R 0", People(folder)[3]);
+         browser.Post(() => new capali2(), filled.Action, filled.FormWith("EENTER."));
+         Assert.Equal(new[] { "4 12 R Diaz, Eva" }, Db.Column(folder, "SELECT CapaIdRCD || ' ' || CapaLinGen || ' ' || CapaLinTip || ' ' || CapaLinGDe FROM CapaLi2 WHERE CapaIdRCD = 4"));
       }
 
       [Fact]
