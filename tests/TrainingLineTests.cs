@@ -1,141 +1,93 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Data.ADO;
+using GeneXus.Programs;
 using GeneXus.Programs.plancapacitacion;
 using Xunit;
 
 namespace Tests
 {
    /// <summary>
-   /// A training plan line's people: the attendance of its recipients (plancapacitacion.capal_d, which
-   /// saves each row through grabaasistencia and then the line's figures through calculakpi) and one
-   /// person of the line (plancapacitacion.capali2: add, change, delete a trainer, manager or recipient),
-   /// each opened with its parameters encrypted as their links are.
+   /// The components of a training plan's line: a course's attachments (plancapacitacion.wcadjcurso,
+   /// served by itself with "CurId,CapaCabId", prefix W0002), uploaded through selfile, downloaded
+   /// through adownload, deleted after confirm; a trainee's name (pbuscanombrecapacitado).
    /// </summary>
    public class TrainingLineTests
    {
+      /// <summary>Plan 1 with course 5 and one attachment in the attachments folder.</summary>
       static string Start()
       {
          string folder = Program.NewDataFolder();
          Program.LogIn(new string('M', 300));
          ((GxDataStore)new GxContext().GetDataStore("Default")).Db.Close();
-         Db.Execute(folder, "INSERT INTO CapaCab (CapaCabId, CapaCabNom) VALUES (1, 'Plan 2024')");
-         Db.Execute(folder, "INSERT INTO CapaCurs (CurId, CurNom, CurInterno) VALUES (5, 'Excel', 1)");
-         Db.Execute(folder, "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, EstadoOrde, CapaLinPE, CapaLinPR) VALUES (1, 1, 5, 2, 1200, 300)");
-         Db.Execute(folder, "INSERT INTO Funciona (FunId, FunApeNom) VALUES (10, 'Perez, Ana'), (11, 'Gomez, Luis'), (12, 'Diaz, Eva')");
-         Db.Execute(folder, "INSERT INTO CapaLi2 (CapaCabId, CapaLinId, CapaIdRCD, CapaLinGen, CapaLinAsi, CapaLinTip, CapaLinGDe) VALUES " +
-            "(1, 1, 1, 10, 0, 'D', 'Perez, Ana'), (1, 1, 2, 11, 0, 'D', 'Gomez, Luis'), (1, 1, 3, 12, 0, 'C', 'Diaz, Eva')");
+         Directory.CreateDirectory(Path.Combine(folder, "adjuntos"));
+         File.WriteAllText(Path.Combine(folder, "adjuntos", "5_programa.txt"), "programa");
+         foreach (string sql in new[] {
+            "INSERT INTO CapaCab (CapaCabId, CapaCabNom) VALUES (1, 'Plan 2024')",
+            "INSERT INTO FichaCur (CapaCabId, CurId, CorrAdjCur, DocAdjCur) VALUES (1, 5, 1, '5_programa.txt'), (1, 6, 1, '6_otro.txt')",
+            "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa, ParValorNu) VALUES ('funciona', 'RutaAdjun', 0, '" + Path.Combine(folder, "adjuntos") + "', 0)" })
+            Db.Execute(folder, sql);
          return folder;
       }
 
-      static List<string> People(string folder) => Db.Column(folder, "SELECT CapaIdRCD || ' ' || CapaLinGen || ' ' || CapaLinTip || ' ' || ifnull(CapaLinAsi, '') FROM CapaLi2 ORDER BY CapaIdRCD");
-
-      static Page Attendance(Browser browser) => browser.Get(() => new capal_d(), browser.Link("plancapacitacion.capal_d.aspx", "1", "1", "0", "0"));
-
-      /// <summary>Opens a person of line 1 of plan 1 in a mode, sets the fields and posts Confirmar.</summary>
-      static Page Confirm(string id, string type, string mode, params (string, string)[] values)
-      {
-         Browser browser = new Browser();
-         Page page = browser.Get(() => new capali2(), browser.Link("plancapacitacion.capali2.aspx", "1", "1", id, "0", type, "2", mode));
-         Dictionary<string, string> form = page.FormWith("EENTER.");
-         foreach (var (name, value) in values) form[name] = value;
-         return browser.Post(() => new capali2(), page.Action, form);
-      }
+      static List<string> Attachments(string folder) => Db.Column(folder, "SELECT CurId || ' ' || CorrAdjCur || ' ' || DocAdjCur FROM FichaCur ORDER BY CurId, CorrAdjCur");
 
       [Fact]
-      public void ListsTheRecipientsOfALineWithTheirNames()
-      {
-         Start();
-         Page page = Attendance(new Browser());
-
-         Assert.Equal(200, page.Status);
-         Assert.Equal(new[] { "10", "11" }, page.RowValues("vCAPALINGEN_"));
-         Assert.Equal(new[] { "Perez, Ana", "Gomez, Luis" }, page.RowValues("vNOMGEN_"));
-      }
-
-      [Fact]
-      public void RecordsAttendanceAndTheLinesFigures()
-      {
-         string folder = Start();
-         Browser browser = new Browser();
-         Page page = Attendance(browser);
-         Dictionary<string, string> form = page.FormWith("EENTER.");
-         form["vCAPALINASIST_0002"] = "true";
-         browser.Post(() => new capal_d(), page.Action, form);
-
-         Assert.Equal(new[] { "1 10 D 0", "2 11 D 1", "3 12 C 0" }, People(folder));
-         Assert.Equal(new[] { "50 25" }, Db.Column(folder, "SELECT CapaLinAlc || ' ' || CapaLinPre FROM CapaLin"));
-      }
-
-      [Fact]
-      public void ShowsAPersonWithThePlanAndCourse()
+      public void ListsACourseAttachmentsForDownload()
       {
          Start();
          Browser browser = new Browser();
-         Dictionary<string, string> fields = browser.Get(() => new capali2(), browser.Link("plancapacitacion.capali2.aspx", "1", "1", "2", "0", "D", "2", "DSP")).Fields();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
 
-         Assert.Equal(new[] { "Plan 2024", "Excel", "11", "Gomez, Luis", "Destinatario" },
-            new[] { fields["CAPACABNOM"], fields["CURNOM"], fields["CAPALINGEN"], fields["CAPALINGDE"], fields["vTIPOFUNCIONARIO"] });
+         Assert.Equal(new[] { "5_programa.txt" }, page.RowValues("W0002vDOCADJCUR_"));
+         string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(page.Html, "href=\"(adownload.aspx[^\"]*)\"").Groups[1].Value);
+         Assert.Equal("programa", System.Text.Encoding.UTF8.GetString(browser.Download(() => new adownload(), link, out string disposition)));
       }
-
-      [Fact]
-      public void AddsAPersonChosenInThePickerNumberedAfterTheLast()
+         [Fact]
+      public void UploadsAnAttachmentToTheCourse()
       {
          string folder = Start();
-         Db.Execute(folder, "UPDATE Funciona SET FunActEgr = 'A'");
          Browser browser = new Browser();
-         Page page = browser.Get(() => new capali2(), browser.Link("plancapacitacion.capali2.aspx", "1", "1", "0", "0", "R", "2", "INS"));
-         Dictionary<string, string> prompt = page.FormWith("EENTER.");
-         prompt["_EventName"] = "EPROMPT_1531.GXPROMPT.";   // the image's link posts it through the client script
-         Page opened = browser.Post(() => new capali2(), page.Action, prompt);
-         Page picker = browser.Get(() => new selgenerico(), opened.Location);
-         Dictionary<string, string> chosen = picker.FormWith(picker.Button("EENTER.", "vCAPALINGEN_", "12"));
-         Page back = browser.Post(() => new selgenerico(), picker.Action, chosen);
-         Page filled = browser.Post(() => new capali2(), back.Location, chosen);
-         Assert.Equal(new[] { "12", "Diaz, Eva" }, new[] { filled.Fields()["CAPALINGEN"], filled.Fields()["CAPALINGDE"] });
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+         Page toFile = browser.Post(() => new wcadjcurso(), page.Action, page.FormWith("W0002E'IMPORTARADJUNTOS'."));
+         Assert.StartsWith("selfile.aspx?", toFile.Location);
+         Page file = browser.Get(() => new selfile(), toFile.Location);
+         Page back = browser.PostFile(() => new selfile(), file.Action, file.FormWith("E'CONFIRMAR'."), "vARCHIVO", "temario.txt", "temario");
+         Page after = browser.Post(() => new wcadjcurso(), back.Location, new Dictionary<string, string>());
 
-         browser.Post(() => new capali2(), filled.Action, filled.FormWith("EENTER."));
-         Assert.Equal(new[] { "4 12 R Diaz, Eva" }, Db.Column(folder, "SELECT CapaIdRCD || ' ' || CapaLinGen || ' ' || CapaLinTip || ' ' || CapaLinGDe FROM CapaLi2 WHERE CapaIdRCD = 4"));
+         Assert.Equal(new[] { "5 1 5_programa.txt", "5 2 5_temario.txt", "6 1 6_otro.txt" }, Attachments(folder));
+         Assert.Equal("temario", File.ReadAllText(Path.Combine(folder, "adjuntos", "5_temario.txt")));
+         Assert.Equal(new[] { "5_programa.txt", "5_temario.txt" }, after.RowValues("W0002vDOCADJCUR_"));
       }
 
       [Fact]
-      public void ChangesAPerson()
+      public void DeletesAnAttachmentAfterConfirming()
       {
          string folder = Start();
-         Confirm("2", "D", "UPD", ("CAPALINGEN", "12"));
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+         Page toConfirm = browser.Post(() => new wcadjcurso(), page.Action, page.FormWith("W0002E'ELIMINAR'.0001"));
+         Assert.StartsWith("confirm.aspx?", toConfirm.Location);
+         Page confirm = browser.Get(() => new confirm(), toConfirm.Location);
+         Page back = browser.Post(() => new confirm(), confirm.Action, confirm.FormWith("E'SI'."));
+         Page after = browser.Post(() => new wcadjcurso(), back.Location, new Dictionary<string, string>());
 
-         Assert.Equal("2 12 D 0", People(folder)[1]);
+         Assert.Equal(new[] { "6 1 6_otro.txt" }, Attachments(folder));
+         Assert.True(File.Exists(Path.Combine(folder, "adjuntos", "Eliminados", "5_programa.txt")));
+         Assert.Empty(after.RowValues("W0002vDOCADJCUR_"));
       }
-
-      [Fact]
-      public void DeletesAPerson()
+         [Fact]
+      public void NamesATraineeAsTheEmployeeElseTheOutsideTrainer()
       {
          string folder = Start();
-         Confirm("3", "C", "DLT");
+         Db.Execute(folder, "INSERT INTO Funciona (FunId, FunApeNom) VALUES (7, ' Pérez, Ana ')");
+         Db.Execute(folder, "INSERT INTO CapacExt (CapacExtDo, CapacExtNo) VALUES ('7', 'Instituto'), ('1234567890', 'Docente externo')");
 
-         Assert.Equal(new[] { "1 10 D 0", "2 11 D 0" }, People(folder));
-      }
-
-      [Fact]
-      public void RefusesARecipientAlreadyInTheLine()
-      {
-         string folder = Start();
-         Page page = Confirm("0", "D", "INS", ("CAPALINGEN", "10"));
-
-         Assert.Contains("El destinatario que desea agregar ya existe en la instancia de capacitación", HttpUtility.HtmlDecode(page.Html));
-         Assert.Equal(3, People(folder).Count);
-      }
-
-      [Fact]
-      public void RefusesAPersonNotChosen()
-      {
-         string folder = Start();
-         Page page = Confirm("0", "C", "INS", ("CAPALINGEN", "0"));
-
-         Assert.Contains("Debe seleccionar un Capacitador, Responsable o Destinatario.", HttpUtility.HtmlDecode(page.Html));
-         Assert.Equal(3, People(folder).Count);
+         Assert.Equal("Pérez, Ana", new pbuscanombrecapacitado().executeUdp(7));
+         Assert.Equal("Docente externo", new pbuscanombrecapacitado().executeUdp(1234567890));
       }
    }
 }
