@@ -529,15 +529,15 @@ CREATE TABLE IF NOT EXISTS FICHA (
 
 -- Part 125 (tcodigo): the concepts that name a file entry's code (the code's deletion checks them).
 CREATE TABLE IF NOT EXISTS Concept (
-   ConId     INTEGER NOT NULL PRIMARY KEY,
+   ConId INTEGER NOT NULL PRIMARY KEY,
    ConFicCod TEXT COLLATE NOCASE
 );
 
 -- Parts 069, 070 (funlegajo, funlegajomodif, pdeladjunto, pgrabaadjunto): the documents attached to an entry of an
 -- employee's file, as the reorganization (113) creates Ficha1.
 CREATE TABLE IF NOT EXISTS Ficha1 (
-   FunId      INTEGER NOT NULL,
-   FicCorrel  INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FicCorrel INTEGER NOT NULL,
    FicCorrAdj INTEGER NOT NULL,
    FicDocAdju TEXT COLLATE NOCASE,
    PRIMARY KEY (FunId, FicCorrel, FicCorrAdj)
@@ -661,14 +661,15 @@ CREATE TABLE IF NOT EXISTS EVOBJRES (
    EsCOId INTEGER,
    EvObPond NUMERIC,
    EvObCump NUMERIC,
-   EvObObs  TEXT COLLATE NOCASE,
+   EvObObs TEXT COLLATE NOCASE,
    PRIMARY KEY (EvId, EvOFunId, EvOCarId, EvRFunId, EvObId)
 );
 
 -- Part 054 (impevobjetivos, pgetesconom): the scales of the objectives, by name.
 CREATE TABLE IF NOT EXISTS EscCuObj (
    EsCOId INTEGER NOT NULL PRIMARY KEY,
-   EsCONom TEXT COLLATE NOCASE NOT NULL
+   EsCONom TEXT COLLATE NOCASE NOT NULL,
+   EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
@@ -1074,7 +1075,7 @@ CREATE TABLE IF NOT EXISTS GruposHo (
 
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
 -- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
--- the columns that its cursors name.
+-- the columns that its cursors name; part 095 (capacurso, capacurso_bc) adds the course's other columns.
 CREATE TABLE IF NOT EXISTS CapaCurs (
    CurId INTEGER NOT NULL PRIMARY KEY,
    CurNom TEXT COLLATE NOCASE,
@@ -1082,7 +1083,12 @@ CREATE TABLE IF NOT EXISTS CapaCurs (
    CurModalid TEXT COLLATE NOCASE,
    CurValor NUMERIC,
    CurCHorari INTEGER,
-   CurAnotaci INTEGER
+   CurAnotaci INTEGER,
+   CurFecCrea DATETIME,
+   CurFecUltM DATETIME,
+   CurObjetiv TEXT COLLATE NOCASE,
+   CurTemas TEXT COLLATE NOCASE,
+   CurOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS CapaLin (
@@ -1141,26 +1147,52 @@ CREATE TABLE IF NOT EXISTS EdFunCap (
 -- attachments of a plan (FichaCur) that keep a plan from being deleted; CapaLin's EstadoOrde (3 finished)
 -- gives a plan's progress (kpi_avance).
 CREATE TABLE IF NOT EXISTS CapaCab (
-   CapaCabId  INTEGER NOT NULL PRIMARY KEY,
+   CapaCabId INTEGER NOT NULL PRIMARY KEY,
    CabFecCrea DATETIME,
    CabFecUltM DATETIME,
    CapaCabNom TEXT COLLATE NOCASE,
    CapaFecIni DATE,
    CapaFecFin DATE,
    CapaFecMax DATE,
-   CabOrigen  TEXT COLLATE NOCASE
+   CabOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FichaCur (
-   CapaCabId  INTEGER NOT NULL,
-   CurId      INTEGER NOT NULL,
+   CapaCabId INTEGER NOT NULL,
+   CurId INTEGER NOT NULL,
    CorrAdjCur INTEGER NOT NULL,
-   DocAdjCur  TEXT COLLATE NOCASE,
+   DocAdjCur TEXT COLLATE NOCASE,
+   DocSizeCur INTEGER,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
--- Parts 093 and 097: the external trainees (CapacExt, capacext_bc) and the training states (CapaEsta,
--- capaestadosw__default).
+-- Part 094 (capacur2_bc): a course's documents (CapaCur2), numbered within the course.
+CREATE TABLE IF NOT EXISTS CapaCur2 (
+   CurId INTEGER NOT NULL,
+   CurDocId INTEGER NOT NULL,
+   Cur2FecCre DATETIME,
+   Cur2FecUlt DATETIME,
+   CurNomDoc TEXT COLLATE NOCASE,
+   CurDocRuta TEXT COLLATE NOCASE,
+   Cur2Origen TEXT COLLATE NOCASE,
+   PRIMARY KEY (CurId, CurDocId)
+);
+
+-- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
+CREATE TABLE IF NOT EXISTS CapaExt (
+   CapaId INTEGER NOT NULL PRIMARY KEY,
+   CapaFecCre DATETIME,
+   CapaFecUlt DATETIME,
+   CapaDesc TEXT COLLATE NOCASE,
+   CapaOrigen TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS GrupoHor (
+   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHDesc TEXT COLLATE NOCASE
+);
+
+-- Parts 109 (pbuscanombrecapacitado) and 093 (capacext_bc): the outside trainees, by document.
 CREATE TABLE IF NOT EXISTS CapacExt (
    CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    CapacFecCr DATETIME,
@@ -1169,54 +1201,62 @@ CREATE TABLE IF NOT EXISTS CapacExt (
    CapacOrige TEXT COLLATE NOCASE
 );
 
-CREATE TABLE IF NOT EXISTS CapaEsta (
-   EstadoOrde INTEGER NOT NULL PRIMARY KEY,
-   EstadoDesc TEXT COLLATE NOCASE
-);
-
--- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
-CREATE TABLE IF NOT EXISTS CapaExt (
-   CapaId     INTEGER NOT NULL PRIMARY KEY,
-   CapaFecCre DATETIME,
-   CapaFecUlt DATETIME,
-   CapaDesc   TEXT COLLATE NOCASE,
-   CapaOrigen TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS GrupoHor (
-   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
-   GHDesc TEXT COLLATE NOCASE
-);
-
 -- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
 -- compliance of objectives with their grades, and the branches, places of payment and schedule
 -- groups that the choice of employees filters by.
 CREATE TABLE IF NOT EXISTS EscCuObj (
-   EsCOId    INTEGER NOT NULL PRIMARY KEY,
-   EsCONom   TEXT COLLATE NOCASE NOT NULL,
+   EsCOId INTEGER NOT NULL PRIMARY KEY,
+   EsCONom TEXT COLLATE NOCASE NOT NULL,
    EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS EsCuObjV (
-   EsCOId    INTEGER NOT NULL,
-   EsCoVId   INTEGER NOT NULL,
-   EsCoVAcl  TEXT COLLATE NOCASE NOT NULL,
+   EsCOId INTEGER NOT NULL,
+   EsCoVId INTEGER NOT NULL,
+   EsCoVAcl TEXT COLLATE NOCASE NOT NULL,
    EsCoVPorD INTEGER,
    EsCoVPorH INTEGER,
    PRIMARY KEY (EsCOId, EsCoVId)
 );
 
 CREATE TABLE IF NOT EXISTS Locales (
-   LocId   INTEGER NOT NULL PRIMARY KEY,
+   LocId INTEGER NOT NULL PRIMARY KEY,
    LocDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS LugarCob (
-   CobId   INTEGER NOT NULL PRIMARY KEY,
+   CobId INTEGER NOT NULL PRIMARY KEY,
    CobDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS GrupoHor (
-   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
 );
+
+-- Parts 047, 129, 130: the alert mails (a message, EnvCorre, and its recipients, EnvCorr1, with the state of each send).
+CREATE TABLE IF NOT EXISTS EnvCorre (
+   ECoId INTEGER PRIMARY KEY AUTOINCREMENT,
+   ECoFec DATETIME,
+   ECoAsunto TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EnvCorr1 (
+   ECoId INTEGER NOT NULL,
+   ECoId1 INTEGER NOT NULL,
+   ECoFec1 DATETIME,
+   ECoCorreoD TEXT COLLATE NOCASE,
+   ECoNombreD TEXT COLLATE NOCASE,
+   ECoCuerpo TEXT COLLATE NOCASE,
+   ECoEstado INTEGER,
+   ECoTextAux TEXT COLLATE NOCASE,
+   PRIMARY KEY (ECoId, ECoId1)
+);
+
+-- Parts 099 and 100 (capal_d, capali2; 111's calculakpi): the people of a line as capal_d's cursors name
+-- them (DanCapaLin: CapaLi2 with its line's state), and the courses as capali2's cursors name them (CapaCurso).
+CREATE VIEW IF NOT EXISTS DanCapaLin AS
+   SELECT T1.CapaCabId, T1.CapaLinId, T1.CapaIdRCD, T1.CapaLinGen, T1.CapaLinAsi, T1.CapaLinTip, T2.EstadoOrde
+   FROM CapaLi2 T1 INNER JOIN CapaLin T2 ON T2.CapaCabId = T1.CapaCabId AND T2.CapaLinId = T1.CapaLinId;
+
+CREATE VIEW IF NOT EXISTS CapaCurso AS SELECT * FROM CapaCurs;
