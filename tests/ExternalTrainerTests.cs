@@ -58,7 +58,7 @@ namespace Tests
          Assert.Equal("N", cancela);
          Assert.Equal(new[] { "4 Instituto Norte SA ", "5 Academia Sur I" }, Trainers(folder));
          Assert.NotEqual(new[] { "" }, Db.Column(folder, "SELECT ifnull(CapaFecUlt, '') FROM CapaExt WHERE CapaId = 4"));
-         Assert.Equal(new[] { "Agrega capacitador externo 5-Academia Sur" }, Db.Column(folder, "SELECT AudDescrip FROM Auditori"));
+         Assert.Equal(new[] { "Modifica capacitador externo Instituto Norte SA", "Agrega capacitador externo 5-Academia Sur" }, Db.Column(folder, "SELECT AudDescrip FROM Auditori"));
       }
 
       [Fact]

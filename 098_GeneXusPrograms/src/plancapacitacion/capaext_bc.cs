@@ -217,8 +217,6 @@ namespace GeneXus.Programs.plancapacitacion {
 
       protected void OnLoadActions4P172( )
       {
-         AV8ACapaId = O1498CapaId;
-         AV9ACapaDesc = O1499CapaDesc;
       }
 
       protected void CheckExtendedTable4P172( )
