@@ -295,9 +295,9 @@ namespace GeneXus.Programs {
       private String scmdbuf ;
       private bool n1401EsCoVPorD ;
       private bool n1400EsCoVPorH ;
-      private IGxDataStore dsTELLAVIO_MASTER ;
-      private IGxDataStore dsMaster ;
-      private IGxDataStore dsDefault ;
+      private GeneXus.Data.IGxDataStore dsTELLAVIO_MASTER ;
+      private GeneXus.Data.IGxDataStore dsMaster ;
+      private GeneXus.Data.IGxDataStore dsDefault ;
       private GXBaseCollection<SdtSDTEscCuObj_SDTEscCuObjItem> aP5_SDTEscCuObj ;
       private IDataStoreProvider pr_default ;
       private short[] P00BR2_A1394EsCOId ;

@@ -20,5 +20,14 @@ namespace GeneXus.Utils
 
       /// <summary>The item at a 1-based position, as text.</summary>
       public string GetString(int index) => Convert.ToString(this[index - 1]);
+
+      /// <summary>Sorts the values themselves (no attribute is named), texts in invariant culture order.</summary>
+      public void Sort(string attributes)
+      {
+         List<T> sorted = new List<T>(this);
+         sorted.Sort(Comparer<T>.Create((a, b) => a is string s ? string.Compare(s, b as string, StringComparison.InvariantCulture) : Comparer<T>.Default.Compare(a, b)));
+         Clear();
+         AddRange(sorted);
+      }
    }
 }
