@@ -224,8 +224,15 @@ namespace GeneXus.Programs.wwpbase { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Atom { internal class NamespaceAnchor {} }
 namespace GeneXus.Mime.Atom { internal class NamespaceAnchor {} }
 namespace System.Runtime.Caching { internal class NamespaceAnchor {} }
-namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
+namespace GeneXus.Deploy.AzureCloud.Utils { internal class NamespaceAnchor {} }
+namespace GeneXus.Utils.Simple { internal class NamespaceAnchor {} }
+namespace GeneXus.Www { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLTool.Simple { internal class NamespaceAnchor {} }
+namespace GeneXus.Metrics { internal class NamespaceAnchor {} }
+namespace GeneXus.XtendedDB { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Core { internal class NamespaceAnchor {} }
 namespace GeneXus.Scheduler { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
