@@ -701,7 +701,7 @@ namespace GeneXus.Programs
 			// earlier call come back.
 			AV37SDTAvisosErrores.FromXml(AV43WebSession.Get("SDTAvisosErrores"), null, "", "");
 			AV41ObservacionesItem = new SdtSDTAvisosErrores_ObservacionesItem(context);
-			AV41ObservacionesItem.gxTpr_Linea = (long)(AV36row);
+			AV41ObservacionesItem.gxTpr_Linea = (int)(AV36row);
 			AV41ObservacionesItem.gxTpr_Observacion = AV33mensaje;
 			AV41ObservacionesItem.gxTpr_Tipo = 1;
 			AV42correlativo = (int)(AV42correlativo+1);
@@ -725,7 +725,7 @@ namespace GeneXus.Programs
 			{
 				AV43WebSession.Set("SDTAvisosErrores", AV37SDTAvisosErrores.ToXml(false, true, "", ""));
 				AV41ObservacionesItem = new SdtSDTAvisosErrores_ObservacionesItem(context);
-				AV41ObservacionesItem.gxTpr_Linea = (long)(AV36row);
+				AV41ObservacionesItem.gxTpr_Linea = (int)(AV36row);
 				AV41ObservacionesItem.gxTpr_Observacion = AV33mensaje;
 				AV41ObservacionesItem.gxTpr_Tipo = 2;
 				AV42correlativo = (int)(AV42correlativo+1);

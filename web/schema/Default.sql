@@ -387,11 +387,26 @@ CREATE TABLE IF NOT EXISTS FAMILIAR (
 );
 
 CREATE TABLE IF NOT EXISTS MEDAFIL (
-   FunId INTEGER
+   FunId INTEGER,
+   MedIId INTEGER,
+   MedANroAfi TEXT COLLATE NOCASE,
+   MedANotas TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, MedIId)
 );
 
 CREATE TABLE IF NOT EXISTS MEDANT (
-   FunId INTEGER
+   FunId INTEGER,
+   MedAId INTEGER,
+   MedAFec DATE,
+   MedADesc TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, MedAId)
+);
+
+-- Part 080 (pimpdatmed): the providers of medical services that an affiliation names.
+CREATE TABLE IF NOT EXISTS MedIns (
+   MedIId INTEGER NOT NULL PRIMARY KEY,
+   MedIDesc TEXT COLLATE NOCASE,
+   MedITelef TEXT COLLATE NOCASE
 );
 
 -- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
