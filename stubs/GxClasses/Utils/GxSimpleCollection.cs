@@ -29,5 +29,8 @@ namespace GeneXus.Utils
          Clear();
          AddRange(sorted);
       }
+
+      /// <summary>The item at a 1-based position, as a number.</summary>
+      public decimal GetNumeric(int index) => Convert.ToDecimal(this[index - 1]);
    }
 }
