@@ -8,11 +8,11 @@ namespace GeneXus.Programs {
    /// so it defines no cursors.
    /// </summary>
    public class localidad__tellavio_master : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+      private static GeneXus.Data.NTier.CursorDef[] def ;
       public  GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[0] ;
+         GeneXus.Data.NTier.Cursor[] cursors = new GeneXus.Data.NTier.Cursor[0] ;
          return cursors ;
       }
 
@@ -21,7 +21,7 @@ namespace GeneXus.Programs {
          // The definitions are static and built only once per process. Later calls return early
          // and reuse them.
          if ( def != null ) return;
-         def = new GeneXus.Data.NTier.ADO.CursorDef[0] {
+         def = new GeneXus.Data.NTier.CursorDef[0] {
          };
       }
 
@@ -44,18 +44,18 @@ namespace GeneXus.Programs {
    /// Cursor helper for the MASTER data store. It defines no cursors for this screen.
    /// </summary>
    public class localidad__master : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+      private static GeneXus.Data.NTier.CursorDef[] def ;
       public  GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[0] ;
+         GeneXus.Data.NTier.Cursor[] cursors = new GeneXus.Data.NTier.Cursor[0] ;
          return cursors ;
       }
 
       private void cursorDefinitions( )
       {
          if ( def != null ) return;
-         def = new GeneXus.Data.NTier.ADO.CursorDef[0] {
+         def = new GeneXus.Data.NTier.CursorDef[0] {
          };
       }
 
@@ -78,41 +78,41 @@ namespace GeneXus.Programs {
    /// indexes.
    /// </summary>
    public class localidad__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+      private static GeneXus.Data.NTier.CursorDef[] def ;
       public  GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
          // Slots 14 to 16 are the insert, update and delete, so they are UpdateCursor. Every other
          // slot reads rows and is a ForEachCursor. Adding or reordering a definition means
          // changing this array, def and getResults together.
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[27] ;
-         cursors[0] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[0]);
-         cursors[1] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[1]);
-         cursors[2] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[2]);
-         cursors[3] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[3]);
-         cursors[4] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[4]);
-         cursors[5] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[5]);
-         cursors[6] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[6]);
-         cursors[7] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[7]);
-         cursors[8] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[8]);
-         cursors[9] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[9]);
-         cursors[10] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[10]);
-         cursors[11] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[11]);
-         cursors[12] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[12]);
-         cursors[13] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[13]);
-         cursors[14] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.UpdateCursor(def[14]);
-         cursors[15] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.UpdateCursor(def[15]);
-         cursors[16] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.UpdateCursor(def[16]);
-         cursors[17] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[17]);
-         cursors[18] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[18]);
-         cursors[19] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[19]);
-         cursors[20] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[20]);
-         cursors[21] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[21]);
-         cursors[22] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[22]);
-         cursors[23] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[23]);
-         cursors[24] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[24]);
-         cursors[25] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[25]);
-         cursors[26] = ( GeneXus.Data.NTier.ADO.Cursor) new GeneXus.Data.NTier.ADO.ForEachCursor(def[26]);
+         GeneXus.Data.NTier.Cursor[] cursors = new GeneXus.Data.NTier.Cursor[27] ;
+         cursors[0] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[0]);
+         cursors[1] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[1]);
+         cursors[2] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[2]);
+         cursors[3] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[3]);
+         cursors[4] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[4]);
+         cursors[5] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[5]);
+         cursors[6] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[6]);
+         cursors[7] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[7]);
+         cursors[8] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[8]);
+         cursors[9] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[9]);
+         cursors[10] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[10]);
+         cursors[11] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[11]);
+         cursors[12] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[12]);
+         cursors[13] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[13]);
+         cursors[14] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.UpdateCursor(def[14]);
+         cursors[15] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.UpdateCursor(def[15]);
+         cursors[16] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.UpdateCursor(def[16]);
+         cursors[17] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[17]);
+         cursors[18] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[18]);
+         cursors[19] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[19]);
+         cursors[20] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[20]);
+         cursors[21] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[21]);
+         cursors[22] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[22]);
+         cursors[23] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[23]);
+         cursors[24] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[24]);
+         cursors[25] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[25]);
+         cursors[26] = ( GeneXus.Data.NTier.Cursor) new GeneXus.Data.NTier.ForEachCursor(def[26]);
          return cursors ;
       }
 
@@ -123,96 +123,96 @@ namespace GeneXus.Programs {
          if ( def != null ) return;
          Object[] prmT002U2;
          prmT002U2 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U3;
          prmT002U3 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U4;
          prmT002U4 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
          };
          Object[] prmT002U5;
          prmT002U5 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
-         new GeneXus.Data.ADO.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
+         new GeneXus.Data.NTier.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
          };
          Object[] prmT002U6;
          prmT002U6 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
          };
          Object[] prmT002U7;
          prmT002U7 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U8;
          prmT002U8 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
+         new GeneXus.Data.NTier.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
          };
          Object[] prmT002U9;
          prmT002U9 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
+         new GeneXus.Data.NTier.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
          };
          Object[] prmT002U10;
          prmT002U10 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
          };
          Object[] prmT002U11;
          prmT002U11 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
-         new GeneXus.Data.ADO.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
+         new GeneXus.Data.NTier.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
          };
          Object[] prmT002U12;
          prmT002U12 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U13;
          prmT002U13 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U14;
          prmT002U14 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U15;
          prmT002U15 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
+         new GeneXus.Data.NTier.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
          };
          Object[] prmT002U16;
          prmT002U16 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0) ,
-         new GeneXus.Data.ADO.ParDef("@LclNom",GeneXus.Data.GXType.NChar,50,0) ,
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
-         new GeneXus.Data.ADO.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0) ,
+         new GeneXus.Data.NTier.ParDef("@LclNom",GeneXus.Data.GXType.NChar,50,0) ,
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
+         new GeneXus.Data.NTier.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
          };
          Object[] prmT002U17;
          prmT002U17 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclNom",GeneXus.Data.GXType.NChar,50,0) ,
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
-         new GeneXus.Data.ADO.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0) ,
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclNom",GeneXus.Data.GXType.NChar,50,0) ,
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
+         new GeneXus.Data.NTier.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0) ,
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U18;
          prmT002U18 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U19;
          prmT002U19 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
          };
          Object[] prmT002U20;
          prmT002U20 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
-         new GeneXus.Data.ADO.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
+         new GeneXus.Data.NTier.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
          };
          Object[] prmT002U21;
          prmT002U21 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          Object[] prmT002U22;
          prmT002U22 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
+         new GeneXus.Data.NTier.ParDef("@LclId",GeneXus.Data.GXType.Int32,6,0)
          };
          // The full ordered scan of town ids takes no parameters, so its parameter array is empty.
          Object[] prmT002U23;
@@ -222,56 +222,56 @@ namespace GeneXus.Programs {
          // here.
          Object[] prmT002U24;
          prmT002U24 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@l1114PaiNom",GeneXus.Data.GXType.NChar,50,0)
+         new GeneXus.Data.NTier.ParDef("@l1114PaiNom",GeneXus.Data.GXType.NChar,50,0)
          };
          Object[] prmT002U25;
          prmT002U25 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
+         new GeneXus.Data.NTier.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
          };
          Object[] prmT002U26;
          prmT002U26 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
+         new GeneXus.Data.NTier.ParDef("@PaiNom",GeneXus.Data.GXType.NChar,50,0)
          };
          Object[] prmT002U27;
          prmT002U27 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0)
          };
          Object[] prmT002U28;
          prmT002U28 = new Object[] {
-         new GeneXus.Data.ADO.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
-         new GeneXus.Data.ADO.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
+         new GeneXus.Data.NTier.ParDef("@PaiId",GeneXus.Data.GXType.NChar,2,0) ,
+         new GeneXus.Data.NTier.ParDef("@DptId",GeneXus.Data.GXType.Int16,3,0)
          };
          // All reads except the first use NOLOCK. The first one takes UPDLOCK on the town row so
          // that it stays locked until the following update or delete. Replacing it with a NOLOCK
          // read would let two editors overwrite each other.
-         def= new GeneXus.Data.NTier.ADO.CursorDef[] {
-             new GeneXus.Data.NTier.ADO.CursorDef("T002U2", "SELECT [LclId], [LclNom], [PaiId], [DptId] FROM [Localida] WITH (UPDLOCK) WHERE [LclId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U2,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U3", "SELECT [LclId], [LclNom], [PaiId], [DptId] FROM [Localida] WITH (NOLOCK) WHERE [LclId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U3,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U4", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U4,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U5", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U5,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U6", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U6,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U7", "SELECT TM1.[LclId], TM1.[LclNom], T2.[PaiNom], T3.[DptNom], TM1.[PaiId], TM1.[DptId] FROM (([Localida] TM1 WITH (NOLOCK) INNER JOIN [Pais] T2 WITH (NOLOCK) ON T2.[PaiId] = TM1.[PaiId]) INNER JOIN [Departam] T3 WITH (NOLOCK) ON T3.[PaiId] = TM1.[PaiId] AND T3.[DptId] = TM1.[DptId]) WHERE TM1.[LclId] = @LclId ORDER BY TM1.[LclId]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U7,100, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U8", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U8,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U9", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U9,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U10", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U10,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U11", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U11,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U12", "SELECT [LclId] FROM [Localida] WITH (NOLOCK) WHERE [LclId] = @LclId  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U12,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U13", "SELECT TOP 1 [LclId] FROM [Localida] WITH (NOLOCK) WHERE ( [LclId] > @LclId) ORDER BY [LclId]  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U13,1, GxCacheFrequency.OFF ,true,true )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U14", "SELECT TOP 1 [LclId] FROM [Localida] WITH (NOLOCK) WHERE ( [LclId] < @LclId) ORDER BY [LclId] DESC  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U14,1, GxCacheFrequency.OFF ,true,true )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U15", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U15,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U16", "INSERT INTO [Localida]([LclId], [LclNom], [PaiId], [DptId]) VALUES(@LclId, @LclNom, @PaiId, @DptId)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmT002U16)
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U17", "UPDATE [Localida] SET [LclNom]=@LclNom, [PaiId]=@PaiId, [DptId]=@DptId  WHERE [LclId] = @LclId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmT002U17)
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U18", "DELETE FROM [Localida]  WHERE [LclId] = @LclId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmT002U18)
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U19", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U19,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U20", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U20,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U21", "SELECT TOP 1 [FunId] FROM [Funciona] WITH (NOLOCK) WHERE [LclDomId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U21,1, GxCacheFrequency.OFF ,true,true )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U22", "SELECT TOP 1 [FunId] FROM [Funciona] WITH (NOLOCK) WHERE [LclNacId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U22,1, GxCacheFrequency.OFF ,true,true )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U23", "SELECT [LclId] FROM [Localida] WITH (NOLOCK) ORDER BY [LclId]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U23,100, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U24", "SELECT DISTINCT TOP 5 [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE UPPER([PaiNom]) like UPPER(@l1114PaiNom) ORDER BY [PaiNom] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U24,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U25", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U25,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U26", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U26,0, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U27", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U27,1, GxCacheFrequency.OFF ,true,false )
-            ,new GeneXus.Data.NTier.ADO.CursorDef("T002U28", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U28,1, GxCacheFrequency.OFF ,true,false )
+         def= new GeneXus.Data.NTier.CursorDef[] {
+             new GeneXus.Data.NTier.CursorDef("T002U2", "SELECT [LclId], [LclNom], [PaiId], [DptId] FROM [Localida] WITH (UPDLOCK) WHERE [LclId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U2,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U3", "SELECT [LclId], [LclNom], [PaiId], [DptId] FROM [Localida] WITH (NOLOCK) WHERE [LclId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U3,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U4", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U4,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U5", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U5,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U6", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U6,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U7", "SELECT TM1.[LclId], TM1.[LclNom], T2.[PaiNom], T3.[DptNom], TM1.[PaiId], TM1.[DptId] FROM (([Localida] TM1 WITH (NOLOCK) INNER JOIN [Pais] T2 WITH (NOLOCK) ON T2.[PaiId] = TM1.[PaiId]) INNER JOIN [Departam] T3 WITH (NOLOCK) ON T3.[PaiId] = TM1.[PaiId] AND T3.[DptId] = TM1.[DptId]) WHERE TM1.[LclId] = @LclId ORDER BY TM1.[LclId]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U7,100, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U8", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U8,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U9", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U9,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U10", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U10,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U11", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U11,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U12", "SELECT [LclId] FROM [Localida] WITH (NOLOCK) WHERE [LclId] = @LclId  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U12,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U13", "SELECT TOP 1 [LclId] FROM [Localida] WITH (NOLOCK) WHERE ( [LclId] > @LclId) ORDER BY [LclId]  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U13,1, GxCacheFrequency.OFF ,true,true )
+            ,new GeneXus.Data.NTier.CursorDef("T002U14", "SELECT TOP 1 [LclId] FROM [Localida] WITH (NOLOCK) WHERE ( [LclId] < @LclId) ORDER BY [LclId] DESC  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U14,1, GxCacheFrequency.OFF ,true,true )
+            ,new GeneXus.Data.NTier.CursorDef("T002U15", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U15,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U16", "INSERT INTO [Localida]([LclId], [LclNom], [PaiId], [DptId]) VALUES(@LclId, @LclNom, @PaiId, @DptId)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmT002U16)
+            ,new GeneXus.Data.NTier.CursorDef("T002U17", "UPDATE [Localida] SET [LclNom]=@LclNom, [PaiId]=@PaiId, [DptId]=@DptId  WHERE [LclId] = @LclId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmT002U17)
+            ,new GeneXus.Data.NTier.CursorDef("T002U18", "DELETE FROM [Localida]  WHERE [LclId] = @LclId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmT002U18)
+            ,new GeneXus.Data.NTier.CursorDef("T002U19", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U19,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U20", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U20,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U21", "SELECT TOP 1 [FunId] FROM [Funciona] WITH (NOLOCK) WHERE [LclDomId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U21,1, GxCacheFrequency.OFF ,true,true )
+            ,new GeneXus.Data.NTier.CursorDef("T002U22", "SELECT TOP 1 [FunId] FROM [Funciona] WITH (NOLOCK) WHERE [LclNacId] = @LclId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U22,1, GxCacheFrequency.OFF ,true,true )
+            ,new GeneXus.Data.NTier.CursorDef("T002U23", "SELECT [LclId] FROM [Localida] WITH (NOLOCK) ORDER BY [LclId]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U23,100, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U24", "SELECT DISTINCT TOP 5 [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE UPPER([PaiNom]) like UPPER(@l1114PaiNom) ORDER BY [PaiNom] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U24,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U25", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U25,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U26", "SELECT [PaiNom], [PaiId] FROM [Pais] WITH (NOLOCK) WHERE [PaiNom] = @PaiNom  OPTION (FAST 0)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U26,0, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U27", "SELECT [PaiNom] FROM [Pais] WITH (NOLOCK) WHERE [PaiId] = @PaiId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U27,1, GxCacheFrequency.OFF ,true,false )
+            ,new GeneXus.Data.NTier.CursorDef("T002U28", "SELECT [DptNom] FROM [Departam] WITH (NOLOCK) WHERE [PaiId] = @PaiId AND [DptId] = @DptId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmT002U28,1, GxCacheFrequency.OFF ,true,false )
          };
       }
 

@@ -373,6 +373,8 @@ namespace GeneXus.Data.NTier
          sql = OptionHint.Replace(sql, "");
          // [DB]..[T]: the table of the store's own database, which is the file the store opened.
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
+         // [sysobjects] (a database's objects; xtype 'U' a user table, 'V' a view): SQLite's sqlite_master.
+         sql = Regex.Replace(sql, @"\[sysobjects\]", "(SELECT name, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE type END AS xtype FROM sqlite_master)", RegexOptions.IgnoreCase);
          sql = BigintMax.Replace(sql, "9223372036854775807");
          // convert(DATETIME, 'yyyymmdd', 112): a date literal, as the store keeps dates.
          sql = Regex.Replace(sql, @"\bconvert\s*\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", "'$1-$2-$3'", RegexOptions.IgnoreCase);
