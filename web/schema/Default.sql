@@ -1134,6 +1134,18 @@ CREATE TABLE IF NOT EXISTS FichaCur (
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
+-- Part 094 (capacur2_bc): a course's documents (CapaCur2), numbered within the course.
+CREATE TABLE IF NOT EXISTS CapaCur2 (
+   CurId      INTEGER NOT NULL,
+   CurDocId   INTEGER NOT NULL,
+   Cur2FecCre DATETIME,
+   Cur2FecUlt DATETIME,
+   CurNomDoc  TEXT COLLATE NOCASE,
+   CurDocRuta TEXT COLLATE NOCASE,
+   Cur2Origen TEXT COLLATE NOCASE,
+   PRIMARY KEY (CurId, CurDocId)
+);
+
 CREATE TABLE IF NOT EXISTS GrupoHor (
    GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE

@@ -726,7 +726,7 @@ namespace GeneXus.Programs.plancapacitacion {
 				GXt_int4 = 0;
 				// The numbering routine is called by field name "CURDOCID" and course id. The
 				// number is scoped per course.
-				new GeneXus.Programs.getidplancapa(context ).execute( ref  GXt_char3, ref  A1502CurId, ref  GXt_int4, ref  GXt_int2) ;
+				new getidplancapa(context ).execute( ref  GXt_char3, ref  A1502CurId, ref  GXt_int4, ref  GXt_int2) ;
 				A1509CurDocId = (short)(GXt_int2);
 			}
 			// An empty or all-blank document name is rejected. This runs after numbering, so an
