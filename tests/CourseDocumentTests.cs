@@ -60,6 +60,7 @@ namespace Tests
          Assert.True(doc.Success());
          Assert.Equal("1 1 Manual /manuales I", Documents(folder)[0]);
          Assert.NotEqual(new[] { "" }, Db.Column(folder, "SELECT ifnull(Cur2FecUlt, '') FROM CapaCur2 WHERE CurId = 1"));
+         Assert.Equal(new[] { "Modifica documento del curso    1-Manual  Carpeta = /manuales" }, Audit(folder));
       }
 
       [Fact]

@@ -277,10 +277,6 @@ namespace GeneXus.Programs.plancapacitacion {
 
 		protected void OnLoadActions4S175( )
 		{
-			// The O values hold the name and folder as they were when read. The update audit
-			// compares against these to log only the fields that changed.
-			AV8ACurNomDoc = O1510CurNomDoc;
-			AV9ACurDocRuta = O1511CurDocRuta;
 		}
 
 		protected void CheckExtendedTable4S175( )
