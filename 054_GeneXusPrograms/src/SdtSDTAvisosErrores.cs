@@ -5,7 +5,8 @@ namespace GeneXus.Programs
 {
 	/// <summary>
 	/// The errors of an import (impevobjetivos), kept in the session as "SDTAvisosErrores":
-	/// the observations and how many of them are errors (Canterrores).
+	/// the observations and how many of them are errors (Canterrores) and warnings (Cantavisos);
+	/// 081's table imports also count the rows read (Cantregistros).
 	/// </summary>
 	public class SdtSDTAvisosErrores : GxUserType
 	{
@@ -34,6 +35,30 @@ namespace GeneXus.Programs
 
 		}
 
+		public short gxTpr_Cantavisos
+		{
+			get {
+				return gxTv_SdtSDTAvisosErrores_Cantavisos ;
+			}
+
+			set {
+				gxTv_SdtSDTAvisosErrores_Cantavisos = value;
+			}
+
+		}
+
+		public int gxTpr_Cantregistros
+		{
+			get {
+				return gxTv_SdtSDTAvisosErrores_Cantregistros ;
+			}
+
+			set {
+				gxTv_SdtSDTAvisosErrores_Cantregistros = value;
+			}
+
+		}
+
 		public GXBaseCollection<SdtSDTAvisosErrores_ObservacionesItem> gxTpr_Observaciones
 		{
 			get {
@@ -47,6 +72,8 @@ namespace GeneXus.Programs
 		}
 
 		protected short gxTv_SdtSDTAvisosErrores_Canterrores ;
+		protected short gxTv_SdtSDTAvisosErrores_Cantavisos ;
+		protected int gxTv_SdtSDTAvisosErrores_Cantregistros ;
 		protected GXBaseCollection<SdtSDTAvisosErrores_ObservacionesItem> gxTv_SdtSDTAvisosErrores_Observaciones ;
 	}
 

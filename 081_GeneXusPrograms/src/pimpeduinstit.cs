@@ -639,7 +639,7 @@ namespace GeneXus.Programs {
 		private IDataStoreProvider pr_tellavio_master ;
 		private IDataStoreProvider pr_master ;
 		private IDataStoreProvider pr_default ;
-		private GeneXus.Http.IGxSession AV13WebSession ;
+		private IGxSession AV13WebSession ;
 		private SdtsdtGlobal AV12SdtGlobal ;
 		private GeneXus.Office.ExcelDocumentI AV8ExcelDocument ;
 		private string[] P006B2_A1173InsId ;

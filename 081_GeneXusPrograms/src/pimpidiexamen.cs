@@ -638,7 +638,7 @@ namespace GeneXus.Programs {
 		private short aP3_retN ;
 		private IDataStoreProvider pr_tellavio_master ;
 		private IDataStoreProvider pr_master ;
-		private GeneXus.Http.IGxSession AV12WebSession ;
+		private IGxSession AV12WebSession ;
 		private GeneXus.Office.ExcelDocumentI AV8ExcelDocument ;
 		private SdtsdtGlobal AV11SdtGlobal ;
 		private SdtSDTAvisosErrores AV31SDTAvisosErrores ;

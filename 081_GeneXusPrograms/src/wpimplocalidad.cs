@@ -576,7 +576,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// 'BUSCAR EN TABLAS RELACIONADAS': AV37EnUso is true when any row in LugarDono, Funcionario
+      /// 'BUSCAR EN TABLAS RELACIONADAS': AV37EnUso is true when any row in LugarDono, Funciona
       /// or Interlocut refers to AV10LclId as a locality of any kind; one match is enough.
       /// </summary>
       protected void S124( )
@@ -1057,9 +1057,9 @@ namespace GeneXus.Programs {
             ,new CursorDef("P00633", "INSERT INTO [Localida]([LclId], [LclNom], [PaiId], [DptId]) VALUES(@LclId, CAST(@LclNom AS NChar(35)), CAST(@PaiId AS NChar(6)), @DptId)",GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00633)
             ,new CursorDef("P00634", "SELECT [LclId], [LclNom] FROM [Localida] WITH (UPDLOCK) ORDER BY [LclId] ",true, GxErrorMask.GX_NOMASK, false, this,prmP00634,100,0,true,false )
             ,new CursorDef("P00635", "DELETE FROM [Localida]  WHERE [LclId] = @LclId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00635)
-            ,new CursorDef("P00636", "SELECT TOP 1 [LclDomId], [LclNacId], [FunId] FROM ( SELECT [LclDomId], [LclNacId], 100001 AS [FunId] FROM [LugarDono] WHERE [LclId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Funcionario] WHERE [LclDomId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Funcionario] WHERE [LclNacId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclDomId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclNacId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclDomId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclNacId] = @AV10LclId ) AS DistinctT",true, GxErrorMask.GX_NOMASK, false, this,prmP00636,1,0,true,false )
-            ,new CursorDef("P00637", "SELECT TOP 1 [DptId], [PaiId] FROM [Departamen] WHERE [DptId] = @AV24DptIdAux ",true, GxErrorMask.GX_NOMASK, false, this,prmP00637,1,0,true,false )
-            ,new CursorDef("P00638", "SELECT [DptNom], [DptId], [PaiId] FROM [Departamen] WHERE [DptNom] = @AV23Departamento ORDER BY [DptNom] ",true, GxErrorMask.GX_NOMASK, false, this,prmP00638,100,0,false,false )
+            ,new CursorDef("P00636", "SELECT TOP 1 [LclDomId], [LclNacId], [FunId] FROM ( SELECT [LclDomId], [LclNacId], 100001 AS [FunId] FROM [LugarDono] WHERE [LclId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Funciona] WHERE [LclDomId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Funciona] WHERE [LclNacId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclDomId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclNacId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclDomId] = @AV10LclId UNION ALL SELECT NULL AS [LclDomId], NULL AS [LclNacId], [FunId] FROM [Interlocut] WHERE [LclNacId] = @AV10LclId ) AS DistinctT",true, GxErrorMask.GX_NOMASK, false, this,prmP00636,1,0,true,false )
+            ,new CursorDef("P00637", "SELECT TOP 1 [DptId], [PaiId] FROM [Departam] WHERE [DptId] = @AV24DptIdAux ",true, GxErrorMask.GX_NOMASK, false, this,prmP00637,1,0,true,false )
+            ,new CursorDef("P00638", "SELECT [DptNom], [DptId], [PaiId] FROM [Departam] WHERE [DptNom] = @AV23Departamento ORDER BY [DptNom] ",true, GxErrorMask.GX_NOMASK, false, this,prmP00638,100,0,false,false )
             ,new CursorDef("P00639", "SELECT TOP 1 [PaiId] FROM [Pais] WHERE [PaiNom] = @AV31Pais ORDER BY [PaiNom] ",true, GxErrorMask.GX_NOMASK, false, this,prmP00639,1,0,false,false )
             ,new CursorDef("P006310", "SELECT [PaiNom], [PaiId] FROM [Pais] WHERE [PaiNom] = @AV31Pais ORDER BY [PaiNom] ",true, GxErrorMask.GX_NOMASK, false, this,prmP006310,100,0,false,false )
          };

@@ -254,7 +254,8 @@ CREATE TABLE IF NOT EXISTS FunAtrib (
    FunAMayusc TEXT COLLATE NOCASE,
    FunAObliga TEXT COLLATE NOCASE,
    FunAValida TEXT COLLATE NOCASE,
-   FunAValIni TEXT COLLATE NOCASE
+   FunAValIni TEXT COLLATE NOCASE,
+   FunADespro INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS DCReqEdu (
@@ -387,7 +388,15 @@ CREATE TABLE IF NOT EXISTS FAMILIAR (
 );
 
 CREATE TABLE IF NOT EXISTS MEDAFIL (
-   FunId INTEGER
+   FunId INTEGER,
+   MedIId INTEGER
+);
+
+-- Part 081 (pimpmedinstit, calcmediid): the medical institutions.
+CREATE TABLE IF NOT EXISTS MedIns (
+   MedIId INTEGER NOT NULL PRIMARY KEY,
+   MedIDesc TEXT COLLATE NOCASE,
+   MedITelef TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS MEDANT (
@@ -784,6 +793,19 @@ CREATE TABLE IF NOT EXISTS Localida (
    LclNom TEXT COLLATE NOCASE,
    PaiId TEXT COLLATE NOCASE,
    DptId INTEGER
+);
+
+-- Part 081 (pimplocalidad): the other tables whose rows name a locality.
+CREATE TABLE IF NOT EXISTS LugarDono (
+   LclId INTEGER,
+   LclDomId INTEGER,
+   LclNacId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS Interlocut (
+   FunId INTEGER,
+   LclDomId INTEGER,
+   LclNacId INTEGER
 );
 
 -- Parts 016-021, 077, 078: the competency dictionary (its group, its grade scale CoEId or behaviour

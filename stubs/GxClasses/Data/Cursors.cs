@@ -23,6 +23,7 @@ namespace GeneXus.Data
       public const int GX_ROLLBACKSAVEPOINT = 16;
       public const int GX_MASKOBJEXIST = 32;
       public const int GX_MASKREADONLY = 64;
+      public const int GX_NOMASKREADONLY = GX_NOMASK | GX_MASKREADONLY;
    }
 
    /// <summary>The types of a run-time statement's constraint values (dynParam); only their number matters here.</summary>
