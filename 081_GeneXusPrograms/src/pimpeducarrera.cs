@@ -438,8 +438,8 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Records a warning only while Avisos is true. It saves the session before adding and
-		/// reloads it afterwards, so the added item and count are replaced by the stored copy.
+		/// Records a warning only while Avisos is true: reloads the list from the session, adds the
+		/// warning and saves it back, as the error routine does.
 		/// </summary>
 		protected void S121( )
 		{
@@ -447,7 +447,7 @@ namespace GeneXus.Programs {
 			returnInSub = false;
 			if ( AV15Avisos )
 			{
-				AV12WebSession.Set("SDTAvisosErrores", AV31SDTAvisosErrores.ToXml(false, true, "", ""));
+				AV31SDTAvisosErrores.FromXml(AV12WebSession.Get("SDTAvisosErrores"), null, "", "");
 				AV29ObservacionesItem = new SdtSDTAvisosErrores_ObservacionesItem(context);
 				AV29ObservacionesItem.gxTpr_Linea = AV30row;
 				AV29ObservacionesItem.gxTpr_Observacion = AV27mensaje;
@@ -456,7 +456,7 @@ namespace GeneXus.Programs {
 				AV29ObservacionesItem.gxTpr_Correlativo = AV20correlativo;
 				AV31SDTAvisosErrores.gxTpr_Observaciones.Add(AV29ObservacionesItem, 0);
 				AV31SDTAvisosErrores.gxTpr_Cantavisos = (short)(AV31SDTAvisosErrores.gxTpr_Cantavisos+1);
-				AV31SDTAvisosErrores.FromXml(AV12WebSession.Get("SDTAvisosErrores"), null, "", "");
+				AV12WebSession.Set("SDTAvisosErrores", AV31SDTAvisosErrores.ToXml(false, true, "", ""));
 			}
 		}
 
