@@ -1214,7 +1214,7 @@ CREATE TABLE IF NOT EXISTS GrupoHor (
    GHDesc TEXT COLLATE NOCASE
 );
 
--- Part 109 (pbuscanombrecapacitado): the outside trainers, by document.
+-- Parts 109 (pbuscanombrecapacitado) and 093 (capacext_bc): the outside trainees, by document.
 CREATE TABLE IF NOT EXISTS CapacExt (
    CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    CapacFecCr DATETIME,
