@@ -4,7 +4,7 @@ using GeneXus.Utils;
 namespace GeneXus.Programs
 {
 	/// <summary>
-	/// The errors of an import (impevobjetivos, 080's imports), kept in the session as "SDTAvisosErrores":
+	/// The errors of an import (impevobjetivos, 080's and 081's imports), kept in the session as "SDTAvisosErrores":
 	/// the observations, how many of them are errors (Canterrores) and warnings (Cantavisos), and the
 	/// rows imported (Cantregistros).
 	/// </summary>
