@@ -9,17 +9,17 @@ namespace GeneXus.Programs {
       /// Shared by every instance and filled once on first use, so the cursor definitions are built
       /// only one time per process.
       /// </summary>
-      private static GeneXus.Data.NTier.ADO.CursorDef[] def ;
+      private static GeneXus.Data.NTier.CursorDef[] def ;
       public GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
          // The array holds four cursors, one per definition, so the indexes used by callers must
          // stay in step with cursorDefinitions.
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[4];
-         cursors[0] = new GeneXus.Data.NTier.ADO.ForEachCursor(def[0]);
-         cursors[1] = new GeneXus.Data.NTier.ADO.UpdateCursor(def[1]);
-         cursors[2] = new GeneXus.Data.NTier.ADO.ForEachCursor(def[2]);
-         cursors[3] = new GeneXus.Data.NTier.ADO.UpdateCursor(def[3]);
+         GeneXus.Data.NTier.Cursor[] cursors = new GeneXus.Data.NTier.Cursor[4];
+         cursors[0] = new GeneXus.Data.NTier.ForEachCursor(def[0]);
+         cursors[1] = new GeneXus.Data.NTier.UpdateCursor(def[1]);
+         cursors[2] = new GeneXus.Data.NTier.ForEachCursor(def[2]);
+         cursors[3] = new GeneXus.Data.NTier.UpdateCursor(def[3]);
          return cursors ;
       }
 
@@ -61,11 +61,11 @@ namespace GeneXus.Programs {
             } ;
             // Each index must match the cursor type built at the same index in getCursors: even
             // slots are read loops, odd slots are inserts.
-            def= new GeneXus.Data.NTier.ADO.CursorDef[] {
-                new GeneXus.Data.NTier.ADO.CursorDef("P00DX2", "SELECT [CarId], [CarDesc1] FROM [Cargos] WITH (NOLOCK) ORDER BY [CarId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00DX2, 100,GxCacheFrequency.OFF,true,false )
-               ,new GeneXus.Data.NTier.ADO.CursorDef("P00DX3", "INSERT INTO [RelCarAr]([RelCADId], [CarIdRel], [AreaIdRel], [DeptoIdRel]) VALUES(@RelCADId, @CarIdRel, @AreaIdRel, @DeptoIdRel)", GxErrorMask.GX_NOMASK,prmUpdateP00DX3)
-               ,new GeneXus.Data.NTier.ADO.CursorDef("P00DX4", "SELECT [CarId], [DCArId], [DCDepId], [DcObjetivo], [CoCaFecVig] FROM [DescCarg] WITH (NOLOCK) WHERE [DCArId] > 0 and [DCDepId] > 0 ORDER BY [CarId], [CoCaFecVig], [DCArId], [DCDepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00DX4, 100,GxCacheFrequency.OFF,true,false )
-               ,new GeneXus.Data.NTier.ADO.CursorDef("P00DX5", "INSERT INTO [RelCarAr]([RelCADId], [CarIdRel], [AreaIdRel], [DeptoIdRel]) VALUES(@RelCADId, @CarIdRel, @AreaIdRel, @DeptoIdRel)", GxErrorMask.GX_NOMASK,prmUpdateP00DX5)
+            def= new GeneXus.Data.NTier.CursorDef[] {
+                new GeneXus.Data.NTier.CursorDef("P00DX2", "SELECT [CarId], [CarDesc1] FROM [Cargos] WITH (NOLOCK) ORDER BY [CarId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00DX2, 100,GxCacheFrequency.OFF,true,false )
+               ,new GeneXus.Data.NTier.CursorDef("P00DX3", "INSERT INTO [RelCarAr]([RelCADId], [CarIdRel], [AreaIdRel], [DeptoIdRel]) VALUES(@RelCADId, @CarIdRel, @AreaIdRel, @DeptoIdRel)", GxErrorMask.GX_NOMASK,prmUpdateP00DX3)
+               ,new GeneXus.Data.NTier.CursorDef("P00DX4", "SELECT [CarId], [DCArId], [DCDepId], [DcObjetivo], [CoCaFecVig] FROM [DescCarg] WITH (NOLOCK) WHERE [DCArId] > 0 and [DCDepId] > 0 ORDER BY [CarId], [CoCaFecVig], [DCArId], [DCDepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00DX4, 100,GxCacheFrequency.OFF,true,false )
+               ,new GeneXus.Data.NTier.CursorDef("P00DX5", "INSERT INTO [RelCarAr]([RelCADId], [CarIdRel], [AreaIdRel], [DeptoIdRel]) VALUES(@RelCADId, @CarIdRel, @AreaIdRel, @DeptoIdRel)", GxErrorMask.GX_NOMASK,prmUpdateP00DX5)
             };
          }
       }
