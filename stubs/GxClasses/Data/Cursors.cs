@@ -343,7 +343,7 @@ namespace GeneXus.Data.NTier
    }
 
    /// <summary>What SQL Server has and SQLite lacks, translated in one place.</summary>
-   public static class SqlDialect
+   public static partial class SqlDialect
    {
       static readonly Regex Hints = new Regex(@"\s+WITH\s*\(\s*(NOLOCK|UPDLOCK|ROWLOCK|READPAST|HOLDLOCK)(\s*,\s*\w+)*\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);

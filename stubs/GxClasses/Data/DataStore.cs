@@ -46,12 +46,16 @@ namespace GeneXus.Data.ADO
       public GxCommand(System.Data.IDbConnection db, string sql, IGxDataStore ds, int timeout, bool hasNested, bool isForFirst, object parameters)
       { _db = db; _sql = sql; _ds = ds; }
       public int ErrorMask { get; set; }
+      /// <summary>Runs the statement (see SqlDialect.Statement); with GX_MASKOBJEXIST, an object that is already there is no error.</summary>
       public void ExecuteStmt()
       {
+         string sql = SqlDialect.Statement(_db, _sql);
+         if (sql == null) return;
          using (System.Data.IDbCommand cmd = _db.CreateCommand())
          {
-            cmd.CommandText = SqlDialect.IdentityInsert(_db, SqlDialect.Translate(_sql));
-            cmd.ExecuteNonQuery();
+            cmd.CommandText = SqlDialect.IdentityInsert(_db, sql);
+            try { cmd.ExecuteNonQuery(); }
+            catch (SqliteException e) when ((ErrorMask & GxErrorMask.GX_MASKOBJEXIST) != 0 && SqlDialect.ObjectExists(e)) { }
          }
       }
       public void Drop() { }
