@@ -90,5 +90,54 @@ namespace Tests
          Assert.Equal(new[] { "9999/9999", "5/9999" }, Db.Column(folder, "SELECT DCArId || '/' || DCDepId FROM DCDepart WHERE DCDepId = 9999 ORDER BY DCArId DESC"));
          Assert.Equal("18", Version(folder));
       }
+      /// <summary>The personal-data criteria page of the employee search, as funbuscar opens it.</summary>
+      static Page Criteria(Browser browser)
+      {
+         Page search = browser.Get(() => new funbuscar(), "funbuscar.aspx");
+         Page toCriteria = browser.Post(() => new funbuscar(), search.Action, search.FormWith("E'MODIFDATOS'."));
+         return browser.Get(() => new busdatpers(), toCriteria.Location);
+      }
+
+      const string Places = "INSERT INTO Pais (PaiId, PaiNom) VALUES ('UY', 'Uruguay'), ('AR', 'Argentina');" +
+         "INSERT INTO Departam (PaiId, DptId, DptNom) VALUES ('UY', 1, 'Montevideo'), ('UY', 2, 'Salto'), ('AR', 1, 'Buenos Aires');" +
+         "INSERT INTO Localida (LclId, LclNom, PaiId, DptId) VALUES (10, 'Pocitos', 'UY', 1), (11, 'Constitución', 'UY', 2), (12, 'Palermo', 'AR', 1)";
+
+      [Fact]
+      public void TheLocalityPromptListsTheLocalitiesAndReturnsTheChosenOne()
+      {
+         Start(Places);
+         Browser browser = new Browser();
+         Page page = Criteria(browser);
+
+         Page toPrompt = browser.Post(() => new busdatpers(), page.Action, page.FormWith("E'SELDOMLOCALIDAD'."));
+         Assert.StartsWith("gx02s0.aspx", toPrompt.Location);
+         Page prompt = browser.Get(() => new gx02s0(), toPrompt.Location);
+         Assert.Equal(new[] { "Palermo", "Pocitos", "Constitución" }, prompt.RowValues("LCLNOM_"));
+
+         Dictionary<string, string> filter = prompt.FormWith("ERFR.");
+         filter["vPAINOM"] = "Uruguay";
+         filter["vCOMENZANDO"] = "po";
+         Page filtered = browser.Post(() => new gx02s0(), prompt.Action, filter);
+         Assert.Equal(new[] { "Pocitos" }, filtered.RowValues("LCLNOM_"));
+
+         Page back = browser.Post(() => new gx02s0(), filtered.Action, filtered.FormWith(filtered.Button("E'SELECT'.", "LCLID_", "10")));
+         Assert.Equal(307, back.Status);
+      }
+
+      [Fact]
+      public void TheDepartmentPromptListsTheCountrysDepartments()
+      {
+         Start(Places);
+         Browser browser = new Browser();
+         Page page = Criteria(browser);
+
+         Page toPrompt = browser.Post(() => new busdatpers(), page.Action, page.FormWith("E'SELDOMDEPARTAMENTO'."));
+         Page prompt = browser.Get(() => new gx02r1(), toPrompt.Location);
+         Assert.Equal(new[] { "Buenos Aires", "Montevideo", "Salto" }, prompt.RowValues("DPTNOM_"));
+         Page back = browser.Post(() => new gx02r1(), prompt.Action, prompt.FormWith(prompt.Button("E'SELECT'.", "DPTNOM_", "Salto")));
+         Assert.Equal(307, back.Status);
+
+         Assert.Equal(new[] { "Montevideo", "Salto" }, browser.Get(() => new gx02r1(), "gx02r1.aspx?UY,0,").RowValues("DPTNOM_"));
+      }
    }
 }
