@@ -196,6 +196,7 @@ namespace GeneXus.Http
                string text = first ? GetFirstPar(p.Name) : GetNextPar();
                first = false;
                Type t = p.ParameterType;
+               if (t.IsByRef) t = t.GetElementType();   // execute(ref long aP0_..., ...)
                if (t == typeof(DateTime)) parms.Add(context.localUtil.ParseDateParm(text));
                else if (t == typeof(string)) parms.Add(text);
                else if (t == typeof(bool)) parms.Add(StringUtil.StrToBool(text));
