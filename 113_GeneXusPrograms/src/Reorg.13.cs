@@ -5,14 +5,7 @@ namespace GeneXus.Programs {
 	/// second add leaves the method, so a caller sees a failure only when the key cannot be created
 	/// even after the drop.
 	/// </summary>
-	public class reorg : GeneXus.Reorg.GXReorganization {
-		protected GeneXus.Data.IGxDataStore dsDefault;
-		/// <summary>
-		/// This one command field is reused and overwritten by every statement in every method.
-		/// Calls that share an instance must not overlap. Each command is dropped right after it
-		/// runs, before the field is set again.
-		/// </summary>
-		protected GeneXus.Data.ADO.GxCommand RGZ;
+	public partial class reorg : GeneXus.Reorg.GXReorganization {
 		public void RIAuditoriUsuarios()
 		{
 			string cmdBuffer;

@@ -8,10 +8,8 @@ namespace GeneXus.Programs
 	/// Running a method a second time therefore ends with the same single constraint, not a
 	/// duplicate.
 	/// </summary>
-	public class reorg : GeneXus.Reorg.GXReorganization
+	public partial class reorg : GeneXus.Reorg.GXReorganization
 	{
-		protected GeneXus.Data.IGxDataStore dsDefault;
-		protected GxCommand RGZ;
 		#region Referential Integrity
 		/// <summary>
 		/// Movimien.MovRefAuxi must match a RefAuxil.RefAuxId for every row before this link can be

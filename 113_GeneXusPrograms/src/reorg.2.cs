@@ -6,14 +6,8 @@ namespace GeneXus.Programs
 	/// pattern: try the CREATE, and if it fails, clear out whatever object holds the name and
 	/// create it again. Existing rows in a table of the same name are discarded, not migrated.
 	/// </summary>
-	public class reorg : GeneXus.Reorg.GXReorganization
+	public partial class reorg : GeneXus.Reorg.GXReorganization
 	{
-		protected GeneXus.Data.IGxDataStore dsDefault;
-		/// <summary>
-		/// Shared by every statement in this class and rebuilt for each one, so the methods must
-		/// not run at the same time on one instance.
-		/// </summary>
-		protected GeneXus.Data.ADO.GxCommand RGZ;
 		/// <summary>
 		/// Creates EvResCnd, whose key has six columns. EvConEId1 is its only non-key column, so a
 		/// row is unique per full six-part combination. If this first CREATE throws for any reason,

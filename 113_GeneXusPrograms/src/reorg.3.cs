@@ -11,14 +11,8 @@ namespace GeneXus.Programs
 	/// DCDepart, DCNivel and DCArea on the default data store. Each Create method follows the same
 	/// pattern: try to create, and on failure drop whatever holds the name and create again.
 	/// </summary>
-	public class reorg : GeneXus.Reorg.GXReorganization
+	public partial class reorg : GeneXus.Reorg.GXReorganization
 	{
-		protected GeneXus.Data.IGxDataStore dsDefault;
-		/// <summary>
-		/// Shared command slot that every statement overwrites. Each use builds a new command, sets
-		/// its mask, executes it and calls Drop, so no command outlives its statement.
-		/// </summary>
-		protected GeneXus.Data.ADO.GxCommand RGZ;
 		/// <summary>
 		/// Creates DCReqIdi, keyed by (CarId, CoCaFecVig, DCReqIdiId), plus the single-column
 		/// indexes IDCREQI4 through IDCREQI8.

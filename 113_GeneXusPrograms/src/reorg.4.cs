@@ -10,18 +10,8 @@ namespace GeneXus.Programs
 	/// first. If that throws, it assumes an object with the same name is in the way, removes it and
 	/// creates again, so any rows already held in that table are lost.
 	/// </summary>
-	public class reorg : GXReorganization
+	public partial class reorg : GXReorganization
 	{
-		/// <summary>
-		/// Data store that every command in this class runs against; it must be set before any
-		/// Create method is called.
-		/// </summary>
-		protected GeneXus.Data.IGxDataStore dsDefault;
-		/// <summary>
-		/// A single command field is reused by every statement, and each command is dropped right
-		/// after it executes. Nothing here runs two commands at once.
-		/// </summary>
-		protected GxCommand RGZ;
 		/// <summary>
 		/// Creates DescCarg keyed by CarId plus CoCaFecVig, so one CarId can have several rows, one
 		/// per datetime value. Then it builds three secondary indexes on it.

@@ -26,10 +26,8 @@ namespace GeneXus.Programs
 	/// then its indexes, so a table must exist before its indexes are made. Any data already held
 	/// in a table it rebuilds is lost.
 	/// </summary>
-	public class reorg : GXReorganization
+	public partial class reorg : GXReorganization
 	{
-		protected IGxDataStore dsDefault;
-		protected GxCommand RGZ;
 
 		public void CreateDocument( )
 		{

@@ -14,9 +14,7 @@ namespace GeneXus.Programs {
 	/// and any listed indexes, present with exactly the shown definition, whether or not an object
 	/// of that name already existed.
 	/// </summary>
-	public class reorg : GXReorganization {
-		protected GeneXus.Data.IGxDataStore dsDefault ;
-		protected GeneXus.Data.ADO.GxCommand RGZ;
+	public partial class reorg : GXReorganization {
 		/// <summary>
 		/// Creates the Informe table and its IINFOR11 index. Any existing object named Informe is
 		/// dropped first, so its rows are lost when the create is retried.

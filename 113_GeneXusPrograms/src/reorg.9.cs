@@ -11,18 +11,8 @@ namespace GeneXus.Programs
 	/// default data store. Each Create method recreates its table from scratch, so rows in a table
 	/// that is dropped are lost.
 	/// </summary>
-	public class reorg : GXReorganization
+	public partial class reorg : GXReorganization
 	{
-		/// <summary>
-		/// Default data store. Its Db connection runs every statement in this class and must be set
-		/// before any Create method is called.
-		/// </summary>
-		protected IGxDataStore dsDefault;
-		/// <summary>
-		/// Shared command object. It is replaced and dropped for every statement, so it holds
-		/// nothing between steps.
-		/// </summary>
-		protected GxCommand RGZ;
 		/// <summary>
 		/// Creates the employee master table with FunId as its primary key, then its single-column
 		/// lookup indexes and the alphabetical name index.

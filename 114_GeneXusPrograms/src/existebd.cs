@@ -164,7 +164,7 @@ namespace GeneXus.Programs {
             new ParDef("@AV8base",GXType.NChar,50,0)
             };
             def= new CursorDef[] {
-                new CursorDef("P000A2", "SELECT [name] FROM [sysdatabases] WITH (NOLOCK) WHERE ([name] = @AV8base) AND (Not [name] IN ('master','tempdb','model','msdb')) ORDER BY [name] ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A2, 1,GxCacheFrequency.OFF ,false,true )
+                new CursorDef("P000A2", "SELECT [name] FROM [sysdatabases] WITH (NOLOCK) WHERE ([name] = @AV8base) AND (Not [name] IN ('master','tempdb','model','msdb')) ORDER BY [name] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A2, 1,GxCacheFrequency.OFF ,false,true )
              };
          }
       }

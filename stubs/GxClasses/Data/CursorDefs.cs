@@ -8,13 +8,13 @@ namespace GeneXus.Data.NTier
 
    public class ForEachCursorDef : CursorDef
    {
-      public ForEachCursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, int blockSize, bool hasPaging)
+      public ForEachCursorDef(string name, string stmt, bool hasNested, GeneXus.Data.GxErrorMask errMask, bool forUpdate, IDataStoreHelper helper, int blockSize, bool hasPaging)
          : base(name, stmt, hasNested, errMask, helper) { }
    }
 
    public class UpdateCursorDef : CursorDef
    {
       public UpdateCursorDef(string name, string stmt, int errMask, string cmdBuffer, bool hasNested)
-         : base(name, stmt, errMask, (IDataStoreHelper)null) { }
+         : base(name, stmt, (GeneXus.Data.GxErrorMask)errMask, (IDataStoreHelper)null) { }
    }
 }

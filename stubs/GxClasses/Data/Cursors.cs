@@ -13,16 +13,17 @@ namespace GeneXus.Data
 {
    public enum GXType { Boolean, Char, Date, DateTime, Decimal, Int16, Int32, Int64, LongVarChar, NChar, NVarChar, Number, VarChar, Byte, Blob, UniqueIdentifier }
 
-   public static class GxErrorMask
+   [Flags]
+   public enum GxErrorMask
    {
-      public const int GX_NOMASK = 0;
-      public const int GX_MASKNOTFOUND = 1;
-      public const int GX_MASKLOOPLOCK = 2;
-      public const int GX_MASKDUPKEY = 4;
-      public const int GX_MASKFOREIGNKEY = 8;
-      public const int GX_ROLLBACKSAVEPOINT = 16;
-      public const int GX_MASKOBJEXIST = 32;
-      public const int GX_MASKREADONLY = 64;
+      GX_NOMASK = 0,
+      GX_MASKNOTFOUND = 1,
+      GX_MASKLOOPLOCK = 2,
+      GX_MASKDUPKEY = 4,
+      GX_MASKFOREIGNKEY = 8,
+      GX_ROLLBACKSAVEPOINT = 16,
+      GX_MASKOBJEXIST = 32,
+      GX_MASKREADONLY = 64,
    }
 
    /// <summary>The types of a run-time statement's constraint values (dynParam); only their number matters here.</summary>
@@ -55,19 +56,19 @@ namespace GeneXus.Data.NTier
 
    public class CursorDef
    {
-      public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging, bool hasSingleRow)
+      public CursorDef(string name, string stmt, bool hasNested, GxErrorMask errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging, bool hasSingleRow)
       { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
-      public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging)
+      public CursorDef(string name, string stmt, bool hasNested, GxErrorMask errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging)
          : this(name, stmt, hasNested, errMask, forUpdate, helper, parmBinds, blockSize, cacheFrequency, hasPaging, false) { }
-      public CursorDef(string name, string stmt, int errMask, object[] parmBinds) { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
+      public CursorDef(string name, string stmt, GxErrorMask errMask, object[] parmBinds) { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
       /// <summary>The form without the update flag (100's capali2): a read, and a write with its values.</summary>
-      public CursorDef(string name, string stmt, bool hasNested, int errMask, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging, bool hasSingleRow)
+      public CursorDef(string name, string stmt, bool hasNested, GxErrorMask errMask, IDataStoreHelper helper, object[] parmBinds, int blockSize, int cacheFrequency, bool hasPaging, bool hasSingleRow)
          : this(name, stmt, hasNested, errMask, false, helper, parmBinds, blockSize, cacheFrequency, hasPaging, hasSingleRow) { }
-      public CursorDef(string name, string stmt, int errMask, IDataStoreHelper helper, object[] parmBinds) : this(name, stmt, errMask, parmBinds) { }
+      public CursorDef(string name, string stmt, GxErrorMask errMask, IDataStoreHelper helper, object[] parmBinds) : this(name, stmt, errMask, parmBinds) { }
       /// <summary>A cursor whose helper binds its values by position, in the order the statement names them.</summary>
-      public CursorDef(string name, string stmt, bool hasNested, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
-      public CursorDef(string name, string stmt, int errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
-      public CursorDef(string name, string stmt, bool hasNested, int errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds)
+      public CursorDef(string name, string stmt, bool hasNested, GxErrorMask errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
+      public CursorDef(string name, string stmt, GxErrorMask errMask, IDataStoreHelper helper) { Name = name; Stmt = stmt; ParmBinds = new object[0]; }
+      public CursorDef(string name, string stmt, bool hasNested, GxErrorMask errMask, bool forUpdate, IDataStoreHelper helper, object[] parmBinds)
       { Name = name; Stmt = stmt; ParmBinds = parmBinds ?? new object[0]; }
       public string Name { get; }
       public string Stmt { get; }
@@ -361,6 +362,7 @@ namespace GeneXus.Data.NTier
 
       public static string Translate(string sql)
       {
+         sql = Ddl(sql);
          // SET DATEFORMAT DMY before a statement whose date literals are day/month/year: the store keeps
          // dates as ISO text (ToDb), so the literals are written so.
          Match dmy = Regex.Match(sql, @"^\s*SET\s+DATEFORMAT\s+DMY\s*;?", RegexOptions.IgnoreCase);
@@ -375,6 +377,12 @@ namespace GeneXus.Data.NTier
          sql = Regex.Replace(sql, @"\[\w+\]\.\.(?=\[)", "");
          // [sysobjects] (a database's objects; xtype 'U' a user table, 'V' a view): SQLite's sqlite_master.
          sql = Regex.Replace(sql, @"\[sysobjects\]", "(SELECT name, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE type END AS xtype FROM sqlite_master)", RegexOptions.IgnoreCase);
+         // The schema that tables go in (SQLite has one: 'dbo', as SQL Server's default) and its tables.
+         sql = Regex.Replace(sql, @"\bSCHEMA_NAME\(\s*\)", "'dbo'", RegexOptions.IgnoreCase);
+         sql = Regex.Replace(sql, @"\[?INFORMATION_SCHEMA\]?\.\[?TABLES\]?", "(SELECT name AS TABLE_NAME, 'dbo' AS TABLE_SCHEMA FROM sqlite_master WHERE type = 'table')", RegexOptions.IgnoreCase);
+         // [sysforeignkeys] (the foreign keys, with OBJECT_NAME/OBJECT_ID of their ids): none is kept on SQLite (see Ddl).
+         sql = Regex.Replace(sql, @"\[sysforeignkeys\]", "(SELECT NULL AS constid, NULL AS fkeyid, NULL AS rkeyid WHERE 0)", RegexOptions.IgnoreCase);
+         sql = Regex.Replace(sql, @"\bOBJECT_(?:NAME|ID)\(\s*([^()]*)\)", "$1", RegexOptions.IgnoreCase);
          sql = BigintMax.Replace(sql, "9223372036854775807");
          // convert(DATETIME, 'yyyymmdd', 112): a date literal, as the store keeps dates.
          sql = Regex.Replace(sql, @"\bconvert\s*\(\s*DATETIME\s*,\s*'(\d{4})(\d{2})(\d{2})'\s*,\s*112\s*\)", "'$1-$2-$3'", RegexOptions.IgnoreCase);
@@ -396,6 +404,37 @@ namespace GeneXus.Data.NTier
          if (top.Success)
             sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
          return sql;
+      }
+
+      static readonly Regex Identity = new Regex(@"\[(\w+)\]\s+(?:smallint|int|bigint)\s+NOT\s+NULL\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", RegexOptions.IgnoreCase);
+
+      /// <summary>
+      /// The reorganization's statements: CREATE DATABASE [X] makes the file X.db in the data folder (as
+      /// a database attached to the connection); an identity column is SQLite's autoincrement key; text
+      /// columns compare without case; varchar(MAX) is text of any length; NONCLUSTERED goes; DROP INDEX
+      /// names no table. A foreign key (ALTER TABLE ... ADD/DROP CONSTRAINT) is not kept: SQLite adds
+      /// none to a table that exists, and enforces none with its foreign_keys setting off, as here.
+      /// </summary>
+      static string Ddl(string sql)
+      {
+         Match db = Regex.Match(sql, @"^\s*CREATE\s+DATABASE\s+\[((?:[^\]]|\]\])+)\]\s*$", RegexOptions.IgnoreCase);
+         if (db.Success)
+         {
+            string name = db.Groups[1].Value.Replace("]]", "]");
+            return "ATTACH DATABASE '" + System.IO.Path.Combine(GxContext.DataFolder, name + ".db").Replace("'", "''") + "' AS [" + db.Groups[1].Value + "]";
+         }
+         if (Regex.IsMatch(sql, @"^\s*ALTER\s+TABLE\s+\[?\w+\]?\s+(ADD|DROP)\s+CONSTRAINT\b", RegexOptions.IgnoreCase)) return "SELECT 0";
+         sql = Regex.Replace(sql, @"^(\s*DROP\s+INDEX\s+\[?\w+\]?)\s+ON\s+\[?\w+\]?", "$1", RegexOptions.IgnoreCase);
+         sql = Regex.Replace(sql, @"^(\s*CREATE\s+(?:UNIQUE\s+)?)NONCLUSTERED\s+", "$1", RegexOptions.IgnoreCase);
+         if (!Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE\b", RegexOptions.IgnoreCase)) return sql;
+         Match id = Identity.Match(sql);
+         if (id.Success)
+         {
+            sql = Identity.Replace(sql, "[$1] INTEGER PRIMARY KEY AUTOINCREMENT");
+            sql = Regex.Replace(sql, @",\s*PRIMARY\s+KEY\s*\(\s*\[" + id.Groups[1].Value + @"\]\s*\)", "", RegexOptions.IgnoreCase);
+         }
+         sql = Regex.Replace(sql, @"\(\s*MAX\s*\)", "", RegexOptions.IgnoreCase);
+         return Regex.Replace(sql, @"(\]\s+n?(?:var)?char\b(?:\s*\(\s*\d+\s*\))?)", "$1 COLLATE NOCASE", RegexOptions.IgnoreCase);
       }
 
       static readonly Regex InsertWithoutColumns = new Regex(@"^\s*INSERT\s+INTO\s+\[?(\w+)\]?\s+(?=SELECT\b|VALUES\b)", RegexOptions.IgnoreCase);

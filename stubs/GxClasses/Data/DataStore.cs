@@ -20,9 +20,26 @@ namespace GeneXus.Data.ADO
       public string Data { get; set; } = "";
       public int ShowPrompt { get; set; }
       internal Action Disconnected;
+      internal Func<short> Connect;
 
       /// <summary>Closes the store's connection; the next use connects anew, through the before-connect procedure.</summary>
-      public void Disconnect() => Disconnected?.Invoke();
+      public short Disconnect() { Disconnected?.Invoke(); return 0; }
+
+      /// <summary>Connects to the database: 0 when it opens, 1 when it is not there (the store's ErrDescription tells).</summary>
+      public short FullConnect() => Connect();
+
+      /// <summary>The "Database=" entry of Data; "" connects to the server alone (no database).</summary>
+      public string Database
+      {
+         get { return DataEntry("Database"); }
+         set
+         {
+            List<string> parts = new List<string> { "Database=" + value };
+            foreach (string part in (Data ?? "").Split(';'))
+               if (part.Trim().Length > 0 && !part.Trim().StartsWith("Database=", StringComparison.OrdinalIgnoreCase)) parts.Add(part.Trim());
+            Data = string.Join(";", parts) + ";";
+         }
+      }
 
       /// <summary>The value of one "Key=value;" entry of Data, or "" when it isn't there.</summary>
       public string DataEntry(string key)
@@ -45,7 +62,7 @@ namespace GeneXus.Data.ADO
       readonly IGxDataStore _ds;
       public GxCommand(System.Data.IDbConnection db, string sql, IGxDataStore ds, int timeout, bool hasNested, bool isForFirst, object parameters)
       { _db = db; _sql = sql; _ds = ds; }
-      public int ErrorMask { get; set; }
+      public GeneXus.Data.GxErrorMask ErrorMask { get; set; }
       public void ExecuteStmt()
       {
          using (System.Data.IDbCommand cmd = _db.CreateCommand())
@@ -78,6 +95,41 @@ namespace GeneXus.Data.ADO
          _context = context;
          Id = id;
          Connection.Disconnected = () => { Close(); _configured = false; };
+         Connection.Connect = FullConnect;
+      }
+
+      /// <summary>The text of the last connection error.</summary>
+      public string ErrDescription { get; private set; } = "";
+
+      /// <summary>
+      /// Opens the database file that the connection data names, when it is there (a new file gets no
+      /// schema this way); a connection without a database is one to the server alone, in memory,
+      /// where CREATE DATABASE makes the file.
+      /// </summary>
+      short FullConnect()
+      {
+         Configure();
+         try
+         {
+            if (Connection.Database.Length == 0)
+            {
+               Close();
+               _db = new SqliteConnection("Data Source=:memory:;Version=3");
+               _db.Open();
+               return 0;
+            }
+            if (_db == null && !File.Exists(DatabaseFile))
+            {
+               ErrDescription = "Cannot open database \"" + Connection.Database + "\"";
+               return 1;
+            }
+            return (short)(Db == null ? 1 : 0);
+         }
+         catch (Exception e)
+         {
+            ErrDescription = e.Message;
+            return 1;
+         }
       }
 
       public GxDataStore() : this(null, "") { }
@@ -198,6 +250,9 @@ namespace GeneXus.Data
 {
    using GeneXus.Data.ADO;
    using GeneXus.Data.NTier;
+
+   /// <summary>A statement's error handler (the reorganization passes none).</summary>
+   public delegate void GxErrorHandler(object sender, EventArgs e);
 
    public interface IGxDataStore
    {
