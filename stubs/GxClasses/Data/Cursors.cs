@@ -24,6 +24,7 @@ namespace GeneXus.Data
       GX_ROLLBACKSAVEPOINT = 16,
       GX_MASKOBJEXIST = 32,
       GX_MASKREADONLY = 64,
+      GX_NOMASKREADONLY = GX_NOMASK | GX_MASKREADONLY,
    }
 
    /// <summary>The types of a run-time statement's constraint values (dynParam); only their number matters here.</summary>
