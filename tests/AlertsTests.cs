@@ -86,6 +86,29 @@ namespace Tests
          Assert.Contains("No hay documentos que cumplan el filtro", sent.Html);
          Assert.Empty(Db.Column(folder, "SELECT ECoId FROM EnvCorre"));
       }
+      [Fact]
+      public void AConfirmedDocumentSendMailsTheHolderAndTheAdministrator()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO EnvCorre (ECoId, ECoFec, ECoAsunto) VALUES (1, '2000-01-01', 'viejo')");
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('VencDocP', 'CorrAdmin', 0, 'jefe@x.uy'), ('VencDocP', 'NomAdmin', 0, 'Jefe'), ('VencDocP', 'CorrRemite', 0, 'rrhh@x.uy')");
+         Browser browser = new Browser();
+         Page page = Documents(browser);
+         Dictionary<string, string> answer = page.FormWith("ERFR.");
+         answer["vRESPUESTA"] = "S";
+         answer["vADM"] = "S";
+         answer["vFUN"] = "S";
+
+         Page sent = browser.Post(() => new vencdoc(), page.Action, answer);
+
+         Assert.StartsWith("envioalertas.aspx?", sent.Location);
+         Assert.Equal(new[] { "Aviso de vencimiento de documento" }, Db.Column(folder, "SELECT ECoAsunto FROM EnvCorre"));
+         Assert.Equal(new[] { "ana@x.uy", "jefe@x.uy" }, Db.Column(folder, "SELECT ECoCorreoD FROM EnvCorr1 ORDER BY ECoId1"));
+         Assert.Contains("Titular: Pérez, Ana Tipo: Carné de salud Nº: C9 Categ: A Vto: " + Today.AddDays(10).ToString("dd/MM/yyyy") + " Lugar de trabajo: Central", Db.Column(folder, "SELECT ECoCuerpo FROM EnvCorr1 WHERE ECoId1 = 2")[0]);
+         for (int load = 0; load < 3; load++) browser.Get(() => new envioalertas(), sent.Location);
+         Assert.Equal(2, Db.Mails(folder).Length);
+      }
+
       static Page Birthdays(Browser browser) => browser.Get(() => new venccumple(), "venccumple.aspx");
 
       [Fact]

@@ -1305,6 +1305,138 @@ namespace GeneXus.Programs {
    /// </summary>
    public class grabaenvcorreo__default : DataStoreHelperBase, IDataStoreHelper
    {
+      /// <summary>
+      /// The documents that vencdoc lists: of an expiring type ('S'), of the active employees ('A'), of the type
+      /// chosen (0 for all), in the range, controlled ('S', AlertarA 1) or not ('N', AlertarA 3) or both.
+      /// </summary>
+      protected Object[] conditional_P007U2( IGxContext context ,
+                                             short AV10TDocId ,
+                                             DateTime AV12DocVtoDesde ,
+                                             DateTime AV13DocVtoHasta ,
+                                             short AV11AlertarA ,
+                                             short A1153TDocId ,
+                                             DateTime A1150DocVto ,
+                                             string A1378DocControl ,
+                                             string A118FunActEgr ,
+                                             string A1156TDocVto )
+      {
+         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+         string scmdbuf;
+         short[] GXv_int1;
+         GXv_int1 = new short [3] ;
+         scmdbuf = "SELECT T2.[FunActEgr], T4.[TDocVto], T1.[DocControl], T1.[DocVto], T1.[TDocId], T4.[TDocDes], T1.[DocNro], T1.[DocCat], T2.[FunId], T2.[FunEmail], T2.[FunEmailIn], T2.[FunApeNom], T1.[DocId] FROM (([EmpDoc] T1 WITH (NOLOCK) INNER JOIN [Funcionario] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId]) INNER JOIN [TDoc] T4 WITH (NOLOCK) ON T4.[TDocId] = T1.[TDocId])";
+         AddWhere(sWhereString, "(T2.[FunActEgr] = 'A')");
+         AddWhere(sWhereString, "(T4.[TDocVto] = 'S')");
+         if ( ! (0==AV10TDocId) )
+         {
+            AddWhere(sWhereString, "(T1.[TDocId] = @AV10TDocId)");
+         }
+         else
+         {
+            GXv_int1[0] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV12DocVtoDesde) )
+         {
+            AddWhere(sWhereString, "(T1.[DocVto] >= @AV12DocVtoDesde)");
+         }
+         else
+         {
+            GXv_int1[1] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV13DocVtoHasta) )
+         {
+            AddWhere(sWhereString, "(T1.[DocVto] <= @AV13DocVtoHasta)");
+         }
+         else
+         {
+            GXv_int1[2] = 1;
+         }
+         if ( AV11AlertarA == 1 )
+         {
+            AddWhere(sWhereString, "(T1.[DocControl] = 'S')");
+         }
+         if ( AV11AlertarA == 3 )
+         {
+            AddWhere(sWhereString, "(T1.[DocControl] = 'N')");
+         }
+         scmdbuf = scmdbuf + sWhereString;
+         scmdbuf = scmdbuf + " ORDER BY T1.[DocVto], T4.[TDocId], T2.[FunApeNom], T1.[DocId]";
+         return new Object[] {scmdbuf,GXv_int1} ;
+      }
+
+      /// <summary>
+      /// The documents that vencdoc lists: of an expiring type ('S'), of the active employees ('A'), of the type
+      /// chosen (0 for all), in the range, controlled ('S', AlertarA 1) or not ('N', AlertarA 3) or both.
+      /// </summary>
+      protected Object[] conditional_P007U3( IGxContext context ,
+                                             short AV10TDocId ,
+                                             DateTime AV12DocVtoDesde ,
+                                             DateTime AV13DocVtoHasta ,
+                                             short AV11AlertarA ,
+                                             short A1153TDocId ,
+                                             DateTime A1150DocVto ,
+                                             string A1378DocControl ,
+                                             string A118FunActEgr ,
+                                             string A1156TDocVto )
+      {
+         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+         string scmdbuf;
+         short[] GXv_int2;
+         GXv_int2 = new short [3] ;
+         scmdbuf = "SELECT T2.[FunActEgr], T4.[TDocVto], T1.[DocControl], T1.[DocVto], T1.[TDocId], T4.[TDocDes], T1.[DocNro], T1.[DocCat], T2.[FunId], T2.[FunEmail], T2.[FunEmailIn], T2.[FunApeNom], T1.[DocId] FROM (([EmpDoc] T1 WITH (NOLOCK) INNER JOIN [Funcionario] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId]) INNER JOIN [TDoc] T4 WITH (NOLOCK) ON T4.[TDocId] = T1.[TDocId])";
+         AddWhere(sWhereString, "(T2.[FunActEgr] = 'A')");
+         AddWhere(sWhereString, "(T4.[TDocVto] = 'S')");
+         if ( ! (0==AV10TDocId) )
+         {
+            AddWhere(sWhereString, "(T1.[TDocId] = @AV10TDocId)");
+         }
+         else
+         {
+            GXv_int2[0] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV12DocVtoDesde) )
+         {
+            AddWhere(sWhereString, "(T1.[DocVto] >= @AV12DocVtoDesde)");
+         }
+         else
+         {
+            GXv_int2[1] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV13DocVtoHasta) )
+         {
+            AddWhere(sWhereString, "(T1.[DocVto] <= @AV13DocVtoHasta)");
+         }
+         else
+         {
+            GXv_int2[2] = 1;
+         }
+         if ( AV11AlertarA == 1 )
+         {
+            AddWhere(sWhereString, "(T1.[DocControl] = 'S')");
+         }
+         if ( AV11AlertarA == 3 )
+         {
+            AddWhere(sWhereString, "(T1.[DocControl] = 'N')");
+         }
+         scmdbuf = scmdbuf + sWhereString;
+         scmdbuf = scmdbuf + " ORDER BY T4.[TDocId], T2.[FunApeNom], T1.[DocId]";
+         return new Object[] {scmdbuf,GXv_int2} ;
+      }
+
+      public override Object [] getDynamicStatement( int cursor ,
+                                                     IGxContext context ,
+                                                     Object [] dynConstraints )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  return conditional_P007U2(context, (short)dynConstraints[0] , (DateTime)dynConstraints[1] , (DateTime)dynConstraints[2] , (short)dynConstraints[3] , (short)dynConstraints[4] , (DateTime)dynConstraints[5] , (string)dynConstraints[6] , (string)dynConstraints[7] , (string)dynConstraints[8] );
+               case 1 :
+                  return conditional_P007U3(context, (short)dynConstraints[0] , (DateTime)dynConstraints[1] , (DateTime)dynConstraints[2] , (short)dynConstraints[3] , (short)dynConstraints[4] , (DateTime)dynConstraints[5] , (string)dynConstraints[6] , (string)dynConstraints[7] , (string)dynConstraints[8] );
+         }
+         return base.getDynamicStatement(cursor, context, dynConstraints);
+      }
+
       public ICursor[] getCursors( )
       {
          cursorDefinitions();

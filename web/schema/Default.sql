@@ -1269,6 +1269,37 @@ CREATE TABLE IF NOT EXISTS EnvCorr1 (
    PRIMARY KEY (ECoId, ECoId1)
 );
 
+-- Part 130 (grabaenvcorreo): its SQL names the documents, their types and the employees that vencdoc lists
+-- from DOCUMENT, TipDocum and Funciona so, and an employee's place of work (FunTra, FTR, Trabajo, Rango: the
+-- employments of CARGOSFU, FunAL the latest, with LugarTra's description) that vencdoc reads from the same rows.
+CREATE VIEW IF NOT EXISTS EmpDoc AS SELECT * FROM DOCUMENT;
+
+CREATE VIEW IF NOT EXISTS TDoc AS SELECT * FROM TipDocum;
+
+CREATE VIEW IF NOT EXISTS Funcionario AS SELECT * FROM Funciona;
+
+CREATE VIEW IF NOT EXISTS FunTra AS SELECT FunId, FunAL AS FTRInicio FROM CARGOSFU;
+
+CREATE VIEW IF NOT EXISTS FTR AS SELECT FunId, FunAL AS FTRInicio, TraId, FunFecBaja FROM CARGOSFU;
+
+CREATE VIEW IF NOT EXISTS Rango AS SELECT FunAL FROM CARGOSFU;
+
+CREATE VIEW IF NOT EXISTS Trabajo AS SELECT TraId, TraDesc, NULL AS FunAL FROM LugarTra;
+
+-- Part 130 (grabaenvcorreo, birthdays with TDocId 999, which no built page passes): contracts of another store.
+CREATE TABLE IF NOT EXISTS Contrato (
+   FunId INTEGER,
+   Prefijo TEXT COLLATE NOCASE,
+   Numero INTEGER,
+   ConFecDesde DATETIME
+);
+
+CREATE TABLE IF NOT EXISTS DocPer (
+   CLFId TEXT COLLATE NOCASE,
+   FunId INTEGER,
+   PerId INTEGER
+);
+
 -- Parts 099 and 100 (capal_d, capali2; 111's calculakpi): the people of a line as capal_d's cursors name
 -- them (DanCapaLin: CapaLi2 with its line's state), and the courses as capali2's cursors name them (CapaCurso).
 CREATE VIEW IF NOT EXISTS DanCapaLin AS
