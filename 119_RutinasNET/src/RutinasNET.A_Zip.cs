@@ -1,6 +1,7 @@
 using System;
 using Ionic.Zip;
 using System.IO.Compression;
+using ZipFile = Ionic.Zip.ZipFile; // the SDK's implicit System.IO.Compression.FileSystem has a ZipFile too
 
 namespace RutinasNET
 {
