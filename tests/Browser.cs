@@ -194,13 +194,13 @@ namespace Tests
          return answer;
       }
 
-      /// <summary>A file that a page sends (adownload): its bytes, and the header that names it.</summary>
-      public byte[] Download(Func<IHttpHandler> make, string url, out string disposition)
+      /// <summary>A file that a page sends (adownload, or a posted form's event that downloads): its bytes, and the header that names it.</summary>
+      public byte[] Download(Func<IHttpHandler> make, string url, out string disposition, IDictionary<string, string> form = null)
       {
          IHttpHandler page = Program.NewPage(make);
          int q = url.IndexOf('?');
          MemoryStream body = new MemoryStream();
-         FileRequest request = new FileRequest(q < 0 ? url : url.Substring(0, q), q < 0 ? "" : url.Substring(q + 1), Cookie(), body);
+         FileRequest request = new FileRequest(q < 0 ? url : url.Substring(0, q), q < 0 ? "" : url.Substring(q + 1), Cookie(), body, form);
          HttpContext http = new HttpContext(request);
          HttpContext.Current = http;
          try
@@ -338,7 +338,7 @@ namespace Tests
       readonly Stream _body;
       public string Disposition = "";
 
-      public FileRequest(string page, string query, string cookie, Stream body) : base(page, query, null, cookie, TextWriter.Null) { _body = body; }
+      public FileRequest(string page, string query, string cookie, Stream body, IDictionary<string, string> form = null) : base(page, query, form, cookie, TextWriter.Null) { _body = body; }
 
       public override void SendResponseFromMemory(byte[] data, int length) => _body.Write(data, 0, length);
       public override void SendUnknownResponseHeader(string name, string value)

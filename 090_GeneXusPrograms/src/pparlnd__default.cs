@@ -11,11 +11,11 @@ namespace GeneXus.Programs {
 		/// <summary>
 		/// Built on first use and then shared by all instances of this helper.
 		/// </summary>
-		private static GeneXus.Data.NTier.ADO.CursorDef[] def;
+		private static CursorDef[] def;
 		public GeneXus.Data.NTier.ICursor[] getCursors( )
 		{
 			cursorDefinitions();
-			return new GeneXus.Data.NTier.ADO.Cursor[] {
+			return new Cursor[] {
 				new ForEachCursor(def[0]) };
 		}
 
@@ -31,8 +31,8 @@ namespace GeneXus.Programs {
 				};
 				 // Same key as the text lookup, but returns the numeric value column, read with
 				 // NOLOCK.
-				 def= new GeneXus.Data.NTier.ADO.CursorDef[] {
-					  new GeneXus.Data.NTier.ADO.CursorDef("P000P2", "SELECT [ParTabla], [ParParamet], [ParIndice], [ParValorNu] FROM [Parametr] WITH (NOLOCK) WHERE [ParTabla] = @ParTabla and [ParParamet] = @ParParamet and [ParIndice] = @ParIndice ORDER BY [ParTabla], [ParParamet], [ParIndice] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000P2,1, GxCacheFrequency.OFF,false,true )
+				 def= new CursorDef[] {
+					  new CursorDef("P000P2", "SELECT [ParTabla], [ParParamet], [ParIndice], [ParValorNu] FROM [Parametr] WITH (NOLOCK) WHERE [ParTabla] = @ParTabla and [ParParamet] = @ParParamet and [ParIndice] = @ParIndice ORDER BY [ParTabla], [ParParamet], [ParIndice] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000P2,1, GxCacheFrequency.OFF,false,true )
 				 };
 			 }
 		}

@@ -11,7 +11,7 @@ namespace GeneXus.Programs
 {
 	/// <summary>
 	/// Builds the output file path for one employee from a template document, a name and keyword
-	/// pairs.
+	/// pairs, and writes there the template with each key replaced by its value.
 	/// </summary>
 	public class sustituirclavesenarchivo : GXProcedure
 	{
@@ -114,6 +114,9 @@ namespace GeneXus.Programs
 			// Cancela is set to "N" just above, so this branch always runs.
 			if ( StringUtil.StrCmp(AV15Cancela, "N") == 0 )
 			{
+				// The template is opened, each key replaced by its value, and the result saved as
+				// the final document (the word processor's part: stubs' GxWordDocument).
+				AV24Documento.Open( AV9DocumentoModelo);
 				AV23indiceVector = 1;
 				// Reads at most 1000 pairs and stops at the first blank key; the array must hold
 				// at least as many rows as are read, or indexing fails.
@@ -121,10 +124,11 @@ namespace GeneXus.Programs
 				{
 					if ( ! ( StringUtil.StrCmp(StringUtil.RTrim( AV22VecPalabrasClave[AV23indiceVector-1][1-1]), "") == 0 ) )
 					{
-						// Each pair is read into the key and value variables, which are
-						// overwritten on the next pass and not used after the loop.
+						// Each pair is read into the key and value variables, and the key is
+						// replaced by the value in the document.
 						AV20PalabraClave = AV22VecPalabrasClave[AV23indiceVector-1][1-1];
 						AV21ValorPalabraClave = AV22VecPalabrasClave[AV23indiceVector-1][2-1];
+						AV24Documento.Replace( AV20PalabraClave, AV21ValorPalabraClave);
 					}
 					else
 					{
@@ -133,6 +137,8 @@ namespace GeneXus.Programs
 					// The index is a short, which holds 1001 without overflow.
 					AV23indiceVector = (short)(AV23indiceVector+1);
 				}
+				AV24Documento.SaveAs( AV8DocumentoFinal);
+				AV24Documento.Close();
 				cleanup();
 			}
 			else
@@ -164,6 +170,7 @@ namespace GeneXus.Programs
 			AV13FunApeNom = "";
 			AV20PalabraClave = "";
 			AV21ValorPalabraClave = "";
+			AV24Documento = new GeneXus.Office.GxWordDocument();
 			/* GeneXus formulas. */
 			context.Gx_err = 0;
 		}
@@ -180,6 +187,7 @@ namespace GeneXus.Programs
 		private string AV13FunApeNom ;
 		private string AV20PalabraClave ;
 		private string AV21ValorPalabraClave ;
+		private GeneXus.Office.GxWordDocument AV24Documento ;
 		private string aP1_NomArchivo ;
 		private string aP4_DocumentoFinal ;
 		private string aP5_Cancela ;

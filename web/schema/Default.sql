@@ -510,6 +510,10 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    FunRubApor INTEGER,
    FunPermane INTEGER,
    FunImp1 NUMERIC,
+   FunImp2 NUMERIC, FunImp3 NUMERIC, FunImp4 NUMERIC, FunImp5 NUMERIC, FunImp6 NUMERIC, FunImp7 NUMERIC,
+   FunImp8 NUMERIC, FunImp9 NUMERIC, FunImp10 NUMERIC, FunImp11 NUMERIC, FunImp12 NUMERIC,
+   FunFecMovF DATE,
+   FunCCId100 TEXT COLLATE NOCASE,
    PRIMARY KEY (FunId, FunAL)
 );
 
@@ -1055,7 +1059,13 @@ CREATE TABLE IF NOT EXISTS TipDocum (
 -- group, whose descriptions the work data shows.
 CREATE TABLE IF NOT EXISTS Locales (
    LocId INTEGER NOT NULL PRIMARY KEY,
-   LocDesc TEXT COLLATE NOCASE
+   LocDesc TEXT COLLATE NOCASE,
+   LocPlaTrab NUMERIC,
+   LocNroKm INTEGER,
+   LocDeparta INTEGER,
+   LocLocalid INTEGER,
+   GruCod INTEGER,
+   SubgruCod INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS Horarios (
@@ -1219,11 +1229,6 @@ CREATE TABLE IF NOT EXISTS EsCuObjV (
    PRIMARY KEY (EsCOId, EsCoVId)
 );
 
-CREATE TABLE IF NOT EXISTS Locales (
-   LocId INTEGER NOT NULL PRIMARY KEY,
-   LocDesc TEXT COLLATE NOCASE
-);
-
 CREATE TABLE IF NOT EXISTS LugarCob (
    CobId INTEGER NOT NULL PRIMARY KEY,
    CobDesc TEXT COLLATE NOCASE
@@ -1260,3 +1265,19 @@ CREATE VIEW IF NOT EXISTS DanCapaLin AS
    FROM CapaLi2 T1 INNER JOIN CapaLin T2 ON T2.CapaCabId = T1.CapaCabId AND T2.CapaLinId = T1.CapaLinId;
 
 CREATE VIEW IF NOT EXISTS CapaCurso AS SELECT * FROM CapaCurs;
+
+-- Part 090 (cargarclavescontratos, pparbse, pcargacargofu): the company's settings row (its name, RUT, BPS and
+-- BSE codes, as the reorganization creates them) and the categories of an employment (CargosFu.FunCatId).
+CREATE TABLE IF NOT EXISTS Configur (
+   CfId INTEGER NOT NULL PRIMARY KEY,
+   CfEmpresa TEXT COLLATE NOCASE,
+   CfRUC TEXT COLLATE NOCASE,
+   CfBPS TEXT COLLATE NOCASE,
+   CfBSE1 INTEGER, CfBSE2 INTEGER, CfBSE3 INTEGER, CfBSE4 INTEGER,
+   CfBSE5 INTEGER, CfBSE6 INTEGER, CfBSE7 INTEGER, CfBSE8 INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS Categori (
+   CatId INTEGER NOT NULL PRIMARY KEY,
+   CatDes TEXT COLLATE NOCASE
+);
