@@ -244,3 +244,4 @@ namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor 
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
