@@ -254,7 +254,8 @@ CREATE TABLE IF NOT EXISTS FunAtrib (
    FunAMayusc TEXT COLLATE NOCASE,
    FunAObliga TEXT COLLATE NOCASE,
    FunAValida TEXT COLLATE NOCASE,
-   FunAValIni TEXT COLLATE NOCASE
+   FunAValIni TEXT COLLATE NOCASE,
+   FunADespro INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS DCReqEdu (
@@ -1295,4 +1296,17 @@ CREATE TABLE IF NOT EXISTS Configur (
 CREATE TABLE IF NOT EXISTS Categori (
    CatId INTEGER NOT NULL PRIMARY KEY,
    CatDes TEXT COLLATE NOCASE
+);
+
+-- Part 081 (pimplocalidad): the other tables whose rows name a locality.
+CREATE TABLE IF NOT EXISTS LugarDono (
+   LclId INTEGER,
+   LclDomId INTEGER,
+   LclNacId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS Interlocut (
+   FunId INTEGER,
+   LclDomId INTEGER,
+   LclNacId INTEGER
 );
