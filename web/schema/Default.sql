@@ -1227,15 +1227,8 @@ CREATE TABLE IF NOT EXISTS CapacExt (
    CapacOrige TEXT COLLATE NOCASE
 );
 
--- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
--- compliance of objectives with their grades, and the branches, places of payment and schedule
--- groups that the choice of employees filters by.
-CREATE TABLE IF NOT EXISTS EscCuObj (
-   EsCOId INTEGER NOT NULL PRIMARY KEY,
-   EsCONom TEXT COLLATE NOCASE NOT NULL,
-   EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
-);
-
+-- Parts 117, 122 (objective results): the grades of the scales of compliance of objectives (EscCuObj,
+-- LugarCob and GrupoHor are above).
 CREATE TABLE IF NOT EXISTS EsCuObjV (
    EsCOId INTEGER NOT NULL,
    EsCoVId INTEGER NOT NULL,
@@ -1243,16 +1236,6 @@ CREATE TABLE IF NOT EXISTS EsCuObjV (
    EsCoVPorD INTEGER,
    EsCoVPorH INTEGER,
    PRIMARY KEY (EsCOId, EsCoVId)
-);
-
-CREATE TABLE IF NOT EXISTS LugarCob (
-   CobId INTEGER NOT NULL PRIMARY KEY,
-   CobDesc TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS GrupoHor (
-   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
-   GHDesc TEXT COLLATE NOCASE
 );
 
 -- Parts 047, 129, 130: the alert mails (a message, EnvCorre, and its recipients, EnvCorr1, with the state of each send).
