@@ -243,3 +243,4 @@ namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {}
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }

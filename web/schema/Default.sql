@@ -39,10 +39,11 @@ CREATE TABLE IF NOT EXISTS Auditori (
    PRIMARY KEY (AudCorrela, AudLinea)
 );
 
--- Positions (pgetcardesc1).
+-- Positions (pgetcardesc1; the org chart, 088, reads CarDesc2 too).
 CREATE TABLE IF NOT EXISTS Cargos (
    CarId INTEGER NOT NULL PRIMARY KEY,
-   CarDesc1 TEXT COLLATE NOCASE
+   CarDesc1 TEXT COLLATE NOCASE,
+   CarDesc2 TEXT COLLATE NOCASE
 );
 
 -- Competencies of a position, by validity date, area and department (calpuntajemaxminreq).

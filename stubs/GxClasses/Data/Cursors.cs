@@ -156,6 +156,8 @@ namespace GeneXus.Data.NTier
       internal string DynamicSql;
       internal short[] DynamicSkip;
       protected Cursor(CursorDef def) { Def = def; }
+      /// <summary>The errors that the program handles itself (set beside the definition's, as 088's buscahijos__default does); kept only.</summary>
+      public int ErrorMask { get; set; }
 
       internal ParDef[] Parameters
       {

@@ -18,6 +18,9 @@ namespace GeneXus.Utils
       /// <summary>The item at a 1-based position.</summary>
       public T Item(int index) => this[index - 1];
 
+      /// <summary>The item at a 1-based position, as a number.</summary>
+      public decimal GetNumeric(int index) => Convert.ToDecimal(this[index - 1]);
+
       /// <summary>The item at a 1-based position, as text.</summary>
       public string GetString(int index) => Convert.ToString(this[index - 1]);
 
