@@ -153,6 +153,15 @@ namespace Tests
    {
       readonly Dictionary<string, string> _cookies = new Dictionary<string, string>();
 
+      /// <summary>
+      /// Posted forms are not checked for markup, as web/web.config's requestValidationMode 2.0 says to the web host (pages
+      /// post HTML, as organigrama its nodes'); in-process, Mono's System.Web reads no web configuration, so it is said here.
+      /// </summary>
+      static Browser()
+      {
+         typeof(HttpRequest).GetField("validateRequestNewMode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.SetValue(null, false);
+      }
+
       public Page Get(Func<IHttpHandler> make, string url) => Run(make, url, null);
 
       /// <summary>

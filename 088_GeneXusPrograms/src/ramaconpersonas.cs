@@ -97,12 +97,17 @@ namespace GeneXus.Programs {
 					// sharing the same flag. That call sets the flag to false before it starts, so
 					// only a found item can leave it true.
 					GXt_objcol_SdtOrganizationalChartSDT_OrganizationalChartSDTItem1 = AV9OrganizationalChartSDTItem.gxTpr_Children;
-					// The flag stays true after a nested call finds staff, but this loop keeps
-					// visiting the remaining siblings anyway; the final result is still true.
 					new ramaconpersonas(context ).execute( ref  GXt_objcol_SdtOrganizationalChartSDT_OrganizationalChartSDTItem1, ref  AV12tienePersonas) ;
 					// The child collection is passed by ref, so it is written back to the item
 					// after the nested call.
 					AV9OrganizationalChartSDTItem.gxTpr_Children = GXt_objcol_SdtOrganizationalChartSDT_OrganizationalChartSDTItem1;
+					// Staff found below ends the search too: a later sibling's nested call would
+					// set the flag back to false.
+					if ( AV12tienePersonas )
+					{
+						cleanup();
+						if (true) return;
+					}
 				}
 				AV15GXV1 = (int)(AV15GXV1+1);
 			}

@@ -86,10 +86,10 @@ namespace GeneXus.WebControls
    /// A user control (a client-side widget such as a panel): its properties, and a container that
    /// the page's own markup goes into. The plain HTML stand-in writes no client script for it.
    /// </summary>
-   public class GXUserControl
+   public partial class GXUserControl
    {
       public readonly Dictionary<string, string> Properties = new Dictionary<string, string>();
-      public void SetProperty(string name, object value) { Properties[name] = Convert.ToString(value); }
+      public void SetProperty(string name, object value) { Properties[name] = Convert.ToString(value); Values[name] = value; }
       public void SendProperty(IGxContext context, string prefix, bool ajax, string control, string property, string value) { Properties[property] = value; }
       /// <summary>
       /// The control's container. The page writes the control's body after it (hidden, for the
@@ -97,7 +97,7 @@ namespace GeneXus.WebControls
       /// </summary>
       public void Render(IGxContext context, string type, string internalName, string containerName)
       {
-         context.WriteHtmlText("<div id=\"" + containerName + "\" data-gx-control=\"" + HttpUtility.HtmlAttributeEncode(type) + "\"></div>");
+         context.WriteHtmlText("<div id=\"" + containerName + "\" data-gx-control=\"" + HttpUtility.HtmlAttributeEncode(type) + "\">" + Body(type, internalName) + "</div>");
          if (!Properties.TryGetValue("Visible", out string visible) || StringUtil.StrToBool(visible))
             context.WriteHtmlText("<style>#" + containerName + "Body{display:block !important}</style>");
       }
