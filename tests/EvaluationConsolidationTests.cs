@@ -174,7 +174,7 @@ namespace Tests
          new obtcocafecvig(context).execute(1, System.DateTime.Today, 0, 0, out System.DateTime none); // the new database file gets its schema
          context.CloseConnections();
          Db.Execute(folder, "INSERT INTO Funciona (FunId, FunNom1, FunApe1, FunApe2) VALUES (10, 'Ana', 'Pérez', ''), (11, 'Bruno', 'Díaz', 'Sosa'), (20, 'Carla', 'Ruiz', ''), (30, 'Diego', 'Gil', '')");
-         Db.Execute(folder, "INSERT INTO Cargos VALUES (1, 'Vendedor'), (2, 'Cajero')");
+         Db.Execute(folder, "INSERT INTO Cargos (CarId, CarDesc1) VALUES (1, 'Vendedor'), (2, 'Cajero')");
          Db.Execute(folder, "INSERT INTO Evaluaci (EvId, EvNom, EvFecIni, EvMetodo) VALUES (1, 'Desempeño 2023', '2023-03-01', 1), (2, 'Competencias 2023', '2023-06-01', 2)");
          Db.Execute(folder, "INSERT INTO EVRESULT (EvId, EvOFunId, EvOCarId, EvRFunId, EVCFunId, EvCalifAEv, EvPostulad, EvFec, EvJuiGloba) VALUES (1, 10, 1, 20, 30, 4.5, 1, '2023-04-10', 'Muy bueno'), (1, 11, 2, 20, 0, 0, 0, '2023-04-11', ''), (2, 10, 1, 20, 0, -1, 0, '2023-07-01', '')");
          Db.Execute(folder, "INSERT INTO EVOBJRES (EvId, EvOFunId, EvOCarId, EvRFunId, EvObId, EvObNom, EvObRes) VALUES (1, 10, 1, 20, 1, 'Ventas', 4), (1, 10, 1, 20, 2, 'Clientes', 5), (1, 11, 2, 20, 1, 'Caja', 0)");

@@ -83,7 +83,7 @@ namespace Tests
       public void TheNextPageShowsTheSixteenthPosition()
       {
          string folder = Positions();
-         Db.Execute(folder, "WITH n(i) AS (SELECT 4 UNION ALL SELECT i + 1 FROM n WHERE i < 16) INSERT INTO Cargos SELECT i, 'Puesto ' || (i + 10) FROM n");
+         Db.Execute(folder, "WITH n(i) AS (SELECT 4 UNION ALL SELECT i + 1 FROM n WHERE i < 16) INSERT INTO Cargos (CarId, CarDesc1) SELECT i, 'Puesto ' || (i + 10) FROM n");
          Db.Execute(folder, "INSERT INTO RelCarAr SELECT CarId, CarId, 0, 0 FROM Cargos WHERE CarId > 3");
          Page first = new Browser().Get(() => new cargos(), "cargos.aspx");
          Assert.Equal(15, first.RowValues("CTLCARDESC1_").Count);
@@ -149,7 +149,7 @@ namespace Tests
          GxContext context = new GxContext();
          new getdcardesc(context).execute(0, out string none); // the new database file gets its schema
          context.CloseConnections();
-         Db.Execute(folder, "INSERT INTO Cargos VALUES (1, 'Gerente'), (2, 'Cadete'), (3, 'Vendedor')");
+         Db.Execute(folder, "INSERT INTO Cargos (CarId, CarDesc1) VALUES (1, 'Gerente'), (2, 'Cadete'), (3, 'Vendedor')");
          Db.Execute(folder, "INSERT INTO DCArea VALUES (1, 'Administración'), (2, 'Ventas')");
          Db.Execute(folder, "INSERT INTO DCDepart VALUES (1, 1, 'Contabilidad')");
          Db.Execute(folder, "INSERT INTO DCNivel VALUES (1, 'Senior'), (2, 'Junior')");
