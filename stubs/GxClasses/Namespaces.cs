@@ -242,6 +242,7 @@ namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Patterns { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }

@@ -255,7 +255,8 @@ CREATE TABLE IF NOT EXISTS FunAtrib (
    FunAMayusc TEXT COLLATE NOCASE,
    FunAObliga TEXT COLLATE NOCASE,
    FunAValida TEXT COLLATE NOCASE,
-   FunAValIni TEXT COLLATE NOCASE
+   FunAValIni TEXT COLLATE NOCASE,
+   FunADespro INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS DCReqEdu (
@@ -1276,3 +1277,16 @@ CREATE VIEW IF NOT EXISTS DanCapaLin AS
    FROM CapaLi2 T1 INNER JOIN CapaLin T2 ON T2.CapaCabId = T1.CapaCabId AND T2.CapaLinId = T1.CapaLinId;
 
 CREATE VIEW IF NOT EXISTS CapaCurso AS SELECT * FROM CapaCurs;
+
+-- Part 081 (pimplocalidad): the other tables whose rows name a locality.
+CREATE TABLE IF NOT EXISTS LugarDono (
+   LclId INTEGER,
+   LclDomId INTEGER,
+   LclNacId INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS Interlocut (
+   FunId INTEGER,
+   LclDomId INTEGER,
+   LclNacId INTEGER
+);

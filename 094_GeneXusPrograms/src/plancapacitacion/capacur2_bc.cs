@@ -277,10 +277,6 @@ namespace GeneXus.Programs.plancapacitacion {
 
 		protected void OnLoadActions4S175( )
 		{
-			// The O values hold the name and folder as they were when read. The update audit
-			// compares against these to log only the fields that changed.
-			AV8ACurNomDoc = O1510CurNomDoc;
-			AV9ACurDocRuta = O1511CurDocRuta;
 		}
 
 		protected void CheckExtendedTable4S175( )
@@ -726,7 +722,7 @@ namespace GeneXus.Programs.plancapacitacion {
 				GXt_int4 = 0;
 				// The numbering routine is called by field name "CURDOCID" and course id. The
 				// number is scoped per course.
-				new GeneXus.Programs.getidplancapa(context ).execute( ref  GXt_char3, ref  A1502CurId, ref  GXt_int4, ref  GXt_int2) ;
+				new getidplancapa(context ).execute( ref  GXt_char3, ref  A1502CurId, ref  GXt_int4, ref  GXt_int2) ;
 				A1509CurDocId = (short)(GXt_int2);
 			}
 			// An empty or all-blank document name is rejected. This runs after numbering, so an

@@ -23,6 +23,7 @@ namespace GeneXus.Data
       public const int GX_ROLLBACKSAVEPOINT = 16;
       public const int GX_MASKOBJEXIST = 32;
       public const int GX_MASKREADONLY = 64;
+      public const int GX_NOMASKREADONLY = GX_NOMASK | GX_MASKREADONLY;
    }
 
    /// <summary>The types of a run-time statement's constraint values (dynParam); only their number matters here.</summary>
@@ -345,7 +346,7 @@ namespace GeneXus.Data.NTier
    }
 
    /// <summary>What SQL Server has and SQLite lacks, translated in one place.</summary>
-   public static class SqlDialect
+   public static partial class SqlDialect
    {
       static readonly Regex Hints = new Regex(@"\s+WITH\s*\(\s*(NOLOCK|UPDLOCK|ROWLOCK|READPAST|HOLDLOCK)(\s*,\s*\w+)*\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
