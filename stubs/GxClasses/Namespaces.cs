@@ -244,4 +244,6 @@ namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor 
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Patterns { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
