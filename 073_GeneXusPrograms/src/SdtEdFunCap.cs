@@ -9,7 +9,7 @@ namespace GeneXus.Programs.plancapacitacion
 	/// An employee enrolled in a line of a training plan (table EdFunCap), as genanolegajo registers the
 	/// attendees of a plan's line: Insert adds the row and Success tells whether it was added.
 	/// </summary>
-	public partial class SdtEdFunCap : GxUserType
+	public partial class SdtEdFunCap : GxSilentTrnSdt
 	{
 		public SdtEdFunCap( )
 		{

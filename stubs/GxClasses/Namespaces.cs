@@ -231,3 +231,10 @@ namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {}
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
+namespace GeneXus.DataHandler { internal class NamespaceAnchor {} }
+namespace GeneXus.DataHandler.ADO { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.CDataStore { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.dashboard { internal class NamespaceAnchor {} }
+namespace GeneXus.Servlet { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Parts { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.Rdb { internal class NamespaceAnchor {} }

@@ -1648,6 +1648,18 @@ namespace GeneXus.Programs.plancapacitacion {
          standaloneNotModal( ) ;
       }
 
+      IGxContext IGxSilentTrn.context
+      {
+         get {
+            return context ;
+         }
+
+         set {
+            context = value ;
+         }
+
+      }
+
       private short IsConfirmed ;
       private short IsModified ;
       private short AnyError ;

@@ -249,8 +249,8 @@ namespace GeneXus.Programs.plancapacitacion {
             // The parameters are joined with commas, and a 6-character checksum is added before
             // encryption. The order is: header id, line id, caller, mode, repeat flag. The target
             // page reads them positionally, so changing the order breaks the link.
-            GXEncryptionTmp = "plancapacitacion.wcapalin.aspx"+UrlEncode(StringUtil.LTrimStr(A1512CapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV21CapaLinId,10,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("DLT")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
-            context.PopUp(formatLink("plancapacitacion.wcapalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
+            GXEncryptionTmp = "plancapacitacion.capalin.aspx"+UrlEncode(StringUtil.LTrimStr(A1512CapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV21CapaLinId,10,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("DLT")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
+            context.PopUp(formatLink("plancapacitacion.capalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
             context.DoAjaxRefreshCmp(sPrefix);
          }
          // When the pop-up returns AV37DeNuevo = 1, the flag is reset to 0 and the pop-up is
@@ -267,8 +267,8 @@ namespace GeneXus.Programs.plancapacitacion {
                }
             }
             GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
-            GXEncryptionTmp = "plancapacitacion.wcapalin.aspx"+UrlEncode(StringUtil.LTrimStr(A1512CapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV21CapaLinId,10,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
-            context.PopUp(formatLink("plancapacitacion.wcapalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
+            GXEncryptionTmp = "plancapacitacion.capalin.aspx"+UrlEncode(StringUtil.LTrimStr(A1512CapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV21CapaLinId,10,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
+            context.PopUp(formatLink("plancapacitacion.capalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
          }
          // An "S" in AV36respuesta2 generates the personnel-file entry for this header, line and
          // course. The answer is cleared first so the generation runs only once.
@@ -334,8 +334,8 @@ namespace GeneXus.Programs.plancapacitacion {
          GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
          // In insert mode, the line id is passed as the literal 0 and the header id comes from
          // AV55MiCapaCabId rather than from the current row.
-         GXEncryptionTmp = "plancapacitacion.wcapalin.aspx"+UrlEncode(StringUtil.LTrimStr(AV55MiCapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(0,1,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("INS")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
-         context.PopUp(formatLink("plancapacitacion.wcapalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
+         GXEncryptionTmp = "plancapacitacion.capalin.aspx"+UrlEncode(StringUtil.LTrimStr(AV55MiCapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(0,1,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("INS")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
+         context.PopUp(formatLink("plancapacitacion.capalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
          context.DoAjaxRefreshCmp(sPrefix);
       }
 
@@ -358,8 +358,8 @@ namespace GeneXus.Programs.plancapacitacion {
             }
          }
          GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
-         GXEncryptionTmp = "plancapacitacion.wcapalin.aspx"+UrlEncode(StringUtil.LTrimStr(A1512CapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV21CapaLinId,10,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
-         context.PopUp(formatLink("plancapacitacion.wcapalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
+         GXEncryptionTmp = "plancapacitacion.capalin.aspx"+UrlEncode(StringUtil.LTrimStr(A1512CapaCabId,10,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV21CapaLinId,10,0)) + "," + UrlEncode(StringUtil.RTrim(AV28Llamador)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "," + UrlEncode(StringUtil.LTrimStr(AV37DeNuevo,1,0));
+         context.PopUp(formatLink("plancapacitacion.capalin.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV37DeNuevo"});
          AV27FLAGREFRESH = "UPDATE";
          AssignAttri(sPrefix, false, "AV27FLAGREFRESH", AV27FLAGREFRESH);
          context.DoAjaxRefreshCmp(sPrefix);
