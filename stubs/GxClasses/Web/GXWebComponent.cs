@@ -70,8 +70,35 @@ namespace GeneXus.Http
       public virtual bool SupportAjaxEvent() => false;
       public virtual string AjaxOnSessionTimeout() => "";
 
-      /// <summary>True while the component is made for this request and has not yet run an event of a post.</summary>
-      public bool GetJustCreated() => _justCreated;
+      /// <summary>
+      /// True while the component is made for this request and has not yet run an event of a post.
+      /// A component that its page holds takes, when a post carries its event, the variables that its
+      /// events take as inputs from the form (as one served by itself does before its event, Serve).
+      /// </summary>
+      public bool GetJustCreated()
+      {
+         string prefix = _justCreated || _urlCreated || _inputsTaken || context == null ? "" : OwnPrefix();
+         if (prefix.Length > 0 && string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase)
+            && cgiGet("_EventName").StartsWith(prefix, StringComparison.Ordinal))
+         {
+            _inputsTaken = true;
+            InitializeDynEvents();
+            TakeEventInputs(prefix);
+         }
+         return _justCreated;
+      }
+      bool _inputsTaken;
+
+      /// <summary>The component's prefix, as its page gave it (a component may keep it in its own field sPrefix).</summary>
+      string OwnPrefix()
+      {
+         for (Type t = GetType(); t != null; t = t.BaseType)
+         {
+            FieldInfo f = t.GetField("sPrefix", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            if (f != null) return f.GetValue(this) as string ?? "";
+         }
+         return "";
+      }
       public void setjustcreated() { _justCreated = true; }
 
       bool _urlCreated;
