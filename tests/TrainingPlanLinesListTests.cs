@@ -26,7 +26,7 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO CapaEsta VALUES (1, 'Planificado'), (2, 'En curso'), (3, 'Finalizado')");
          Db.Execute(folder, "INSERT INTO DCArea VALUES (1, 'Ventas')");
          Db.Execute(folder, "INSERT INTO DCDepart VALUES (1, 2, 'Mostrador')");
-         Db.Execute(folder, "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, EstadoOrde, CapaLinFRD, CapaLinArI, CapaLinDep, CapaLinAlc, CapaLinPre) VALUES (1, 1, 7, 3, '2024-05-02', 1, 2, 72.6, 40), (1, 2, 8, 1, '2024-04-01', NULL, NULL, NULL, NULL), (2, 1, 8, 1, NULL, NULL, NULL, NULL, NULL)");
+         Db.Execute(folder, "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, EstadoOrde, CapaLinFRD, CapaLinFRH, CapaLinArI, CapaLinDep, CapaLinAlc, CapaLinPre) VALUES (1, 1, 7, 3, '2024-05-02', '2024-05-20', 1, 2, 72.6, 40), (1, 2, 8, 1, '2024-04-01', NULL, NULL, NULL, NULL, NULL), (2, 1, 8, 1, NULL, NULL, NULL, NULL, NULL, NULL)");
          Db.Execute(folder, "INSERT INTO CapaLi2 (CapaCabId, CapaLinId, CapaIdRCD, CapaLinGen, CapaLinGDe, CapaLinTip) VALUES (1, 1, 1, 10, 'Ana', 'D'), (1, 1, 2, 11, 'Luis', 'D'), (1, 2, 1, 10, 'Ana', 'R')");
          return folder;
       }
@@ -69,6 +69,17 @@ namespace Tests
          Assert.Equal("plancapacitacion.capalin.aspx1,2,Modificar,UPD,0", browser.Parameters(opened.Location));
          Page line = browser.Get(() => new capalin(), opened.Location);
          Assert.Equal("8", line.Fields()["CURID"]);
+      }
+
+      [Fact]
+      public void AgregarOpensANewLineOfThePlan()
+      {
+         Start();
+         Browser browser = new Browser();
+         Page plan = Plan(browser);
+         Page opened = browser.Post(() => new capacab(), plan.Action, plan.FormWith("W0061E'AGREGAR'."));
+
+         Assert.Equal("plancapacitacion.capalin.aspx1,0,Agregar,INS,0", browser.Parameters(opened.Location));
       }
 
       [Fact]
@@ -149,6 +160,25 @@ namespace Tests
          Assert.StartsWith("msgbox.aspx?", after.Location);
          Assert.Equal(new[] { "1 3 7 1 I" }, Db.Column(folder, "SELECT CapaCabId || ' ' || CapaLinId || ' ' || CurId || ' ' || EstadoOrde || ' ' || LinOrigen FROM CapaLin WHERE CapaLinId = 3"));
          Assert.Equal(new[] { "1 20 D 0 I", "2 21 D 1 I" }, Db.Column(folder, "SELECT CapaIdRCD || ' ' || CapaLinGen || ' ' || CapaLinTip || ' ' || CapaLinAsi || ' ' || Li2Origen FROM CapaLi2 WHERE CapaLinId = 3 ORDER BY CapaIdRCD"));
+      }
+
+      [Fact]
+      public void ALineSavedInItsPageShowsItsAttendanceAndBudgetOnThePlan()
+      {
+         string folder = Start();
+         Db.Execute(folder, "UPDATE CapaLi2 SET CapaLinAsi = 1 WHERE CapaLinId = 1 AND CapaIdRCD = 2");
+         Browser browser = new Browser();
+         Page plan = Plan(browser);
+         Page opened = browser.Post(() => new capacab(), plan.Action, plan.FormWith(plan.Button("W0061E'MODIFICAR'.", "W0061vCAPALINID_", "1")));
+         Page line = browser.Get(() => new capalin(), opened.Location);
+         Dictionary<string, string> form = line.FormWith("EENTER.");
+         form["CAPALINPE"] = "200";
+         form["CAPALINPR"] = "150";
+         browser.Post(() => new capalin(), line.Action, form);
+
+         Page after = Plan(new Browser());
+         Assert.Equal("50 %", after.RowValues("W0061vCAPALINALCANCE_")[0]);
+         Assert.Equal("75 %", after.RowValues("W0061vCAPALINPRESUP_")[0]);
       }
    }
 }
