@@ -180,5 +180,19 @@ namespace Tests
          Assert.Equal("50 %", after.RowValues("W0061vCAPALINALCANCE_")[0]);
          Assert.Equal("75 %", after.RowValues("W0061vCAPALINPRESUP_")[0]);
       }
+
+      [Fact]
+      public void TheStateFilterLeavesOutLinesOfOtherStates()
+      {
+         Start();
+         Browser browser = new Browser();
+         Page plan = Plan(browser);
+         Dictionary<string, string> form = plan.Fields();
+         form["_EventName"] = "W0061ERFR.";
+         form["W0061vESTADO"] = "1";
+         Page after = browser.Post(() => new capacab(), plan.Action, form);
+
+         Assert.Equal(new[] { "Liderazgo" }, after.RowValues("W0061vCURNOM_"));
+      }
    }
 }
