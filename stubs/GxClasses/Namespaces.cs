@@ -217,6 +217,11 @@ namespace GeneXus.Http.Server.WebStream { internal class NamespaceAnchor {} }
 namespace GeneXus.Web.Components { internal class NamespaceAnchor {} }
 namespace Newtonsoft.Json { internal class NamespaceAnchor {} }
 namespace GeneXus.Definitions { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Internal { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Extensions { internal class NamespaceAnchor {} }
+namespace ExifLibrary { internal class NamespaceAnchor {} }
+namespace NNK.GeneXus { internal class NamespaceAnchor {} }
+namespace jsoncwmk { internal class NamespaceAnchor {} }
 namespace GeneXus.Validation { internal class NamespaceAnchor {} }
 namespace GeneXus.Server { internal class NamespaceAnchor {} }
 namespace GeneXus.Metadata.Linq { internal class NamespaceAnchor {} }
@@ -224,8 +229,15 @@ namespace GeneXus.Programs.wwpbase { internal class NamespaceAnchor {} }
 namespace GeneXus.XML.Atom { internal class NamespaceAnchor {} }
 namespace GeneXus.Mime.Atom { internal class NamespaceAnchor {} }
 namespace System.Runtime.Caching { internal class NamespaceAnchor {} }
-namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
+namespace GeneXus.Deploy.AzureCloud.Utils { internal class NamespaceAnchor {} }
+namespace GeneXus.Utils.Simple { internal class NamespaceAnchor {} }
+namespace GeneXus.Www { internal class NamespaceAnchor {} }
+namespace GeneXus.XMLTool.Simple { internal class NamespaceAnchor {} }
+namespace GeneXus.Metrics { internal class NamespaceAnchor {} }
+namespace GeneXus.XtendedDB { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Core { internal class NamespaceAnchor {} }
 namespace GeneXus.Scheduler { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSockets { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAmazonS3 { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXAzureBlobStorage { internal class NamespaceAnchor {} }
 namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor {} }
@@ -238,3 +250,4 @@ namespace GeneXus.Programs.dashboard { internal class NamespaceAnchor {} }
 namespace GeneXus.Servlet { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.Parts { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.Rdb { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }

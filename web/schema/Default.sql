@@ -387,11 +387,26 @@ CREATE TABLE IF NOT EXISTS FAMILIAR (
 );
 
 CREATE TABLE IF NOT EXISTS MEDAFIL (
-   FunId INTEGER
+   FunId INTEGER,
+   MedIId INTEGER,
+   MedANroAfi TEXT COLLATE NOCASE,
+   MedANotas TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, MedIId)
 );
 
 CREATE TABLE IF NOT EXISTS MEDANT (
-   FunId INTEGER
+   FunId INTEGER,
+   MedAId INTEGER,
+   MedAFec DATE,
+   MedADesc TEXT COLLATE NOCASE,
+   PRIMARY KEY (FunId, MedAId)
+);
+
+-- Part 080 (pimpdatmed): the providers of medical services that an affiliation names.
+CREATE TABLE IF NOT EXISTS MedIns (
+   MedIId INTEGER NOT NULL PRIMARY KEY,
+   MedIDesc TEXT COLLATE NOCASE,
+   MedITelef TEXT COLLATE NOCASE
 );
 
 -- Part 041 (educacio): an employee's education, with the columns that the page's cursors name.
@@ -529,15 +544,15 @@ CREATE TABLE IF NOT EXISTS FICHA (
 
 -- Part 125 (tcodigo): the concepts that name a file entry's code (the code's deletion checks them).
 CREATE TABLE IF NOT EXISTS Concept (
-   ConId     INTEGER NOT NULL PRIMARY KEY,
+   ConId INTEGER NOT NULL PRIMARY KEY,
    ConFicCod TEXT COLLATE NOCASE
 );
 
 -- Parts 069, 070 (funlegajo, funlegajomodif, pdeladjunto, pgrabaadjunto): the documents attached to an entry of an
 -- employee's file, as the reorganization (113) creates Ficha1.
 CREATE TABLE IF NOT EXISTS Ficha1 (
-   FunId      INTEGER NOT NULL,
-   FicCorrel  INTEGER NOT NULL,
+   FunId INTEGER NOT NULL,
+   FicCorrel INTEGER NOT NULL,
    FicCorrAdj INTEGER NOT NULL,
    FicDocAdju TEXT COLLATE NOCASE,
    PRIMARY KEY (FunId, FicCorrel, FicCorrAdj)
@@ -661,14 +676,15 @@ CREATE TABLE IF NOT EXISTS EVOBJRES (
    EsCOId INTEGER,
    EvObPond NUMERIC,
    EvObCump NUMERIC,
-   EvObObs  TEXT COLLATE NOCASE,
+   EvObObs TEXT COLLATE NOCASE,
    PRIMARY KEY (EvId, EvOFunId, EvOCarId, EvRFunId, EvObId)
 );
 
 -- Part 054 (impevobjetivos, pgetesconom): the scales of the objectives, by name.
 CREATE TABLE IF NOT EXISTS EscCuObj (
    EsCOId INTEGER NOT NULL PRIMARY KEY,
-   EsCONom TEXT COLLATE NOCASE NOT NULL
+   EsCONom TEXT COLLATE NOCASE NOT NULL,
+   EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS EVSEGREU (
@@ -1146,32 +1162,32 @@ CREATE TABLE IF NOT EXISTS EdFunCap (
 -- attachments of a plan (FichaCur) that keep a plan from being deleted; CapaLin's EstadoOrde (3 finished)
 -- gives a plan's progress (kpi_avance).
 CREATE TABLE IF NOT EXISTS CapaCab (
-   CapaCabId  INTEGER NOT NULL PRIMARY KEY,
+   CapaCabId INTEGER NOT NULL PRIMARY KEY,
    CabFecCrea DATETIME,
    CabFecUltM DATETIME,
    CapaCabNom TEXT COLLATE NOCASE,
    CapaFecIni DATE,
    CapaFecFin DATE,
    CapaFecMax DATE,
-   CabOrigen  TEXT COLLATE NOCASE
+   CabOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS FichaCur (
-   CapaCabId  INTEGER NOT NULL,
-   CurId      INTEGER NOT NULL,
+   CapaCabId INTEGER NOT NULL,
+   CurId INTEGER NOT NULL,
    CorrAdjCur INTEGER NOT NULL,
-   DocAdjCur  TEXT COLLATE NOCASE,
+   DocAdjCur TEXT COLLATE NOCASE,
    DocSizeCur INTEGER,
    PRIMARY KEY (CapaCabId, CurId, CorrAdjCur)
 );
 
 -- Part 094 (capacur2_bc): a course's documents (CapaCur2), numbered within the course.
 CREATE TABLE IF NOT EXISTS CapaCur2 (
-   CurId      INTEGER NOT NULL,
-   CurDocId   INTEGER NOT NULL,
+   CurId INTEGER NOT NULL,
+   CurDocId INTEGER NOT NULL,
    Cur2FecCre DATETIME,
    Cur2FecUlt DATETIME,
-   CurNomDoc  TEXT COLLATE NOCASE,
+   CurNomDoc TEXT COLLATE NOCASE,
    CurDocRuta TEXT COLLATE NOCASE,
    Cur2Origen TEXT COLLATE NOCASE,
    PRIMARY KEY (CurId, CurDocId)
@@ -1179,19 +1195,19 @@ CREATE TABLE IF NOT EXISTS CapaCur2 (
 
 -- Part 098 (capaext_bc, pvalimpcapaext): the external trainers.
 CREATE TABLE IF NOT EXISTS CapaExt (
-   CapaId     INTEGER NOT NULL PRIMARY KEY,
+   CapaId INTEGER NOT NULL PRIMARY KEY,
    CapaFecCre DATETIME,
    CapaFecUlt DATETIME,
-   CapaDesc   TEXT COLLATE NOCASE,
+   CapaDesc TEXT COLLATE NOCASE,
    CapaOrigen TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS GrupoHor (
-   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
 );
 
--- Part 109 (pbuscanombrecapacitado): the outside trainers, by document.
+-- Parts 109 (pbuscanombrecapacitado) and 093 (capacext_bc): the outside trainees, by document.
 CREATE TABLE IF NOT EXISTS CapacExt (
    CapacExtDo TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    CapacFecCr DATETIME,
@@ -1204,31 +1220,58 @@ CREATE TABLE IF NOT EXISTS CapacExt (
 -- compliance of objectives with their grades, and the branches, places of payment and schedule
 -- groups that the choice of employees filters by.
 CREATE TABLE IF NOT EXISTS EscCuObj (
-   EsCOId    INTEGER NOT NULL PRIMARY KEY,
-   EsCONom   TEXT COLLATE NOCASE NOT NULL,
+   EsCOId INTEGER NOT NULL PRIMARY KEY,
+   EsCONom TEXT COLLATE NOCASE NOT NULL,
    EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
 );
 
 CREATE TABLE IF NOT EXISTS EsCuObjV (
-   EsCOId    INTEGER NOT NULL,
-   EsCoVId   INTEGER NOT NULL,
-   EsCoVAcl  TEXT COLLATE NOCASE NOT NULL,
+   EsCOId INTEGER NOT NULL,
+   EsCoVId INTEGER NOT NULL,
+   EsCoVAcl TEXT COLLATE NOCASE NOT NULL,
    EsCoVPorD INTEGER,
    EsCoVPorH INTEGER,
    PRIMARY KEY (EsCOId, EsCoVId)
 );
 
 CREATE TABLE IF NOT EXISTS Locales (
-   LocId   INTEGER NOT NULL PRIMARY KEY,
+   LocId INTEGER NOT NULL PRIMARY KEY,
    LocDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS LugarCob (
-   CobId   INTEGER NOT NULL PRIMARY KEY,
+   CobId INTEGER NOT NULL PRIMARY KEY,
    CobDesc TEXT COLLATE NOCASE
 );
 
 CREATE TABLE IF NOT EXISTS GrupoHor (
-   GHId   TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
    GHDesc TEXT COLLATE NOCASE
 );
+
+-- Parts 047, 129, 130: the alert mails (a message, EnvCorre, and its recipients, EnvCorr1, with the state of each send).
+CREATE TABLE IF NOT EXISTS EnvCorre (
+   ECoId INTEGER PRIMARY KEY AUTOINCREMENT,
+   ECoFec DATETIME,
+   ECoAsunto TEXT COLLATE NOCASE
+);
+
+CREATE TABLE IF NOT EXISTS EnvCorr1 (
+   ECoId INTEGER NOT NULL,
+   ECoId1 INTEGER NOT NULL,
+   ECoFec1 DATETIME,
+   ECoCorreoD TEXT COLLATE NOCASE,
+   ECoNombreD TEXT COLLATE NOCASE,
+   ECoCuerpo TEXT COLLATE NOCASE,
+   ECoEstado INTEGER,
+   ECoTextAux TEXT COLLATE NOCASE,
+   PRIMARY KEY (ECoId, ECoId1)
+);
+
+-- Parts 099 and 100 (capal_d, capali2; 111's calculakpi): the people of a line as capal_d's cursors name
+-- them (DanCapaLin: CapaLi2 with its line's state), and the courses as capali2's cursors name them (CapaCurso).
+CREATE VIEW IF NOT EXISTS DanCapaLin AS
+   SELECT T1.CapaCabId, T1.CapaLinId, T1.CapaIdRCD, T1.CapaLinGen, T1.CapaLinAsi, T1.CapaLinTip, T2.EstadoOrde
+   FROM CapaLi2 T1 INNER JOIN CapaLin T2 ON T2.CapaCabId = T1.CapaCabId AND T2.CapaLinId = T1.CapaLinId;
+
+CREATE VIEW IF NOT EXISTS CapaCurso AS SELECT * FROM CapaCurs;
