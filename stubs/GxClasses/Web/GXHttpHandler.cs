@@ -115,6 +115,8 @@ namespace GeneXus.Http
       /// <summary>A posted value; of several with one name (a hidden field and a button), the last one given.</summary>
       public string cgiGet(string name)
       {
+         // A control that was never named (a component drawn without being prepared) posts nothing.
+         if (name == null) return "";
          string value = Posted(name);
          // A transaction line's modified mark, which the generator's client script sets when a
          // cell changes: set here when a cell's value differs from the one it was sent with.
