@@ -251,4 +251,6 @@ namespace GeneXus.Programs.dashboard { internal class NamespaceAnchor {} }
 namespace GeneXus.Servlet { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.Parts { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.Rdb { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
