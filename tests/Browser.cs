@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -172,6 +173,9 @@ namespace Tests
 
       /// <summary>Posts the form with a file in one of its fields, as a browser posts a form of enctype multipart/form-data.</summary>
       public Page PostFile(Func<IHttpHandler> make, string url, IDictionary<string, string> form, string field, string fileName, string content)
+         => PostFile(make, url, form, field, fileName, Encoding.UTF8.GetBytes(content));
+
+      public Page PostFile(Func<IHttpHandler> make, string url, IDictionary<string, string> form, string field, string fileName, byte[] content)
       {
          IHttpHandler page = Program.NewPage(make);
          int q = url.IndexOf('?');
@@ -312,14 +316,14 @@ namespace Tests
       const string Boundary = "----gxtestboundary";
       readonly byte[] _multipart;
 
-      public MultipartRequest(string page, string query, IDictionary<string, string> form, string field, string fileName, string content, string cookie, TextWriter output)
+      public MultipartRequest(string page, string query, IDictionary<string, string> form, string field, string fileName, byte[] content, string cookie, TextWriter output)
          : base(page, query, null, cookie, output)
       {
          StringBuilder sb = new StringBuilder();
          foreach (var kv in form)
             sb.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + kv.Key + "\"\r\n\r\n" + kv.Value + "\r\n");
-         sb.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/plain\r\n\r\n" + content + "\r\n--" + Boundary + "--\r\n");
-         _multipart = Encoding.UTF8.GetBytes(sb.ToString());
+         sb.Append("--" + Boundary + "\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/plain\r\n\r\n");
+         _multipart = Encoding.UTF8.GetBytes(sb.ToString()).Concat(content).Concat(Encoding.UTF8.GetBytes("\r\n--" + Boundary + "--\r\n")).ToArray();
       }
 
       public override string GetHttpVerbName() => "POST";

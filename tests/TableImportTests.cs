@@ -189,6 +189,41 @@ namespace Tests
          Assert.Equal(new[] { "1 F AN 10 Talle M", "2 C FE 0 Ingreso " }, Db.Column(folder, "SELECT FunAId || ' ' || FunATabla || ' ' || FunATipo || ' ' || FunALongit || ' ' || FunADescri || ' ' || FunAValIni FROM FunAtrib ORDER BY FunAId"));
       }
 
+      /// <summary>atribadicionales' Importar opens imptabla (table 4) inside the master page; it posts the action and the spreadsheet.</summary>
+      static Page ImportThroughThePage(string folder, string action, params object[][] rows)
+      {
+         Browser browser = new Browser();
+         Page list = browser.Get(() => new atribadicionales(), "atribadicionales.aspx");
+         Page page = browser.Get(() => new imptabla(), browser.Post(() => new atribadicionales(), list.Action, list.FormWith("E'IMPORTAR'.")).Location);
+         Assert.Contains("id=\"DATAAREA\"", page.Html);
+         Dictionary<string, string> form = page.FormWith("E'IMPORTAR'.");
+         form["vACCION"] = action;
+         return browser.PostFile(() => new imptabla(), page.Action, form, "vARCHIVO", "atributos.xlsx", File.ReadAllBytes(Spreadsheet(folder, rows)));
+      }
+
+      [Fact]
+      public void TheListsImportarReplacesTheAttributesWithTheSpreadsheets()
+      {
+         string folder = Start();
+         Db.Execute(folder, "INSERT INTO FunAtrib (FunAId, FunATipo, FunALongit, FunADecima, FunAClasif, FunADescri, FunATabla, FunAMayusc, FunAObliga) VALUES (1, 'NU', 5, 2, 'Personal', 'Peso', 'F', 'N', 'N')");
+
+         Page done = ImportThroughThePage(folder, "S", new object[] { "De", "Tipo", "Descripción", "Longitud", "Valor sugerido" }, new object[] { "F", "AN", "Talle", 10, "M" });
+
+         Assert.Contains("Importación finalizada", System.Web.HttpUtility.HtmlDecode(done.Html));
+         Assert.Equal(new[] { "F AN 10 Talle M" }, Db.Column(folder, "SELECT FunATabla || ' ' || FunATipo || ' ' || FunALongit || ' ' || FunADescri || ' ' || FunAValIni FROM FunAtrib"));
+      }
+
+      [Fact]
+      public void TheImportPageShowsAWrongRowsErrorAndWritesNothing()
+      {
+         string folder = Start();
+
+         Page done = ImportThroughThePage(folder, "A", new object[] { "De", "Tipo", "Descripción" }, new object[] { "F", "AN", "Talle" }, new object[] { "C", "XX", "Turno" });
+
+         Assert.Contains("<td>3</td><td>El valor de &#39;Tipo&#39; no es correcto", done.Html);
+         Assert.Empty(Db.Column(folder, "SELECT FunAId FROM FunAtrib"));
+      }
+
       [Fact]
       public void ReplacingRefusesWhenARowIsInUseAndKeepsTheTable()
       {
