@@ -244,6 +244,13 @@ namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor 
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Patterns { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
+namespace GeneXus.DataHandler { internal class NamespaceAnchor {} }
+namespace GeneXus.DataHandler.ADO { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.CDataStore { internal class NamespaceAnchor {} }
+namespace GeneXus.Programs.dashboard { internal class NamespaceAnchor {} }
+namespace GeneXus.Servlet { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Parts { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.Rdb { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
