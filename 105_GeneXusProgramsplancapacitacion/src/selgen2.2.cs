@@ -1,5 +1,6 @@
 using System;
 using GeneXus;
+using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Resources;
