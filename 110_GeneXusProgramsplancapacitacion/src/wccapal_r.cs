@@ -457,7 +457,7 @@ namespace GeneXus.Programs.plancapacitacion {
          // The current name is passed in first, and it is replaced by the name looked up from
          // CapaLinGen.
          GXt_char1 = AV17NomGen;
-         new GeneXus.Programs.plancapacitacion.pgetfunapenom(context ).execute(  (int)(A1531CapaLinGen), out  GXt_char1) ;
+         new GeneXus.Programs.pgetfunapenom(context ).execute(  (int)(A1531CapaLinGen), out  GXt_char1) ;
          AV17NomGen = GXt_char1;
          AssignAttri(sPrefix, false, edtavNomgen_Internalname, AV17NomGen);
          // The signed hash lets the server detect if the displayed name is altered on the client

@@ -245,3 +245,9 @@ namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Patterns { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.Stubs { internal class NamespaceAnchor {} }
+namespace GeneXus.Messaging.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Services { internal class NamespaceAnchor {} }
+namespace GeneXus.Themes { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSocketsServlet { internal class NamespaceAnchor {} }
+namespace GeneXus.WrapperWebSocketsServlet { internal class NamespaceAnchor {} }
