@@ -244,6 +244,8 @@ namespace GeneXus.Storage.GXGoogleCloudStorage { internal class NamespaceAnchor 
 namespace GeneXus.Text { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Patterns { internal class NamespaceAnchor {} }
 namespace GeneXus.SOAPProxys { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.NTier.Stubs { internal class NamespaceAnchor {} }
 namespace GeneXus.Messaging.Data { internal class NamespaceAnchor {} }

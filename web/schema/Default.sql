@@ -39,10 +39,11 @@ CREATE TABLE IF NOT EXISTS Auditori (
    PRIMARY KEY (AudCorrela, AudLinea)
 );
 
--- Positions (pgetcardesc1).
+-- Positions (pgetcardesc1; the org chart, 088, reads CarDesc2 too).
 CREATE TABLE IF NOT EXISTS Cargos (
    CarId INTEGER NOT NULL PRIMARY KEY,
-   CarDesc1 TEXT COLLATE NOCASE
+   CarDesc1 TEXT COLLATE NOCASE,
+   CarDesc2 TEXT COLLATE NOCASE
 );
 
 -- Competencies of a position, by validity date, area and department (calpuntajemaxminreq).
@@ -526,6 +527,10 @@ CREATE TABLE IF NOT EXISTS CARGOSFU (
    FunRubApor INTEGER,
    FunPermane INTEGER,
    FunImp1 NUMERIC,
+   FunImp2 NUMERIC, FunImp3 NUMERIC, FunImp4 NUMERIC, FunImp5 NUMERIC, FunImp6 NUMERIC, FunImp7 NUMERIC,
+   FunImp8 NUMERIC, FunImp9 NUMERIC, FunImp10 NUMERIC, FunImp11 NUMERIC, FunImp12 NUMERIC,
+   FunFecMovF DATE,
+   FunCCId100 TEXT COLLATE NOCASE,
    PRIMARY KEY (FunId, FunAL)
 );
 
@@ -1071,7 +1076,13 @@ CREATE TABLE IF NOT EXISTS TipDocum (
 -- group, whose descriptions the work data shows.
 CREATE TABLE IF NOT EXISTS Locales (
    LocId INTEGER NOT NULL PRIMARY KEY,
-   LocDesc TEXT COLLATE NOCASE
+   LocDesc TEXT COLLATE NOCASE,
+   LocPlaTrab NUMERIC,
+   LocNroKm INTEGER,
+   LocDeparta INTEGER,
+   LocLocalid INTEGER,
+   GruCod INTEGER,
+   SubgruCod INTEGER
 );
 
 CREATE TABLE IF NOT EXISTS Horarios (
@@ -1217,15 +1228,8 @@ CREATE TABLE IF NOT EXISTS CapacExt (
    CapacOrige TEXT COLLATE NOCASE
 );
 
--- Parts 117, 122 (objective results, the evaluated employees of an evaluation): the scales of
--- compliance of objectives with their grades, and the branches, places of payment and schedule
--- groups that the choice of employees filters by.
-CREATE TABLE IF NOT EXISTS EscCuObj (
-   EsCOId INTEGER NOT NULL PRIMARY KEY,
-   EsCONom TEXT COLLATE NOCASE NOT NULL,
-   EsCOComen TEXT COLLATE NOCASE NOT NULL DEFAULT ''
-);
-
+-- Parts 117, 122 (objective results): the grades of the scales of compliance of objectives (EscCuObj,
+-- LugarCob and GrupoHor are above).
 CREATE TABLE IF NOT EXISTS EsCuObjV (
    EsCOId INTEGER NOT NULL,
    EsCoVId INTEGER NOT NULL,
@@ -1233,21 +1237,6 @@ CREATE TABLE IF NOT EXISTS EsCuObjV (
    EsCoVPorD INTEGER,
    EsCoVPorH INTEGER,
    PRIMARY KEY (EsCOId, EsCoVId)
-);
-
-CREATE TABLE IF NOT EXISTS Locales (
-   LocId INTEGER NOT NULL PRIMARY KEY,
-   LocDesc TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS LugarCob (
-   CobId INTEGER NOT NULL PRIMARY KEY,
-   CobDesc TEXT COLLATE NOCASE
-);
-
-CREATE TABLE IF NOT EXISTS GrupoHor (
-   GHId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
-   GHDesc TEXT COLLATE NOCASE
 );
 
 -- Parts 047, 129, 130: the alert mails (a message, EnvCorre, and its recipients, EnvCorr1, with the state of each send).
@@ -1307,6 +1296,22 @@ CREATE VIEW IF NOT EXISTS DanCapaLin AS
    FROM CapaLi2 T1 INNER JOIN CapaLin T2 ON T2.CapaCabId = T1.CapaCabId AND T2.CapaLinId = T1.CapaLinId;
 
 CREATE VIEW IF NOT EXISTS CapaCurso AS SELECT * FROM CapaCurs;
+
+-- Part 090 (cargarclavescontratos, pparbse, pcargacargofu): the company's settings row (its name, RUT, BPS and
+-- BSE codes, as the reorganization creates them) and the categories of an employment (CargosFu.FunCatId).
+CREATE TABLE IF NOT EXISTS Configur (
+   CfId INTEGER NOT NULL PRIMARY KEY,
+   CfEmpresa TEXT COLLATE NOCASE,
+   CfRUC TEXT COLLATE NOCASE,
+   CfBPS TEXT COLLATE NOCASE,
+   CfBSE1 INTEGER, CfBSE2 INTEGER, CfBSE3 INTEGER, CfBSE4 INTEGER,
+   CfBSE5 INTEGER, CfBSE6 INTEGER, CfBSE7 INTEGER, CfBSE8 INTEGER
+);
+
+CREATE TABLE IF NOT EXISTS Categori (
+   CatId INTEGER NOT NULL PRIMARY KEY,
+   CatDes TEXT COLLATE NOCASE
+);
 
 -- Part 081 (pimplocalidad): the other tables whose rows name a locality.
 CREATE TABLE IF NOT EXISTS LugarDono (
