@@ -254,3 +254,10 @@ namespace GeneXus.Db.Rdb { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.GXValueMaps { internal class NamespaceAnchor {} }
+namespace GeneXus.Db.Rules { internal class NamespaceAnchor {} }
+namespace GeneXus.Mail.MailConstants { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.Csv { internal class NamespaceAnchor {} }
+// Types that a using alias names (108's wccapal_c.3.cs) and nothing calls.
+namespace GeneXus.Utils { public class GxString {} }
+namespace com.xslproject.api.transformer { public class XTransformer {} }
