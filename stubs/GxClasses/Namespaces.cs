@@ -254,6 +254,12 @@ namespace GeneXus.Db.Rdb { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.Protocol { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.PseudoTypes { internal class NamespaceAnchor {} }
 namespace GeneXus.Programs.Common { internal class NamespaceAnchor {} }
+namespace GeneXus.Data.NTier.Stubs { internal class NamespaceAnchor {} }
+namespace GeneXus.Messaging.Data { internal class NamespaceAnchor {} }
+namespace GeneXus.Http.Services { internal class NamespaceAnchor {} }
+namespace GeneXus.Themes { internal class NamespaceAnchor {} }
+namespace GeneXus.WebSocketsServlet { internal class NamespaceAnchor {} }
+namespace GeneXus.WrapperWebSocketsServlet { internal class NamespaceAnchor {} }
 namespace GeneXus.Http.GXValueMaps { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.Rules { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.MailConstants { internal class NamespaceAnchor {} }
