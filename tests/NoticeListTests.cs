@@ -13,7 +13,7 @@ namespace Tests
 {
    /// <summary>
    /// The notice list of an import (087): resumenavisos sums up its file, rimpav1 and rimpav2 print it
-   /// (arimpav1, arimpav2). And 048's mansdtesccuobj, the ranges of an objective scale kept in a list.
+   /// (arimpav1, arimpav2), the window muestraavisos shows it (opened by an import of wccapalin). And 048's mansdtesccuobj, the ranges of an objective scale kept in a list.
    /// </summary>
    public class NoticeListTests
    {
@@ -54,6 +54,48 @@ namespace Tests
 
          Assert.Equal(0, button);
          Assert.Equal(new[] { "Error, en fila 5: Curso repetido (2 veces.)" }, Rows(Print(true, summary, "Resumen", 0)));
+      }
+
+      [Fact]
+      public void AnImportWithAWrongRowOpensTheNoticeWindowAndThenItsMessage()
+      {
+         string folder = TrainingPlanLinesListTests.Start();
+         Browser browser = new Browser();
+         Page plan = TrainingPlanLinesListTests.Plan(browser);
+         Page toFile = browser.Post(() => new GeneXus.Programs.plancapacitacion.capacab(), plan.Action, plan.FormWith("W0061E'IMPORTAR'."));
+         Page file = browser.Get(() => new selfile(), toFile.Location);
+         byte[] book = TrainingPlanLinesListTests.Spreadsheet(new[] { "Codigo capacitacion", "Codigo curso", "Planificado", "Orden", "Identificador linea" }, new[] { "3", "7", "QUIZAS", "1", "1" });
+         Page back = browser.PostFile(() => new selfile(), file.Action, file.FormWith("E'CONFIRMAR'."), "vARCHIVO", "cursos.xlsx", book);
+         Page after = browser.Post(() => new GeneXus.Programs.plancapacitacion.capacab(), back.Location, new System.Collections.Generic.Dictionary<string, string>());
+
+         Assert.StartsWith("muestraavisos.aspx?", after.Location);
+         Assert.EndsWith(",Mensajes de la importación", HttpUtility.UrlDecode(browser.Parameters(after.Location)));
+         Page window = browser.Get(() => new muestraavisos(), after.Location);
+         Assert.Contains("Mensajes de la importación", HttpUtility.HtmlDecode(window.Html));
+         Assert.Equal(new[] { "Error, en fila 2: el valor del campo 3 no es válido" }, Notices(window));
+         Assert.Contains("id=\"BTNRESUMIR\" title=\"Resumir\" class=\"BtnEnter\" style=\"display:none;\"", window.Html);
+         Assert.Empty(Db.Column(folder, "SELECT CapaLinId FROM CapaLin WHERE CapaLinId = 3"));
+         Assert.StartsWith("msgbox.aspx?", browser.Post(() => new muestraavisos(), window.Action, window.FormWith("E'CERRAR'.")).Location);
+      }
+
+      [Fact]
+      public void TheNoticeWindowShowsTheSummaryOnResumirAndPrintsIt()
+      {
+         Program.NewDataFolder();
+         Browser browser = new Browser();
+         string link = browser.Link("muestraavisos.aspx", Notices("Aviso: código**7", "Aviso: código**9", "Cargado"), "Avisos");
+         Page window = browser.Get(() => new muestraavisos(), link);
+         Assert.Equal(new[] { "Aviso: código**7", "Aviso: código**9", "Cargado" }, Notices(window));
+         Assert.Contains("id=\"BTNRESUMIR\" title=\"Resumir\" class=\"BtnEnter\">", window.Html);
+
+         Page summary = browser.Post(() => new muestraavisos(), window.Action, window.FormWith("E'RESUMIR'."));
+         Assert.Equal(new[] { "Aviso: código (2 veces.)", "Cargado" }, Notices(summary));
+         Assert.Equal(new[] { "Aviso: código (2 veces.)", "Cargado" }, Rows(browser.Post(() => new muestraavisos(), window.Action, window.FormWith("E'IMPRIMIRRESUMEN'.")).Html));
+      }
+
+      static string[] Notices(Page window)
+      {
+         return Regex.Matches(window.Html, "<span id=\"AVISO_\\d+\"[^>]*>(.*?)</span>").Cast<Match>().Select(m => HttpUtility.HtmlDecode(m.Groups[1].Value)).ToArray();
       }
 
       [Fact]

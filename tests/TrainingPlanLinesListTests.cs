@@ -16,7 +16,7 @@ namespace Tests
    /// </summary>
    public class TrainingPlanLinesListTests
    {
-      static string Start()
+      internal static string Start()
       {
          string folder = Program.NewDataFolder();
          Program.LogIn(new string('M', 300));
@@ -31,7 +31,7 @@ namespace Tests
          return folder;
       }
 
-      static Page Plan(Browser browser, string mode = "UPD") => browser.Get(() => new capacab(), browser.Link("plancapacitacion.capacab.aspx", "1", mode));
+      internal static Page Plan(Browser browser, string mode = "UPD") => browser.Get(() => new capacab(), browser.Link("plancapacitacion.capacab.aspx", "1", mode));
 
       [Fact]
       public void ThePlanPageListsItsLines()
@@ -130,7 +130,7 @@ namespace Tests
       }
 
       /// <summary>A spreadsheet (.xlsx) of the rows given.</summary>
-      static byte[] Spreadsheet(params string[][] rows)
+      internal static byte[] Spreadsheet(params string[][] rows)
       {
          var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
          var sheet = book.CreateSheet("Cursos");

@@ -10,8 +10,8 @@ namespace GeneXus.Programs
 	/// The print of a notice list: the lines of the notice file (an import's messages, one a line,
 	/// as vgrabatxt writes them; or resumenavisos' summary of them) under its title, as a plain HTML
 	/// document in the running request's answer. With MostrarSoloErrores 1 only the error lines
-	/// ("Error, en fila ...") are printed. rimpav1 runs it by name; no link of the program opens it
-	/// by URL (its caller, the notice window muestraavisos, is in no part), so it is not a page.
+	/// ("Error, en fila ...") are printed. rimpav1 runs it by name from the notice window
+	/// muestraavisos; no link of the program opens it by URL, so it is not a page.
 	/// </summary>
 	public class arimpav1 : GXProcedure
 	{

@@ -184,6 +184,16 @@ namespace GeneXus.Http
          IGxSession session = context.GetSession();
          string id = Guid.NewGuid().ToString("N");
          session.Set(WindowKey + id, Serialize(window));
+         // A second window that the same answer opens (wccapalin: its notices, then a message) opens
+         // when the one before it closes: it is kept as that window's next, and the redirect stays.
+         string before = http.Items[OpenedItem] as string;
+         if (before != null)
+         {
+            NameValueCollection earlier = Deserialize(session.Get(WindowKey + before));
+            earlier["next"] = url;
+            earlier["nextid"] = id;
+            session.Set(WindowKey + before, Serialize(earlier));
+         }
          http.Items[OpenedItem] = id;
          List<string> stack = Stack(session);
          stack.Add(id);
@@ -193,7 +203,7 @@ namespace GeneXus.Http
             stack.RemoveAt(0);
          }
          session.Set(StackKey, string.Join(",", stack));
-         context.Redirect(url);
+         if (before == null) context.Redirect(url);
       }
 
       /// <summary>
@@ -252,6 +262,17 @@ namespace GeneXus.Http
             int offset = Math.Max(0, values.Length - names.Length);
             for (int n = 0; n < names.Length && n + offset < values.Length; n++)
                PutReturned(back, window["component"] ?? "", names[n], Text(values[n + offset]));
+            if (!string.IsNullOrEmpty(window["next"]))
+            {
+               // The next window of the same answer opens now, over the same opener, with these values.
+               NameValueCollection next = Deserialize(session.Get(WindowKey + window["nextid"]));
+               foreach (string key in back.AllKeys)
+                  if (key != null && key.StartsWith("f.", StringComparison.Ordinal)) next[key] = back[key];
+               session.Set(WindowKey + window["nextid"], Serialize(next));
+               session.Remove(WindowKey + id);
+               Redirect(http, window["next"], 302);
+               return true;
+            }
             back["state"] = "returned";
             back["get"] = window["get"] ?? "";
             session.Set(WindowKey + id, Serialize(back));
