@@ -365,7 +365,6 @@ namespace GeneXus.Data.NTier
 
       public static string Translate(string sql)
       {
-         sql = Ddl(sql);
          // SET DATEFORMAT DMY before a statement whose date literals are day/month/year: the store keeps
          // dates as ISO text (ToDb), so the literals are written so.
          Match dmy = Regex.Match(sql, @"^\s*SET\s+DATEFORMAT\s+DMY\s*;?", RegexOptions.IgnoreCase);
@@ -407,37 +406,6 @@ namespace GeneXus.Data.NTier
          if (top.Success)
             sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
          return sql;
-      }
-
-      static readonly Regex Identity = new Regex(@"\[(\w+)\]\s+(?:smallint|int|bigint)\s+NOT\s+NULL\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", RegexOptions.IgnoreCase);
-
-      /// <summary>
-      /// The reorganization's statements: CREATE DATABASE [X] makes the file X.db in the data folder (as
-      /// a database attached to the connection); an identity column is SQLite's autoincrement key; text
-      /// columns compare without case; varchar(MAX) is text of any length; NONCLUSTERED goes; DROP INDEX
-      /// names no table. A foreign key (ALTER TABLE ... ADD/DROP CONSTRAINT) is not kept: SQLite adds
-      /// none to a table that exists, and enforces none with its foreign_keys setting off, as here.
-      /// </summary>
-      static string Ddl(string sql)
-      {
-         Match db = Regex.Match(sql, @"^\s*CREATE\s+DATABASE\s+\[((?:[^\]]|\]\])+)\]\s*$", RegexOptions.IgnoreCase);
-         if (db.Success)
-         {
-            string name = db.Groups[1].Value.Replace("]]", "]");
-            return "ATTACH DATABASE '" + System.IO.Path.Combine(GxContext.DataFolder, name + ".db").Replace("'", "''") + "' AS [" + db.Groups[1].Value + "]";
-         }
-         if (Regex.IsMatch(sql, @"^\s*ALTER\s+TABLE\s+\[?\w+\]?\s+(ADD|DROP)\s+CONSTRAINT\b", RegexOptions.IgnoreCase)) return "SELECT 0";
-         sql = Regex.Replace(sql, @"^(\s*DROP\s+INDEX\s+\[?\w+\]?)\s+ON\s+\[?\w+\]?", "$1", RegexOptions.IgnoreCase);
-         sql = Regex.Replace(sql, @"^(\s*CREATE\s+(?:UNIQUE\s+)?)NONCLUSTERED\s+", "$1", RegexOptions.IgnoreCase);
-         if (!Regex.IsMatch(sql, @"^\s*CREATE\s+TABLE\b", RegexOptions.IgnoreCase)) return sql;
-         Match id = Identity.Match(sql);
-         if (id.Success)
-         {
-            sql = Identity.Replace(sql, "[$1] INTEGER PRIMARY KEY AUTOINCREMENT");
-            sql = Regex.Replace(sql, @",\s*PRIMARY\s+KEY\s*\(\s*\[" + id.Groups[1].Value + @"\]\s*\)", "", RegexOptions.IgnoreCase);
-         }
-         sql = Regex.Replace(sql, @"\(\s*MAX\s*\)", "", RegexOptions.IgnoreCase);
-         return Regex.Replace(sql, @"(\]\s+n?(?:var)?char\b(?:\s*\(\s*\d+\s*\))?)", "$1 COLLATE NOCASE", RegexOptions.IgnoreCase);
       }
 
       static readonly Regex InsertWithoutColumns = new Regex(@"^\s*INSERT\s+INTO\s+\[?(\w+)\]?\s+(?=SELECT\b|VALUES\b)", RegexOptions.IgnoreCase);

@@ -1,7 +1,8 @@
 // Stand-in for the generator's runtime library: what the statements that a program builds at run
-// time (GxCommand, as the schema upgrades of part 057 run them) ask of SQL Server's DDL, as SQLite
-// has it. SQLite keeps no named constraints (foreign keys, defaults): adding or dropping one is
-// nothing to run, as the stand-in's schema declares no foreign keys either.
+// time (GxCommand, as the schema upgrades of part 057 and the reorganization of part 113 run them)
+// ask of SQL Server's DDL, as SQLite has it. SQLite keeps no named constraints (foreign keys,
+// defaults): adding or dropping one is nothing to run, as the stand-in's schema declares no foreign
+// keys either (and enforces none, its foreign_keys setting off).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,9 +26,13 @@ namespace GeneXus.Data.NTier
             string body = Statement(db, m.Groups[2].Value);
             return body == null || !Holds(db, m.Groups[1].Value) ? null : body;
          }
+         // CREATE DATABASE [X]: the file X.db in the data folder, attached to the connection.
+         m = Regex.Match(sql, @"^CREATE\s+DATABASE\s+\[((?:[^\]]|\]\])+)\]$", I);
+         if (m.Success)
+            return "ATTACH DATABASE '" + System.IO.Path.Combine(GeneXus.Application.GxContext.DataFolder, m.Groups[1].Value.Replace("]]", "]") + ".db").Replace("'", "''") + "' AS [" + m.Groups[1].Value + "]";
          m = Regex.Match(sql, @"^EXEC\s+sp_rename\s+'(\w+)'\s*,\s*'(\w+)'$", I);
          if (m.Success) return "ALTER TABLE [" + m.Groups[1].Value + "] RENAME TO [" + m.Groups[2].Value + "]";
-         if (Regex.IsMatch(sql, @"^ALTER\s+TABLE\s+\S+\s+(ADD\s+CONSTRAINT\s+\S+\s+FOREIGN\s+KEY|DROP\s+CONSTRAINT)\b", I)) return null;
+         if (Regex.IsMatch(sql, @"^ALTER\s+TABLE\s+\S+\s+(ADD|DROP)\s+CONSTRAINT\b", I)) return null;
          // Values given for an identity column: SQLite takes them as they come.
          if (Regex.IsMatch(sql, @"^SET\s+IDENTITY_INSERT\b", I)) return null;
          sql = Regex.Replace(sql, @"\[dbo\]\.|\bdbo\.", "", I);
@@ -35,14 +40,16 @@ namespace GeneXus.Data.NTier
          sql = Regex.Replace(sql, @"(?<![\w'])N'", "'");
          sql = Regex.Replace(sql, @"^INSERT\s+(?!INTO\b)", "INSERT INTO ", I);
          sql = Regex.Replace(sql, @"^CREATE\s+(UNIQUE\s+)?NONCLUSTERED\s+INDEX\b", "CREATE $1INDEX", I);
+         // DROP INDEX [i] ON [t]: SQLite's index names are the database's.
+         sql = Regex.Replace(sql, @"^(DROP\s+INDEX\s+\[?\w+\]?)\s+ON\s+\[?\w+\]?", "$1", I);
          if (Regex.IsMatch(sql, @"^(CREATE|ALTER)\s+TABLE\b", I))
          {
             // Text columns compare as SQL Server compares them (see the schema); (MAX) sizes.
-            sql = Regex.Replace(sql, @"\b(N?VAR)?CHAR\s*\(\s*(\d+|MAX)\s*\)", "TEXT COLLATE NOCASE", I);
+            sql = Regex.Replace(sql, @"\bN?(VAR)?CHAR\b(\s*\(\s*(\d+|MAX)\s*\))?", "TEXT COLLATE NOCASE", I);
             sql = Regex.Replace(sql, @"\bVARBINARY\s*\(\s*MAX\s*\)", "BLOB", I);
             sql = Regex.Replace(sql, @"\s+CONSTRAINT\s+\w+\s+(?=DEFAULT\b)", " ", I);
             // An identity column is SQLite's INTEGER PRIMARY KEY AUTOINCREMENT (the table's key).
-            m = Regex.Match(sql, @"(\[\w+\])\s+\w+\s+NOT\s+NULL\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)", I);
+            m = Regex.Match(sql, @"(\[\w+\])\s+\w+\s+NOT\s+NULL\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", I);
             if (m.Success)
             {
                sql = sql.Substring(0, m.Index) + m.Groups[1].Value + " INTEGER PRIMARY KEY AUTOINCREMENT" + sql.Substring(m.Index + m.Length);
