@@ -10,9 +10,9 @@ using Xunit;
 namespace Tests
 {
    /// <summary>
-   /// The imports of part 080 (no built page starts them: the menu's MENUIMPORTA ids open no page of any part), each
-   /// run as the program calls it, on a spreadsheet that the test makes: the rows land in the database, and a wrong row
-   /// gets its observation in the session's "SDTAvisosErrores" and nothing is written.
+   /// The imports of part 080, each run as the program calls it, on a spreadsheet that the test makes: the rows land in
+   /// the database, and a wrong row gets its observation in the session's "SDTAvisosErrores" and nothing is written;
+   /// and each from its menu entry (MENUIMPORTA), which opens imptabla with the import's table.
    /// </summary>
    public class ImportTests
    {
@@ -266,6 +266,75 @@ namespace Tests
          Assert.Equal(new[] { "3 1 No existe el código de Departamento 2 para el Area 6" }, Observations());
          Assert.Equal(new[] { "" }, Db.Column(folder, "SELECT group_concat(AreaIdRel) FROM CargosFu").Select(s => s ?? "").ToArray());
          Assert.Empty(Db.Column(folder, "SELECT RelCADId FROM RelCarAr"));
+      }
+
+      /// <summary>The menu's entry (permissions 100 and 109 "S") opens imptabla; its Importar posts the action and the sheet. Returns the page's text.</summary>
+      static string ImportFromTheMenu(string id, string action, string file)
+      {
+         Program.LogIn(new string('M', 99) + "S" + new string('M', 8) + "S" + new string('M', 191));
+         Browser browser = new Browser();
+         string menu = browser.Get(() => new perfiles(), "perfiles.aspx").Html;
+         Page page = browser.Get(() => new imptabla(), System.Web.HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(menu, "<li id=\"" + id + "\"><a href=\"([^\"]*)\"").Groups[1].Value));
+         Dictionary<string, string> form = page.FormWith("E'IMPORTAR'.");
+         form["vACCION"] = action;
+         return System.Web.HttpUtility.HtmlDecode(browser.PostFile(() => new imptabla(), page.Action, form, "vARCHIVO", "import.xlsx", File.ReadAllBytes(file)).Html);
+      }
+
+      [Fact]
+      public void TheMenusFamiliaresImportsFamilyMembers()
+      {
+         string folder = Start();
+
+         Assert.Contains("<td>3</td><td>No existe un vínculo familiar 'Abuelo'</td>", ImportFromTheMenu("IMPFAM", "A", Sheet(folder, FamilyHeader, new object[] { "7", "Sofía", "Cónyuge" }, new object[] { "8", "Juan", "Abuelo" })));
+         Assert.Empty(Family(folder));
+
+         Assert.Contains("Importación finalizada", ImportFromTheMenu("IMPFAM", "A", Sheet(folder, FamilyHeader, new object[] { "7", "Sofía", "Cónyuge" }, new object[] { "8", "Juan", "Hijo" })));
+         Assert.Equal(new[] { "7 1 Sofía 2 0", "8 1 Juan 1 0" }, Family(folder));
+      }
+
+      [Fact]
+      public void TheMenusDatosGeneralesImportsGeneralData()
+      {
+         string folder = Start();
+
+         Assert.Contains("Importación finalizada", ImportFromTheMenu("IMPDATGRAL", "A", Sheet(folder, new object[] { "Número", "Primer nombre" }, new object[] { "7", "Ana María" }, new object[] { "8", "Luis Alberto" })));
+         Assert.Equal(new[] { "Ana María", "Luis Alberto" }, Db.Column(folder, "SELECT FunNom1 FROM Funciona ORDER BY FunId"));
+      }
+
+      [Fact]
+      public void TheMenusDocumentosImportsDocuments()
+      {
+         string folder = Start();
+
+         ImportFromTheMenu("IMPDOCUM", "A", Sheet(folder, new object[] { "Número", "Tipo", "Nº", "País" }, new object[] { "7", "Cédula", "1234567", "UY" }, new object[] { "8", "Cédula", "7654321", "UY" }));
+         Assert.Equal(new[] { "7 1 1234567", "8 1 7654321" }, Db.Column(folder, "SELECT FunId || ' ' || TDocId || ' ' || DocNro FROM Document ORDER BY FunId"));
+      }
+
+      [Fact]
+      public void TheMenusEducacionImportsEducation()
+      {
+         string folder = Start();
+
+         ImportFromTheMenu("IMPEDU", "A", Sheet(folder, new object[] { "Número", "Nivel", "Institución", "Estado" }, new object[] { "7", "Universitario", "UDELAR", "C" }, new object[] { "8", "Universitario", "UDELAR", "E" }));
+         Assert.Equal(new[] { "7 4 UDELAR", "8 4 UDELAR" }, Db.Column(folder, "SELECT FunId || ' ' || NiId || ' ' || InsId FROM Educacio ORDER BY FunId"));
+      }
+
+      [Fact]
+      public void TheMenusDatosMedicosImportsMedicalData()
+      {
+         string folder = Start();
+
+         ImportFromTheMenu("IMPDATMED", "A", Sheet(folder, MedicalHeader, new object[] { "7", "Mutualista", "A-1", "O+" }, new object[] { "8", "Mutualista", "B-2", "A+" }));
+         Assert.Equal(new[] { "7 3 A-1", "8 3 B-2" }, Db.Column(folder, "SELECT FunId || ' ' || MedIId || ' ' || MedANroAfi FROM MedAfil ORDER BY FunId"));
+      }
+
+      [Fact]
+      public void TheMenusCargoAreaDepartamentoImportsTheAreaAndDepartment()
+      {
+         string folder = Start();
+
+         ImportFromTheMenu("IMPCARARDEP", "A", Sheet(folder, PositionHeader, new object[] { 7, 1, 5, 2 }, new object[] { 8, 1, 5, 2 }));
+         Assert.Equal(new[] { "7 5 2", "8 5 2" }, Db.Column(folder, "SELECT FunId || ' ' || AreaIdRel || ' ' || DeptoIdRel FROM CargosFu ORDER BY FunId"));
       }
    }
 }

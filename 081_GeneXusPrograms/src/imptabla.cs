@@ -14,7 +14,9 @@ namespace GeneXus.Programs {
    /// in its plainest form from its caller and 081's pimpatribadic (whose summary names it): the action
    /// (A adds, S replaces), the file, and Importar, which empties the session's "SDTAvisosErrores", runs
    /// the table's import on the file sent and shows the errors and warnings that it left there, each
-   /// with its row, and that it is done. Only the table that a caller names (4) has an import here.
+   /// with its row, and that it is done. The tables that a caller names: 4 (atribadicionales), and the
+   /// menu's imports of employee data (appmasterpage): 11 general data, 12 documents, 13 family, 14
+   /// education, 15 medical data, 16 the employments' area and department (no action in 11 and 16).
    /// </summary>
    public class imptabla : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
@@ -205,6 +207,30 @@ namespace GeneXus.Programs {
          if ( AV5Tabla == 4 )
          {
             new pimpatribadic(context ).execute(  AV6Accion,  AV7Archivo,  AV14NomArch, out  AV16retN) ;
+         }
+         else if ( AV5Tabla == 11 )
+         {
+            new pimpdatgral(context ).execute(  AV7Archivo,  AV14NomArch, out  AV16retN) ;
+         }
+         else if ( AV5Tabla == 12 )
+         {
+            new pimpdocum(context ).execute(  AV6Accion,  AV7Archivo,  AV14NomArch, out  AV16retN) ;
+         }
+         else if ( AV5Tabla == 13 )
+         {
+            new pimpfamiliar(context ).execute(  AV6Accion,  AV7Archivo,  AV14NomArch, out  AV16retN) ;
+         }
+         else if ( AV5Tabla == 14 )
+         {
+            new pimpeducacion(context ).execute(  AV6Accion,  AV7Archivo,  AV14NomArch, out  AV16retN) ;
+         }
+         else if ( AV5Tabla == 15 )
+         {
+            new pimpdatmed(context ).execute(  AV6Accion,  AV7Archivo,  AV14NomArch, out  AV16retN) ;
+         }
+         else if ( AV5Tabla == 16 )
+         {
+            new GeneXus.Programs.plancapacitacion.impcarardep(context ).execute(  AV7Archivo,  AV14NomArch, out  AV16retN) ;
          }
          AV8SDTAvisosErrores.FromXml(AV15WebSession.Get("SDTAvisosErrores"), null, "", "");
          AV9Importado = true;

@@ -1,5 +1,6 @@
 using System;
 using GeneXus.Application;
+using GeneXus.Encryption;
 using GeneXus.Http;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
@@ -97,6 +98,11 @@ namespace GeneXus.Programs {
             {
                // A page that the menu opens with its parameter ("genanoed?F") links to page.aspx?parameter.
                AV8Link = AV7Page.Split('?');
+               // imptabla takes its table encrypted with the session's key, as atribadicionales opens it.
+               if ( StringUtil.StrCmp(AV8Link[0], "imptabla") == 0 )
+               {
+                  AV8Link[1] = UriEncrypt64( "imptabla.aspx"+AV8Link[1]+Crypto.CheckSum( "imptabla.aspx"+AV8Link[1], 6), Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( )));
+               }
                context.WriteHtmlText( "<a href=\""+formatLink(AV8Link[0]+".aspx")+(AV8Link.Length > 1 ? "?"+AV8Link[1] : "")+"\">") ;
                context.SendWebValue( item.gxTpr_Text) ;
                context.WriteHtmlText( "</a>") ;
@@ -127,6 +133,12 @@ namespace GeneXus.Programs {
             case "DOCVENC" : page = "vencdoc"; break;
             case "DOCVENCCUMPLE" : page = "venccumple"; break;
             case "ATRADIC" : page = "atribadicionales"; break;
+            case "IMPDATGRAL" : page = "imptabla?11"; break;
+            case "IMPDOCUM" : page = "imptabla?12"; break;
+            case "IMPFAM" : page = "imptabla?13"; break;
+            case "IMPEDU" : page = "imptabla?14"; break;
+            case "IMPDATMED" : page = "imptabla?15"; break;
+            case "IMPCARARDEP" : page = "imptabla?16"; break;
             case "CARGOS" : page = "cargos"; break;
             case "CODIGOS" : page = "tcodigo"; break;
             case "DESCCARGO" : page = "desccargos"; break;
