@@ -8,10 +8,10 @@ using Xunit;
 namespace Tests
 {
    /// <summary>
-   /// The alert mails: envioalertas (the menu's NOTIFICACIONES; opened by the alert pages with a
-   /// message to send, one recipient per load, each load listing the recipients with their state)
-   /// and vendocpre (the mail settings: read from and saved to Parametr, checked before saving,
-   /// and a test mail).
+   /// The alert mails: envioalertas (opened by the alert pages with a message to send, one
+   /// recipient per load, which the browser loads again, each load listing the recipients with
+   /// their state) and vendocpre (the menu's NOTIFICACIONES, the mail settings: read from and saved
+   /// to Parametr, checked before saving, and a test mail).
    /// </summary>
    public class AlertMailTests
    {
@@ -38,16 +38,30 @@ namespace Tests
       }
 
       [Fact]
-      public void TheMenuOpensItInsideTheMasterPage()
+      public void TheBrowserLoadsItAgainUntilEveryRecipientIsSent()
+      {
+         string folder = Alerts();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new envioalertas(), browser.Link("envioalertas.aspx", "1", "1", "", "0"));
+
+         for (int load = 0; load < 5 && page.Html.Contains("http-equiv=\"refresh\""); load++)
+            page = browser.Get(() => new envioalertas(), HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(page.Html, "http-equiv=\"refresh\" content=\"1;url=([^\"]*)\"").Groups[1].Value));
+
+         Assert.Equal(new[] { "1", "1" }, Db.Column(folder, "SELECT ECoEstado FROM EnvCorr1 ORDER BY ECoId1"));
+      }
+
+      [Fact]
+      public void TheMenusNotificacionesOpensThePreferences()
       {
          Alerts();
          Browser browser = new Browser();
-         Assert.Contains("href=\"envioalertas.aspx\"", browser.Get(() => new vendocpre(), "vendocpre.aspx").Html);
+         Assert.Contains("href=\"vendocpre.aspx\"", browser.Get(() => new vendocpre(), "vendocpre.aspx").Html);
 
          Page page = browser.Get(() => new envioalertas(), "envioalertas.aspx");
 
          Assert.Equal(200, page.Status);
          Assert.Contains("id=\"MENU\"", page.Html);
+         Assert.DoesNotContain("href=\"envioalertas.aspx\"", page.Html);
       }
 
       [Fact]

@@ -9,8 +9,10 @@ namespace Tests
 {
    /// <summary>
    /// Alerts and mail: the documents that expire in a range (vencdoc, the menu's DOCVENC) with its
-   /// export (vencdocexporta, sent by adownload), the birthdays in a range (venccumple, DOCVENCCUMPLE),
-   /// and the mail batches (envcorreo_bc through SdtEnvCorreo, grabaenvcorreocumple, alertasdepuracion).
+   /// export (vencdocexporta, sent by adownload), its send (the server's password, envcorreopidecontrasenia,
+   /// the confirmation, confenvcorreo) and earlier sends (envioalertasant, envioalertasresultado), the
+   /// birthdays in a range (venccumple, DOCVENCCUMPLE), and the mail batches (envcorreo_bc through
+   /// SdtEnvCorreo, grabaenvcorreocumple, alertasdepuracion).
    /// </summary>
    public class AlertsTests
    {
@@ -87,26 +89,61 @@ namespace Tests
          Assert.Empty(Db.Column(folder, "SELECT ECoId FROM EnvCorre"));
       }
       [Fact]
-      public void AConfirmedDocumentSendMailsTheHolderAndTheAdministrator()
+      public void EnviarAlertasConfirmedForBothMailsTheHolderAndTheAdministrator()
       {
          string folder = Setup();
          Db.Execute(folder, "INSERT INTO EnvCorre (ECoId, ECoFec, ECoAsunto) VALUES (1, '2000-01-01', 'viejo')");
-         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('VencDocP', 'CorrAdmin', 0, 'jefe@x.uy'), ('VencDocP', 'NomAdmin', 0, 'Jefe'), ('VencDocP', 'CorrRemite', 0, 'rrhh@x.uy')");
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('VencDocP', 'CorrAdmin', 0, 'jefe@x.uy'), ('VencDocP', 'NomAdmin', 0, 'Jefe'), ('VencDocP', 'CorrRemite', 0, 'rrhh@x.uy'), ('VencDocP', 'ServSMTP', 0, 'smtp.x.uy')");
          Browser browser = new Browser();
          Page page = Documents(browser);
-         Dictionary<string, string> answer = page.FormWith("ERFR.");
-         answer["vRESPUESTA"] = "S";
+         Page confirm = browser.Get(() => new confenvcorreo(), browser.Post(() => new vencdoc(), page.Action, page.FormWith("E'ENVIARCORREO'.")).Location);
+         Dictionary<string, string> answer = confirm.FormWith("E'SI'.");
          answer["vADM"] = "S";
          answer["vFUN"] = "S";
 
-         Page sent = browser.Post(() => new vencdoc(), page.Action, answer);
+         Page sent = browser.Post(() => new vencdoc(), browser.Post(() => new confenvcorreo(), confirm.Action, answer).Location, answer);
 
+         Assert.Contains("¿Confirma el envio de correo-e?", System.Web.HttpUtility.HtmlDecode(confirm.Html));
          Assert.StartsWith("envioalertas.aspx?", sent.Location);
          Assert.Equal(new[] { "Aviso de vencimiento de documento" }, Db.Column(folder, "SELECT ECoAsunto FROM EnvCorre"));
          Assert.Equal(new[] { "ana@x.uy", "jefe@x.uy" }, Db.Column(folder, "SELECT ECoCorreoD FROM EnvCorr1 ORDER BY ECoId1"));
          Assert.Contains("Titular: Pérez, Ana Tipo: Carné de salud Nº: C9 Categ: A Vto: " + Today.AddDays(10).ToString("dd/MM/yyyy") + " Lugar de trabajo: Central", Db.Column(folder, "SELECT ECoCuerpo FROM EnvCorr1 WHERE ECoId1 = 2")[0]);
          for (int load = 0; load < 3; load++) browser.Get(() => new envioalertas(), sent.Location);
          Assert.Equal(2, Db.Mails(folder).Length);
+      }
+
+      [Fact]
+      public void AServerThatNeedsAPasswordAsksItAndGoesOnToTheConfirmation()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa, ParValorNu) VALUES ('VencDocP', 'ServSMTP', 0, 'smtp.x.uy', 0), ('VencDocP', 'ServReqA', 0, '', 1)");
+         Browser browser = new Browser();
+         Page page = Documents(browser);
+         Page password = browser.Get(() => new envcorreopidecontrasenia(), browser.Post(() => new vencdoc(), page.Action, page.FormWith("E'ENVIARCORREO'.")).Location);
+         Dictionary<string, string> typed = password.FormWith("E'CONFIRMAR'.");
+         typed["vSERVIDORCONTRASENIA"] = "clave";
+
+         Page next = browser.Post(() => new vencdoc(), browser.Post(() => new envcorreopidecontrasenia(), password.Action, typed).Location, typed);
+
+         Assert.StartsWith("confenvcorreo.aspx?", next.Location);
+      }
+
+      [Fact]
+      public void EnviosAnterioresListsTheBatchesAndABatchsResultItsRecipients()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO EnvCorre (ECoId, ECoFec, ECoAsunto) VALUES (1, '2024-05-02 10:00:00', 'Aviso de vencimiento de documento'), (2, '2024-05-03 11:00:00', 'Próximos cumpleaños')");
+         Db.Execute(folder, "INSERT INTO EnvCorr1 (ECoId, ECoId1, ECoCorreoD, ECoNombreD, ECoEstado) VALUES (1, 1, 'ana@x.uy', 'Pérez, Ana', 1), (1, 2, 'jefe@x.uy', 'Jefe', 2), (2, 1, 'luis@x.uy', 'Gómez, Luis', 1)");
+         Browser browser = new Browser();
+         Page page = Documents(browser);
+
+         Page earlier = browser.Get(() => new envioalertasant(), browser.Post(() => new vencdoc(), page.Action, page.FormWith("E'ENVIOS ANTERIORES'.")).Location);
+         Page result = browser.Get(() => new envioalertasresultado(), browser.Post(() => new envioalertasant(), earlier.Action, earlier.FormWith("E'VER'.0002")).Location);
+
+         Assert.Equal(new[] { "Próximos cumpleaños", "Aviso de vencimiento de documento" }, earlier.RowValues("ECOASUNTO_"));
+         Assert.Equal(new[] { "Enviado", "Con errores" }, earlier.RowValues("vESTADO_"));
+         Assert.Equal(new[] { "ana@x.uy", "jefe@x.uy" }, result.RowValues("ECOCORREOD_"));
+         Assert.Equal(new[] { "Enviado", "Error al enviar" }, result.RowValues("vESTADO_"));
       }
 
       static Page Birthdays(Browser browser) => browser.Get(() => new venccumple(), "venccumple.aspx");

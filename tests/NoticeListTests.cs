@@ -93,6 +93,21 @@ namespace Tests
          Assert.Equal(new[] { "Aviso: código (2 veces.)", "Cargado" }, Rows(browser.Post(() => new muestraavisos(), window.Action, window.FormWith("E'IMPRIMIRRESUMEN'.")).Html));
       }
 
+      [Fact]
+      public void OnANewCheckoutTheFirstResumirShowsTheSummary()
+      {
+         string folder = Program.NewDataFolder();
+         string temp = GxContext.WebFolder + "PublicTempStorage";
+         if (Directory.Exists(temp)) Directory.Delete(temp, true);
+         File.WriteAllLines(Path.Combine(folder, "avisos.txt"), new[] { "Aviso: código**7", "Aviso: código**9" }, Ansi);
+         Browser browser = new Browser();
+         Page window = browser.Get(() => new muestraavisos(), browser.Link("muestraavisos.aspx", Path.Combine(folder, "avisos.txt"), "Avisos"));
+
+         Page summary = browser.Post(() => new muestraavisos(), window.Action, window.FormWith("E'RESUMIR'."));
+
+         Assert.Equal(new[] { "Aviso: código (2 veces.)" }, Notices(summary));
+      }
+
       static string[] Notices(Page window)
       {
          return Regex.Matches(window.Html, "<span id=\"AVISO_\\d+\"[^>]*>(.*?)</span>").Cast<Match>().Select(m => HttpUtility.HtmlDecode(m.Groups[1].Value)).ToArray();

@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
             case "CAPACURSOS" : page = "plancapacitacion.capacurso"; break;
             case "CAPAPLAN" : page = "plancapacitacion.capacab"; break;
-            case "NOTIFICACIONES" : page = "envioalertas"; break;
+            case "NOTIFICACIONES" : page = "vendocpre"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
             case "Diccionario competencias" : page = "codiccio"; break;
             case "AUDITORIA" : page = "arrptauditoria"; break;

@@ -26,6 +26,8 @@ namespace GeneXus.Http
          if (context == null) context = new GxContext();
          context.HttpContext = httpContext;
          httpContext.Response.ContentType = "text/html";
+         // The runtime keeps the program's temporary folder, which gettemp names (getpathapplication's folder + "PublicTempStorage").
+         System.IO.Directory.CreateDirectory(GxContext.WebFolder + "PublicTempStorage");
          GxWindows.TakeReturn(context, httpContext);
          SessionKey(context);
          if (!GxWindows.OpenPrompt(context, httpContext))

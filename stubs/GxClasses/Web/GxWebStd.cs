@@ -11,6 +11,7 @@ namespace GeneXus.Utils
 
       public static void gx_hidden_field(IGxContext context, string name, string value)
       {
+         gx_refresh_timeout(context, name, value);
          // Line breaks as character references, so that the value posts back as it was written.
          context.WriteHtmlText("<input type=\"hidden\" name=\"" + H(name) + "\" value=\"" + H(value).Replace("\r", "&#13;").Replace("\n", "&#10;") + "\"/>");
       }
