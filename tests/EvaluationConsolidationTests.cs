@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using GeneXus.Application;
 using GeneXus.Programs;
 using Xunit;
@@ -121,6 +123,27 @@ namespace Tests
          List<string> cells = Export(browser, StepThree(browser, "2"), "CTLCOMPETENCIAS");
          Assert.Equal(new[] { "0:0 Evaluación", "0:1 Evaluado", "0:2 Fecha evaluación", "0:3 Nombre competencia", "0:4 Calificacion competencia",
             "1:0 Competencias 2023", "1:1 Pérez, Ana", "1:2 01-Jul-2023", "1:3 Liderazgo", "1:4 Siempre" }, cells);
+      }
+
+      [Fact]
+      public void PrintsTheTwoFormsChosenThroughRedireccion()
+      {
+         Evaluations();
+         Chosen(1, 2);
+         Browser browser = new Browser();
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         Dictionary<string, string> form = step2.FormWith("E'DATOS'.");
+         form[step2.Button("CTLSELECC_", "CTLEVOFUNID_", "11")] = "1";
+         form[step2.Button("CTLSELECC_", "CTLEVID_", "2")] = "1";
+         browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form);
+         form = browser.Get(() => new consolidadoevaluaciones3(), "consolidadoevaluaciones3.aspx").FormWith("E'PDF'.");
+         Page redirect = browser.Get(() => new redireccion(), browser.Post(() => new consolidadoevaluaciones3(), "consolidadoevaluaciones3.aspx", form).Location);
+         Assert.StartsWith("aimpevaluacionaux.aspx?", redirect.Location);
+         string report = System.Web.HttpUtility.HtmlDecode(browser.Get(() => new aimpevaluacionaux(), redirect.Location).Html);
+         // Each form as aimpevaluacion prints it, under its evaluation: Ana's by competences, Bruno's by objectives.
+         Assert.Equal(new[] { "Evaluado: 10 - Pérez, Ana", "Cargo: Vendedor", "Calificación: Incompleta", "Evaluado: 11 - Díaz Sosa, Bruno", "Cargo: Cajero", "Calificación: 0.00 (0%)" },
+            Regex.Matches(Regex.Replace(report, "<[^>]+>", ""), "(Evaluado|Cargo|Calificación): .*").Cast<Match>().Select(m => m.Value.Trim()));
+         Assert.Contains("<td>Caja</td>", report);
       }
 
       /// <summary>Step 2 with evaluations 1 and 2, the first form of the evaluation given selected, and step 3 opened.</summary>

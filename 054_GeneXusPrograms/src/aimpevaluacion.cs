@@ -72,6 +72,20 @@ namespace GeneXus.Programs
          executePrivate();
       }
 
+      /// <summary>
+      /// The forms that the filters select under their evaluation's heading, without the document
+      /// around them: 026's aimpevaluacionaux prints each form of the consolidation so, in its own.
+      /// </summary>
+      public void executeSinDocumento( int aP0_EvId ,
+                                       short aP1_EvOCarIdFiltro ,
+                                       int aP2_EvOFunIdFiltro ,
+                                       int aP3_EvRFunIdFiltro ,
+                                       short aP8_EvMetodo )
+      {
+         nSinDocumento = 1;
+         execute( aP0_EvId, aP1_EvOCarIdFiltro, aP2_EvOFunIdFiltro, aP3_EvRFunIdFiltro, "", "", "", 0, aP8_EvMetodo);
+      }
+
       void executePrivate( )
       {
          /* Using cursor P00IE2 */
@@ -132,14 +146,17 @@ namespace GeneXus.Programs
       /// <summary>The document's head: the evaluation and its period.</summary>
       protected void HRP0( )
       {
-         if ( context.HttpContext != null )
+         if ( nSinDocumento == 0 )
          {
-            context.HttpContext.Response.ContentType = "text/html; charset=utf-8";
+            if ( context.HttpContext != null )
+            {
+               context.HttpContext.Response.ContentType = "text/html; charset=utf-8";
+            }
+            context.WriteHtmlTextNl( "<!DOCTYPE html>") ;
+            context.WriteHtmlText( "<html><head><meta charset=\"utf-8\"><title>") ;
+            context.SendWebValue( "Evaluación " + StringUtil.RTrim( A1266EvNom)) ;
+            context.WriteHtmlTextNl( "</title></head><body>") ;
          }
-         context.WriteHtmlTextNl( "<!DOCTYPE html>") ;
-         context.WriteHtmlText( "<html><head><meta charset=\"utf-8\"><title>") ;
-         context.SendWebValue( "Evaluación " + StringUtil.RTrim( A1266EvNom)) ;
-         context.WriteHtmlTextNl( "</title></head><body>") ;
          context.WriteHtmlText( "<h1>") ;
          context.SendWebValue( StringUtil.Trim( StringUtil.Str( (decimal)(AV2EvId), 8, 0)) + " - " + StringUtil.RTrim( A1266EvNom)) ;
          context.WriteHtmlTextNl( "</h1>") ;
@@ -229,7 +246,10 @@ namespace GeneXus.Programs
 
       protected void HRP3( )
       {
-         context.WriteHtmlTextNl( "</body></html>") ;
+         if ( nSinDocumento == 0 )
+         {
+            context.WriteHtmlTextNl( "</body></html>") ;
+         }
       }
 
       public override void cleanup( )
@@ -314,6 +334,7 @@ namespace GeneXus.Programs
          context.Gx_err = 0;
       }
 
+      private short nSinDocumento ;
       private short AV3EvOCarIdFiltro ;
       private short AV9Orden ;
       private short AV10EvMetodo ;
