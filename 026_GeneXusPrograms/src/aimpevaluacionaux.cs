@@ -14,7 +14,7 @@ namespace GeneXus.Programs
    /// method, the comments), in one plain HTML document. Step 3's PDF opens it through redireccion
    /// with eight parameters, all zero or blank, which it does not read.
    /// </summary>
-   public class aimpevaluacionaux : GXHttpHandler
+   public class aimpevaluacionaux : GXHttpHandler, System.Web.SessionState.IRequiresSessionState
    {
       public aimpevaluacionaux( )
       {
