@@ -48,6 +48,16 @@ namespace Tests
       }
 
       [Fact]
+      public void FindsANameByItsFirstWord()
+      {
+         Browser browser = new Browser();
+         Page picker = browser.Get(() => new selfuncionario(), Open(browser, Notes(browser), "W0002E'AGREGARFUNCIONARIO'.").Location);
+         Dictionary<string, string> form = picker.FormWith("ERFR.");
+         form["vCOMENZANDO"] = "perez";
+         Assert.Equal(new[] { "5" }, browser.Post(() => new selfuncionario(), picker.Action, form).RowValues("FUNID_"));
+      }
+
+      [Fact]
       public void PicksSeveralEmployeesAndTheNotesListThem()
       {
          Browser browser = new Browser();

@@ -252,7 +252,7 @@ namespace GeneXus.Programs {
                                               new int[]{
                                               }
          });
-         lV10terminando = AV10terminando;
+         lV10terminando = StringUtil.PadR( StringUtil.RTrim( AV10terminando), 50, "%");
          /* Using cursor H000T2 */
          pr_default.execute(0, new Object[] {AV8FunActEgr, AV12CarId, lV10terminando});
          while ( (pr_default.getStatus(0) != 101) )
