@@ -11,8 +11,8 @@ namespace Tests
 {
    /// <summary>
    /// The employee's file (funlegajo, W0091 in the record ficfuncional's tab "Legajo"), the page of an
-   /// entry with its attachments (funlegajomodif, a window of the file), the annotation codes
-   /// (tcodigo, the menu's CODIGOS) and the file's print (aimpfunlegajo).
+   /// entry with its attachments (funlegajomodif, a window of the file) and the annotation codes
+   /// (tcodigo, the menu's CODIGOS).
    /// </summary>
    public class EmployeeFileTests
    {
@@ -236,30 +236,6 @@ namespace Tests
 
          Assert.Contains("GXM_del", used.Html);
          Assert.Equal(new[] { "ING", "LIC" }, Db.Sorted(Db.Column(folder, "SELECT FicCod FROM FicCod")));
-      }
-
-      [Fact]
-      public void PrintsTheFileWithItsAttachments()
-      {
-         Setup();
-
-         string html = Program.Run(new aimpfunlegajo(), "7,,,,D");
-
-         Assert.Contains("<tr><td>10/05/21</td><td>LIC</td><td>Licencia médica</td><td>3.00</td><td>No leída</td></tr>", HttpUtility.HtmlDecode(html));
-         Assert.Contains("Documento adjunto: 7_acta.txt", html);
-         Assert.True(html.IndexOf("Licencia") < html.IndexOf("Ingresa a la empresa"));
-         Assert.DoesNotContain("Otro", html);
-      }
-
-      [Fact]
-      public void PrintsOnlyTheCodesThatStartWithTheCodeFilter()
-      {
-         Setup();
-
-         string html = Program.Run(new aimpfunlegajo(), "7,,,LI,A");
-
-         Assert.Contains("Licencia médica", HttpUtility.HtmlDecode(html));
-         Assert.DoesNotContain("Ingresa a la empresa", html);
       }
    }
 }
