@@ -249,6 +249,31 @@ namespace Tests
       }
 
       [Fact]
+      public void ExportsEverySectionWithThePositionAndMedicalData()
+      {
+         string folder = Setup();
+         foreach (string sql in new[] {
+            "UPDATE Funciona SET HorTraId = 3, LocId = 4, CobId = 5, GHId = 'G1' WHERE FunId = 7",
+            "INSERT INTO Horarios (HorId, HorDesc) VALUES (3, 'Matutino')", "INSERT INTO Locales (LocId, LocDesc) VALUES (4, 'Local Centro')",
+            "INSERT INTO LugarCob (CobId, CobDesc) VALUES (5, 'Caja')", "INSERT INTO GruposHo (GHId, GHDesc) VALUES ('G1', 'Grupo uno')",
+            "INSERT INTO MedIns (MedIId, MedIDesc) VALUES (41, 'CASMU')", "INSERT INTO MEDAFIL (FunId, MedIId, MedANroAfi) VALUES (7, 41, 'N-55')" })
+            Db.Execute(folder, sql);
+         Browser browser = new Browser();
+         Page found = Search(browser, NewSearch(browser));
+         Page form = browser.Get(() => new funbuscarexportar(), browser.Post(() => new funbuscar(), found.Action, found.FormWith("E'EXPORTAR'.")).Location);
+         Dictionary<string, string> post = form.FormWith("E'EXPORTAR'.");
+         foreach (string section in new[] { "DOCUMENTOS", "FAMILIARES", "EDUCACION", "IDIOMAS", "LEGAJO", "CARGO", "DATOSMEDICOS", "FORM3100" })
+            post["vPIDE" + section] = "S";
+
+         Page export = browser.Post(() => new funbuscarexportar(), form.Action, post);
+
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out string disposition))).GetSheetAt(0);
+         List<string> cells = new List<string>();
+         foreach (NPOI.SS.UserModel.IRow row in sheet) foreach (NPOI.SS.UserModel.ICell cell in row) cells.Add(cell.ToString());
+         Assert.Subset(new HashSet<string>(cells), new HashSet<string> { "Matutino", "Local Centro", "Caja", "Grupo uno", "CASMU", "N-55" });
+      }
+
+      [Fact]
       public void RefusesAnEducationParenthesisLeftOpen()
       {
          string folder = Setup();

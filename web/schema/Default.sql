@@ -1100,6 +1100,12 @@ CREATE TABLE IF NOT EXISTS GruposHo (
    GHDesc TEXT COLLATE NOCASE
 );
 
+-- Part 062 (pgetcalferdsc, for funbuscarexporta): the holiday calendars that an employment names.
+CREATE TABLE IF NOT EXISTS CalFer (
+   CalFerId TEXT COLLATE NOCASE NOT NULL PRIMARY KEY,
+   CalFerDsc TEXT COLLATE NOCASE
+);
+
 -- Part 073 (genanolegajo, its option 2): a training plan's lines (CapaLin) with their course
 -- (CapaCurs), the attendees of a line (CapaLi2) and the employees enrolled in it (EdFunCap), with
 -- the columns that its cursors name; part 095 (capacurso, capacurso_bc) adds the course's other columns.
