@@ -134,6 +134,28 @@ namespace Tests
       }
 
       [Fact]
+      public void CopiesAnEmploymentToANewNumberAndRefusesOneThatIsThere()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page record = Record(browser);
+         Page toCopy = browser.Post(() => new ficfuncional(), record.Action, record.FormWith(record.Button("W0095E'COPIAR'.", "W0095vFUNAL_", "1")));
+         Page window = browser.Get(() => new funalcopia(), toCopy.Location);
+         Dictionary<string, string> post = window.FormWith("EENTER.");
+         post["vFUNALDESTINO"] = "2";
+
+         Page refused = browser.Post(() => new funalcopia(), window.Action, post);
+         post["vFUNALDESTINO"] = "3";
+         Page back = browser.Post(() => new funalcopia(), window.Action, post);
+
+         Assert.Contains("Ya existe la acumulación laboral 2 del funcionario 7", HttpUtility.HtmlDecode(refused.Html));
+         Assert.Equal(new[] { "1 1", "2 2", "3 1" }, Rows(folder));
+         Assert.StartsWith("ficfuncional.aspx?", back.Location);
+         // Those with an area and department first (064), so the copy of 1 shows after it.
+         Assert.Equal(new[] { "1", "3", "2" }, browser.Get(() => new ficfuncional(), back.Location).RowValues("W0095vFUNAL_"));
+      }
+
+      [Fact]
       public void WithConsultationOnlyThePositionsShowWithoutTheButtonsThatChangeThem()
       {
          char[] permissions = new string('M', 300).ToCharArray();
