@@ -41,13 +41,13 @@ namespace Tests
          Dictionary<string, string> form = page.FormWith("W0002EENTER.");
          form["W0002COCNOM"] = "Liderazgo";
          form["W0002COCDES"] = "Guía al equipo";
-         form["W0002COGID"] = "2";
+         form["W0002COGID"] = "1";
          form["W0002COEID"] = "1";
          Page after = browser.Post(() => new codiccio(), page.Action, form);
 
-         Assert.Equal(new[] { "Liderazgo|Guía al equipo|1|1|2|1|VE" }, Rows(folder));
+         Assert.Equal(new[] { "Liderazgo|Guía al equipo|1|1|1|1|VE" }, Rows(folder));
          Assert.Equal(new[] { "1" }, after.RowValues("COCID_"));
-         Assert.Contains("Agrega competencia = Liderazgo, Grupo = Gerenciales", Audit(folder));
+         Assert.Contains("Agrega competencia = Liderazgo, Grupo = Cardinales", Audit(folder));
       }
 
       [Fact]
@@ -143,7 +143,7 @@ namespace Tests
          Assert.Equal(new[] { "Siempre", "Casi nunca" }, Db.Column(folder, "SELECT CoCGDes FROM CoDicci1 ORDER BY CoEId1"));
       }
 
-      /// <summary>A session with every permission, two groups, a grade scale and a behaviour scale.</summary>
+      /// <summary>A session with every permission, a grade scale and a behaviour scale (the groups ship with the schema).</summary>
       static string Dictionary()
       {
          string folder = Program.NewDataFolder();
@@ -152,7 +152,6 @@ namespace Tests
          GxContext context = new GxContext();
          new cocnomrepetido(context).executeUdp("", 0);
          context.CloseConnections();
-         Db.Execute(folder, "INSERT INTO CoGrupo VALUES (1, 'Cardinales'), (2, 'Gerenciales')");
          Db.Execute(folder, "INSERT INTO CoEscala (CoEId, CoENom) VALUES (1, 'ABCD')");
          Db.Execute(folder, "INSERT INTO CondEsc (ConEId, ConENom) VALUES (1, 'Conductas')");
          return folder;

@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
    /// <summary>
-   /// The page of a position's description (desccargos, the menu's DESCCARGO) with the position's
+   /// The page of a position's description (desccargos, that aabredesccargos opens) with the position's
    /// competences inside it (cocargos, prefix W0145): the component's buttons posted to the page,
    /// and the validity dates that the page adds by copy (cocargocopiavig) and shows.
    /// </summary>

@@ -20,7 +20,7 @@ namespace Tests
       [Fact]
       public void ListsThePositionsInTheDatabase()
       {
-         Positions();
+         string folder = Positions();
          Browser browser = new Browser();
          Page list = browser.Get(() => new cargos(), "cargos.aspx");
 
@@ -34,9 +34,25 @@ namespace Tests
          // The description of Gerente links to it.
          string link = HttpUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(list.Html, "href=\"(aabredesccargos.aspx[^\"]*)\"").Groups[1].Value);
          Assert.Equal("aabredesccargos.aspx1,1,1,20230301", Parameters(browser, link));
+         Db.Execute(folder, "INSERT INTO CoDiccio (CoCId, CoCNom, CoEId, CoCActiva, CoCCompTip) VALUES (10, 'Liderazgo', 1, 1, 1)");
+         Db.Execute(folder, "INSERT INTO CoCargo (CarId, CoCId, CoCaFecVig, DCArId, DCDepId, CoCaPonder, CoCaEId1, CoCaOrden) VALUES (1, 10, '2023-03-01', 1, 1, 100, 1, 0)");
          Page description = browser.Get(() => new aabredesccargos(), link);
-         Assert.Equal(302, description.Status);
-         Assert.Equal("desccargo.aspx1,20230301,1,1,DSP", Parameters(browser, description.Location));
+         Assert.Equal("desccargos.aspx1,1,1,20230301,1", Parameters(browser, description.Location));
+         Page page = browser.Get(() => new desccargos(), description.Location);
+         Assert.Contains("<option value=\"01/03/2023\" selected>01/03/2023</option>", page.Html);
+         Assert.Equal(new[] { "Liderazgo" }, page.RowValues("W0145COCNOM_"));
+      }
+
+      [Fact]
+      public void TheMenusDescriptionsOfPositionsOpenThePositionList()
+      {
+         Positions();
+         GxContext context = new GxContext();
+         new get_sdtglobal(context).execute(out SdtsdtGlobal global);
+         global.gxTpr_Rgdesccargos = true; // the menu's "Descripción de cargos", which holds DESCCARGO
+         new set_sdtglobal(context).execute(ref global);
+         Page page = new Browser().Get(() => new cargos(), "cargos.aspx");
+         Assert.Contains("<li id=\"DESCCARGO\"><a href=\"cargos.aspx\">Descripciones de cargos</a>", page.Html);
       }
 
       [Fact]

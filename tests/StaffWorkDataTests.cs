@@ -157,7 +157,10 @@ namespace Tests
 
          Page toDescription = browser.Get(() => new aabredesccargos(), link);
 
-         Assert.Equal(browser.Link("desccargo.aspx", "1", "20220101", "1", "1", "DSP"), toDescription.Location);
+         Assert.Equal(browser.Link("desccargos.aspx", "1", "1", "1", "20220101", "0"), toDescription.Location);
+         Page page = browser.Get(() => new desccargos(), toDescription.Location);
+         Assert.Equal("Analizar", page.Fields()["W0051DCOBJETIVO"]);
+         Assert.Matches("<table id=\"TBLBUTTONS\"[^>]*style=\"display:none;\"", page.Html);
       }
    }
 }

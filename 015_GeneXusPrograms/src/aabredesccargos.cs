@@ -9,10 +9,10 @@ namespace GeneXus.Programs {
    /// <summary>
    /// Opens a position's description: the list of positions (cargos) links each description to
    /// it with the position, area, department and date in force, and it shows that description
-   /// (desccargo, in display mode). The employee's work data (fundatoslaborables) links each
-   /// position with the position only: then the position's latest description is shown.
+   /// (desccargos, with its buttons). The employee's work data (fundatoslaborables) links each
+   /// position with the position only: then the position's latest description is shown, without buttons.
    /// </summary>
-   public class aabredesccargos : GXHttpHandler
+   public class aabredesccargos : GXHttpHandler, System.Web.SessionState.IRequiresSessionState
    {
       public aabredesccargos( )
       {
@@ -29,8 +29,10 @@ namespace GeneXus.Programs {
          AV6DCArId = (short)(NumberUtil.Val( AV9DCArIdTxt, "."));
          AV7DCDepId = (short)(NumberUtil.Val( GetNextPar( ), "."));
          AV8CoCaFecVig = context.localUtil.ParseDateParm( GetNextPar( ));
+         AV10MuestraBotones = 1;
          if ( StringUtil.Len( AV9DCArIdTxt) == 0 )
          {
+            AV10MuestraBotones = 0;
             pr_default = new DataStoreProvider(context, new aabredesccargos__default(), new Object[][] {new Object[] {P00AB2_A1315DCArId, P00AB2_A1317DCDepId, P00AB2_A1261CoCaFecVig}});
             pr_default.execute(0, new Object[] {AV5CarId});
             if ( pr_default.getStatus(0) != 101 )
@@ -42,13 +44,14 @@ namespace GeneXus.Programs {
             pr_default.close(0);
          }
          GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
-         GXEncryptionTmp = "desccargo.aspx" + UrlEncode(StringUtil.LTrimStr(AV5CarId,4,0)) + "," + UrlEncode(DateTimeUtil.FormatDateParm(AV8CoCaFecVig)) + "," + UrlEncode(StringUtil.LTrimStr(AV6DCArId,4,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV7DCDepId,4,0)) + "," + UrlEncode(StringUtil.RTrim("DSP"));
-         context.Redirect( formatLink("desccargo.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey));
+         GXEncryptionTmp = "desccargos.aspx" + UrlEncode(StringUtil.LTrimStr(AV5CarId,4,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV6DCArId,4,0)) + "," + UrlEncode(StringUtil.LTrimStr(AV7DCDepId,4,0)) + "," + UrlEncode(DateTimeUtil.FormatDateParm(AV8CoCaFecVig)) + "," + UrlEncode(StringUtil.LTrimStr(AV10MuestraBotones,1,0));
+         context.Redirect( formatLink("desccargos.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey));
       }
 
       private short AV5CarId ;
       private short AV6DCArId ;
       private short AV7DCDepId ;
+      private short AV10MuestraBotones ;
       private DateTime AV8CoCaFecVig ;
       private string GXKey ;
       private string GXEncryptionTmp ;

@@ -129,7 +129,7 @@ namespace GeneXus.Programs {
             case "ATRADIC" : page = "atribadicionales"; break;
             case "CARGOS" : page = "cargos"; break;
             case "CODIGOS" : page = "tcodigo"; break;
-            case "DESCCARGO" : page = "desccargos"; break;
+            case "DESCCARGO" : page = "cargos"; break;
             case "ORGANIGRAMA" : page = "organigrama"; break;
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;

@@ -816,6 +816,10 @@ CREATE TABLE IF NOT EXISTS CoGrupo (
    CoGId INTEGER PRIMARY KEY,
    CoGNom TEXT COLLATE NOCASE NOT NULL
 );
+-- The groups, as 057's CompetencyDictionarySetup puts them in.
+INSERT INTO CoGrupo (CoGId, CoGNom) VALUES (1, 'Cardinales');
+INSERT INTO CoGrupo (CoGId, CoGNom) VALUES (2, 'Específicas gerenciales');
+INSERT INTO CoGrupo (CoGId, CoGNom) VALUES (3, 'Especificas por área');
 
 CREATE TABLE IF NOT EXISTS CoEscala (
    CoEId INTEGER PRIMARY KEY,
