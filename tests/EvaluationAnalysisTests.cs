@@ -138,8 +138,13 @@ namespace Tests
             "3:1 Objetivos", "3:2 Nombre Objetivo", "3:3 Cumplimiento", "4:2 Ventas", "4:3 95.00" }, cells);
       }
 
-      [Fact]
-      public void ExportsTwoEvaluationsWithTheirEvaluatorsAndCoEvaluators()
+      /// <summary>Both layouts of several evaluations (by required grade, and the compact one of the final grade) head each evaluation's evaluators.</summary>
+      [Theory]
+      [InlineData("CTLCALIFREQUERIDA", "Funcionario|Evaluador - Desempeño 2023|CoEvaluador - Desempeño 2023|Calif. (req) - Desempeño 2023|" +
+         "Evaluador - Desempeño 2024|CoEvaluador - Desempeño 2024|Calif. (req) - Desempeño 2024|Alonso, Ana|Cruz, Carla||0|Cruz, Carla|Bravo, Beto|0")]
+      [InlineData("CTLCALIFFINAL", "Funcionario|Desempeño 2023|Evaluador - Desempeño 2023|CoEvaluador - Desempeño 2023|" +
+         "Desempeño 2024|Evaluador - Desempeño 2024|CoEvaluador - Desempeño 2024|Alonso, Ana|75|Cruz, Carla||60|Cruz, Carla|Bravo, Beto")]
+      public void ExportsTwoEvaluationsWithTheirEvaluatorsAndCoEvaluators(string grade, string row)
       {
          string folder = Evaluations();
          Db.Execute(folder, "UPDATE EvResult SET EVCFunId = 20 WHERE EvId = 3");
@@ -150,15 +155,13 @@ namespace Tests
          browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
          browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", browser.Get(() => new analisisevaluacion2(), "analisisevaluacion2.aspx").FormWith("E'DATOS'."));
          form = browser.Get(() => new analisisevaluacion3(), "analisisevaluacion3.aspx").FormWith("E'EXPORTAREXCEL'.");
-         form["CTLCALIFREQUERIDA"] = form["CTLEVALUADOR"] = form["CTLCOEVALUADOR"] = "true";
+         form[grade] = form["CTLEVALUADOR"] = form["CTLCOEVALUADOR"] = "true";
          Page export = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
          NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out _))).GetSheetAt(0);
          List<string> cells = new List<string>();
          foreach (int r in new[] { 1, 2 }) foreach (NPOI.SS.UserModel.ICell c in sheet.GetRow(r)) cells.Add(c.ToString().Trim());
          // Ana: evaluated by Carla in both, co-evaluated by Beto in the second.
-         Assert.Equal(new[] { "Funcionario", "Evaluador - Desempeño 2023", "CoEvaluador - Desempeño 2023", "Calif. (req) - Desempeño 2023",
-            "Evaluador - Desempeño 2024", "CoEvaluador - Desempeño 2024", "Calif. (req) - Desempeño 2024",
-            "Alonso, Ana", "Cruz, Carla", "", "0", "Cruz, Carla", "Bravo, Beto", "0" }, cells);
+         Assert.Equal(row, string.Join("|", cells));
       }
 
       /// <summary>The first evaluation chosen, its employees taken as they are: the third step's page.</summary>

@@ -837,6 +837,18 @@ namespace GeneXus.Programs {
 						AV10CategoriaItem.gxTpr_Nombre = AV17EvaluacionItem.gxTpr_Evnom;
 						AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
 					}
+					if ( AV8SDTAnalisisEvaluacion.gxTpr_Evaluador )
+					{
+						AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+						AV10CategoriaItem.gxTpr_Nombre = "Evaluador - " + AV17EvaluacionItem.gxTpr_Evnom;
+						AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+					}
+					if ( AV8SDTAnalisisEvaluacion.gxTpr_Coevaluador )
+					{
+						AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+						AV10CategoriaItem.gxTpr_Nombre = "CoEvaluador - " + AV17EvaluacionItem.gxTpr_Evnom;
+						AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+					}
 					if ( AV8SDTAnalisisEvaluacion.gxTpr_Califrequerida || AV8SDTAnalisisEvaluacion.gxTpr_Califcompetreq )
 					{
 						AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
