@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Data.ADO;
@@ -46,7 +47,21 @@ namespace Tests
          Dictionary<string, string> fields = page.Fields();
          Assert.Equal(new[] { "3", "Excel", "Tablas", "V", "90", "100.00" },
             new[] { fields["CURID"], fields["CURNOM"], fields["CUROBJETIV"], fields["CURMODALID"], fields["CURCHORARI"], fields["CURVALOR"] });
-         Assert.Contains("<a href=\"plancapacitacion.capacurso.aspx\">", page.Html);
+         Assert.Contains("<a href=\"plancapacitacion.capacurso.aspx?", page.Html);
+      }
+
+      [Fact]
+      public void TheMenusCourseEntryAddsACourse()
+      {
+         string folder = Start();
+         Browser browser = new Browser();
+         Page menu = browser.Get(() => new capacurso(), browser.Link("plancapacitacion.capacurso.aspx", "3", "DSP"));
+         Page page = browser.Get(() => new capacurso(), HttpUtility.HtmlDecode(Regex.Match(menu.Html, "id=\"CAPACURSOS\"><a href=\"([^\"]*)\"").Groups[1].Value));
+         Dictionary<string, string> form = page.FormWith("EENTER.");
+         form["CURNOM"] = "Word";
+         browser.Post(() => new capacurso(), page.Action, form);
+
+         Assert.Equal("4 Word", Db.Column(folder, "SELECT CurId || ' ' || CurNom FROM CapaCurs ORDER BY CurId")[1]);
       }
 
       [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using GeneXus.Application;
 using GeneXus.Data.ADO;
@@ -50,7 +51,21 @@ namespace Tests
          Assert.Equal(new[] { "1", "Plan 2024", "01/03/24", "31/12/24", "31/01/25" },
             new[] { fields["CAPACABID"], fields["CAPACABNOM"], fields["CAPAFECINI"], fields["CAPAFECFIN"], fields["CAPAFECMAX"] });
          Assert.Matches("name=\"CAPACABNOM\"[^>]*readonly", page.Html);
-         Assert.Contains("<a href=\"plancapacitacion.capacab.aspx\">", page.Html);
+         Assert.Contains("<a href=\"plancapacitacion.capacab.aspx?", page.Html);
+      }
+
+      [Fact]
+      public void TheMenusPlanEntryAddsAPlan()
+      {
+         string folder = Start();
+         Browser browser = new Browser();
+         Page menu = browser.Get(() => new capacab(), browser.Link("plancapacitacion.capacab.aspx", "1", "DSP"));
+         Page page = browser.Get(() => new capacab(), HttpUtility.HtmlDecode(Regex.Match(menu.Html, "id=\"CAPAPLAN\"><a href=\"([^\"]*)\"").Groups[1].Value));
+         Dictionary<string, string> form = page.FormWith("EENTER.");
+         form["CAPACABNOM"] = "Plan del menú";
+         browser.Post(() => new capacab(), page.Action, form);
+
+         Assert.Equal("2 Plan del menú", Db.Column(folder, "SELECT CapaCabId || ' ' || CapaCabNom FROM CapaCab ORDER BY CapaCabId")[1]);
       }
 
       [Fact]

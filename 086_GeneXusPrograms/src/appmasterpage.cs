@@ -1,5 +1,6 @@
 using System;
 using GeneXus.Application;
+using GeneXus.Encryption;
 using GeneXus.Http;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
@@ -95,8 +96,14 @@ namespace GeneXus.Programs {
             AV7Page = Page( item.gxTpr_Id) ;
             if ( StringUtil.Len( AV7Page) > 0 )
             {
-               // A page that the menu opens with its parameter ("genanoed?F") links to page.aspx?parameter.
-               AV8Link = AV7Page.Split('?');
+               // A page that the menu opens with its parameter ("genanoed?F") links to page.aspx?parameter;
+               // after '#' the parameters go encrypted with the session's key, as the pages' own links.
+               AV8Link = AV7Page.Split('?', '#');
+               if ( AV7Page.IndexOf('#') > 0 )
+               {
+                  GXEncryptionTmp = AV8Link[0]+".aspx"+AV8Link[1];
+                  AV8Link[1] = UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( )));
+               }
                context.WriteHtmlText( "<a href=\""+formatLink(AV8Link[0]+".aspx")+(AV8Link.Length > 1 ? "?"+AV8Link[1] : "")+"\">") ;
                context.SendWebValue( item.gxTpr_Text) ;
                context.WriteHtmlText( "</a>") ;
@@ -133,8 +140,8 @@ namespace GeneXus.Programs {
             case "ORGANIGRAMA" : page = "organigrama"; break;
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
-            case "CAPACURSOS" : page = "plancapacitacion.capacurso"; break;
-            case "CAPAPLAN" : page = "plancapacitacion.capacab"; break;
+            case "CAPACURSOS" : page = "plancapacitacion.capacurso#0,INS"; break;
+            case "CAPAPLAN" : page = "plancapacitacion.capacab#0,INS"; break;
             case "NOTIFICACIONES" : page = "envioalertas"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
             case "Diccionario competencias" : page = "codiccio"; break;
@@ -151,7 +158,7 @@ namespace GeneXus.Programs {
             case "GENANOTIDI" : page = "genanoidiomas"; break;
             default : return "";
          }
-         return ClassLoader.FindType( "GeneXus.Programs."+page.Split('?')[0]) == null ? "" : page;
+         return ClassLoader.FindType( "GeneXus.Programs."+page.Split('?', '#')[0]) == null ? "" : page;
       }
 
       public override void initialize( )
@@ -162,6 +169,7 @@ namespace GeneXus.Programs {
       }
 
       private string AV7Page ;
+      private string GXEncryptionTmp ;
       private string[] AV8Link ;
       private SdtsdtGlobal AV5SdtGlobal ;
       private SdtgxuiToolbar AV6Toolbar ;
