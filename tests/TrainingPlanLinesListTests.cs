@@ -83,6 +83,20 @@ namespace Tests
       }
 
       [Fact]
+      public void AgregarFromTheAnswerOfASaveOpensANewLineOfThePlan()
+      {
+         Start();
+         Browser browser = new Browser();
+         Page plan = Plan(browser);
+         Page saved = browser.Post(() => new capacab(), plan.Action, plan.FormWith("EENTER."));
+         Dictionary<string, string> form = saved.Fields();
+         form["_EventName"] = "W0061E'AGREGAR'.";
+         Page opened = browser.Post(() => new capacab(), saved.Action, form);
+
+         Assert.Equal("plancapacitacion.capalin.aspx1,0,Agregar,INS,0", browser.Parameters(opened.Location));
+      }
+
+      [Fact]
       public void EliminarRemovesTheLinesPeopleAndOpensTheLineToDelete()
       {
          string folder = Start();

@@ -48,6 +48,13 @@ namespace GeneXus.Http
          _justCreated = context == null || !string.Equals(context.GetRequestMethod(), "POST", StringComparison.OrdinalIgnoreCase);
          createObjects();
          initialize();
+         // A page that returns after its event (a transaction saved) prepares no component; drawn again
+         // (no window to return to), its component is restored as posted, under the prefix of the page's
+         // field that names it (W0061 = PlanCapacitacion.WCCapaLin).
+         if (!_justCreated && context.nUserReturn == 1)
+            foreach (string field in GxWindows.Form(context)?.AllKeys ?? new string[0])
+               if (field != null && System.Text.RegularExpressions.Regex.IsMatch(field, "^W\\d{4}$") && string.Equals(cgiGet(field) + ".aspx", OwnUrl(), StringComparison.OrdinalIgnoreCase))
+                  componentrestorestate(field, "");
       }
 
       public virtual void componentstart() { }
