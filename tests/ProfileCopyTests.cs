@@ -41,6 +41,19 @@ namespace Tests
       }
 
       [Fact]
+      public void TheCopyIsAuditedUnderTheKeyAsKept()
+      {
+         string folder = Program.NewDataFolder();
+         Program.LogIn(AllPermissions);
+         SaveProfile("RRHH", "Recursos humanos");
+         Browser browser = new Browser();
+         Page copy = OpenCopy(browser, "RRHH");
+         browser.Post(() => new copiaperfil(), copy.Action, NewKey(copy, "E'ACEPTAR'.", "rrhh2"));
+
+         Assert.Contains(Audit(folder), line => line.StartsWith("Copia perfil de RRHH a RRHH2"));
+      }
+
+      [Fact]
       public void RefusesAKeyThatAProfileHasAndWritesNothing()
       {
          string folder = Program.NewDataFolder();

@@ -66,6 +66,14 @@ namespace Tests
       }
 
       [Fact]
+      public void TheAddIsAuditedUnderTheKeyAsTyped()
+      {
+         Start();
+         Post("RRHH,INS,", Profile("RRHH", "Recursos humanos"));
+         Assert.Equal("Agrega perfil RRHH", Scalar("SELECT AudDescrip FROM Auditori"));
+      }
+
+      [Fact]
       public void CreatesAProfileWithItsPermissionsAndPlacesOfWork()
       {
          Start();

@@ -745,7 +745,9 @@ namespace GeneXus.Programs {
       {
          /* 'INSERTANUEVOPERFIL' Routine */
          returnInSub = false;
-         AV117TextoAudita = "Agrega perfil " + StringUtil.Trim( AV76PrfClave);
+         // ENTER has encrypted AV76PrfClave: the key as typed is audited.
+         new pencriptar(context ).execute(  AV76PrfClave,  20,  "D", out  AV32Error, out  AV117TextoAudita) ;
+         AV117TextoAudita = "Agrega perfil " + StringUtil.Trim( AV117TextoAudita);
          GXt_int1 = 25;
          new auditoria(context ).execute( ref  GXt_int1, ref  AV117TextoAudita) ;
       }
@@ -754,7 +756,9 @@ namespace GeneXus.Programs {
       {
          /* 'UPDATEDEPERFIL' Routine */
          returnInSub = false;
-         AV117TextoAudita = "Modifica perfil " + StringUtil.Trim( AV76PrfClave);
+         // ENTER has encrypted AV76PrfClave: the key as typed is audited.
+         new pencriptar(context ).execute(  AV76PrfClave,  20,  "D", out  AV32Error, out  AV117TextoAudita) ;
+         AV117TextoAudita = "Modifica perfil " + StringUtil.Trim( AV117TextoAudita);
          GXt_int1 = 25;
          new auditoria(context ).execute( ref  GXt_int1, ref  AV117TextoAudita) ;
       }

@@ -111,7 +111,7 @@ namespace GeneXus.Programs {
       {
          if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
          {
-            AV6PrfClaveDest = cgiGet( edtavPrfclavedest_Internalname);
+            AV6PrfClaveDest = StringUtil.Upper( StringUtil.Trim( cgiGet( edtavPrfclavedest_Internalname)));
             sEvt = cgiGet( "_EventName");
             if ( ( StringUtil.Len( sEvt) > 2 ) && ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 1), "E") == 0 ) && ( StringUtil.StrCmp(StringUtil.Substring( sEvt, StringUtil.Len( sEvt), 1), ".") == 0 ) )
             {
