@@ -96,12 +96,13 @@ namespace GeneXus.Programs {
             AV7Page = Page( item.gxTpr_Id) ;
             if ( StringUtil.Len( AV7Page) > 0 )
             {
-               // A page that the menu opens with its parameter ("genanoed?F") links to page.aspx?parameter.
-               AV8Link = AV7Page.Split('?');
-               // imptabla takes its table encrypted with the session's key, as atribadicionales opens it.
-               if ( StringUtil.StrCmp(AV8Link[0], "imptabla") == 0 )
+               // A page that the menu opens with its parameter ("genanoed?F") links to page.aspx?parameter;
+               // after '#' the parameters go encrypted with the session's key, as the pages' own links.
+               AV8Link = AV7Page.Split('?', '#');
+               if ( AV7Page.IndexOf('#') > 0 )
                {
-                  AV8Link[1] = UriEncrypt64( "imptabla.aspx"+AV8Link[1]+Crypto.CheckSum( "imptabla.aspx"+AV8Link[1], 6), Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( )));
+                  GXEncryptionTmp = AV8Link[0]+".aspx"+AV8Link[1];
+                  AV8Link[1] = UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( )));
                }
                context.WriteHtmlText( "<a href=\""+formatLink(AV8Link[0]+".aspx")+(AV8Link.Length > 1 ? "?"+AV8Link[1] : "")+"\">") ;
                context.SendWebValue( item.gxTpr_Text) ;
@@ -133,20 +134,20 @@ namespace GeneXus.Programs {
             case "DOCVENC" : page = "vencdoc"; break;
             case "DOCVENCCUMPLE" : page = "venccumple"; break;
             case "ATRADIC" : page = "atribadicionales"; break;
-            case "IMPDATGRAL" : page = "imptabla?11"; break;
-            case "IMPDOCUM" : page = "imptabla?12"; break;
-            case "IMPFAM" : page = "imptabla?13"; break;
-            case "IMPEDU" : page = "imptabla?14"; break;
-            case "IMPDATMED" : page = "imptabla?15"; break;
-            case "IMPCARARDEP" : page = "imptabla?16"; break;
+            case "IMPDATGRAL" : page = "imptabla#11"; break;
+            case "IMPDOCUM" : page = "imptabla#12"; break;
+            case "IMPFAM" : page = "imptabla#13"; break;
+            case "IMPEDU" : page = "imptabla#14"; break;
+            case "IMPDATMED" : page = "imptabla#15"; break;
+            case "IMPCARARDEP" : page = "imptabla#16"; break;
             case "CARGOS" : page = "cargos"; break;
             case "CODIGOS" : page = "tcodigo"; break;
             case "DESCCARGO" : page = "cargos"; break;
             case "ORGANIGRAMA" : page = "organigrama"; break;
             case "ANALISISEVAL" : page = "analisisevaluacion1"; break;
             case "CONSOLIDAEVAL" : page = "consolidadoevaluaciones2"; break;
-            case "CAPACURSOS" : page = "plancapacitacion.capacurso"; break;
-            case "CAPAPLAN" : page = "plancapacitacion.capacab"; break;
+            case "CAPACURSOS" : page = "plancapacitacion.capacurso#0,INS"; break;
+            case "CAPAPLAN" : page = "plancapacitacion.capacab#0,INS"; break;
             case "NOTIFICACIONES" : page = "vendocpre"; break;
             case "USUARIOS" : page = "usuariosperfiles"; break;
             case "Diccionario competencias" : page = "codiccio"; break;
@@ -163,7 +164,7 @@ namespace GeneXus.Programs {
             case "GENANOTIDI" : page = "genanoidiomas"; break;
             default : return "";
          }
-         return ClassLoader.FindType( "GeneXus.Programs."+page.Split('?')[0]) == null ? "" : page;
+         return ClassLoader.FindType( "GeneXus.Programs."+page.Split('?', '#')[0]) == null ? "" : page;
       }
 
       public override void initialize( )
@@ -174,6 +175,7 @@ namespace GeneXus.Programs {
       }
 
       private string AV7Page ;
+      private string GXEncryptionTmp ;
       private string[] AV8Link ;
       private SdtsdtGlobal AV5SdtGlobal ;
       private SdtgxuiToolbar AV6Toolbar ;
