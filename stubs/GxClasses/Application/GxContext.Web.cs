@@ -55,8 +55,11 @@ namespace GeneXus.Application
          return text;
       }
 
-      /// <summary>The page is drawn again after every event: nothing more to ask for.</summary>
-      public static void DoAjaxRefresh(this IGxContext context) { }
+      /// <summary>The page asks for its refresh, which the client runs when the event's answer has come (see GxWindows.Refresh).</summary>
+      public static void DoAjaxRefresh(this IGxContext context)
+      {
+         if (context.HttpContext != null && context.HttpContext.Items[GeneXus.Http.GxWindows.RefreshItem] == null) context.HttpContext.Items[GeneXus.Http.GxWindows.RefreshItem] = "asked";
+      }
 
       /// <summary>Ajax answers are not sent by the plain HTML stand-in.</summary>
       public static void ajax_rsp_assign_grid(this GxHttpAjaxContext ajax, string name, GXWebGrid grid) { }

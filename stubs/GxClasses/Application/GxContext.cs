@@ -233,16 +233,33 @@ namespace GeneXus.Application
       public string GetPhysicalPath() => WebFolder;
       public string GetRemoteAddress() => _httpContext?.Request.UserHostAddress ?? "";
 
-      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
-      public string GetMessage(string id, string lang)
+      /// <summary>The runtime's own messages that the program shows, {0} taking the value that the caller gives.</summary>
+      static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
       {
-         switch (id)
-         {
-            case "GXM_badnum": return "Número no válido";
-            default: return id;
-         }
-      }
-      public string GetMessage(string id, object[] args) => id;
+         { "GXM_ambiguousck", "{0} no identifica un único registro." },
+         { "GXM_baddatetime", "{0} no es una fecha y hora válida." },
+         { "GXM_badnum", "Número no válido" },
+         { "GXM_confdelete", "Confirme la eliminación de los datos." },
+         { "GXM_del", "No se eliminó: el registro está referenciado en {0}." },
+         { "GXM_faildate", "{0} no es una fecha válida." },
+         { "GXM_getbeforedlt", "Debe leer el registro antes de eliminarlo." },
+         { "GXM_getbeforeupd", "Debe leer el registro antes de modificarlo." },
+         { "GXM_keynfound", "No existe un registro con esa clave." },
+         { "GXM_lock", "{0}: el registro está bloqueado por otro usuario." },
+         { "GXM_mustconfirm", "Confirme los datos." },
+         { "GXM_noinsert", "No existe el registro y no se puede agregar." },
+         { "GXM_noupdate", "Ya existe un registro con esa clave." },
+         { "GXM_recdeleted", "El registro fue eliminado por otro usuario." },
+         { "GXM_sucadded", "Datos agregados." },
+         { "GXM_sucdeleted", "Datos eliminados." },
+         { "GXM_sucupdated", "Datos modificados." },
+         { "GXM_unexp", "Error inesperado." },
+         { "GXM_waschg", "{0}: el registro fue modificado por otro usuario." },
+      };
+
+      /// <summary>The text of one of the runtime's own messages that the program shows; else its id.</summary>
+      public string GetMessage(string id, string lang) => GetMessage(id, new object[0]);
+      public string GetMessage(string id, object[] args) => Messages.TryGetValue(id ?? "", out string text) ? string.Format(text, args ?? new object[0]) : id;
 
       /// <summary>The request's query string, without its "?".</summary>
       public string GetRequestQueryString()

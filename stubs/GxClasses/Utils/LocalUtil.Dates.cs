@@ -13,8 +13,10 @@ namespace GeneXus.Utils
       public DateTime CToD(string s, int dateFormat)
       {
          s = (s ?? "").Trim();
-         if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d)) return d.Date;
-         return DateTime.MinValue;
+         if (!DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d)) return DateTime.MinValue;
+         // A two-digit year takes its century as the runtime gives it (YMDToD).
+         string[] parts = s.Split('/');
+         return parts.Length == 3 && parts[2].Length <= 2 ? YMDToD(d.Year % 100, d.Month, d.Day) : d.Date;
       }
 
       /// <summary>1 when the text is a date or empty (no date), 0 when it is not a date.</summary>

@@ -168,7 +168,8 @@ namespace GeneXus.Utils
          if (string.IsNullOrEmpty(picture)) return value.ToString(CultureInfo.InvariantCulture);
          int dot = picture.IndexOf('.');
          int dec = dot < 0 ? 0 : picture.Length - dot - 1;
-         string text = StringUtil.Str(value, picture.Length, dec);
+         // A comma in the picture groups the thousands ("ZZZ,ZZ9.99": 1,234.50).
+         string text = picture.IndexOf(',') < 0 ? StringUtil.Str(value, picture.Length, dec) : NumberUtil.Round(value, dec).ToString("N" + dec, CultureInfo.InvariantCulture).PadLeft(picture.Length);
          // Decimals pictured Z ("9.99ZZ") are left out when they are zeros at the end.
          for (int i = picture.Length - 1; dot >= 0 && i > dot && picture[i] == 'Z' && text.EndsWith("0"); i--) text = text.Substring(0, text.Length - 1);
          return text;

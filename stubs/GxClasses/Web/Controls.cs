@@ -67,7 +67,13 @@ namespace GeneXus.WebControls
       public int Visible = 1;
       public int Enabled = 1;
 
-      public void addItem(string value, string description, short index) { _items.Add(new KeyValuePair<string, string>(value, description)); }
+      /// <summary>Adds an item; an item of the same value takes the new description in its place (as a combo box's does).</summary>
+      public void addItem(string value, string description, short index)
+      {
+         int i = _items.FindIndex(item => StringUtil.StrCmp(item.Key, value) == 0);
+         if (i >= 0) _items[i] = new KeyValuePair<string, string>(value, description);
+         else _items.Add(new KeyValuePair<string, string>(value, description));
+      }
       public void removeAllItems() { _items.Clear(); }
       public IList<KeyValuePair<string, string>> Items => _items;
    }

@@ -31,6 +31,8 @@ namespace GeneXus.Http
          if (!GxWindows.OpenPrompt(context, httpContext))
             webExecute();
          GxWindows.Finish(context, httpContext);
+         // A page whose event asked for its refresh runs again, as the client refreshes it after the event's answer.
+         if (GxWindows.Refresh(context, httpContext)) ((GXHttpHandler)Activator.CreateInstance(GetType())).ProcessRequest(httpContext);
       }
 
       public abstract void webExecute();

@@ -80,6 +80,7 @@ namespace GeneXus.Http
       const string AssignedItem = "GxWindows.Assigned";
       const string FormItem = "GxWindows.Form";
       const string OpenedItem = "GxWindows.Opened";
+      internal const string RefreshItem = "GxWindows.Refresh";
       const int MaxOpen = 10;
 
       /// <summary>The form that the request reads: the opener's kept form on its return, else the posted one.</summary>
@@ -375,6 +376,26 @@ namespace GeneXus.Http
             http.Items[FormItem] = form;
             return;
          }
+      }
+
+      /// <summary>
+      /// After a page's answer, the refresh that its event asked for (DoAjaxRefresh), once, as the client runs it: true when
+      /// the page is to run again on its form as the event left it (the values read, overlaid with the values it assigned)
+      /// with no event, what it wrote dropped; false when it asked for none or its answer goes elsewhere (a redirect, a return).
+      /// </summary>
+      public static bool Refresh(IGxContext context, HttpContext http)
+      {
+         if (http == null || (http.Items[RefreshItem] as string) != "asked" || http.Response.RedirectLocation != null || context.nUserReturn == 1) return false;
+         http.Items[RefreshItem] = "done";
+         NameValueCollection form = new NameValueCollection(Form(context));
+         if (http.Items[AssignedItem] is Dictionary<string, string> assigned)
+            foreach (var kv in assigned) form[kv.Key] = kv.Value;
+         form["_EventName"] = form["_EventGridId"] = form["_EventRowId"] = "";
+         http.Items[FormItem] = form;
+         http.Items.Remove(AssignedItem);
+         http.Items.Remove(GeneXus.Utils.GxWebStd.FormOpenItem);
+         http.Response.ClearContent();
+         return true;
       }
 
       /// <summary>Windows that have returned, kept apart from the open ones until their opener takes them.</summary>

@@ -9,10 +9,24 @@ namespace GeneXus.Utils
    {
       static string H(string s) => HttpUtility.HtmlAttributeEncode(s ?? "");
 
+      /// <summary>The request's item that says the page's form is open (its event field written), and the one of the fields that wait for it.</summary>
+      internal const string FormOpenItem = "GxWebStd.FormOpen", WaitingItem = "GxWebStd.Waiting";
+
       public static void gx_hidden_field(IGxContext context, string name, string value)
       {
          // Line breaks as character references, so that the value posts back as it was written.
-         context.WriteHtmlText("<input type=\"hidden\" name=\"" + H(name) + "\" value=\"" + H(value).Replace("\r", "&#13;").Replace("\n", "&#10;") + "\"/>");
+         string field = "<input type=\"hidden\" name=\"" + H(name) + "\" value=\"" + H(value).Replace("\r", "&#13;").Replace("\n", "&#10;") + "\"/>";
+         // A field that an event (the page's, or a component's) writes before the page's form waits for the form and goes
+         // in it after the form's event field, before the fields that the page writes as it draws.
+         System.Collections.IDictionary items = context.HttpContext?.Items;
+         if (items == null || items[FormOpenItem] != null) context.WriteHtmlText(field);
+         else if (name != "_EventName") items[WaitingItem] = items[WaitingItem] + field;
+         else
+         {
+            context.WriteHtmlText(field + items[WaitingItem]);
+            items[FormOpenItem] = true;
+            items.Remove(WaitingItem);
+         }
       }
 
       public static void gx_boolean_hidden_field(IGxContext context, string name, bool value)
