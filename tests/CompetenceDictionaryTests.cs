@@ -48,6 +48,8 @@ namespace Tests
          Assert.Equal(new[] { "Liderazgo|Guía al equipo|1|1|2|1|VE" }, Rows(folder));
          Assert.Equal(new[] { "1" }, after.RowValues("COCID_"));
          Assert.Contains("Agrega competencia = Liderazgo, Grupo = Gerenciales", Audit(folder));
+         // The header, set up again after the save, draws its evaluation type's two radios once.
+         Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(after.Html, "type=\"radio\" name=\"W0002COCCOMPTIP\"").Count);
       }
 
       [Fact]

@@ -68,6 +68,8 @@ namespace Tests
             ("COEID1_0002", "2"), ("COEGRADO_0002", "N/A"), ("COENA_0002", "S"));
 
          Assert.Equal(200, saved.Status);
+         // The hidden fields that the save writes go inside the form, none before the document.
+         Assert.StartsWith("<!DOCTYPE html>", saved.Html);
          Assert.Equal(new[] { "2" }, Rows(folder, "SELECT CoEId FROM CoEscala WHERE CoENom = 'Letras'"));
          Assert.Equal(new[] { "A Alto N 2", "N/A  S 0" }, Rows(folder, "SELECT CoEGrado || ' ' || CoEAclarac || ' ' || CoENA || ' ' || CoEPuntaje FROM CoEscal1 WHERE CoEId = 2 ORDER BY CoEId1"));
          Assert.Contains("Agrega Escala de grado = Letras, Comentarios = Base", Audit(folder));
@@ -134,9 +136,10 @@ namespace Tests
       {
          string folder = Start();
          Db.Execute(folder, "INSERT INTO CoDiccio (CoCId, CoCNom, CoEId, ConEId) VALUES (1, 'Liderazgo', 1, 1)");
-         Confirm(() => new coescala(), "coescala.aspx?DLT,1");
+         Page refused = Confirm(() => new coescala(), "coescala.aspx?DLT,1");
          Confirm(() => new condesc(), "condesc.aspx?DLT,1");
 
+         Assert.Contains("No se eliminó: el registro está referenciado en Diccionario de competencias.", Text(refused));
          Assert.Equal(new[] { "4" }, Rows(folder, "SELECT COUNT(*) FROM CoEscal1"));
          Assert.Equal(new[] { "3" }, Rows(folder, "SELECT COUNT(*) FROM CondEsc1"));
       }

@@ -72,13 +72,12 @@ namespace Tests
 
          byte[] sent = Confirm(browser, window, template, "15/03/2024", out string disposition);
 
-         // The extension comes back upper-cased (pextension), as the program names the file; the stand-in writes
-         // numbers without group separators.
+         // The extension comes back upper-cased (pextension), as the program names the file; the salary's picture groups thousands.
          string written = Path.Combine(folder, "Contrato_Pérez Ana.TXT");
          Assert.True(File.Exists(written));
          string text = File.ReadAllText(written, Encoding.UTF8);
          Assert.Equal("Entre " + "Tellavio S.A.".PadRight(50, '-') + " y " + "Ana Pérez".PadRight(35, '-') + ", C.I. " + "1234567-8".PadRight(15, '-') +
-            ", cargo " + "2-Jefe de sección".PadRight(25, '-') + ", sueldo " + "21500.75".PadRight(15, '-') + ", el 15/03/2024.", text);
+            ", cargo " + "2-Jefe de sección".PadRight(25, '-') + ", sueldo " + "21,500.75".PadRight(15, '-') + ", el 15/03/2024.", text);
          Assert.Equal(text, Encoding.UTF8.GetString(sent));
          Assert.Contains("Contrato_P", disposition);
       }

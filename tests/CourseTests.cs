@@ -55,7 +55,7 @@ namespace Tests
          string folder = Start();
          Page saved = Confirm("0", "INS", ("CURNOM", "Word"), ("CUROBJETIV", "Textos"), ("CURMODALID", "H"), ("CURCHORARI", "120"), ("CURVALOR", "50,5"));
 
-         Assert.Contains("GXM_sucadded", saved.Html);
+         Assert.Contains("Datos agregados.", saved.Html);
          Assert.Equal("4 Word Textos 0 H 120 50.5", Courses(folder)[1]);
          Assert.Contains("Agrega curso 4-Word", Audit(folder));
       }
@@ -97,7 +97,7 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, EstadoOrde) VALUES (1, 1, 3, 1)");
          Page page = Confirm("3", "DLT");
 
-         Assert.Contains("GXM_del", page.Html);
+         Assert.Contains("referenciado en CapaLin", page.Html);
          Assert.Single(Courses(folder));
          Assert.Empty(Audit(folder));
       }

@@ -133,8 +133,23 @@ namespace Tests
          });
 
          Assert.Equal(200, after.Status);
-         Assert.Contains("<div>GXM_faildate</div>", after.Html);
+         Assert.Contains("<div>Fecha de vencimiento no es una fecha válida.</div>", HttpUtility.HtmlDecode(after.Html));
          Assert.Equal(new[] { "2" }, Db.Column(folder, "SELECT COUNT(*) FROM Document WHERE FunId = 7"));
+      }
+
+      [Fact]
+      public void TakesATwoDigitYearBefore40AsThisCentury()
+      {
+         string folder = Setup();
+
+         PostNew(new Browser(), "EENTER.", post =>
+         {
+            post["TDOCID"] = "4";
+            post["DOCNRO"] = "C10";
+            post["DOCVTO"] = "31/12/30";
+         });
+
+         Assert.Equal(new[] { "2030-12-31" }, Db.Column(folder, "SELECT date(DocVto) FROM Document WHERE FunId = 7 AND DocNro = 'C10'"));
       }
 
       [Fact]

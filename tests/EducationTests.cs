@@ -180,7 +180,7 @@ namespace Tests
          Page next = browser.Post(() => new eduarea(), refused.Action, refused.FormWith("ENEXT."));
          browser.Post(() => new eduarea(), next.Action, next.FormWith("EDELETE."));
 
-         Assert.Contains("GXM_del", refused.Html);
+         Assert.Contains("referenciado en", refused.Html);
          Assert.Equal(new[] { "3" }, Db.Column(folder, "SELECT ArId FROM EduArea"));
       }
 

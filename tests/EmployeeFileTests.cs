@@ -234,7 +234,7 @@ namespace Tests
          Page used = browser.Post(() => new tcodigo(), "tcodigo.aspx", browser.Post(() => new tcodigo(), "tcodigo.aspx", page.FormWith(page.Button("ESELECT.", "FICCOD_", "ING"))).FormWith("EDELETE."));
          browser.Post(() => new tcodigo(), "tcodigo.aspx", browser.Post(() => new tcodigo(), "tcodigo.aspx", page.FormWith(page.Button("ESELECT.", "FICCOD_", "VAC"))).FormWith("EDELETE."));
 
-         Assert.Contains("GXM_del", used.Html);
+         Assert.Contains("referenciado en", used.Html);
          Assert.Equal(new[] { "ING", "LIC" }, Db.Sorted(Db.Column(folder, "SELECT FicCod FROM FicCod")));
       }
 

@@ -69,6 +69,24 @@ namespace Tests
       }
 
       [Fact]
+      public void DeletesAValidityDateAndShowsTheDateLeft()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new desccargos(), "desccargos.aspx?5,1,2,2024-06-01,1");
+         Page toConfirm = browser.Post(() => new desccargos(), page.Action, page.FormWith("E'ELIMINARVIGENCIA'."));
+         Page confirmPage = browser.Get(() => new confirm(), toConfirm.Location);
+         Dictionary<string, string> yes = confirmPage.FormWith("E'SI'.");
+         Page back = browser.Post(() => new confirm(), confirmPage.Action, yes);
+
+         Page after = browser.Post(() => new desccargos(), back.Location, yes);
+
+         Assert.Equal(new[] { "2024-01-01" }, Db.Column(folder, "SELECT CAST(CoCaFecVig AS TEXT) FROM DescCarg"));
+         Assert.Equal("01/01/2024", after.Fields()["vCOCAFECVIG"]);
+         Assert.DoesNotContain("<option value=\"01/06/2024\"", after.Html);
+      }
+
+      [Fact]
       public void MovesACompetenceUpFromInsideThePage()
       {
          string folder = Setup();

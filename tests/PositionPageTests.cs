@@ -90,7 +90,7 @@ namespace Tests
          SavePosition(folder);
          Browser browser = new Browser();
          Page page = Open(browser, "DLT", "1");
-         Assert.Contains("GXM_confdelete", page.Html);
+         Assert.Contains("Confirme la eliminación de los datos.", HttpUtility.HtmlDecode(page.Html));
 
          Page deleted = Confirm(browser, page, form => { });
 
@@ -157,7 +157,7 @@ namespace Tests
          Page refused = Confirm(browser, page, form => form["FUNCARID"] = "2");
 
          Assert.Equal(200, refused.Status);
-         Assert.Contains("GXM_waschg", refused.Html);
+         Assert.Contains("CargosFu: el registro fue modificado por otro usuario.", refused.Html);
          Assert.Equal(new[] { "1 1 2 2020-03-01" }, Rows(folder));
       }
 
@@ -171,7 +171,7 @@ namespace Tests
 
          Page refused = Confirm(browser, Open(browser, "DLT", "1"), form => { });
 
-         Assert.Contains("GXM_del", refused.Html);
+         Assert.Contains("referenciado en FunAtrValores", refused.Html);
          Assert.Equal(new[] { "1 1 1 2020-03-01" }, Rows(folder));
       }
    }

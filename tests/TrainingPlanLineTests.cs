@@ -97,7 +97,7 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO EdFunCap VALUES (7, 1, 1)");
          Page page = Confirm("1", "DLT");
 
-         Assert.Contains("GXM_del", page.Html);
+         Assert.Contains("referenciado en EdFunCap", page.Html);
          Assert.Single(Lines(folder));
       }
 

@@ -59,7 +59,7 @@ namespace Tests
          string folder = Start();
          Page saved = Confirm("0", "INS", ("CAPACABNOM", "Plan 2025"), ("CAPAFECINI", "01/02/25"), ("CAPAFECFIN", "30/11/25"), ("CAPAFECMAX", "31/12/25"));
 
-         Assert.Contains("GXM_sucadded", saved.Html);
+         Assert.Contains("Datos agregados.", saved.Html);
          Assert.Equal("2 Plan 2025 2025-02-01 2025-11-30 2025-12-31 ", Plans(folder)[1]);
          Assert.Contains("Agrega Plan de capacitación 2-Plan 2025, Fecha inicio 01/02/25, Fecha fin 30/11/25, Fecha maxima 31/12/25", Audit(folder));
       }
@@ -92,7 +92,7 @@ namespace Tests
          Db.Execute(folder, "INSERT INTO CapaLin (CapaCabId, CapaLinId, CurId, EstadoOrde) VALUES (1, 1, 1, 1)");
          Page page = Confirm("1", "DLT");
 
-         Assert.Contains("GXM_del", page.Html);
+         Assert.Contains("referenciado en CapaLin", page.Html);
          Assert.Single(Plans(folder));
          Assert.Empty(Audit(folder));
       }
