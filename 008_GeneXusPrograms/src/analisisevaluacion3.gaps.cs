@@ -782,7 +782,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// The result's grid's load, from the result that this request built: a first row with the
+      /// The result's grid's load, from the result that S172 shows: a first row with the
       /// series' heading and the columns' names, then one row per series with its values (a text as
       /// it is, a number with two decimals).
       /// </summary>
@@ -870,12 +870,17 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// 'MUESTRA.RESULTADO': the result that this request built (the preview's) shows, with its
-      /// title, in the result's panel, which is drawn after the competences' grid.
+      /// 'MUESTRA.RESULTADO': the result that the preview built (kept in the session for the refresh
+      /// that it asks for) shows, with its title, in the result's panel, which is drawn after the
+      /// competences' grid.
       /// </summary>
       protected void S172( )
       {
          returnInSub = false;
+         if ( AV20SDTAnalisisEvaluacionResultado.gxTpr_Series.Count == 0 )
+         {
+            AV20SDTAnalisisEvaluacionResultado.FromXml(AV9WebSession.Get("SDTAnalisisEvaluacionResultado"), null, "", "");
+         }
          if ( AV20SDTAnalisisEvaluacionResultado.gxTpr_Series.Count > 0 )
          {
             lblTbtitulo_Caption = AV20SDTAnalisisEvaluacionResultado.gxTpr_Titulo;

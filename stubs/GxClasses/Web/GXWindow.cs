@@ -380,20 +380,23 @@ namespace GeneXus.Http
 
       /// <summary>
       /// After a page's answer, the refresh that its event asked for (DoAjaxRefresh), once, as the client runs it: true when
-      /// the page is to run again on its form as the event left it (the values read, overlaid with the values it assigned)
-      /// with no event, what it wrote dropped; false when it asked for none or its answer goes elsewhere (a redirect, a return).
+      /// the page is to run again on its form as the event left it (the values read, overlaid with the values it assigned and
+      /// the hidden values it wrote) with no event, what it wrote dropped; false when it asked for none or its answer goes
+      /// elsewhere (a redirect, a return).
       /// </summary>
       public static bool Refresh(IGxContext context, HttpContext http)
       {
          if (http == null || (http.Items[RefreshItem] as string) != "asked" || http.Response.RedirectLocation != null || context.nUserReturn == 1) return false;
          http.Items[RefreshItem] = "done";
          NameValueCollection form = new NameValueCollection(Form(context));
-         if (http.Items[AssignedItem] is Dictionary<string, string> assigned)
-            foreach (var kv in assigned) form[kv.Key] = kv.Value;
+         foreach (string item in new[] { AssignedItem, GeneXus.Utils.GxWebStd.WrittenItem, GeneXus.Utils.GxWebStd.FormOpenItem })
+         {
+            if (http.Items[item] is Dictionary<string, string> values)
+               foreach (var kv in values) form[kv.Key] = kv.Value;
+            http.Items.Remove(item);
+         }
          form["_EventName"] = form["_EventGridId"] = form["_EventRowId"] = "";
          http.Items[FormItem] = form;
-         http.Items.Remove(AssignedItem);
-         http.Items.Remove(GeneXus.Utils.GxWebStd.FormOpenItem);
          http.Response.ClearContent();
          return true;
       }

@@ -1,5 +1,6 @@
 // Stand-in for the generator's runtime library: GxWebStd writes the page's pieces as plain HTML.
 using System;
+using System.Collections.Generic;
 using System.Web;
 using GeneXus.Application;
 
@@ -9,17 +10,27 @@ namespace GeneXus.Utils
    {
       static string H(string s) => HttpUtility.HtmlAttributeEncode(s ?? "");
 
-      /// <summary>The request's item that says the page's form is open (its event field written), and the one of the fields that wait for it.</summary>
-      internal const string FormOpenItem = "GxWebStd.FormOpen", WaitingItem = "GxWebStd.Waiting";
+      /// <summary>
+      /// The request's items: the page's form is open (its event field written), the fields that wait for it, and the values
+      /// written (by name, the last one), as the browser holds them for its next post (GxWindows.Refresh).
+      /// </summary>
+      internal const string FormOpenItem = "GxWebStd.FormOpen", WaitingItem = "GxWebStd.Waiting", WrittenItem = "GxWebStd.Written";
 
       public static void gx_hidden_field(IGxContext context, string name, string value)
       {
          // Line breaks as character references, so that the value posts back as it was written.
          string field = "<input type=\"hidden\" name=\"" + H(name) + "\" value=\"" + H(value).Replace("\r", "&#13;").Replace("\n", "&#10;") + "\"/>";
+         System.Collections.IDictionary items = context.HttpContext?.Items;
+         if (items == null)
+         {
+            context.WriteHtmlText(field);
+            return;
+         }
+         if (!(items[WrittenItem] is Dictionary<string, string> written)) items[WrittenItem] = written = new Dictionary<string, string>();
+         written[name ?? ""] = value ?? "";
          // A field that an event (the page's, or a component's) writes before the page's form waits for the form and goes
          // in it after the form's event field, before the fields that the page writes as it draws.
-         System.Collections.IDictionary items = context.HttpContext?.Items;
-         if (items == null || items[FormOpenItem] != null) context.WriteHtmlText(field);
+         if (items[FormOpenItem] != null) context.WriteHtmlText(field);
          else if (name != "_EventName") items[WaitingItem] = items[WaitingItem] + field;
          else
          {
