@@ -47,14 +47,6 @@ namespace GeneXus.Application
       /// <summary>A component drawn for a dynamic call; the plain HTML stand-in keeps nothing of it.</summary>
       public static void SetWrapped(this IGxContext context, bool wrapped) { }
 
-      /// <summary>A message of the program's set with its values: the message id, then the values.</summary>
-      public static string GetMessage(this IGxContext context, string id, object[] values)
-      {
-         string text = id;
-         foreach (object v in values ?? new object[0]) text += " " + Convert.ToString(v);
-         return text;
-      }
-
       /// <summary>The page asks for its refresh, which the client runs when the event's answer has come (see GxWindows.Refresh).</summary>
       public static void DoAjaxRefresh(this IGxContext context)
       {

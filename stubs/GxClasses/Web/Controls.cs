@@ -35,11 +35,12 @@ namespace GeneXus.WebControls
       public override int ItemCount => _items.Count;
 
       /// <summary>Adds an item; an item of the same value takes the new description in its place.</summary>
-      public void addItem(string value, string description, short index)
+      public void addItem(string value, string description, short index) { AddItem(_items, value, description); }
+      internal static void AddItem(List<KeyValuePair<string, string>> items, string value, string description)
       {
-         int i = _items.FindIndex(item => StringUtil.StrCmp(item.Key, value) == 0);
-         if (i >= 0) _items[i] = new KeyValuePair<string, string>(value, description);
-         else _items.Add(new KeyValuePair<string, string>(value, description));
+         int i = items.FindIndex(item => StringUtil.StrCmp(item.Key, value) == 0);
+         if (i >= 0) items[i] = new KeyValuePair<string, string>(value, description);
+         else items.Add(new KeyValuePair<string, string>(value, description));
       }
       public void removeAllItems() { _items.Clear(); }
       public void removeItem(string value) { _items.RemoveAll(item => StringUtil.StrCmp(item.Key, value) == 0); }
@@ -68,12 +69,7 @@ namespace GeneXus.WebControls
       public int Enabled = 1;
 
       /// <summary>Adds an item; an item of the same value takes the new description in its place (as a combo box's does).</summary>
-      public void addItem(string value, string description, short index)
-      {
-         int i = _items.FindIndex(item => StringUtil.StrCmp(item.Key, value) == 0);
-         if (i >= 0) _items[i] = new KeyValuePair<string, string>(value, description);
-         else _items.Add(new KeyValuePair<string, string>(value, description));
-      }
+      public void addItem(string value, string description, short index) { GXCombobox.AddItem(_items, value, description); }
       public void removeAllItems() { _items.Clear(); }
       public IList<KeyValuePair<string, string>> Items => _items;
    }
