@@ -269,8 +269,14 @@ namespace Tests
 
          NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out string disposition))).GetSheetAt(0);
          List<string> cells = new List<string>();
-         foreach (NPOI.SS.UserModel.IRow row in sheet) foreach (NPOI.SS.UserModel.ICell cell in row) cells.Add(cell.ToString());
+         string scheduleHeading = null;
+         foreach (NPOI.SS.UserModel.IRow row in sheet) foreach (NPOI.SS.UserModel.ICell cell in row)
+         {
+            cells.Add(cell.ToString());
+            if (cell.ToString() == "Matutino") scheduleHeading = sheet.GetRow(0).GetCell(cell.ColumnIndex).ToString();
+         }
          Assert.Subset(new HashSet<string>(cells), new HashSet<string> { "Matutino", "Local Centro", "Caja", "Grupo uno", "CASMU", "N-55" });
+         Assert.Equal("Horario trab.", scheduleHeading);
       }
 
       [Fact]

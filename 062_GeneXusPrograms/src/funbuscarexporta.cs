@@ -1413,7 +1413,7 @@ namespace GeneXus.Programs
 			pr_default.close(7);
 			if ( AV68GXLvl731 == 0 )
 			{
-				AV13col = (short)(AV13col+12);
+				AV13col = (short)(AV13col+13);
 			}
 			if ( AV45rowAux > AV44row )
 			{

@@ -49,7 +49,8 @@ namespace WebHost
 				string exeDir = Path.GetDirectoryName(Path.GetFullPath(typeof(Program).Assembly.Location));
 				webDir = Path.GetFullPath(Path.Combine(exeDir, ".."));
 			}
-			webDir = webDir.TrimEnd(Path.DirectorySeparatorChar);
+			// The application folder ends in a separator, as the program joins names to it (gettemp's PublicTempStorage).
+			webDir = webDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 			if (!Directory.Exists(webDir))
 			{
 				Console.Error.WriteLine("web folder not found: " + webDir);
