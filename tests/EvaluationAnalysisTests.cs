@@ -164,6 +164,77 @@ namespace Tests
          Assert.Equal(row, string.Join("|", cells));
       }
 
+      /// <summary>Liderazgo and Trabajo en equipo on both positions; each competence's comment, and each form's remarks and publication.</summary>
+      static void Competences(string folder)
+      {
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo) VALUES (1, '2022-01-01', 0, 0, ''), (2, '2022-01-01', 0, 0, '')");
+         Db.Execute(folder, "INSERT INTO CoDiccio (CoCId, CoCNom, CoGId) VALUES (1, 'Liderazgo', 1), (2, 'Trabajo en equipo', 1)");
+         Db.Execute(folder, "INSERT INTO CoCargo (CarId, CoCId, CoCaFecVig, DCArId, DCDepId, CoCaOrden) VALUES (1, 1, '2022-01-01', 0, 0, 1), (1, 2, '2022-01-01', 0, 0, 2), (2, 1, '2022-01-01', 0, 0, 1), (2, 2, '2022-01-01', 0, 0, 2)");
+         Db.Execute(folder, "INSERT INTO EvResulC (EvId, EvOFunId, EvOCarId, EvRFunId, CoCId, EvResul, EvIngComentario) VALUES (1, 10, 1, 30, 1, 4, 'Guía al equipo'), " +
+            "(1, 10, 1, 30, 2, 3, 'Colabora'), (1, 20, 2, 30, 1, 5, 'Decide bien'), (1, 20, 2, 30, 2, 2, 'Trabaja solo'), (3, 10, 1, 30, 1, 3, 'Mejoró'), (3, 10, 1, 30, 2, 4, 'Ayuda')");
+         Db.Execute(folder, "UPDATE EvResult SET EvPuntFuer = 'Constancia ' || EvId, EvRObs = 'Sigue así ' || EvId, EvFunPubli = (EvOFunId = 10)");
+      }
+
+      /// <summary>The preview's rows, each the employee and the values of vVALOR1 to vVALOR20 (the trailing empty ones left out).</summary>
+      static List<string> Preview(Page result)
+      {
+         List<string> names = result.RowValues("vSERIENOMBRE_"), rows = new List<string>();
+         for (int row = 0; row < names.Count; row++)
+         {
+            string line = names[row];
+            for (int col = 1; col <= 20; col++) line += "|" + result.RowValues("vVALOR" + col + "_")[row];
+            rows.Add(line.TrimEnd('|'));
+         }
+         return rows;
+      }
+
+      [Fact]
+      public void ShowsEachCompetencesCommentsOfOneEvaluation()
+      {
+         Competences(Evaluations());
+         Browser browser = new Browser();
+         Dictionary<string, string> form = ThirdStep(browser).FormWith("E'PREVISUALIZAR'.");
+         form["CTLCOMENTARIOS"] = "true";
+         Page result = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         Assert.Equal(new[] { "Funcionario|Liderazgo (comentarios)|Trabajo en equipo (comentarios)", "Alonso, Ana|Guía al equipo|Colabora",
+            "Bravo, Beto|Decide bien|Trabaja solo" }, Preview(result));
+      }
+
+      /// <summary>Both layouts of several evaluations (the compact one of the final grade, the full one with a competence's grade) head each evaluation's publication, remarks and comments.</summary>
+      [Theory]
+      [InlineData(null, "Funcionario|Desempeño 2023|Evaluador - Desempeño 2023|Evaluación publicada - Desempeño 2023|Aspectos fuertes - Desempeño 2023|" +
+         "Observaciones del evaluador - Desempeño 2023|Liderazgo (comentarios) - Desempeño 2023|Desempeño 2024|Evaluador - Desempeño 2024|Evaluación publicada - Desempeño 2024|" +
+         "Aspectos fuertes - Desempeño 2024|Observaciones del evaluador - Desempeño 2024|Liderazgo (comentarios) - Desempeño 2024",
+         "Alonso, Ana|75|Cruz, Carla|Si|Constancia 1|Sigue así 1|Guía al equipo|60|Cruz, Carla|Si|Constancia 3|Sigue así 3|Mejoró")]
+      [InlineData("CTLCALIFCOMPETENCIA", "Funcionario|Calif. - Desempeño 2023|Evaluador - Desempeño 2023|Evaluación publicada - Desempeño 2023|Aspectos fuertes - Desempeño 2023|" +
+         "Observaciones del evaluador - Desempeño 2023|Calif. - Desempeño 2024|Evaluador - Desempeño 2024|Evaluación publicada - Desempeño 2024|Aspectos fuertes - Desempeño 2024|" +
+         "Observaciones del evaluador - Desempeño 2024|Liderazgo - Desempeño 2023|Liderazgo (comentarios) - Desempeño 2023|Liderazgo - Desempeño 2024|" +
+         "Liderazgo (comentarios) - Desempeño 2024|Trabajo en equipo - Desempeño 2023|Trabajo en equipo (comentarios) - Desempeño 2023|Trabajo en equipo - Desempeño 2024|" +
+         "Trabajo en equipo (comentarios) - Desempeño 2024", "Alonso, Ana|75|Cruz, Carla|Si|Constancia 1|Sigue así 1|60|Cruz, Carla|Si|Constancia 3|Sigue así 3|0|Guía al equipo|0|Mejoró|0|Colabora|0|Ayuda")]
+      public void HeadsEachEvaluationsPublicationRemarksAndComments(string competence, string headings, string ana)
+      {
+         Competences(Evaluations());
+         Browser browser = new Browser();
+         Dictionary<string, string> form = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx").FormWith("E'EVALUADOS'.");
+         form["CTLSELECC_0001"] = form["CTLSELECC_0003"] = "1";
+         browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
+         browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", browser.Get(() => new analisisevaluacion2(), "analisisevaluacion2.aspx").FormWith("E'DATOS'."));
+         Page third = browser.Get(() => new analisisevaluacion3(), "analisisevaluacion3.aspx");
+         Page[] answers = new Page[2];
+         foreach (int i in new[] { 0, 1 })
+         {
+            form = third.FormWith(i == 0 ? "E'PREVISUALIZAR'." : "E'EXPORTAREXCEL'.");
+            form["CTLCALIFFINAL"] = form["CTLEVALUADOR"] = form["CTLEVPUBLICADA"] = form["CTLASPECTOSFUERTES"] = form["CTLOBSEVALUADOR"] = form["CTLCOMENTARIOS"] = "true";
+            if (competence != null) form[competence] = "true";
+            answers[i] = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         }
+         Assert.Equal(headings, Preview(answers[0])[0]);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), answers[1].Location, out _))).GetSheetAt(0);
+         List<string> rows = new List<string>();
+         foreach (int r in new[] { 1, 2 }) rows.Add(string.Join("|", System.Linq.Enumerable.Select(sheet.GetRow(r), c => c.ToString().Trim())));
+         Assert.Equal(new[] { headings, ana }, rows);
+      }
+
       /// <summary>The first evaluation chosen, its employees taken as they are: the third step's page.</summary>
       static Page ThirdStep(Browser browser, string evaluation = "CTLSELECC_0001")
       {

@@ -849,6 +849,8 @@ namespace GeneXus.Programs {
 						AV10CategoriaItem.gxTpr_Nombre = "CoEvaluador - " + AV17EvaluacionItem.gxTpr_Evnom;
 						AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
 					}
+					S221 ();
+					if (returnInSub) {cleanup(); return;}
 					if ( AV8SDTAnalisisEvaluacion.gxTpr_Califrequerida || AV8SDTAnalisisEvaluacion.gxTpr_Califcompetreq )
 					{
 						AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
@@ -867,6 +869,12 @@ namespace GeneXus.Programs {
 						{
 							AV10CategoriaItem.gxTpr_Nombre = AV10CategoriaItem.gxTpr_Nombre + " (dif)";
 						}
+						AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+					}
+					if ( AV8SDTAnalisisEvaluacion.gxTpr_Comentarios )
+					{
+						AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+						AV10CategoriaItem.gxTpr_Nombre = ((SdtSDTAnalisisEvaluacion_CompetenciasItem)AV8SDTAnalisisEvaluacion.gxTpr_Competencias.Item(1)).gxTpr_Cocnom + " (comentarios) - " + AV17EvaluacionItem.gxTpr_Evnom;
 						AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
 					}
 					AV77GXV7 = (int)(AV77GXV7+1);
@@ -1220,6 +1228,8 @@ namespace GeneXus.Programs {
 							AV10CategoriaItem.gxTpr_Nombre = "CoEvaluador - " + AV17EvaluacionItem.gxTpr_Evnom;
 							AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
 						}
+						S221 ();
+						if (returnInSub) {cleanup(); return;}
 						if ( AV8SDTAnalisisEvaluacion.gxTpr_Califrequerida )
 						{
 							AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
@@ -1267,7 +1277,7 @@ namespace GeneXus.Programs {
 						AV81GXV11 = (int)(AV81GXV11+1);
 					}
 				}
-				if ( AV8SDTAnalisisEvaluacion.gxTpr_Califcompetencia || AV8SDTAnalisisEvaluacion.gxTpr_Califcompetreq || AV8SDTAnalisisEvaluacion.gxTpr_Califcompetdif )
+				if ( AV8SDTAnalisisEvaluacion.gxTpr_Califcompetencia || AV8SDTAnalisisEvaluacion.gxTpr_Califcompetreq || AV8SDTAnalisisEvaluacion.gxTpr_Califcompetdif || AV8SDTAnalisisEvaluacion.gxTpr_Comentarios )
 				{
 					AV84GXV14 = 1;
 					while ( AV84GXV14 <= AV8SDTAnalisisEvaluacion.gxTpr_Competencias.Count )
@@ -1293,6 +1303,12 @@ namespace GeneXus.Programs {
 							{
 								AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
 								AV10CategoriaItem.gxTpr_Nombre = AV13CompetenciaItem.gxTpr_Cocnom + " (dif) - " + AV17EvaluacionItem.gxTpr_Evnom;
+								AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+							}
+							if ( AV8SDTAnalisisEvaluacion.gxTpr_Comentarios )
+							{
+								AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+								AV10CategoriaItem.gxTpr_Nombre = AV13CompetenciaItem.gxTpr_Cocnom + " (comentarios) - " + AV17EvaluacionItem.gxTpr_Evnom;
 								AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
 							}
 							AV85GXV15 = (int)(AV85GXV15+1);
@@ -2100,6 +2116,94 @@ namespace GeneXus.Programs {
 			// whose second series received at least one value.
 			AV53SerieItem2.gxTpr_Valores.Add(AV56ValorItem2, 0);
 			AV52haySerie2 = true;
+		}
+
+		/// <summary>
+		/// The headings of one evaluation's "Evaluación publicada" and closing remarks (S181), "<name> - <evaluation>",
+		/// in the order that the layouts of several evaluations append their values.
+		/// </summary>
+		protected void S221( )
+		{
+			/* 'CARGAR_CATEGORIAS_ADICIONALES' Routine */
+			returnInSub = false;
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Evpublicar )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Evaluación publicada - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Aspectosfuertes )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Aspectos fuertes - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Aspectosamejorar )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Aspectos a mejorar - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Obsevaluador )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Observaciones del evaluador - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Comenevaluado )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Comentarios del evaluado - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Compromisodesarrollo )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Compromiso de desarrollo y necesidades de capacitación - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Seguimcompromisodes )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Seguimiento de compromisos de desarrollo - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Evaluacionglobal )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Evaluación global - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Postula )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Postula - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Fundpostulacion )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Fundamentación de postulación - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Feedback )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "¿Realizó la reunión de feedback? - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Juicioglobal )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Juicio global - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
+			if ( AV8SDTAnalisisEvaluacion.gxTpr_Fundexcelente )
+			{
+				AV10CategoriaItem = new SdtSDTAnalisisEvaluacionResultado_CategoriasItem(context);
+				AV10CategoriaItem.gxTpr_Nombre = "Fundamentación de excelente - " + AV17EvaluacionItem.gxTpr_Evnom;
+				AV9SDTAnalisisEvaluacionResultado.gxTpr_Categorias.Add(AV10CategoriaItem, 0);
+			}
 		}
 
 		/// <summary>

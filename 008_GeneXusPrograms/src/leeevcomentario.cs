@@ -113,7 +113,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new leeevcomentario__default(),
             new Object[][] {
                 new Object[] {
-               A1277EvOCarId, A1273EvOFunId, A1265EvId, A1274EvRFunId, A1253CoCId, A1491EvIngComentario, n1491EvIngComentario
+               P00EC2_A1277EvOCarId, P00EC2_A1273EvOFunId, P00EC2_A1265EvId, P00EC2_A1274EvRFunId, P00EC2_A1253CoCId, P00EC2_A1491EvIngComentario, P00EC2_n1491EvIngComentario
                }
             }
          );

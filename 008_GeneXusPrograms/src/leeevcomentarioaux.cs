@@ -97,7 +97,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new leeevcomentarioaux__default(),
             new Object[][] {
                 new Object[] {
-               A1277EvOCarId, A1273EvOFunId, A1265EvId, A1274EvRFunId, A1253CoCId, A1491EvIngComentario, n1491EvIngComentario
+               P00EC3_A1277EvOCarId, P00EC3_A1273EvOFunId, P00EC3_A1265EvId, P00EC3_A1274EvRFunId, P00EC3_A1253CoCId, P00EC3_A1491EvIngComentario, P00EC3_n1491EvIngComentario
                }
             }
          );
