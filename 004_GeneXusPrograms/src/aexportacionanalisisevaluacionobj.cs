@@ -102,10 +102,13 @@ namespace GeneXus.Programs {
 			// An absent or malformed session value leaves the structure with empty collections,
 			// giving a sheet with only the title.
 			AV26SDTAnalisisEvaluacionResultadoPrueba.FromXml(AV10WebSession.Get("SDTAnalisisEvaluacionResultadoObj"), null, "", "");
-			// Mode 2 copies the macro template to AV17nomArchivo, which initialize sets to empty,
+			// Mode 2 copies the macro template to a temporary file named in AV17nomArchivo
 			// before the sheet is built; a copy failure aborts the whole export.
 			if ( AV16modo == 2 )
 			{
+				GXt_char1 = AV17nomArchivo;
+				new creaarchivotmppath(context ).execute(  "ExportacionAnalisisEvaluacion",  "xlsm", out  GXt_char1) ;
+				AV17nomArchivo = GXt_char1;
 				GXt_char1 = "";
 				new getpathapplication(context ).execute( out  GXt_char1) ;
 				AV9file.Source = GXt_char1+"\\plantilla_grafica.xlsm";
