@@ -1233,6 +1233,8 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(AV8mal, "N") == 0 )
          {
             AV43GXV7 = 1;
+            AV20EvMetodoAux = 0;
+            AssignAttri("", false, "AV20EvMetodoAux", StringUtil.LTrimStr( (decimal)(AV20EvMetodoAux), 2, 0));
             while ( AV43GXV7 <= AV10SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Count )
             {
                AV11EvaluacionItem = ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV10SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(AV43GXV7));
@@ -1240,8 +1242,8 @@ namespace GeneXus.Programs {
                {
                   // AV20EvMetodoAux is compared before it is overwritten, so the first selected
                   // row only records its method and each later row is checked against it. The zero
-                  // test lets the first row pass on a fresh page. Because the field is posted
-                  // back, a method left from an earlier request is also compared here.
+                  // test lets the first row pass. The value is cleared before the loop, so a
+                  // method left from an earlier request is not compared here.
                   if ( ( AV20EvMetodoAux != AV11EvaluacionItem.gxTpr_Evmetodo ) && ( AV20EvMetodoAux != 0 ) )
                   {
                      AV8mal = "S";
