@@ -256,16 +256,15 @@ namespace GeneXus.Programs
          Grid2Container.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid2_Backcolorstyle), 1, 0, ".", "")));
          // Grid2 shows 1 record per page.
          Grid2Container.PageSize = subGrid2_fnc_Recordsperpage( );
-         // The Grid2 refresh also recomputes the employee grid's last-page offset. The two grids
-         // share hidden state in one response.
-         if ( subGridfuncionarios_Islastpage != 0 )
+         // The Grid2 refresh recomputes Grid2's last-page offset.
+         if ( subGrid2_Islastpage != 0 )
          {
-            // While the employee grid is flagged as on its last page, its offset is recomputed as
-            // record count minus 5. For example, 12 records give an offset of 7. The new offset is
-            // then sent both as a hidden field and as a container property.
-            GRIDFUNCIONARIOS_nFirstRecordOnPage = subGridfuncionarios_fnc_Recordcount( ) - subGridfuncionarios_fnc_Recordsperpage( );
-            GxWebStd.gx_hidden_field( context, "GRIDFUNCIONARIOS_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDFUNCIONARIOS_nFirstRecordOnPage), 15, 0, ".", "")));
-            GridfuncionariosContainer.AddObjectProperty("GRIDFUNCIONARIOS_nFirstRecordOnPage", GRIDFUNCIONARIOS_nFirstRecordOnPage);
+            // While Grid2 is flagged as on its last page, its offset is recomputed as record
+            // count minus 1. The new offset is then sent both as a hidden field and as a
+            // container property.
+            GRID2_nFirstRecordOnPage = (long)(subGrid2_fnc_Recordcount( ) - subGrid2_fnc_Recordsperpage( ));
+            GxWebStd.gx_hidden_field( context, "GRID2_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID2_nFirstRecordOnPage), 15, 0, ".", "")));
+            Grid2Container.AddObjectProperty("GRID2_nFirstRecordOnPage", GRID2_nFirstRecordOnPage);
          }
          gxdyncontrolsrefreshing = true;
          fix_multi_value_controls();
