@@ -383,6 +383,8 @@ namespace GeneXus.Programs {
                {
                   S181( ) ;
                   if (returnInSub) { cleanup(); return; }
+                  AV51SerieItem2 = new SdtSDTAnalisisEvaluacionResultadoPrueba_SeriesItem(context);
+                  AV46haySerie2 = false;
                }
                AV67GXV1 = (int)(AV67GXV1+1);
             }
@@ -416,6 +418,7 @@ namespace GeneXus.Programs {
             while ( AV70GXV4 <= AV30SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Count )
             {
                AV40EvaluacionItem = ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV30SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(AV70GXV4));
+               AV44FuncionarioItem = ((SdtSDTAnalisisEvaluacion_FuncionariosItem)AV30SDTAnalisisEvaluacion.gxTpr_Funcionarios.Item(1));
                AV50SerieItem = new SdtSDTAnalisisEvaluacionResultadoPrueba_SeriesItem(context);
                AV50SerieItem.gxTpr_Nombre = AV40EvaluacionItem.gxTpr_Evnom;
                if ( AV30SDTAnalisisEvaluacion.gxTpr_Evaluadorobj )
@@ -505,7 +508,7 @@ namespace GeneXus.Programs {
                   AV60ValorItem = new SdtSDTAnalisisEvaluacionResultadoPrueba_SeriesItem_ValoresItem(context);
                   AV60ValorItem.gxTpr_Tipodato = "C";
                   GXt_char2 = "";
-                  new leecompromisodesarrollo(context ).execute(  "compromiso",  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV30SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(1)).gxTpr_Evid,  AV44FuncionarioItem.gxTpr_Funid,  AV44FuncionarioItem.gxTpr_Funcarid,  0, out  GXt_char2) ;
+                  new leecompromisodesarrollo(context ).execute(  "compromiso",  AV40EvaluacionItem.gxTpr_Evid,  AV44FuncionarioItem.gxTpr_Funid,  AV44FuncionarioItem.gxTpr_Funcarid,  0, out  GXt_char2) ;
                   AV60ValorItem.gxTpr_Valorc = GXt_char2;
                   S161( ) ;
                   if (returnInSub) { cleanup(); return; }
@@ -595,16 +598,15 @@ namespace GeneXus.Programs {
                S171( ) ;
                if (returnInSub) { cleanup(); return; }
                // From here on, the series heading is "Funcionario". Cargo and Centro de costo
-               // headings are added again on each pass of the appraisal loop, so they can appear
-               // more than once.
+               // headings are added only on the first pass of the appraisal loop.
                AV31SDTAnalisisEvaluacionResultadoPrueba.gxTpr_Tituloseries = "Funcionario";
-               if ( AV30SDTAnalisisEvaluacion.gxTpr_Cargoobj )
+               if ( AV30SDTAnalisisEvaluacion.gxTpr_Cargoobj && ( AV70GXV4 == 1 ) )
                {
                   AV38CategoriaItem = new SdtSDTAnalisisEvaluacionResultadoPrueba_CategoriasItem(context);
                   AV38CategoriaItem.gxTpr_Nombre = "Cargo";
                   AV31SDTAnalisisEvaluacionResultadoPrueba.gxTpr_Categorias.Add(AV38CategoriaItem, 0);
                }
-               if ( AV30SDTAnalisisEvaluacion.gxTpr_Centrocostoobj )
+               if ( AV30SDTAnalisisEvaluacion.gxTpr_Centrocostoobj && ( AV70GXV4 == 1 ) )
                {
                   AV38CategoriaItem = new SdtSDTAnalisisEvaluacionResultadoPrueba_CategoriasItem(context);
                   AV38CategoriaItem.gxTpr_Nombre = "Centro de costo";
@@ -1183,8 +1185,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Marks that the second series has content, so the callers store it after the row. Nothing
-      /// in this class sets the flag back to false.
+      /// Marks that the second series has content, so the callers store it after the row. The
+      /// one-appraisal branch sets the flag back to false after storing the second series.
       /// </summary>
       protected void S201( )
       {
