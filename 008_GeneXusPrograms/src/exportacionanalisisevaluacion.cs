@@ -88,10 +88,11 @@ namespace GeneXus.Programs {
 			AV12nomArchivo = GXt_char1+"\\"+GXt_char2+"_ExportacionAnalisisEvaluacion.xlsx";
 			if ( AV19modo == 2 )
 			{
+				AV12nomArchivo = GXt_char1+"\\"+GXt_char2+"_ExportacionAnalisisEvaluacion.xlsm";
 				GXt_char2 = "";
 				new getpathapplication(context ).execute( out  GXt_char2) ;
 				AV16file.Source = GXt_char2+"\\plantilla_grafica.xlsm";
-				// In mode 2 the .xlsm template is copied to a .xlsx name, so the template itself
+				// In mode 2 the .xlsm template is copied to a new .xlsm name, so the template itself
 				// is never edited.
 				AV16file.Copy(AV12nomArchivo);
 				if ( AV16file.ErrCode != 0 )
