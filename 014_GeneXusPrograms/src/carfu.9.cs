@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
          n126FunCarDesc = false;
          /* Using cursor T003S20 */
          pr_default.execute(18, new Object[] {n125FunCarId, A125FunCarId});
-         if ( (pr_default.getStatus(18) != 101) )
+         if ( (pr_default.getStatus(18) == 101) )
          {
             // A zero position id is treated as empty and never raises the not-found message. The
             // description is still copied from the cursor buffer below, whatever the status.
@@ -218,7 +218,7 @@ namespace GeneXus.Programs {
          n1484DeptoIdRel = false;
          /* Using cursor T003S22 */
          pr_default.execute(20, new Object[] {n1485AreaIdRel, A1485AreaIdRel});
-         if ( (pr_default.getStatus(20) != 101) )
+         if ( (pr_default.getStatus(20) == 101) )
          {
             if ( ! (0==A1485AreaIdRel) )
             {
@@ -265,7 +265,7 @@ namespace GeneXus.Programs {
          n1484DeptoIdRel = false;
          /* Using cursor T003S23 */
          pr_default.execute(21, new Object[] {n1484DeptoIdRel, A1484DeptoIdRel, n1485AreaIdRel, A1485AreaIdRel});
-         if ( (pr_default.getStatus(21) != 101) )
+         if ( (pr_default.getStatus(21) == 101) )
          {
             // The error is skipped when either key is 0. A zero area or department is treated as
             // not chosen, not as a missing relation.
@@ -295,7 +295,7 @@ namespace GeneXus.Programs {
          n130TraDesc = false;
          /* Using cursor T003S21 */
          pr_default.execute(19, new Object[] {n129TraId, A129TraId});
-         if ( (pr_default.getStatus(19) != 101) )
+         if ( (pr_default.getStatus(19) == 101) )
          {
             if ( ! (0==A129TraId) )
             {
