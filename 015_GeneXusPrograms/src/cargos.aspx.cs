@@ -445,6 +445,7 @@ namespace GeneXus.Programs
          pr_default.dynParam(5, new Object[]{ new Object[]{
                                               AV19DCNiId ,
                                               A1319DCNiId ,
+                                              n1319DCNiId ,
                                               AV6CarId ,
                                               AV8CoCaFecVig ,
                                               AV32AreaIdRel ,

@@ -84,6 +84,7 @@ namespace GeneXus.Programs {
       protected Object[] conditional_H00707( IGxContext context ,
                                              short AV19DCNiId ,
                                              short A1319DCNiId ,
+                                             bool n1319DCNiId ,
                                              short AV6CarId ,
                                              DateTime AV8CoCaFecVig ,
                                              short AV32AreaIdRel ,
@@ -125,7 +126,7 @@ namespace GeneXus.Programs {
                case 3 :
                   return conditional_H00705(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (short)dynConstraints[2] , (short)dynConstraints[3] , (short)dynConstraints[4] , (short)dynConstraints[5] );
                case 5 :
-                  return conditional_H00707(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (short)dynConstraints[2] , (DateTime)dynConstraints[3] , (short)dynConstraints[4] , (short)dynConstraints[5] , (short)dynConstraints[6] , (DateTime)dynConstraints[7] , (short)dynConstraints[8] , (short)dynConstraints[9] );
+                  return conditional_H00707(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (bool)dynConstraints[2] , (short)dynConstraints[3] , (DateTime)dynConstraints[4] , (short)dynConstraints[5] , (short)dynConstraints[6] , (short)dynConstraints[7] , (DateTime)dynConstraints[8] , (short)dynConstraints[9] , (short)dynConstraints[10] );
          }
          return base.getDynamicStatement(cursor, context, dynConstraints);
       }
