@@ -206,7 +206,7 @@ namespace GeneXus.Programs
 					AssignAttri(sPrefix, false, "AV42flagGradoRequerido", StringUtil.Str( (decimal)(AV42flagGradoRequerido), 1, 0));
 					GxWebStd.gx_hidden_field( context, sPrefix+"gxhash_vFLAGGRADOREQUERIDO", GetSecureSignedToken( sPrefix, context.localUtil.Format( (decimal)(AV42flagGradoRequerido), "9"), context));
 				}
-				else if ( ( A1263CoCaEId1 != 0 ) && ( AV42flagGradoRequerido == 3 ) || ( A1263CoCaEId1 == 0 ) && ( AV42flagGradoRequerido == 1 ) )
+				else if ( ( A1263CoCaEId1 == 0 ) && ( AV42flagGradoRequerido == 3 ) || ( A1263CoCaEId1 != 0 ) && ( AV42flagGradoRequerido == 1 ) )
 				{
 					AV42flagGradoRequerido = 2;
 					AssignAttri(sPrefix, false, "AV42flagGradoRequerido", StringUtil.Str( (decimal)(AV42flagGradoRequerido), 1, 0));
