@@ -308,8 +308,8 @@ namespace GeneXus.Programs {
          chkCoCActiva.Caption = "Activa";
          AssignProp("", false, chkCoCActiva_Internalname, "TitleCaption", chkCoCActiva.Caption, true);
          chkCoCActiva.CheckedValue = "false";
-         // After this block A1259CoCActiva is always true.
-         if ( ! ( A1259CoCActiva ) )
+         // In insert mode, after this block A1259CoCActiva is always true.
+         if ( IsIns( ) && ! ( A1259CoCActiva ) )
          {
             A1259CoCActiva = true;
             AssignAttri("", false, "A1259CoCActiva", A1259CoCActiva);
