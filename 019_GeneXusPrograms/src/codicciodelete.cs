@@ -286,14 +286,15 @@ namespace GeneXus.Programs {
          pr_default.execute(13, new Object[] {A1253CoCId});
          if ( (pr_default.getStatus(13) != 101) )
          {
-            // Skips rows that still carry the current key. RcdFound123 becomes 1 only if a row
-            // with a different key follows. With a single record it stays 0.
+            // Skips rows that still carry the current key. RcdFound123 becomes 1, and the key moves
+            // to it, only if a row with a different key follows. With a single record it stays 0.
             while ( (pr_default.getStatus(13) != 101) && ( ( T003M15_A1253CoCId[0] == A1253CoCId ) ) )
             {
                pr_default.readNext(13);
             }
-            if ( (pr_default.getStatus(13) != 101) && ( ( T003M15_A1253CoCId[0] == A1253CoCId ) ) )
+            if ( (pr_default.getStatus(13) != 101) && ( ( T003M15_A1253CoCId[0] != A1253CoCId ) ) )
             {
+               A1253CoCId = T003M15_A1253CoCId[0];
                RcdFound123 = 1;
             }
          }
@@ -311,8 +312,9 @@ namespace GeneXus.Programs {
             {
                pr_default.readNext(14);
             }
-            if ( (pr_default.getStatus(14) != 101) && ( ( T003M16_A1253CoCId[0] == A1253CoCId ) ) )
+            if ( (pr_default.getStatus(14) != 101) && ( ( T003M16_A1253CoCId[0] != A1253CoCId ) ) )
             {
+               A1253CoCId = T003M16_A1253CoCId[0];
                RcdFound123 = 1;
             }
          }
