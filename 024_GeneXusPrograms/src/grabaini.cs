@@ -94,7 +94,7 @@ namespace GeneXus.Programs
 			}
 			if ( context.FileExists(AV14ini) != 0 )
 			{
-				AV9retN = context.FileIOInstance.dfropen(AV14ini, 1024, ",", "\"", "");
+				AV9retN = context.FileIOInstance.dfropen(AV14ini, 1024, "\n", "", "");
 				AV9retN = context.FileIOInstance.dfwopen(AV15iniAux, "", "", 0, "");
 				AV9retN = context.FileIOInstance.dfrnext();
 				AV17encontroClave = "N";
