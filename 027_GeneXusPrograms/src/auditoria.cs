@@ -114,8 +114,8 @@ namespace GeneXus.Programs {
 
             */
             A75AudCorrela = (long)(AV12AudCorrelativo+1);
-            // The number is read without a lock and incremented here, so two concurrent calls can
-            // pick the same AudCorrela.
+            // The number is read with UPDLOCK, HOLDLOCK, held until the commit, so a concurrent
+            // call waits for this one and does not pick the same AudCorrela.
             A76AudLinea = AV10i;
             A77AudFecha = DateTimeUtil.Today( context);
             n77AudFecha = false;
@@ -253,7 +253,7 @@ namespace GeneXus.Programs {
           new ParDef("@AudDescrip",GXType.NChar,200,0)
           };
           def= new CursorDef[] {
-              new CursorDef("P004F2", "SELECT [AudCorrela], [AudLinea] FROM [Auditori] WITH (NOLOCK) ORDER BY [AudCorrela] DESC, [AudLinea] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004F2,1, GxCacheFrequency.OFF ,false,false )
+              new CursorDef("P004F2", "SELECT [AudCorrela], [AudLinea] FROM [Auditori] WITH (UPDLOCK, HOLDLOCK) ORDER BY [AudCorrela] DESC, [AudLinea] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004F2,1, GxCacheFrequency.OFF ,false,false )
              ,new CursorDef("P004F3", "INSERT INTO [Auditori]([AudCorrela], [AudLinea], [AudFecha], [AudHora], [UsuNombre], [TarCodigo], [AudDescrip]) VALUES(@AudCorrela, @AudLinea, @AudFecha, @AudHora, @UsuNombre, @TarCodigo, @AudDescrip)", GxErrorMask.GX_NOMASK,prmP004F3)
           };
        }
