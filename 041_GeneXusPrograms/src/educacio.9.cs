@@ -207,6 +207,7 @@ namespace GeneXus.Programs
 			{
 				A1448PaiIdEdu = "";
 				n1448PaiIdEdu = false;
+				n1448PaiIdEdu = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A1448PaiIdEdu))) ? true : false);
 			}
 			else
 			{
