@@ -160,6 +160,7 @@ namespace GeneXus.Programs {
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -178,23 +179,29 @@ namespace GeneXus.Programs {
                // Server port. For example "srv01:1433" becomes "srv01,1433". The cached copy below
                // stores this converted form.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-               // The server is cached in plain text, but the user and password are stored
-               // re-encrypted. Readers of the shared settings must therefore decrypt those two and
-               // not the server.
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // After the settings are written back, later calls take the cached branch and never
-               // read the ini file again, so the ini is read only while the cached server is
-               // empty.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               // retN is forced to 0 here. The status returned by reading "usuario" and
-               // "contrasenia" is ignored, so only a failure to read "servidor" is reported.
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  // The server is cached in plain text, but the user and password are stored
+                  // re-encrypted. Readers of the shared settings must therefore decrypt those two and
+                  // not the server.
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // After the settings are written back, later calls take the cached branch and never
+                  // read the ini file again, so the ini is read only while the cached server is
+                  // empty.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -251,6 +258,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;
