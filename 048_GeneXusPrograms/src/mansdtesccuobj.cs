@@ -96,7 +96,7 @@ namespace GeneXus.Programs {
          objmansdtesccuobj.context.SetSubmitInitialConfig(context);
          objmansdtesccuobj.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objmansdtesccuobj);
-         aP5_SDTEscCuObj=this.AV8SDTEscCuObj;
+         aP5_SDTEscCuObj=objmansdtesccuobj.AV8SDTEscCuObj;
          aP6_retN=this.AV12retN;
       }
 
