@@ -409,6 +409,8 @@ namespace GeneXus.Programs {
 				AV28File.Close();
 				AV33File2.Close();
 				AV44ret = (short)(GXUtil.Shell( "\"" + AV29arch_cmd + "\"", 1, 0));
+				AV33File2.Source = AV29arch_cmd;
+				AV33File2.Delete();
 				AV33File2.Source = AV32arch_err;
 				if ( AV33File2.Exists() )
 				{
