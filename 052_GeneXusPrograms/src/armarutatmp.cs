@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
          // left-padded to two digits, then "_" and the trimmed session identifier. For example,
          // 2024-03-05 09:07:02 with identifier "AB" gives "\tmp\20240305090702_AB". Two calls in
          // the same second with the same identifier give the same path.
-         AV9rutaTmp = "\\tmp\\" + StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Year( AV10servernow)), 10, 0)) + StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV10servernow)), 10, 0), 2, "0") + StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Day( AV10servernow)), 10, 0), 2, "0") + StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Hour( AV10servernow)), 10, 0), 2, "0") + StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Minute( AV10servernow)), 10, 0), 2, "0") + StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Second( AV10servernow)), 10, 0), 2, "0") + "_" + StringUtil.Trim( AV8SdtGlobal.gxTpr_Identificador);
+         AV9rutaTmp = "\\tmp\\" + StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Year( AV10servernow)), 10, 0)) + StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV10servernow)), 10, 0)), 2, "0") + StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Day( AV10servernow)), 10, 0)), 2, "0") + StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Hour( AV10servernow)), 10, 0)), 2, "0") + StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Minute( AV10servernow)), 10, 0)), 2, "0") + StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Second( AV10servernow)), 10, 0)), 2, "0") + "_" + StringUtil.Trim( AV8SdtGlobal.gxTpr_Identificador);
          cleanup();
       }
 
