@@ -155,8 +155,8 @@ namespace GeneXus.Programs {
          AssignAttri(sPrefix, false, "AV92EvSegFecFin", context.localUtil.Format(AV92EvSegFecFin, "99/99/99"));
          AssignAttri(sPrefix, false, "AV126EvPostular", AV126EvPostular);
          // This runs after the permission check and sets import visibility in both branches. For
-         // method 1 the import button is shown even when the permission check above hid it.
-         if ( AV14EvMetodo == 1 )
+         // method 1 the import button is shown only when the permission check above allows it.
+         if ( ( AV14EvMetodo == 1 ) && ( StringUtil.StrCmp(StringUtil.Substring( AV22SdtGlobal.gxTpr_Permisos, 112, 1), "M") == 0 ) )
          {
             imgImgimportar_Visible = 1;
             AssignProp(sPrefix, false, imgImgimportar_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(imgImgimportar_Visible), 5, 0), true);
