@@ -117,6 +117,7 @@ namespace GeneXus.Programs
          sPrefix = this.sCompPrefix + this.sSFPrefix;
          // Saved before replacing so the caller's message list is always put back at the end.
          BackMsgLst = context.GX_msglist;
+         var pageMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          INITWEB( ) ;
          nDraw = 0;
@@ -130,6 +131,7 @@ namespace GeneXus.Programs
             componentdraw();
          }
          SaveComponentMsgList( sPrefix);
+         BackMsgLst = pageMsgLst;
          context.GX_msglist = BackMsgLst;
       }
 
