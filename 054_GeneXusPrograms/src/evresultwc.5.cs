@@ -39,8 +39,7 @@ namespace GeneXus.Programs
          AssignAttri(sPrefix, false, "AV71PrfCorrelativo", StringUtil.LTrimStr( (decimal)(AV71PrfCorrelativo), 3, 0));
          GxWebStd.gx_hidden_field( context, sPrefix+"gxhash_vPRFCORRELATIVO", GetSecureSignedToken( sPrefix, context.localUtil.Format( (decimal)(AV71PrfCorrelativo), "ZZ9"), context));
          // Any character other than "M" at position 112 hides add, copy, import and delete. Import
-         // can still be shown again further down when the method is 1, because that block runs
-         // after this one.
+         // stays hidden further down for these users, even when the method is 1.
          if ( StringUtil.StrCmp(StringUtil.Substring( AV60SdtGlobal.gxTpr_Permisos, 112, 1), "M") != 0 )
          {
             imgImgagregar_Visible = 0;
@@ -181,11 +180,11 @@ namespace GeneXus.Programs
          AssignAttri(sPrefix, false, "AV104EvSegFecFin", context.localUtil.Format(AV104EvSegFecFin, "99/99/99"));
          AssignAttri(sPrefix, false, "AV136EvPostular", AV136EvPostular);
          // Method 1 shows import and hides the consolidated-person filter and grid columns. Any
-         // other value does the reverse. Import is set to 1 here even for users hidden earlier by
-         // the permission check.
+         // other value does the reverse. Import is shown here only for users who passed the
+         // permission check.
          if ( AV11EvMetodo == 1 )
          {
-            imgImgimportar_Visible = 1;
+            imgImgimportar_Visible = ((StringUtil.StrCmp(StringUtil.Substring( AV60SdtGlobal.gxTpr_Permisos, 112, 1), "M") == 0) ? 1 : 0);
             AssignProp(sPrefix, false, imgImgimportar_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(imgImgimportar_Visible), 5, 0), true);
             lblTextblock10_Visible = 0;
             AssignProp(sPrefix, false, lblTextblock10_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(lblTextblock10_Visible), 5, 0), true);
