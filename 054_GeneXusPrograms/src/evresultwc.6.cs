@@ -337,9 +337,9 @@ namespace GeneXus.Programs
 				else
 				{
 					// Sets the upper edge of the "on target" band. It is the required percentage
-					// lowered by califReqPorcSobre percent, clamped at 0 and rounded. For example,
-					// with a required 80% and 10 this gives 80 - 8 = 72.
-					AV56califSobre = (decimal)(AV29califReqRel) - (decimal)(AV29califReqRel)*AV27califReqPorcSobre/ (decimal)(100);
+					// raised by califReqPorcSobre percent, clamped at 0 and rounded. For example,
+					// with a required 80% and 10 this gives 80 + 8 = 88.
+					AV56califSobre = (decimal)(AV29califReqRel) + (decimal)(AV29califReqRel)*AV27califReqPorcSobre/ (decimal)(100);
 					if ( AV56califSobre < Convert.ToDecimal(0) )
 					{
 						AV56califSobre = 0;
@@ -356,9 +356,9 @@ namespace GeneXus.Programs
 				else
 				{
 					// Sets the lower edge of the "on target" band. It is the required percentage
-					// raised by califReqPorcSub percent and rounded. For example, with a required
-					// 80% and 10 this gives 88.
-					AV57califSub = (decimal)(AV29califReqRel) + (decimal)(AV29califReqRel)*AV28califReqPorcSub/ (decimal)(100);
+					// lowered by califReqPorcSub percent and rounded. For example, with a required
+					// 80% and 10 this gives 72.
+					AV57califSub = (decimal)(AV29califReqRel) - (decimal)(AV29califReqRel)*AV28califReqPorcSub/ (decimal)(100);
 					AV57califSub = NumberUtil.Round( AV57califSub, 0);
 				}
 				// The colour is red below califSub, green above califSobre, and grey otherwise.
