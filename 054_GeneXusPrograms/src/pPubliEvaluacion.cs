@@ -346,7 +346,7 @@ namespace GeneXus.Programs
 
       private decimal A1295EvCalifAEv ;
       private short AV6ErrCode ;
-      private int AV9EvOCarId ;
+      private short AV9EvOCarId ;
       private int AV10EvOFunId ;
       private int AV11EvRFunId ;
       private int AV8EvCFunId ;
@@ -435,23 +435,22 @@ namespace GeneXus.Programs
       {
          System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
          string scmdbuf;
-         short[] GXv_int6 = new short[5];
+         short[] GXv_int6 = new short[4];
          Object[] GXv_Object7 = new Object[2];
          // UPDLOCK keeps the selected rows locked for update until the transaction ends, so
          // another session cannot change them between this read and the update.
          scmdbuf = "SELECT [EvId], [EvOObs], [EvPostulad], [EVCFunId], [EvRFunId], [EvOFunId], [EvOCarId], [EvCalifAEv], [EvFunPubli] FROM [EvResult] WITH (UPDLOCK)";
-         AddWhere(sWhereString, "([EvId] = @EvId)");
          // Grades of -2 and below are handled together in this pass.
          AddWhere(sWhereString, "([EvCalifAEv] <= -2)");
          // A zero filter argument adds no condition and sets the skip flag for its parameter,
-         // index 1 to 4 in parameter order. Index 0 (@EvId) is never flagged.
+         // index 0 to 3 in parameter order.
          if ( ! (0==AV9EvOCarId) )
          {
             AddWhere(sWhereString, "([EvOCarId] = @AV9EvOCarId)");
          }
          else
          {
-            GXv_int6[1] = 1;
+            GXv_int6[0] = 1;
          }
          if ( ! (0==AV10EvOFunId) )
          {
@@ -459,7 +458,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int6[2] = 1;
+            GXv_int6[1] = 1;
          }
          if ( ! (0==AV11EvRFunId) )
          {
@@ -467,7 +466,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int6[3] = 1;
+            GXv_int6[2] = 1;
          }
          if ( ! (0==AV8EvCFunId) )
          {
@@ -475,7 +474,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int6[4] = 1;
+            GXv_int6[3] = 1;
          }
          // Only "P" and "N" restrict EvPostulad to 1 or 0. Any other value, including empty,
          // leaves the column unfiltered.
@@ -526,10 +525,9 @@ namespace GeneXus.Programs
       {
          System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
          string scmdbuf;
-         short[] GXv_int8 = new short[5];
+         short[] GXv_int8 = new short[4];
          Object[] GXv_Object9 = new Object[2];
          scmdbuf = "SELECT [EvId], [EvOObs], [EvPostulad], [EVCFunId], [EvRFunId], [EvOFunId], [EvOCarId], [EvCalifAEv], [EvFunPubli] FROM [EvResult] WITH (UPDLOCK)";
-         AddWhere(sWhereString, "([EvId] = @EvId)");
          AddWhere(sWhereString, "([EvCalifAEv] = -1)");
          if ( ! (0==AV9EvOCarId) )
          {
@@ -537,7 +535,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int8[1] = 1;
+            GXv_int8[0] = 1;
          }
          if ( ! (0==AV10EvOFunId) )
          {
@@ -545,7 +543,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int8[2] = 1;
+            GXv_int8[1] = 1;
          }
          if ( ! (0==AV11EvRFunId) )
          {
@@ -553,7 +551,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int8[3] = 1;
+            GXv_int8[2] = 1;
          }
          if ( ! (0==AV8EvCFunId) )
          {
@@ -561,7 +559,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int8[4] = 1;
+            GXv_int8[3] = 1;
          }
          if ( StringUtil.StrCmp(AV13postulados, "P") == 0 )
          {
@@ -607,10 +605,9 @@ namespace GeneXus.Programs
       {
          System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
          string scmdbuf;
-         short[] GXv_int10 = new short[5];
+         short[] GXv_int10 = new short[4];
          Object[] GXv_Object11 = new Object[2];
          scmdbuf = "SELECT [EvId], [EvOObs], [EvPostulad], [EVCFunId], [EvRFunId], [EvOFunId], [EvOCarId], [EvCalifAEv], [EvFunPubli] FROM [EvResult] WITH (UPDLOCK)";
-         AddWhere(sWhereString, "([EvId] = @EvId)");
          AddWhere(sWhereString, "([EvCalifAEv] > 0)");
          if ( ! (0==AV9EvOCarId) )
          {
@@ -618,7 +615,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int10[1] = 1;
+            GXv_int10[0] = 1;
          }
          if ( ! (0==AV10EvOFunId) )
          {
@@ -626,7 +623,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int10[2] = 1;
+            GXv_int10[1] = 1;
          }
          if ( ! (0==AV11EvRFunId) )
          {
@@ -634,7 +631,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int10[3] = 1;
+            GXv_int10[2] = 1;
          }
          if ( ! (0==AV8EvCFunId) )
          {
@@ -642,7 +639,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int10[4] = 1;
+            GXv_int10[3] = 1;
          }
          if ( StringUtil.StrCmp(AV13postulados, "P") == 0 )
          {
@@ -688,17 +685,16 @@ namespace GeneXus.Programs
       {
          System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
          string scmdbuf;
-         short[] GXv_int12 = new short[5];
+         short[] GXv_int12 = new short[4];
          Object[] GXv_Object13 = new Object[2];
          scmdbuf = "SELECT [EvId], [EvOObs], [EvPostulad], [EVCFunId], [EvRFunId], [EvOFunId], [EvOCarId], [EvFunPubli] FROM [EvResult] WITH (UPDLOCK)";
-         AddWhere(sWhereString, "([EvId] = @EvId)");
          if ( ! (0==AV9EvOCarId) )
          {
             AddWhere(sWhereString, "([EvOCarId] = @AV9EvOCarId)");
          }
          else
          {
-            GXv_int12[1] = 1;
+            GXv_int12[0] = 1;
          }
          if ( ! (0==AV10EvOFunId) )
          {
@@ -706,7 +702,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int12[2] = 1;
+            GXv_int12[1] = 1;
          }
          if ( ! (0==AV11EvRFunId) )
          {
@@ -714,7 +710,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int12[3] = 1;
+            GXv_int12[2] = 1;
          }
          if ( ! (0==AV8EvCFunId) )
          {
@@ -722,7 +718,7 @@ namespace GeneXus.Programs
          }
          else
          {
-            GXv_int12[4] = 1;
+            GXv_int12[3] = 1;
          }
          if ( StringUtil.StrCmp(AV13postulados, "P") == 0 )
          {
@@ -796,9 +792,8 @@ namespace GeneXus.Programs
          {
             Object[] prmP00CT2;
             // Parameter order must match the @names used in the generated WHERE text and the
-            // skip-flag indexes 0 to 4.
+            // skip-flag indexes 0 to 3.
             prmP00CT2 = new Object[] {
-            new ParDef("@EvId",GXType.Int32,8,0) ,
             new ParDef("@AV9EvOCarId",GXType.Int16,4,0) ,
             new ParDef("@AV10EvOFunId",GXType.Int32,9,0) ,
             new ParDef("@AV11EvRFunId",GXType.Int32,9,0) ,
@@ -816,7 +811,6 @@ namespace GeneXus.Programs
             };
             Object[] prmP00CT4;
             prmP00CT4 = new Object[] {
-            new ParDef("@EvId",GXType.Int32,8,0) ,
             new ParDef("@AV9EvOCarId",GXType.Int16,4,0) ,
             new ParDef("@AV10EvOFunId",GXType.Int32,9,0) ,
             new ParDef("@AV11EvRFunId",GXType.Int32,9,0) ,
@@ -832,7 +826,6 @@ namespace GeneXus.Programs
             };
             Object[] prmP00CT6;
             prmP00CT6 = new Object[] {
-            new ParDef("@EvId",GXType.Int32,8,0) ,
             new ParDef("@AV9EvOCarId",GXType.Int16,4,0) ,
             new ParDef("@AV10EvOFunId",GXType.Int32,9,0) ,
             new ParDef("@AV11EvRFunId",GXType.Int32,9,0) ,
@@ -848,7 +841,6 @@ namespace GeneXus.Programs
             };
             Object[] prmP00CT8;
             prmP00CT8 = new Object[] {
-            new ParDef("@EvId",GXType.Int32,8,0) ,
             new ParDef("@AV9EvOCarId",GXType.Int16,4,0) ,
             new ParDef("@AV10EvOFunId",GXType.Int32,9,0) ,
             new ParDef("@AV11EvRFunId",GXType.Int32,9,0) ,
