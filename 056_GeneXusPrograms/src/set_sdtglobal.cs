@@ -58,7 +58,7 @@ namespace GeneXus.Programs {
          // Runs on a thread-pool worker in its own instance, and the caller does not wait for the
          // session write.
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objset_sdtglobal);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )
