@@ -75,9 +75,9 @@ namespace GeneXus.Programs
          executeStatement("  CREATE TABLE [CapaEsta] ([EstadoOrde] SMALLINT NOT NULL, [EstadoDesc] CHAR(50) NOT NULL, PRIMARY KEY ([EstadoOrde])) ");
          // CapaLin.EstadoOrde is NOT NULL and references CapaEsta, so these three status rows (1,
          // 2, 3) must exist before any plan line can be stored.
-         executeStatement("  INSERT INTO [CapaEsta] (EstadoOrde, EstadoDesc) VALUES(1, 'Planificado') ");
-         executeStatement("  INSERT INTO [CapaEsta] (EstadoOrde, EstadoDesc) VALUES(2, 'Ejecutado pendiente de Acta/Certificado') ");
-         executeStatement("  INSERT INTO [CapaEsta] (EstadoOrde, EstadoDesc) VALUES(3, 'Finalizado') ");
+         executeStatement("  IF NOT EXISTS (SELECT 1 FROM [CapaEsta] WHERE EstadoOrde = 1) BEGIN INSERT INTO [CapaEsta] (EstadoOrde, EstadoDesc) VALUES(1, 'Planificado') END ");
+         executeStatement("  IF NOT EXISTS (SELECT 1 FROM [CapaEsta] WHERE EstadoOrde = 2) BEGIN INSERT INTO [CapaEsta] (EstadoOrde, EstadoDesc) VALUES(2, 'Ejecutado pendiente de Acta/Certificado') END ");
+         executeStatement("  IF NOT EXISTS (SELECT 1 FROM [CapaEsta] WHERE EstadoOrde = 3) BEGIN INSERT INTO [CapaEsta] (EstadoOrde, EstadoDesc) VALUES(3, 'Finalizado') END ");
          executeStatement("  CREATE TABLE [CapaCurs] ([CurId] DECIMAL(10) NOT NULL,[CurNom] CHAR(100) NOT NULL,[CurObjetiv] CHAR(500) NULL,[CurTemas] VARCHAR(MAX) NULL,[CurInterno] BIT NOT NULL,[CurModalid] CHAR(2) NOT NULL,[CurCHorari] INT NULL, [CurValor] SMALLMONEY NULL,[CurAnotaci] SMALLINT NULL, PRIMARY KEY ([CurId])) ");
          executeStatement("  CREATE TABLE [CapaCur2] ([CurId] DECIMAL(10) NOT NULL,[CurDocId] SMALLINT NOT NULL,[CurNomDoc] CHAR(100) NOT NULL,[CurDocRuta] CHAR(200) NULL, PRIMARY KEY ( [CurId],[CurDocId] )) ");
          executeStatement("  ALTER TABLE [CapaCur2] ADD CONSTRAINT [ICAPACU2] FOREIGN KEY ( [CurId] ) REFERENCES [CapaCurs]([CurId]) ");
