@@ -249,9 +249,9 @@ namespace GeneXus.Programs {
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKOBJEXIST;
          RGZ.ExecuteStmt() ;
          RGZ.Drop();
-         // Only rows whose area and department are both null get 9999/9999. A row with exactly one
-         // of them null matches neither this filter nor the previous one, so it is not copied.
-         cmdBuffer="  insert into desccarg ([CarId],[CoCaFecVig],[DCArId],[DCDepId],[DcObjetivo],[DCNiId],[CarId3],[DCIncEnIn],[DCIncAIn],[DCIncEnExt],[DCIncAExt],[DCEdFNotas],[DCEdNFNota],[DCReqIdNot]) select [CarId],[CoCaFecVig],9999,9999,[DcObjetivo],[DCNiId],[CarId3],[DCIncEnIn],[DCIncAIn],[DCIncEnExt],[DCIncAExt],[DCEdFNotas],[DCEdNFNota],[DCReqIdNot] from descar1 where (dcarid is null and dcdepid is null)  ";
+         // Rows missing an area, a department or both get 9999 for each missing value, so every
+         // row matches exactly one of this filter and the previous one.
+         cmdBuffer="  insert into desccarg ([CarId],[CoCaFecVig],[DCArId],[DCDepId],[DcObjetivo],[DCNiId],[CarId3],[DCIncEnIn],[DCIncAIn],[DCIncEnExt],[DCIncAExt],[DCEdFNotas],[DCEdNFNota],[DCReqIdNot]) select [CarId],[CoCaFecVig],case when [DCArId] is null then 9999 else [DCArId] end,case when [DCDepId] is null then 9999 else [DCDepId] end,[DcObjetivo],[DCNiId],[CarId3],[DCIncEnIn],[DCIncAIn],[DCIncEnExt],[DCIncAExt],[DCEdFNotas],[DCEdNFNota],[DCReqIdNot] from descar1 where (dcarid is null or dcdepid is null)  ";
          RGZ = new GeneXus.Data.ADO.GxCommand(dsDefault.Db, cmdBuffer, dsDefault,0, true, false, null);
          RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKOBJEXIST;
          RGZ.ExecuteStmt() ;
