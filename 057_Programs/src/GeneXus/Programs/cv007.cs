@@ -251,7 +251,7 @@ namespace GeneXus.Programs {
             };
             def= new CursorDef[] {
                 new CursorDef("P00D02", "INSERT INTO IdiNivel(IDINId, IDINDesc, IDINDefini) VALUES(:A1204IDINId, :A1205IDINDesc, :A1206IDINDefini)", GxErrorMask.GX_NOMASK, prmP00D02)
-               ,new CursorDef("P00D06", "INSERT INTO EduInsti(InsId, EduInsDesc) VALUES(:A1173InsId, :A1174InsDesc)", GxErrorMask.GX_NOMASK, prmP00D06)
+               ,new CursorDef("P00D06", "INSERT INTO EduInsti(InsId, InsDesc) VALUES(:A1173InsId, :A1174InsDesc)", GxErrorMask.GX_NOMASK, prmP00D06)
             };
          }
       }
