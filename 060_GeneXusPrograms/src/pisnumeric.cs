@@ -71,8 +71,8 @@ namespace GeneXus.Programs {
 
 		private void executePrivate( )
 		{
-			// The result starts as "S", so empty or all-space input counts as numeric, and so does
-			// a lone "+", "-" or ".".
+			// The result starts as "S" and is cleared after the loop when the text holds no digit,
+			// so empty or all-space input and a lone "+", "-" or "." are not numeric.
 			AV9resultado = "S";
 			AV8expresionAux = StringUtil.Trim( AV11expresion);
 			AV13cantidadPuntos = 0;
@@ -100,6 +100,10 @@ namespace GeneXus.Programs {
 					}
 				}
 				AV12i = (short)(AV12i+1);
+			}
+			if ( AV8expresionAux.IndexOfAny( "0123456789".ToCharArray()) < 0 )
+			{
+				AV9resultado = "";
 			}
 			cleanup();
 		}
