@@ -46,8 +46,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Runs the copy on a pool thread and returns at once. The ref value written back comes from
-      /// this instance, not from the queued copy.
+      /// Runs the copy on a pool thread and returns at once. The ref value written back is the
+      /// object handed to the queued copy.
       /// </summary>
       public void executeSubmit( ref SdtsdtGlobal aP0_SdtGlobal )
       {
@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
          objset_sdtglobal.context.SetSubmitInitialConfig(context);
          objset_sdtglobal.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)), objset_sdtglobal);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )
