@@ -231,6 +231,7 @@ namespace GeneXus.Programs {
 				while ( AV47GXV1 <= AV8SDTFunBuscar.gxTpr_Fundatpers.Count )
 				{
 					AV9FunDatPersItem = ((SdtSDTFunBuscar_FunDatPersItem)AV8SDTFunBuscar.gxTpr_Fundatpers.Item(AV47GXV1));
+					AV55Compara = (int)(AV9FunDatPersItem.gxTpr_Compara);
 					if ( StringUtil.StrCmp(AV9FunDatPersItem.gxTpr_Atributo, "FunNomApe") == 0 )
 					{
 						new pconvcondicionw(context ).execute(  AV9FunDatPersItem.gxTpr_Tipodato,  AV9FunDatPersItem.gxTpr_Valores,  AV9FunDatPersItem.gxTpr_Compara,  AV9FunDatPersItem.gxTpr_Tabla,  "FunNom1", out  AV19whereAux) ;
@@ -318,6 +319,7 @@ namespace GeneXus.Programs {
 				while ( AV49GXV3 <= AV10FunEducacionItem.gxTpr_Lineas.Count )
 				{
 					AV26LineaItemEdu = ((SdtSDTFunBuscar_FunEducacionItem_LineasItem)AV10FunEducacionItem.gxTpr_Lineas.Item(AV49GXV3));
+					AV55Compara = (int)(AV26LineaItemEdu.gxTpr_Compara);
 					if ( StringUtil.StrCmp(AV26LineaItemEdu.gxTpr_Atributo, "InsDesc") == 0 )
 					{
 						new pconvcondicionw(context ).execute(  AV26LineaItemEdu.gxTpr_Tipodato,  AV26LineaItemEdu.gxTpr_Valores,  AV26LineaItemEdu.gxTpr_Compara,  AV26LineaItemEdu.gxTpr_Tabla,  AV26LineaItemEdu.gxTpr_Columna, out  AV18where1) ;
@@ -351,6 +353,7 @@ namespace GeneXus.Programs {
 					}
 					AV49GXV3 = (int)(AV49GXV3+1);
 				}
+				AV55Compara = 0;
 				AV16subSelect = StringUtil.StringReplace( AV16subSelect, "%where%", AV19whereAux);
 				if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV10FunEducacionItem.gxTpr_Parentesiscierra)) )
 				{
@@ -393,12 +396,14 @@ namespace GeneXus.Programs {
 				while ( AV51GXV5 <= AV24FunIdiomaItem.gxTpr_Lineas.Count )
 				{
 					AV27LineaItemIdi = ((SdtSDTFunBuscar_FunIdiomaItem_LineasItem)AV24FunIdiomaItem.gxTpr_Lineas.Item(AV51GXV5));
+					AV55Compara = (int)(AV27LineaItemIdi.gxTpr_Compara);
 					new pconvcondicionw(context ).execute(  AV27LineaItemIdi.gxTpr_Tipodato,  AV27LineaItemIdi.gxTpr_Valores,  AV27LineaItemIdi.gxTpr_Compara,  AV27LineaItemIdi.gxTpr_Tabla,  AV27LineaItemIdi.gxTpr_Columna, out  AV18where1) ;
 					AV13oper = "AND";
 					S141 ();
 					if (returnInSub) return;
 					AV51GXV5 = (int)(AV51GXV5+1);
 				}
+				AV55Compara = 0;
 				AV16subSelect = StringUtil.StringReplace( AV16subSelect, "%where%", AV19whereAux);
 				AV18where1 = AV16subSelect;
 				if ( ( StringUtil.StrCmp(AV24FunIdiomaItem.gxTpr_Andor, "Y") == 0 ) || String.IsNullOrEmpty(StringUtil.RTrim( AV24FunIdiomaItem.gxTpr_Andor)) )
@@ -435,12 +440,14 @@ namespace GeneXus.Programs {
 				while ( AV52GXV6 <= AV8SDTFunBuscar.gxTpr_Fundocumentos.Count )
 				{
 					AV23FunDocumentosItem = ((SdtSDTFunBuscar_FunDocumentosItem)AV8SDTFunBuscar.gxTpr_Fundocumentos.Item(AV52GXV6));
+					AV55Compara = (int)(AV23FunDocumentosItem.gxTpr_Compara);
 					new pconvcondicionw(context ).execute(  AV23FunDocumentosItem.gxTpr_Tipodato,  AV23FunDocumentosItem.gxTpr_Valores,  AV23FunDocumentosItem.gxTpr_Compara,  AV23FunDocumentosItem.gxTpr_Tabla,  AV23FunDocumentosItem.gxTpr_Columna, out  AV18where1) ;
 					AV13oper = "AND";
 					S141 ();
 					if (returnInSub) return;
 					AV52GXV6 = (int)(AV52GXV6+1);
 				}
+				AV55Compara = 0;
 				AV16subSelect = StringUtil.StringReplace( AV16subSelect, "%where%", AV19whereAux);
 				AV18where1 = AV16subSelect;
 				S121 ();
@@ -468,6 +475,7 @@ namespace GeneXus.Programs {
 				while ( AV53GXV7 <= AV8SDTFunBuscar.gxTpr_Funfamiliar.Count )
 				{
 					AV35FunFamiliarItem = ((SdtSDTFunBuscar_FunFamiliarItem)AV8SDTFunBuscar.gxTpr_Funfamiliar.Item(AV53GXV7));
+					AV55Compara = (int)(AV35FunFamiliarItem.gxTpr_Compara);
 					if ( StringUtil.StrCmp(AV35FunFamiliarItem.gxTpr_Atributo, "FamNac") == 0 )
 					{
 						AV18where1 = "";
@@ -496,6 +504,7 @@ namespace GeneXus.Programs {
 					}
 					AV53GXV7 = (int)(AV53GXV7+1);
 				}
+				AV55Compara = 0;
 				AV16subSelect = StringUtil.StringReplace( AV16subSelect, "%where%", AV19whereAux);
 				AV18where1 = AV16subSelect;
 				S121 ();
@@ -523,6 +532,7 @@ namespace GeneXus.Programs {
 				while ( AV54GXV8 <= AV8SDTFunBuscar.gxTpr_Fundatcargo.Count )
 				{
 					AV31FunDatCargoItem = ((SdtSDTFunBuscar_FunDatCargoItem)AV8SDTFunBuscar.gxTpr_Fundatcargo.Item(AV54GXV8));
+					AV55Compara = (int)(AV31FunDatCargoItem.gxTpr_Compara);
 					if ( StringUtil.StrCmp(AV31FunDatCargoItem.gxTpr_Atributo, "CargosActBaja") == 0 )
 					{
 						AV19whereAux = AV19whereAux + AV31FunDatCargoItem.gxTpr_Valores;
@@ -536,6 +546,7 @@ namespace GeneXus.Programs {
 					}
 					AV54GXV8 = (int)(AV54GXV8+1);
 				}
+				AV55Compara = 0;
 				AV16subSelect = StringUtil.StringReplace( AV16subSelect, "%where%", AV19whereAux);
 				AV18where1 = AV16subSelect;
 				S121 ();
@@ -578,19 +589,19 @@ namespace GeneXus.Programs {
 						AV17where = AV17where + " " + AV13oper + " ";
 					}
 				}
-				if ( AV9FunDatPersItem.gxTpr_Compara == 0 )
+				if ( AV55Compara == 0 )
 				{
 					AV17where = AV17where + "(" + AV18where1 + ")";
 				}
-				else if ( AV9FunDatPersItem.gxTpr_Compara == 1 )
+				else if ( AV55Compara == 1 )
 				{
 					AV17where = AV17where + "not(" + AV18where1 + ")";
 				}
-				else if ( AV9FunDatPersItem.gxTpr_Compara == 2 )
+				else if ( AV55Compara == 2 )
 				{
 					AV17where = AV17where + AV18where1;
 				}
-				else if ( AV9FunDatPersItem.gxTpr_Compara == 3 )
+				else if ( AV55Compara == 3 )
 				{
 					AV17where = AV17where + "not(" + AV18where1 + ")";
 				}
@@ -602,19 +613,19 @@ namespace GeneXus.Programs {
 			/* 'WHEREAUX' Routine */
 			returnInSub = false;
 			AV19whereAux = AV19whereAux + " " + AV13oper + " ";
-			if ( AV9FunDatPersItem.gxTpr_Compara == 0 )
+			if ( AV55Compara == 0 )
 			{
 				AV19whereAux = AV19whereAux + "(" + AV18where1 + ")";
 			}
-			else if ( AV9FunDatPersItem.gxTpr_Compara == 1 )
+			else if ( AV55Compara == 1 )
 			{
 				AV19whereAux = AV19whereAux + "not(" + AV18where1 + ")";
 			}
-			else if ( AV9FunDatPersItem.gxTpr_Compara == 2 )
+			else if ( AV55Compara == 2 )
 			{
 				AV19whereAux = AV19whereAux + AV18where1;
 			}
-			else if ( AV9FunDatPersItem.gxTpr_Compara == 3 )
+			else if ( AV55Compara == 3 )
 			{
 				AV19whereAux = AV19whereAux + "not(" + AV18where1 + ")";
 			}
@@ -717,6 +728,7 @@ namespace GeneXus.Programs {
 		private int AV52GXV6 ;
 		private int AV53GXV7 ;
 		private int AV54GXV8 ;
+		private int AV55Compara ;
 		private long A1235WBId ;
 		private string AV14select ;
 		private string AV17where ;
