@@ -129,6 +129,7 @@ namespace GeneXus.Programs
 				// row.
 				GRIDRESULTADOS_nEOF = (short)(((pr_default.getStatus(0) == 101) ? 1 : 0));
 				GxWebStd.gx_hidden_field( context, "GRIDRESULTADOS_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDRESULTADOS_nEOF), 1, 0, ".", "")));
+				pr_default.close(0);
 				wbEnd = 177;
 				WB3E0( ) ;
 			}
