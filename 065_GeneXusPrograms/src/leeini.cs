@@ -88,7 +88,7 @@ namespace GeneXus.Programs {
 			{
 				// The file is opened as delimited text, but each line is read whole as text, so
 				// commas in a value are kept.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{
