@@ -264,6 +264,7 @@ namespace GeneXus.Programs {
          returnInSub = false;
          // This is reset on every call, so a value from a previous employee can never be reused.
          AV12LclDomId = 0;
+         AV16Ok = 0;
          /* Using cursor P00AE6 */
          pr_default.execute(4, new Object[] {AV14DptId});
          while ( (pr_default.getStatus(4) != 101) )
