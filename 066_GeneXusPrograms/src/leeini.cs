@@ -90,7 +90,7 @@ public class leeini : GXProcedure
 		// Keys are compared in lower case on both sides, so lookups ignore case.
 		AV18pclaveAux = StringUtil.Lower( AV16pclave);
 		AV17pvalor = "";
-		if ( context.FileExists( AV11ini) == 0 )
+		if ( context.FileExists( AV11ini) != 0 )
 		{
 			// Each line is read as a single text field of up to 1024 characters.
 			AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
