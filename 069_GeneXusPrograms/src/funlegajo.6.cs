@@ -224,10 +224,10 @@ namespace GeneXus.Programs
 			else
 			{
 				AV47archivoAdjunto = AV48archPDF;
+				AV44retN = 0;
 			}
-			// AV44retN is only set by zipea. When there are no attachments it keeps whatever value
-			// it already had, so a nonzero value left over from an earlier send skips the mail and
-			// shows the old error.
+			// AV44retN is set by zipea, or reset to 0 when there are no attachments, so a nonzero
+			// value here means the zip failed and the mail is skipped.
 			if ( AV44retN == 0 )
 			{
 				// Recipients are cleared first because AV45SdtEnvioEMail persists across events;
