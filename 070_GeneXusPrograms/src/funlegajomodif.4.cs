@@ -115,6 +115,14 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "AV29select", AV29select);
          AssignAttri("", false, "AV45NombreArchivo", AV45NombreArchivo);
          GxWebStd.gx_hidden_field( context, "gxhash_vNOMBREARCHIVO", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV45NombreArchivo, "")), context));
+         if ( ! EsNombreDeArchivo( StringUtil.Trim( AV45NombreArchivo)) )
+         {
+            GX_msglist.addItem("No puede importar el documento " + StringUtil.Trim( AV45NombreArchivo) + " porque el nombre del archivo no es válido.");
+            /* Execute user subroutine: 'BORRAR ARCHIVO IMPORTADO' */
+            S172 ();
+            if (returnInSub) return;
+            return;
+         }
          // The file is first looked up in the attachments folder, then in its ELIMINADOS
          // subfolder. Finding it in either sets Modo 2 and takes the update path. Otherwise the
          // insert path copies the upload.
