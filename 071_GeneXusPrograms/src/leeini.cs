@@ -89,8 +89,8 @@ namespace GeneXus.Programs {
          // Keys on both sides are lowered, so matching ignores case.
          AV18pclaveAux = StringUtil.Lower( AV16pclave);
          AV17pvalor = "";
-         // FileExists returning 0 is the branch that opens and reads the file.
-         if ( context.FileExists( AV11ini) == 0 )
+         // FileExists returning nonzero is the branch that opens and reads the file.
+         if ( context.FileExists( AV11ini) != 0 )
          {
             // The comma delimiter only feeds the reader; each line is read whole as text and split
             // on '=' below.
