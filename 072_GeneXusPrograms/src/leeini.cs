@@ -95,8 +95,8 @@ namespace GeneXus.Programs {
          // case.
          AV18pclaveAux = StringUtil.Lower( AV16pclave);
          AV17pvalor = "";
-         // A return value of 0 from FileExists leads into the read branch.
-         if ( context.FileExists( AV11ini) == 0 )
+         // A nonzero return value from FileExists leads into the read branch.
+         if ( context.FileExists( AV11ini) != 0 )
          {
             AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "") ;
             AV8retN = context.FileIOInstance.dfrnext() ;
