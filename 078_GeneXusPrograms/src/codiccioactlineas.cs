@@ -76,7 +76,6 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("PlanCapacitacion", e);
-				throw;
 			}
 		}
 
