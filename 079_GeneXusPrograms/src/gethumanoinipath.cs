@@ -73,7 +73,7 @@ namespace GeneXus.Programs {
 			{
 				GXt_char1 = "";
 				new getpathapplication(context ).execute( out  GXt_char1) ;
-				AV10file.Source = GXt_char1+"humano.ini";
+				AV10file.Source = "humano.ini";
 				if ( AV10file.Exists() )
 				{
 					AV10file.Copy(AV8path);
