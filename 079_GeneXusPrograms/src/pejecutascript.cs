@@ -131,6 +131,7 @@ namespace GeneXus.Programs
                }
                if ( StringUtil.Len( StringUtil.RTrim( AV10archSalida)) <= 0 )
                {
+                  AV10archSalida = AV17temporal + "\\salidaSql.txt";
                   AV12comando = AV12comando + "\" -o\"" + AV17temporal + "\\salidaSql.txt\"";
                }
                else
