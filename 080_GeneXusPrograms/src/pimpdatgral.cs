@@ -95,9 +95,10 @@ namespace GeneXus.Programs {
          AV43mal = "N";
          AV16Avisos = true;
          AV50correlativo = 0;
-         // Starts each run with no messages. Note that S111 reloads the list from the session, so
-         // messages saved there by an earlier run can reappear.
+         // Starts each run with no messages, and saves the empty list to the session, which S111
+         // reloads from, so messages from an earlier run do not reappear.
          AV48SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV51WebSession.Set("SDTAvisosErrores", AV48SDTAvisosErrores.ToXml(false, true, "", ""));
          AV9ExcelDocument.Open(AV15Archivo);
          // A file that cannot be opened is reported as one error, and the procedure stops with
          // retN = 1 without reading any cell.
@@ -1079,9 +1080,8 @@ namespace GeneXus.Programs {
          if ( AV16Avisos )
          {
             // Order matters here: the list is saved to the session first, the warning is added in
-            // memory, then the list is reloaded from the session. The reload replaces the
-            // in-memory list with the saved copy, so the warning just added does not survive the
-            // reload, while the correlative number is still used up.
+            // memory, then the list is saved again and reloaded from the session. The reload reads
+            // the copy saved after the add, so the warning just added survives the reload.
             AV51WebSession.Set("SDTAvisosErrores", AV48SDTAvisosErrores.ToXml(false, true, "", ""));
             AV49ObservacionesItem = new SdtSDTAvisosErrores_ObservacionesItem(context);
             AV49ObservacionesItem.gxTpr_Linea = AV47row;
@@ -1091,8 +1091,9 @@ namespace GeneXus.Programs {
             AV49ObservacionesItem.gxTpr_Correlativo = AV50correlativo;
             AV48SDTAvisosErrores.gxTpr_Observaciones.Add(AV49ObservacionesItem, 0);
             AV48SDTAvisosErrores.gxTpr_Cantavisos = (short)(AV48SDTAvisosErrores.gxTpr_Cantavisos+1);
-            // This reload runs after the warning was added, so whatever the session held at the
-            // save above becomes the current list again.
+            // This reload runs after the list holding the warning was saved, so the warning and its
+            // count stay in the current list.
+            AV51WebSession.Set("SDTAvisosErrores", AV48SDTAvisosErrores.ToXml(false, true, "", ""));
             AV48SDTAvisosErrores.FromXml(AV51WebSession.Get("SDTAvisosErrores"), null, "", "");
          }
       }
