@@ -117,9 +117,10 @@ namespace GeneXus.Programs
          AV40mal = "N";
          AV18Avisos = true;
          AV30correlativo = 0;
-         // Errors and warnings start empty for each run. The session copy is overwritten once the
-         // summary is next saved.
+         // Errors and warnings start empty for each run. The session copy is reset to the empty
+         // summary as well.
          AV50SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV14WebSession.Set("SDTAvisosErrores", AV50SDTAvisosErrores.ToXml(false, true, "", ""));
          AV8ExcelDocument.Open(AV17Archivo);
          if ( AV8ExcelDocument.ErrCode != 0 )
          {
@@ -780,6 +781,10 @@ namespace GeneXus.Programs
                         }
                      }
                   }
+               }
+               else
+               {
+                  AV12retN = 1;
                }
                // The workbook is released before the session summary is written. Each early return
                // runs cleanup only, without closing the workbook.
