@@ -761,9 +761,8 @@ namespace GeneXus.Programs
 			}
 			pr_default.close(5);
 			// The first lookup is by the numeric value of the cell text. The description lookup
-			// runs only when the first one left AV13TDocObl at 0, so a type found by id whose
-			// TDocObl value is 0 is still looked up again by description.
-			if ( 0 == AV13TDocObl )
+			// runs only when the first one found no type, leaving AV38TDocId at 0.
+			if ( 0 == AV38TDocId )
 			{
 				AV54GXLvl338 = 0;
 				/* Using cursor P00618 */
