@@ -451,7 +451,7 @@ namespace GeneXus.Programs {
 									S111 ();
 									if (returnInSub) { cleanup(); return; }
 								}
-								else if ( ( StringUtil.StrCmp(AV16NiFormal, "N") == 0 ) && ( StringUtil.StrCmp(AV43EdComplAux, "C") != 0 ) )
+								else if ( ( StringUtil.StrCmp(AV16NiFormal, "N") == 0 ) && ( StringUtil.StrCmp(AV43EdComplAux, "C") != 0 ) && ( StringUtil.StrCmp(AV43EdComplAux, "COMPLETO") != 0 ) )
 								{
 									AV51mensaje = "El estado debe ser completo para nivel no formal";
 									S111 ();
@@ -488,6 +488,8 @@ namespace GeneXus.Programs {
 							if ( String.IsNullOrEmpty(StringUtil.RTrim( AV13ExcelDocument.get_Cells(AV57row, (int)(AV40colInsId), 1, 1).Text)) )
 							{
 								AV51mensaje = "Falta indicar 'Institución'";
+								S111 ();
+								if (returnInSub) { cleanup(); return; }
 								AV50mal = "S";
 							}
 							else
@@ -549,7 +551,7 @@ namespace GeneXus.Programs {
 									}
 									else
 									{
-										AV12EdInicio = (short)(AV13ExcelDocument.get_Cells(AV57row, (int)(AV36colEdInicio), 1, 1).Number);
+										AV12EdInicio = (short)(0 != AV36colEdInicio ? AV13ExcelDocument.get_Cells(AV57row, (int)(AV36colEdInicio), 1, 1).Number : 0);
 										AV11EdFinalizacion = (short)(AV13ExcelDocument.get_Cells(AV57row, (int)(AV35colEdFinalizacion), 1, 1).Number);
 										// Start must not be later than end, unless start is 0.
 										// Example: 2015 to 2012 is an error, while an empty start
@@ -699,12 +701,20 @@ namespace GeneXus.Programs {
 							S141 ();
 							if (returnInSub) { cleanup(); return; }
 							A1180NiId = AV17NiId;
-							// The Pais cell is read without checking that the column exists, and
-							// the value is always stored as non-null.
-							GXt_char1 = A1448PaiIdEdu;
-							new edportype(context ).execute(  AV13ExcelDocument.get_Cells(AV57row, (int)(AV62ColPaiIdEdu), 1, 1).Text,  AV13ExcelDocument.get_Cells(AV57row, (int)(AV62ColPaiIdEdu), 1, 1).Type, out  GXt_char1) ;
-							A1448PaiIdEdu = GXt_char1;
-							n1448PaiIdEdu = false;
+							// The Pais cell is read only when the column exists, and the value is
+							// then stored as non-null. Without the column NULL is stored.
+							if ( 0 != AV62ColPaiIdEdu )
+							{
+								GXt_char1 = A1448PaiIdEdu;
+								new edportype(context ).execute(  AV13ExcelDocument.get_Cells(AV57row, (int)(AV62ColPaiIdEdu), 1, 1).Text,  AV13ExcelDocument.get_Cells(AV57row, (int)(AV62ColPaiIdEdu), 1, 1).Type, out  GXt_char1) ;
+								A1448PaiIdEdu = GXt_char1;
+								n1448PaiIdEdu = false;
+							}
+							else
+							{
+								A1448PaiIdEdu = "";
+								n1448PaiIdEdu = true;
+							}
 							AV43EdComplAux = StringUtil.Upper( AV13ExcelDocument.get_Cells(AV57row, (int)(AV34colEdCompl), 1, 1).Text);
 							if ( ( StringUtil.StrCmp(AV43EdComplAux, "C") == 0 ) || ( StringUtil.StrCmp(AV43EdComplAux, "I") == 0 ) || ( StringUtil.StrCmp(AV43EdComplAux, "E") == 0 ) )
 							{
@@ -848,12 +858,22 @@ namespace GeneXus.Programs {
 									A1199EdCntMatAp = (short)(AV13ExcelDocument.get_Cells(AV57row, (int)(AV33colEdCntMatApr), 1, 1).Number);
 									n1199EdCntMatAp = false;
 								}
+								else
+								{
+									A1199EdCntMatAp = 0;
+									n1199EdCntMatAp = false;
+								}
 							}
 							if ( 0 != AV32colEdCargaHoraria )
 							{
 								if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV13ExcelDocument.get_Cells(AV57row, (int)(AV32colEdCargaHoraria), 1, 1).Text)) )
 								{
 									A1189EdCargaHor = (short)(AV13ExcelDocument.get_Cells(AV57row, (int)(AV32colEdCargaHoraria), 1, 1).Number);
+									n1189EdCargaHor = false;
+								}
+								else
+								{
+									A1189EdCargaHor = 0;
 									n1189EdCargaHor = false;
 								}
 							}
