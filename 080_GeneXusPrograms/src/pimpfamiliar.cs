@@ -103,6 +103,7 @@ namespace GeneXus.Programs
 			AV15Avisos = true;
 			AV35correlativo = 0;
 			AV32SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV36WebSession.Set("SDTAvisosErrores", AV32SDTAvisosErrores.ToXml(false, true, "", ""));
 			AV8ExcelDocument.Open(AV14Archivo);
 			if ( AV8ExcelDocument.ErrCode != 0 )
 			{
