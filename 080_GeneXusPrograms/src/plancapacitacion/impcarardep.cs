@@ -310,8 +310,8 @@ namespace GeneXus.Programs.plancapacitacion {
                if ( StringUtil.StrCmp(AV33mal, "S") != 0 )
                {
                   AV28EnBlanco = 0;
-                  // The scan continues while AV28EnBlanco stays 0. It is set to 1 only when none
-                  // of the four lookups succeeds (see the check below).
+                  // The scan continues while AV28EnBlanco stays 0. It is set to 1 only when all
+                  // four cells of a row are 0 (see the check below).
                   while ( AV28EnBlanco == 0 )
                   {
                      AV37row = (int)(AV37row+1);
@@ -466,9 +466,9 @@ namespace GeneXus.Programs.plancapacitacion {
                            }
                         }
                      }
-                     // A row is the end of the data when none of its four values resolves, even if
-                     // its cells are not blank. Any row after that is never checked or updated.
-                     if ( ! AV29HayArea && ! AV30HayCorrelativo && ! AV31HayFuncionario && ! AV40HayDepartamento )
+                     // A row is the end of the data when all four of its cells are 0, as in the
+                     // update pass.
+                     if ( ( AV11FunId == 0 ) && ( AV9FunAl == 0 ) && ( AV18AreaIdRel == 0 ) && ( AV26DeptoIdRel == 0 ) )
                      {
                         AV28EnBlanco = 1;
                      }
@@ -547,13 +547,13 @@ namespace GeneXus.Programs.plancapacitacion {
                         }
                      }
                   }
-                  // Unbinds and closes the workbook before the final session save. This runs only
-                  // when all required columns were found.
-                  AV8ExcelDocument.Unbind();
-                  AV8ExcelDocument.Close();
+                  // Final session save. This runs only when all required columns were found.
                   AV15WebSession.Set("SDTAvisosErrores", AV38SDTAvisosErrores.ToXml(false, true, "", ""));
                }
             }
+            // Unbinds and closes the workbook whether or not the header checks passed.
+            AV8ExcelDocument.Unbind();
+            AV8ExcelDocument.Close();
          }
          cleanup();
       }
