@@ -71,12 +71,12 @@ namespace GeneXus.Programs {
 
       private void executePrivate( )
       {
-         // Only type "N" text that contains ".0" somewhere is changed; all other input is returned
-         // as is. The search is for a substring, so "1.05" also matches and is cut to 1.
-         if ( ( StringUtil.StrCmp(AV9type, "N") == 0 ) && ( StringUtil.StringSearch( AV8texto, ".0", 1) > 0 ) )
+         // Only type "N" text that contains ".0" somewhere and whose value has no fractional part
+         // is changed; all other input is returned as is, so "1.05" stays "1.05".
+         if ( ( StringUtil.StrCmp(AV9type, "N") == 0 ) && ( StringUtil.StringSearch( AV8texto, ".0", 1) > 0 ) && ( NumberUtil.Val( AV8texto, ".") == (long)(NumberUtil.Val( AV8texto, ".")) ) )
          {
-            // Converts with "." as the decimal point and casts to long, which drops the fractional
-            // part: "12.0" gives 12, and "7.09" gives 7.
+            // Converts with "." as the decimal point and casts to long; the fractional part is
+            // zero here: "12.0" gives 12.
             AV11num = (long)(NumberUtil.Val( AV8texto, "."));
             // Formats with width 18 and no decimals, then trims the padding, so "12.0" becomes
             // "12".
