@@ -576,7 +576,7 @@ namespace GeneXus.Programs {
 								}
 								else
 								{
-									if ( ( StringUtil.StrCmp(AV16FunATipo, "FE") == 0 ) || ( ( StringUtil.StrCmp(AV16FunATipo, "NU") == 0 ) && ( StringUtil.StrCmp(AV13FunAMayusculas, "S") == 0 ) ) )
+									if ( ( ( StringUtil.StrCmp(AV16FunATipo, "FE") == 0 ) || ( StringUtil.StrCmp(AV16FunATipo, "NU") == 0 ) ) && ( StringUtil.StrCmp(AV13FunAMayusculas, "S") == 0 ) )
 									{
 										AV47mensaje = "No puede seleccionar mayúsculas para este tipo de atributo";
 										S131 ();
@@ -650,6 +650,12 @@ namespace GeneXus.Programs {
 											if (returnInSub) { cleanup(); return; }
 										}
 									}
+								}
+								else if ( ( ! (0==AV38colInicializar) ) && ( StringUtil.StrCmp(StringUtil.Upper( AV8ExcelDocument.get_Cells(AV52row, AV38colInicializar, 1, 1).Text), "S") == 0 ) )
+								{
+									AV47mensaje = "Falta la columna 'Valor sugerido'";
+									S131 ();
+									if (returnInSub) { cleanup(); return; }
 								}
 							}
 							if ( ! (0==AV38colInicializar) )
