@@ -299,32 +299,6 @@ namespace GeneXus.Programs {
                               if (true) return;
                            }
                         }
-                        else
-                        {
-                           // Action "A" only adds departments. This path reports a conflict when
-                           // the cursor finds an existing department for AV9DptId.
-                           if ( StringUtil.StrCmp(AV14Accion, "A") == 0 )
-                           {
-                              /* Using cursor P00652 */
-                              pr_default.execute(0, new Object[] {AV9DptId});
-                              while ( (pr_default.getStatus(0) != 101) )
-                              {
-                                 A1115DptId = P00652_A1115DptId[0];
-                                 A1113PaiId = P00652_A1113PaiId[0];
-                                 AV27mensaje = "Ya existe un departamento con el código '"+StringUtil.Str( (decimal)(AV9DptId), 3, 0)+"'";
-                                 S134 ();
-                                 if (returnInSub) 
-                                 {
-                                    pr_default.close(0);
-                                    returnInSub = true;
-                                    cleanup();
-                                    if (true) return;
-                                 }
-                                 pr_default.readNext(0);
-                              }
-                              pr_default.close(0);
-                           }
-                        }
                         // Rows reported as missing a code still count toward the five-blank stop.
                         AV24EnBlanco = (short)(AV24EnBlanco+1);
                      }
@@ -333,6 +307,29 @@ namespace GeneXus.Programs {
                         // Any row with a code resets the blank counter. For example, rows 5 to 8
                         // empty followed by row 9 with a code keeps the scan going.
                         AV24EnBlanco = 0;
+                        // Action "A" only adds departments. This path reports a conflict when
+                        // the cursor finds an existing department for AV9DptId.
+                        if ( StringUtil.StrCmp(AV14Accion, "A") == 0 )
+                        {
+                           /* Using cursor P00652 */
+                           pr_default.execute(0, new Object[] {AV9DptId});
+                           while ( (pr_default.getStatus(0) != 101) )
+                           {
+                              A1115DptId = P00652_A1115DptId[0];
+                              A1113PaiId = P00652_A1113PaiId[0];
+                              AV27mensaje = "Ya existe un departamento con el código '"+StringUtil.Str( (decimal)(AV9DptId), 3, 0)+"'";
+                              S134 ();
+                              if (returnInSub) 
+                              {
+                                 pr_default.close(0);
+                                 returnInSub = true;
+                                 cleanup();
+                                 if (true) return;
+                              }
+                              pr_default.readNext(0);
+                           }
+                           pr_default.close(0);
+                        }
                         // A missing name does not skip the country check. One row can produce two
                         // errors.
                         if ( StringUtil.StrCmp(StringUtil.Trim( AV10ExcelDocument.get_Cells(AV31row, (int)(AV18colDptNom), 1, 1).Text), "") == 0 )
