@@ -98,6 +98,7 @@ namespace GeneXus.Programs {
 			AV16Avisos = true;
 			AV21correlativo = 0;
 			((System.Collections.Generic.List<SdtSDTAvisosErrores_ObservacionesItem>)AV32SDTAvisosErrores.gxTpr_Observaciones).Clear();
+			AV13WebSession.Set("SDTAvisosErrores", AV32SDTAvisosErrores.ToXml(false, true, "", ""));
 			// An open failure is recorded as an error. The report is then saved to the session and
 			// the procedure returns 1 without reading any cells.
 			AV8ExcelDocument.Open(AV15Archivo);
@@ -240,52 +241,48 @@ namespace GeneXus.Programs {
 								if (true) return;
 							}
 						}
-						else
-						{
-							// This branch only runs when the code cell is empty, so comparing the
-							// code with "O" cannot match here. Reserved codes in filled rows are
-							// not rejected by this pass.
-							if ( StringUtil.StrCmp(AV10InsId, "O") == 0 )
-							{
-								AV28mensaje = "No se permite crear institución con el código 'O' porque está reservado";
-								S111 ();
-								if ( returnInSub )
-								{
-									cleanup();
-									if (true) return;
-								}
-							}
-							else
-							{
-								if ( StringUtil.StrCmp(AV14Accion, "A") == 0 )
-								{
-									/* Using cursor P006B2 */
-									pr_default.execute(0, new Object[] {AV10InsId});
-									// The cursor is used as a "for first": it breaks after one
-									// match, so each duplicate code adds at most one error.
-									while ( (pr_default.getStatus(0) != 101) )
-									{
-										A1173InsId = P006B2_A1173InsId[0];
-										AV28mensaje = "Ya existe una institución con el código '" + AV10InsId + "'";
-										S111 ();
-										if ( returnInSub )
-										{
-											pr_default.close(0);
-											cleanup();
-											if (true) return;
-										}
-										/* Exiting from a For First loop. */
-										if (true) break;
-									}
-									pr_default.close(0);
-								}
-							}
-						}
 						AV23EnBlanco = (short)(AV23EnBlanco+1);
 					}
 					else
 					{
 						AV23EnBlanco = 0;
+						// Filled codes are checked against the reserved code "O" and, when
+						// appending, against existing institutions.
+						if ( StringUtil.StrCmp(AV10InsId, "O") == 0 )
+						{
+							AV28mensaje = "No se permite crear institución con el código 'O' porque está reservado";
+							S111 ();
+							if ( returnInSub )
+							{
+								cleanup();
+								if (true) return;
+							}
+						}
+						else
+						{
+							if ( StringUtil.StrCmp(AV14Accion, "A") == 0 )
+							{
+								/* Using cursor P006B2 */
+								pr_default.execute(0, new Object[] {AV10InsId});
+								// The cursor is used as a "for first": it breaks after one
+								// match, so each duplicate code adds at most one error.
+								while ( (pr_default.getStatus(0) != 101) )
+								{
+									A1173InsId = P006B2_A1173InsId[0];
+									AV28mensaje = "Ya existe una institución con el código '" + AV10InsId + "'";
+									S111 ();
+									if ( returnInSub )
+									{
+										pr_default.close(0);
+										cleanup();
+										if (true) return;
+									}
+									/* Exiting from a For First loop. */
+									if (true) break;
+								}
+								pr_default.close(0);
+							}
+						}
 						if ( StringUtil.StrCmp(StringUtil.Trim( AV8ExcelDocument.get_Cells(AV31row, (int)(AV18colInsDesc), 1, 1).Text), "") == 0 )
 						{
 							AV28mensaje = "Falta indicar 'Descripción'";
@@ -395,6 +392,10 @@ namespace GeneXus.Programs {
 						}
 					}
 				}
+			}
+			if ( StringUtil.StrCmp(AV27mal, "S") == 0 )
+			{
+				AV11retN = 1;
 			}
 			AV8ExcelDocument.Unbind();
 			AV8ExcelDocument.Close();
