@@ -100,6 +100,7 @@ namespace GeneXus.Programs {
 			AV20correlativo = 0 ;
 			// Clears the list before Open so an open failure reports only its own message.
 			AV31SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV12WebSession.Set("SDTAvisosErrores", AV31SDTAvisosErrores.ToXml(false, true, "", ""));
 			AV8ExcelDocument.Open(AV14Archivo);
 			if ( AV8ExcelDocument.ErrCode != 0 )
 			{
@@ -205,32 +206,28 @@ namespace GeneXus.Programs {
 							S111 ();
 							if (returnInSub) { cleanup(); return; }
 						}
-						else
-						{
-							// With action "A" this queries by the blank name, so it only reports
-							// existing exams whose name is blank.
-							if ( StringUtil.StrCmp(AV13Accion, "A") == 0 )
-							{
-								/* Using cursor P006C2 */
-								pr_default.execute(0, new Object[] {AV34IDIEDesc});
-								while ( (pr_default.getStatus(0) != 101) )
-								{
-									A1208IDIEDesc = P006C2_A1208IDIEDesc[0];
-									A1207IDIEId = P006C2_A1207IDIEId[0];
-									n1207IDIEId = P006C2_n1207IDIEId[0];
-									AV27mensaje = "Ya existe un examen con el nombre '" + AV34IDIEDesc + "'";
-									S111 ();
-									if (returnInSub) { pr_default.close(0); cleanup(); return; }
-									pr_default.readNext(0);
-								}
-								pr_default.close(0);
-							}
-						}
 						AV22EnBlanco = (short)(AV22EnBlanco+1);
 					}
 					else
 					{
 						AV22EnBlanco = 0;
+						// With action "A" this reports existing exams with the same name.
+						if ( StringUtil.StrCmp(AV13Accion, "A") == 0 )
+						{
+							/* Using cursor P006C2 */
+							pr_default.execute(0, new Object[] {AV34IDIEDesc});
+							while ( (pr_default.getStatus(0) != 101) )
+							{
+								A1208IDIEDesc = P006C2_A1208IDIEDesc[0];
+								A1207IDIEId = P006C2_A1207IDIEId[0];
+								n1207IDIEId = P006C2_n1207IDIEId[0];
+								AV27mensaje = "Ya existe un examen con el nombre '" + AV34IDIEDesc + "'";
+								S111 ();
+								if (returnInSub) { pr_default.close(0); cleanup(); return; }
+								pr_default.readNext(0);
+							}
+							pr_default.close(0);
+						}
 						if ( StringUtil.StrCmp(StringUtil.Trim( AV8ExcelDocument.get_Cells(AV30row, AV33colIDIId, 1, 1).Text), "") == 0 )
 						{
 							AV27mensaje = "Falta indicar 'Idioma'";
