@@ -338,9 +338,12 @@ namespace GeneXus.Programs {
                   GXt_char1 = A1225MedIDesc;
                   new GeneXus.Programs.edportype(context ).execute(  AV8ExcelDocument.get_Cells(AV29row, AV16colMedIDesc, 1, 1).Text,  AV8ExcelDocument.get_Cells(AV29row, AV16colMedIDesc, 1, 1).Type, out  GXt_char1) ;
                   A1225MedIDesc = GXt_char1;
-                  GXt_char1 = A1226MedITelef;
-                  new GeneXus.Programs.edportype(context ).execute(  AV8ExcelDocument.get_Cells(AV29row, AV18colMedITelef, 1, 1).Text,  AV8ExcelDocument.get_Cells(AV29row, AV18colMedITelef, 1, 1).Type, out  GXt_char1) ;
-                  A1226MedITelef = GXt_char1;
+                  if ( ! ( 0 == AV18colMedITelef ) )
+                  {
+                     GXt_char1 = A1226MedITelef;
+                     new GeneXus.Programs.edportype(context ).execute(  AV8ExcelDocument.get_Cells(AV29row, AV18colMedITelef, 1, 1).Text,  AV8ExcelDocument.get_Cells(AV29row, AV18colMedITelef, 1, 1).Type, out  GXt_char1) ;
+                     A1226MedITelef = GXt_char1;
+                  }
                   // The phone is always sent as non-null. An empty phone cell is stored as a
                   // value, not NULL.
                   n1226MedITelef = false ;
@@ -362,6 +365,10 @@ namespace GeneXus.Programs {
                   }
                }
             }
+         }
+         if ( StringUtil.StrCmp(AV25mal, "S") == 0 )
+         {
+            AV9retN = 1 ;
          }
          AV8ExcelDocument.Unbind();
          AV8ExcelDocument.Close();
