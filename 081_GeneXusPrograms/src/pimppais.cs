@@ -227,33 +227,30 @@ namespace GeneXus.Programs {
 								return;
 							}
 						}
-						else
-						{
-							if ( StringUtil.StrCmp(AV13Accion, "A") == 0 )
-							{
-								/* Using cursor P00662 */
-								pr_default.execute(0, new Object[] {AV10PaiId});
-								while ( (pr_default.getStatus(0) != 101) )
-								{
-									A1113PaiId = P00662_A1113PaiId[0];
-									AV24mensaje = "Ya existe un país con el código '"+AV10PaiId+"'";
-									S134( ) ;
-									if ( returnInSub )
-									{
-										pr_default.close(0);
-										cleanup();
-										return;
-									}
-									if (true) break;
-									pr_default.readNext(0);
-								}
-								pr_default.close(0);
-							}
-						}
 						AV21EnBlanco = (short)(AV21EnBlanco+1);
 						continue;
 					}
 					AV21EnBlanco = 0;
+					if ( StringUtil.StrCmp(AV13Accion, "A") == 0 )
+					{
+						/* Using cursor P00662 */
+						pr_default.execute(0, new Object[] {AV10PaiId});
+						while ( (pr_default.getStatus(0) != 101) )
+						{
+							A1113PaiId = P00662_A1113PaiId[0];
+							AV24mensaje = "Ya existe un país con el código '"+AV10PaiId+"'";
+							S134( ) ;
+							if ( returnInSub )
+							{
+								pr_default.close(0);
+								cleanup();
+								return;
+							}
+							if (true) break;
+							pr_default.readNext(0);
+						}
+						pr_default.close(0);
+					}
 					/*#####################################################
 					#	NOMBRE
 					######################################################*/
@@ -285,6 +282,10 @@ namespace GeneXus.Programs {
 				{
 					context.RollbackDataStores("pimppais",pr_default);
 				}
+			}
+			if ( StringUtil.StrCmp(AV23mal, "S") == 0 )
+			{
+				AV11retN = 1;
 			}
 			/*#####################################################
 			#	RECORRE REGISTROS PARA AGREGAR O ACTUALIZAR
@@ -319,6 +320,14 @@ namespace GeneXus.Programs {
 					{
 						context.Gx_err = 1;
 						Gx_emsg = context.GetMessage( "GXM_noupdate", "");
+						AV24mensaje = "Ya existe un país con el código '"+AV10PaiId+"'";
+						S134( ) ;
+						if ( returnInSub )
+						{
+							cleanup();
+							return;
+						}
+						AV11retN = 1;
 					}
 					else
 					{
