@@ -331,37 +331,32 @@ namespace GeneXus.Programs {
                            if (true) return;
                         }
                      }
-                     else
-                     {
-                        // This check only runs when the code cell is 0 and the other cells are
-                        // empty, so it looks up code 0, not the code of a filled row.
-                        if ( StringUtil.StrCmp(AV14Accion, "A") == 0 )
-                        {
-                           /* Using cursor P00632 */
-                           pr_default.execute(0, new Object[] {AV10LclId});
-                           while ( (pr_default.getStatus(0) != 101) )
-                           {
-                              A1117LclId = P00632_A1117LclId[0];
-                              AV29mensaje = "Ya existe una localidad con el código '" + StringUtil.Str( (decimal)(AV10LclId), 6, 0) + "'";
-                              /* Execute user subroutine: 'CARGAR MENSAJES ERROR' */
-                              S134 ();
-                              if ( returnInSub )
-                              {
-                                 pr_default.close(0);
-                                 cleanup();
-                                 if (true) return;
-                              }
-                              /* Exit For each command. Update data (if necessary), close cursors & exit. */
-                              if (true) break;
-                           }
-                           pr_default.close(0);
-                        }
-                     }
                      AV26EnBlanco = (short)(AV26EnBlanco+1);
                   }
                   else
                   {
                      AV26EnBlanco = 0;
+                     if ( StringUtil.StrCmp(AV14Accion, "A") == 0 )
+                     {
+                        /* Using cursor P00632 */
+                        pr_default.execute(0, new Object[] {AV10LclId});
+                        while ( (pr_default.getStatus(0) != 101) )
+                        {
+                           A1117LclId = P00632_A1117LclId[0];
+                           AV29mensaje = "Ya existe una localidad con el código '" + StringUtil.Str( (decimal)(AV10LclId), 6, 0) + "'";
+                           /* Execute user subroutine: 'CARGAR MENSAJES ERROR' */
+                           S134 ();
+                           if ( returnInSub )
+                           {
+                              pr_default.close(0);
+                              cleanup();
+                              if (true) return;
+                           }
+                           /* Exit For each command. Update data (if necessary), close cursors & exit. */
+                           if (true) break;
+                        }
+                        pr_default.close(0);
+                     }
                      if ( StringUtil.StrCmp(StringUtil.Trim( AV9ExcelDocument.get_Cells(AV32row, AV20colLclNom, 1, 1).Text), "") == 0 )
                      {
                         AV29mensaje = "Falta indicar 'Nombre'";
@@ -1039,10 +1034,9 @@ namespace GeneXus.Programs {
          new ParDef("@AV24DptIdAux",GXType.Int16,4,0)
          };
          Object[] prmP00638;
-         // The department name parameter is only 4 characters long, so longer names are passed cut
-         // to that length.
+         // The department name parameter is 30 characters long, the length of DptNom.
          prmP00638 = new Object[] {
-         new ParDef("@AV23Departamento",GXType.NChar,4,0)
+         new ParDef("@AV23Departamento",GXType.NChar,30,0)
          };
          Object[] prmP00639;
          prmP00639 = new Object[] {
