@@ -113,9 +113,9 @@ namespace GeneXus.Programs {
                }
                else
                {
-                  // When "**" is present, only the text before it is compared, and the next line
-                  // is cut to the same length, so lines that differ only after the marker are
-                  // counted as one.
+                  // When "**" is present, only the text before it is compared, and the next line,
+                  // when it holds the marker at the same place, is cut to the same length, so
+                  // lines that differ only after the marker are counted as one.
                   AV17Pos = (short)(StringUtil.StringSearch( AV15linea, "**", 1));
                   if ( AV17Pos > 0 )
                   {
@@ -128,7 +128,7 @@ namespace GeneXus.Programs {
                      AV18Texto = StringUtil.Substring( AV15linea, 1, AV17Pos);
                      // The last line has no next line, so its comparison text is empty and its
                      // group is always written out.
-                     if ( AV14indice < AV16lineas.Count )
+                     if ( ( AV14indice < AV16lineas.Count ) && ( StringUtil.StringSearch( AV16lineas.GetString(AV14indice+1), "**", 1) == AV17Pos+1 ) )
                      {
                         AV20TextoSig = StringUtil.Substring( AV16lineas.GetString(AV14indice+1), 1, AV17Pos);
                      }
