@@ -63,9 +63,9 @@ namespace GeneXus.Programs
          objpborraextension.initialize();
          // Runs on a thread-pool copy. The result stays on that copy, so after this returns the
          // caller's arguments still hold their input values.
+         aP0_path=objpborraextension.AV8path;
+         aP1_pathSE=objpborraextension.AV9pathSE;
          ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback( executePrivateCatch )), objpborraextension);
-         aP0_path=this.AV8path;
-         aP1_pathSE=this.AV9pathSE;
       }
 
       private void executePrivateCatch( Object stateInfo )
@@ -85,6 +85,7 @@ namespace GeneXus.Programs
       {
          // Scans the whole string with 1-based positions. A later dot overwrites an earlier one,
          // so only the last dot counts. Example: "a.b.txt" gives 4.
+         AV11ultPunto = 0;
          AV10i = 1;
          while ( AV10i <= StringUtil.Len( AV8path) )
          {
