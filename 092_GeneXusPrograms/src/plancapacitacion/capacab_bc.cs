@@ -335,6 +335,7 @@ namespace GeneXus.Programs.plancapacitacion {
 		{
 			/* 'AUDITORIA' Routine */
 			returnInSub = false;
+			AV11AudDescripcion = "";
 			// Only fields whose value changed are listed, separated by commas. For example, a
 			// change of name and end date produces " Nombre = X, Fecha de fin = dd/mm/yy".
 			if ( StringUtil.StrCmp(AV7ACapaCabNom, A1513CapaCabNom) != 0 )
