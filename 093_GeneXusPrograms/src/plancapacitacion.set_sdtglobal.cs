@@ -71,8 +71,8 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// Runs on a thread-pool thread using a fresh instance that copies this context's
-      /// configuration. The ref argument is set back to this instance's value, not to a result from
-      /// the worker.
+      /// configuration. The ref argument is set back to the value handed to the worker instance, not
+      /// to a result from the worker.
       /// </summary>
       public void executeSubmit( ref SdtsdtGlobal aP0_SdtGlobal )
       {
@@ -82,7 +82,7 @@ namespace GeneXus.Programs {
          objset_sdtglobal.context.SetSubmitInitialConfig(context);
          objset_sdtglobal.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objset_sdtglobal);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )
