@@ -371,7 +371,7 @@ namespace GeneXus.Programs.plancapacitacion {
                GX_msglist.addItem(context.GetMessage( "GXM_lock", new   object[]  {"CapacExt"}), "RecordIsLocked", 1, "");
                AnyError = 1;
             }
-            else if ( (pr_default.getStatus(0) != 101) && ( ( Z1580CapacFecCr != BC004Y2_A1580CapacFecCr[0] ) || ( Z1581CapacFecUl != BC004Y2_A1581CapacFecUl[0] ) || ( StringUtil.StrCmp(Z1578CapacExtNo, BC004Y2_A1578CapacExtNo[0]) != 0 ) || ( StringUtil.StrCmp(Z1579CapacOrige, BC004Y2_A1579CapacOrige[0]) != 0 ) ) )
+            else if ( (pr_default.getStatus(0) == 101) || ( ( Z1580CapacFecCr != BC004Y2_A1580CapacFecCr[0] ) || ( Z1581CapacFecUl != BC004Y2_A1581CapacFecUl[0] ) || ( StringUtil.StrCmp(Z1578CapacExtNo, BC004Y2_A1578CapacExtNo[0]) != 0 ) || ( StringUtil.StrCmp(Z1579CapacOrige, BC004Y2_A1579CapacOrige[0]) != 0 ) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_waschg", new   object[]  {"CapacExt"}), "RecordWasChanged", 1, "");
                AnyError = 1;
