@@ -162,6 +162,7 @@ namespace GeneXus.Programs.plancapacitacion {
 		{
 			/* 'INCLUIR AUDITORIA' Routine */
 			returnInSub = false;
+			AV10AudDescripcion = "";
 			// The audit text names only the fields whose value differs from the loaded one. If
 			// neither changed, the description stays empty and an audit call is still made with
 			// that text.
