@@ -47,7 +47,7 @@ namespace GeneXus.Programs {
 			// The work runs on a pool thread with the caller's culture carried over, so this
 			// method returns before the session is written.
 			System.Threading.ThreadPool.QueueUserWorkItem(GeneXus.Procedure.GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),stub);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=stub.AV8SdtGlobal;
 		}
 
 		private void executePrivateCatch( object stateInfo )
