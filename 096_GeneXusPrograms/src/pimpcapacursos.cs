@@ -142,10 +142,9 @@ namespace GeneXus.Programs
 			{
 				if ( ! ( AV41Puntero > StringUtil.Len( AV37Linea) ) )
 				{
-					// The header row is always split with ";" and "." no matter which separators
-					// the caller passed; only the data rows below use AV43sepcampo and
-					// AV44sepDeci.
-					new campotxt(context ).execute(  AV37Linea, ref  AV41Puntero, ";", ".", out  AV11aux, out  AV45tipo) ;
+					// The header row is split with the same separators, AV43sepcampo and
+					// AV44sepDeci, as the data rows below.
+					new campotxt(context ).execute(  AV37Linea, ref  AV41Puntero, AV43sepcampo, AV44sepDeci, out  AV11aux, out  AV45tipo) ;
 					AV46VecCampos[AV32i-1][0] = AV11aux;
 					// Only these four names count as required, and the match here is
 					// case-sensitive, unlike the mapping step below.
@@ -509,8 +508,8 @@ namespace GeneXus.Programs
 			else if ( AV15caso == 9 )
 			{
 				AV19CurDocId = (short)(NumberUtil.Val( AV11aux, "."));
-				// The document code is compared with the value 4, not with a number of digits.
-				if ( ! ( AV19CurDocId <= 4 ) )
+				// The limit is four digits, the same width as the CurDocId cursor parameter.
+				if ( ! ( AV19CurDocId <= 9999 ) )
 				{
 					Gx_msg = "largo de campo 9 no válido";
 					S121 ();
