@@ -147,6 +147,10 @@ namespace GeneXus.Programs.plancapacitacion {
          {
             AV10AudDescripcion = "Modifica capacitador externo " + StringUtil.Trim( A1499CapaDesc);
          }
+         else
+         {
+            AV10AudDescripcion = "Modifica capacitador externo " + StringUtil.Trim( StringUtil.Str( (decimal)(A1498CapaId), 9, 0)) + "-" + StringUtil.Trim( A1499CapaDesc);
+         }
          GXt_int1 = 14;
          new GeneXus.Programs.auditoria(context ).execute( ref  GXt_int1, ref  AV10AudDescripcion) ;
       }
