@@ -255,6 +255,12 @@ namespace GeneXus.Programs.plancapacitacion {
          AssignAttri("", false, "AV22FunAdmObr", AV22FunAdmObr);
          AV28FunMenJor = "";
          AssignAttri("", false, "AV28FunMenJor", AV28FunMenJor);
+         AV21FunActEgrAnt = AV20FunActEgr;
+         AssignAttri("", false, "AV21FunActEgrAnt", AV21FunActEgrAnt);
+         AV23FunAdmObrAnt = AV22FunAdmObr;
+         AssignAttri("", false, "AV23FunAdmObrAnt", AV23FunAdmObrAnt);
+         AV29FunMenJorAnt = AV28FunMenJor;
+         AssignAttri("", false, "AV29FunMenJorAnt", AV29FunMenJorAnt);
          AV48comenzando = "";
          AssignAttri("", false, "AV48comenzando", AV48comenzando);
          AV50persona = 0;
