@@ -1390,7 +1390,7 @@ namespace GeneXus.Programs.plancapacitacion {
             GxWebStd.gx_hidden_field( context, sPrefix+"gxhash_vCARPETAADJUNTOS", GetSecureSignedToken( sPrefix, StringUtil.RTrim( context.localUtil.Format( AV11carpetaAdjuntos, "")), context));
             AV22respuesta = "";
             AssignAttri(sPrefix, false, "AV22respuesta", AV22respuesta);
-            AV9CapaCabId = 0;
+            AV9CapaCabId = AV10CapaCabIdAux;
             AssignAttri(sPrefix, false, edtavCapacabid_Internalname, StringUtil.LTrimStr( (decimal)(AV9CapaCabId), 10, 0));
             AV15DocAdjCur = "";
             AssignAttri(sPrefix, false, edtavDocadjcur_Internalname, AV15DocAdjCur);
