@@ -97,9 +97,9 @@ namespace GeneXus.Programs
          AV17pvalor = "";
          if ( context.FileExists( AV11ini) != 0 )
          {
-            // The file is opened as delimited text with comma and quote settings. Each line is
-            // then read whole as one text field of up to 1024 characters.
-            AV8retN = (short)(context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", ""));
+            // The file is opened as delimited text with a line break as field delimiter and quote
+            // settings. Each line is then read whole as one text field of up to 1024 characters.
+            AV8retN = (short)(context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", ""));
             AV8retN = (short)(context.FileIOInstance.dfrnext());
             while ( AV8retN == 0 )
             {
