@@ -154,9 +154,9 @@ namespace GeneXus.Programs {
          {
             if ( AV48Puntero <= StringUtil.Len( AV44Linea) )
             {
-               // Header cells are always split with ";" and "." as the separators. The caller's
-               // field and decimal separators apply only to data rows.
-               new campotxt(context ).execute(  AV44Linea, ref  AV48Puntero,  ";",  ".", out  AV11aux, out  AV52tipo) ;
+               // Header cells are split with the caller's field and decimal separators, the same
+               // as data rows.
+               new campotxt(context ).execute(  AV44Linea, ref  AV48Puntero,  AV50sepcampo,  AV51sepDeci, out  AV11aux, out  AV52tipo) ;
                AV53VecCampos[AV39i-1][0] = AV11aux;
                // Each of the four mandatory names adds one to the count, and so does a repeat of
                // one. A header that lists "Orden" four times also reaches 4.
@@ -193,7 +193,7 @@ namespace GeneXus.Programs {
             // Header names are matched to the known fields without regard to case. The field's
             // 1-based position becomes the column's code, for example "orden" maps to 14. A name
             // that isn't found maps to 0.
-            while ( StringUtil.StrCmp(StringUtil.Upper( AV53VecCampos[AV39i-1][0]), StringUtil.Upper( AV54Vector[AV40j-1][0])) != 0 )
+            while ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Upper( AV53VecCampos[AV39i-1][0])), StringUtil.Trim( StringUtil.Upper( AV54Vector[AV40j-1][0]))) != 0 )
             {
                AV40j = (short)(AV40j+1);
                if ( AV40j > 21 )
