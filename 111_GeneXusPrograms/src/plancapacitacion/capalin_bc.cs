@@ -265,6 +265,7 @@ namespace GeneXus.Programs.plancapacitacion {
       {
          /* 'AUDITORIA.UPD' Routine */
          returnInSub = false;
+         AV18AudDescripcion = "";
          // The comma is added only when text already exists, so the first change has no leading
          // comma.
          if ( AV16ACurId != A1502CurId )
