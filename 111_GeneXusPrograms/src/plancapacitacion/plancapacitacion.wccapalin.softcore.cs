@@ -165,6 +165,7 @@ namespace GeneXus.Programs.plancapacitacion {
 			{
 				AV31Cancela = "S";
 				GX_msglist.addItem(Gx_msg);
+				return ;
 			}
 			// The import expects ";" between fields and "," as decimal mark, matching the
 			// converter's text output.
@@ -174,8 +175,8 @@ namespace GeneXus.Programs.plancapacitacion {
 			// before the call and pushed back to the client.
 			AV41ArchivoServidor = AV39ArchAux;
 			AssignAttri(sPrefix, false, "AV41ArchivoServidor", AV41ArchivoServidor);
-			// AV31Cancela is an out parameter here, so the "S" set after a failed conversion is
-			// overwritten; only this import's result decides which branch runs below.
+			// AV31Cancela is an out parameter here; only this import's result decides which
+			// branch runs below.
 			new GeneXus.Programs.pimpcursoplancapa(context ).execute(  AV41ArchivoServidor, ref  AV38ErrImpPath,  AV42SepCampo,  AV43SepDeci,  AV55MiCapaCabId, out  AV31Cancela) ;
 			AssignAttri(sPrefix, false, "AV38ErrImpPath", AV38ErrImpPath);
 			// The error report path is sent with a signed hash so the value posted back can be
