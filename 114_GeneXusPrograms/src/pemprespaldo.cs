@@ -285,7 +285,7 @@ namespace GeneXus.Programs
 				{
 					new pmsgerremp(context ).execute(  1,  AV51retMsg, "", "") ;
 					AV50ret = 1;
-					new dir(context ).execute(  3,  AV26carpetaClienteAux, out  AV11retN) ;
+					new dir(context ).execute(  3,  AV26carpetaClienteAux, out  AV52retorno) ;
 				}
 				else
 				{
@@ -293,7 +293,7 @@ namespace GeneXus.Programs
 					{
 						new pmsgerremp(context ).execute(  3,  AV51retMsg,  AV29carpetaServidor,  AV27carpetaDatos) ;
 						AV50ret = 1;
-						new dir(context ).execute(  3,  AV26carpetaClienteAux, out  AV11retN) ;
+						new dir(context ).execute(  3,  AV26carpetaClienteAux, out  AV52retorno) ;
 					}
 				}
 			}
