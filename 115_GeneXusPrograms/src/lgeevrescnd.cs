@@ -249,7 +249,7 @@ namespace GeneXus.Programs {
             new pgetfunapenom(context ).execute( A1273EvOFunId, out  GXt_char4) ;
             AV10AudDescripcion = AV10AudDescripcion + ", Evaluador = " + GXt_char2 + ", CoEvaluador = " + GXt_char3 + ", Evaluado = " + GXt_char4;
             GXt_char4 = AV10AudDescripcion;
-            new pgetcocnom(context ).execute( A1253CoCId, out  GXt_char4) ;
+            new pgetcocnom(context ).execute( A1417CoCId1, out  GXt_char4) ;
             GXt_char3 = AV10AudDescripcion;
             new pgetconenom(context ).execute( A1243ConEId, out  GXt_char3) ;
             AV10AudDescripcion = AV10AudDescripcion + ", Competencia = " + GXt_char4 + ", Escala = " + GXt_char3;
@@ -279,7 +279,7 @@ namespace GeneXus.Programs {
             new pgetfunapenom(context ).execute( A1273EvOFunId, out  GXt_char2) ;
             AV10AudDescripcion = AV10AudDescripcion + ", Evaluador = " + GXt_char4 + ", CoEvaluador = " + GXt_char3 + ", Evaluado = " + GXt_char2;
             GXt_char4 = AV10AudDescripcion;
-            new pgetcocnom(context ).execute( A1253CoCId, out  GXt_char4) ;
+            new pgetcocnom(context ).execute( A1417CoCId1, out  GXt_char4) ;
             GXt_char3 = AV10AudDescripcion;
             new pgetconenom(context ).execute( A1243ConEId, out  GXt_char3) ;
             AV10AudDescripcion = AV10AudDescripcion + ", Competencia = " + GXt_char4 + ", Escala = " + GXt_char3;
