@@ -150,7 +150,7 @@ namespace GeneXus.Programs {
                AV9Incompleta = true;
             }
          }
-         if ( AV44Tieneevcomentar == Convert.ToDecimal( 1) )
+         if ( AV13TieneObser == 1 )
          {
             if ( String.IsNullOrEmpty(StringUtil.RTrim( AV22EvRObs)) )
             {
