@@ -17,8 +17,8 @@ namespace GeneXus.Programs
    public partial class resulevalext_u : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
       /// <summary>
-      /// The refresh guard makes this routine run only once per request, even if refresh is
-      /// triggered more than once.
+      /// The refresh guard makes this routine run only once per request, unless an event that
+      /// changes the page data clears the guard before requesting another refresh.
       /// </summary>
       protected void E144O2( )
       {
@@ -469,6 +469,7 @@ namespace GeneXus.Programs
          // The selector returns its choice into AV99EVCFunId and AV101CarId. The refresh then
          // redraws the page with the new employee.
          context.PopUp(formatLink("selfuncionario.aspx") + "?" + UriEncrypt64( GXEncryptionTmp +Crypto.CheckSum(GXEncryptionTmp,6), GXKey), new Object[] {"AV99EVCFunId","AV101CarId"});
+         gx_refresh_fired = false;
          context.DoAjaxRefresh();
       }
 
