@@ -272,7 +272,7 @@ namespace GeneXus.Programs {
 			// shows "Incompleta". Any other value is rounded to a whole number and shown with a
 			// percent sign, so 87.6 becomes "88%". This text must be set before the edit link on
 			// 279 is built, because that link carries it.
-			if ( A1295EvCalifAEv <= Convert.ToDecimal( -2 ) )
+			if ( AV8EvCalifAEval <= Convert.ToDecimal( -2 ) )
 			{
 				AV83Puntaje = "";
 				AssignAttri("", false, "AV83Puntaje", AV83Puntaje);
@@ -283,7 +283,7 @@ namespace GeneXus.Programs {
 			}
 			else
 			{
-				if ( A1295EvCalifAEv == Convert.ToDecimal( -1 ) )
+				if ( AV8EvCalifAEval == Convert.ToDecimal( -1 ) )
 				{
 					AV83Puntaje = "Incompleta";
 					AssignAttri("", false, "AV83Puntaje", AV83Puntaje);
@@ -291,7 +291,7 @@ namespace GeneXus.Programs {
 				}
 				else
 				{
-					AV83Puntaje = StringUtil.Str( NumberUtil.Round( A1295EvCalifAEv, 0), 10, 0) + "%";
+					AV83Puntaje = StringUtil.Str( NumberUtil.Round( AV8EvCalifAEval, 0), 10, 0) + "%";
 					AssignAttri("", false, "AV83Puntaje", AV83Puntaje);
 					GxWebStd.gx_hidden_field( context, "gxhash_vPUNTAJE", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV83Puntaje, "")), context));
 				}
