@@ -92,9 +92,9 @@ namespace GeneXus.Programs {
 			// "clave".
 			AV18pclaveAux = StringUtil.Lower( AV16pclave);
 			AV17pvalor = "";
-			// A result of 0 from FileExists is taken to mean the file is present. Any other value
+			// A nonzero result from FileExists is taken to mean the file is present. A result of 0
 			// gives retN 1 without opening the file.
-			if ( context.FileExists( AV11ini) == 0 )
+			if ( context.FileExists( AV11ini) != 0 )
 			{
 				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
