@@ -107,7 +107,7 @@ namespace GeneXus.Programs
 			new vgrabatxt(context ).execute( ref  AV18cmdPath, ref  AV14comando) ;
 			AV16retN = (short)(GXUtil.Shell(AV18cmdPath, 1, 0));
 			AV17file.Source = AV15nomarch;
-			if ( ! AV17file.Exists() )
+			if ( ! AV17file.Exists() || ( AV16retN != 0 ) )
 			{
 				AV8error = 1;
 				cleanup();
