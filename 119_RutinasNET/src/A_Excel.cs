@@ -125,6 +125,12 @@ namespace RutinasNET {
                 }
                 DefineFormato();
                 sh.GetRow(currentRow).GetCell(currentCol).SetCellValue(valor); // valor
+                if (valor.Hour == 0 && valor.Minute == 0 && valor.Second == 0) {
+                    sh.GetRow(currentRow).GetCell(currentCol).CellStyle = styleFecha;
+                }
+                else {
+                    sh.GetRow(currentRow).GetCell(currentCol).CellStyle = styleFechaHora;
+                }
                 currentCol++;
             }
             catch (Exception e) {
