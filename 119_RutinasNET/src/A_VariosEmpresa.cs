@@ -98,7 +98,11 @@ namespace RutinasNET {
                         }
                         dr2.Close();
                     }
-                    catch (Exception) {}
+                    catch (Exception) {
+                        if (dr2 != null && !dr2.IsClosed) {
+                            dr2.Close();
+                        }
+                    }
                     // Errors reading PARAMETR, such as a database with no such table, are ignored
                     // and leave aplicacion empty, so that database matches neither branch.
                     if (aplicacion == "GEN") {
@@ -148,6 +152,12 @@ namespace RutinasNET {
                     }
                 }
                 dr.Close();
+                if (cn != null && cn.State != System.Data.ConnectionState.Closed) {
+                    cn.Close();
+                }
+                if (cnBaseDatos != null && cnBaseDatos.State != System.Data.ConnectionState.Closed) {
+                    cnBaseDatos.Close();
+                }
             }
             catch (Exception) {
                 ret = 1;
@@ -211,6 +221,7 @@ namespace RutinasNET {
                 else {
                     es = "N";
                 }
+                cn.Close();
             }
             catch (Exception) {
                 // ret stays 0 on this path, so callers must test es for "E" as well as ret.
