@@ -100,10 +100,11 @@ namespace RutinasNET
         /// <param name="argumentos">Argumentos del proceso a ejecutar</param>
         public static void EjecutaProceso(string programa, string argumentos)
         {
-            // Output is redirected but never read, so a child that writes more than the pipe
-            // buffer can block while WaitForExit waits forever.
+            // Output is redirected and read to the end before waiting, so the child never
+            // stays blocked on a full pipe buffer.
             Process pr = new Process { StartInfo = new ProcessStartInfo { FileName = programa, Arguments = argumentos, UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true } };
             pr.Start();
+            pr.StandardOutput.ReadToEnd();
             pr.WaitForExit();
         }
 
