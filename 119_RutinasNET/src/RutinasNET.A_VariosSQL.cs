@@ -8,6 +8,14 @@ namespace RutinasNET
 
     public class A_VariosSQL
     {
+        private static string Credenciales(string usuarioBD, string claveBD)
+        {
+            SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder();
+            csb.UserID = usuarioBD ?? "";
+            csb.Password = claveBD ?? "";
+            return csb.ConnectionString;
+        }
+
         /// <summary>
         /// Prueba conexión al servidor a la base master del servidor para que aparezca en monitor de actividad de SQL
         /// </summary>
@@ -29,7 +37,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=" + BaseDatos + ";User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=" + BaseDatos + ";" + Credenciales(usuarioBD, claveBD) + ";";
             }
 
             SqlConnection con = new SqlConnection(connetionString);
@@ -96,7 +104,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             } SqlConnection con = null; SqlCommand cmd;
             try
             {
@@ -155,7 +163,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             }
             string sql = "Select HOST_NAME() as NombrePC";
             SqlConnection con = null; SqlCommand cmd;
@@ -243,7 +251,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             }
             A_VariosSQL sqlconecc = new A_VariosSQL();
             // Connection errors leave version at 0 with ret nonzero, unlike errors after
@@ -313,7 +321,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             }
             A_VariosSQL sqlconecc = new A_VariosSQL();
             SqlConnection con = sqlconecc.Conecta(connetionString, out ret, out retMsg);
@@ -385,7 +393,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             }
             A_VariosSQL sqlconecc = new A_VariosSQL();
             SqlConnection cn = sqlconecc.Conecta(connetionString, out ret, out retMsg);
@@ -459,7 +467,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             }
             A_VariosSQL sqlconecc = new A_VariosSQL();
             SqlConnection cn = sqlconecc.Conecta(connetionString, out ret, out retMsg);
@@ -560,7 +568,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=master;User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=master;" + Credenciales(usuarioBD, claveBD) + ";";
             }
             A_VariosSQL sqlconecc = new A_VariosSQL();
             SqlConnection cn = sqlconecc.Conecta(connetionString, out ret, out retMsg);
@@ -628,7 +636,7 @@ namespace RutinasNET
             }
             else
             {
-                connetionString = @"Server=" + servidor + ";Database=" + baseDatos + ";User Id=" + usuarioBD + ";Password=" + claveBD + ";";
+                connetionString = @"Server=" + servidor + ";Database=" + baseDatos + ";" + Credenciales(usuarioBD, claveBD) + ";";
             }
             A_VariosSQL sqlconecc = new A_VariosSQL();
             SqlConnection cn = sqlconecc.Conecta(connetionString, out ret, out retMsg);
