@@ -257,10 +257,10 @@ namespace GeneXus.Programs {
             if (true) return;
          }
          // The block text starts right after the 9-character "%Cumplen%" marker, and the length
-         // drops both the 9 and the first character of "%FinCumplen%". For example, with %Cumplen%
-         // at 10 and %FinCumplen% at 40, the copy starts at 19 and takes 40-10-11 = 19 characters,
-         // which ends at 37. The last one or two characters before the end marker are left out.
-         AV13bloqueDocumentos = StringUtil.Substring( AV16CuerpoMsgCumple, AV25inicioDocumentos+9, AV23finDocumentos-AV25inicioDocumentos-11);
+         // drops those 9 characters. For example, with %Cumplen%
+         // at 10 and %FinCumplen% at 40, the copy starts at 19 and takes 40-10-9 = 21 characters,
+         // which ends at 39. The copy stops right before the end marker.
+         AV13bloqueDocumentos = StringUtil.Substring( AV16CuerpoMsgCumple, AV25inicioDocumentos+9, AV23finDocumentos-AV25inicioDocumentos-9);
          AV18ECoCuerpoAux = "";
          AV42GXV4 = 1;
          while ( AV42GXV4 <= AV28SDTGrabaEnvCorreoPalClave.Count )
