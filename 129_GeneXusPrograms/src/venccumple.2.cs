@@ -212,8 +212,8 @@ namespace GeneXus.Programs
 			AV36serverDate = DateTimeUtil.ServerDate( context, pr_default);
 			AV36serverDate = DateTimeUtil.AddMth( AV36serverDate, 1);
 			// The default end date is one month after the server date, on the same day of the
-			// month as the start date. For example, a start of 15/03 gives an end of 15/04.
-			AV16DocVtoHasta = context.localUtil.YMDToD( DateTimeUtil.Year( AV36serverDate), DateTimeUtil.Month( AV36serverDate), DateTimeUtil.Day( AV15DocVtoDesde));
+			// month as the start date, or the last day of a shorter month. For example, a start of 15/03 gives an end of 15/04.
+			AV16DocVtoHasta = context.localUtil.YMDToD( DateTimeUtil.Year( AV36serverDate), DateTimeUtil.Month( AV36serverDate), DateTimeUtil.Day( AV36serverDate));
 			AssignAttri("", false, "AV16DocVtoHasta", context.localUtil.Format(AV16DocVtoHasta, "99/99/99"));
 		}
 
