@@ -577,7 +577,7 @@ namespace GeneXus.Programs {
             }
             /* Using cursor P007U5 */
             pr_default.execute(3);
-            // Cursor 3 reads every employee with no active filter, and each one gets the full
+            // Cursor 3 reads every active employee, and each one gets the full
             // birthday list.
             while ( (pr_default.getStatus(3) != 101) )
             {
@@ -915,8 +915,14 @@ namespace GeneXus.Programs {
             // year, so 2025 gives "25".
             AV47Cumple = AV48Dia + "/" + AV54Mes + "/" + StringUtil.Substring( StringUtil.Trim( StringUtil.Str( (decimal)(AV43Anio), 4, 0)), 3, 2);
             AV35SDTGrabaEnvCorreoPalClaveItem = new SdtSDTGrabaEnvCorreoPalClave_SDTGrabaEnvCorreoPalClaveItem(context);
-            // AV42TraDesc still holds whatever S141 last found during the cursor-2 pass, not the
-            // workplace of the employee being listed here.
+            // S141 looks up the workplace of the employee being listed here.
+            S141 ();
+            if ( returnInSub )
+            {
+               pr_default.close(5);
+               returnInSub = true;
+               if (true) return;
+            }
             AV35SDTGrabaEnvCorreoPalClaveItem.gxTpr_Lugartrabajo = AV42TraDesc;
             AV35SDTGrabaEnvCorreoPalClaveItem.gxTpr_Categdocumento = "";
             AV35SDTGrabaEnvCorreoPalClaveItem.gxTpr_Nrodocumento = "";
@@ -1486,7 +1492,7 @@ namespace GeneXus.Programs {
               new CursorDef("P007U2", "SELECT T2.[FunActEgr], T4.[TDocVto], T1.[DocControl], T1.[DocVto], T1.[TDocId], T4.[TDocDes], T1.[DocNro], T1.[DocCat], T2.[FunId], T2.[FunEmail], T2.[FunEmailIn], T2.[FunApeNom], T1.[DocId] FROM (([EmpDoc] T1 WITH (NOLOCK) INNER JOIN [Funcionario] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId]) INNER JOIN [TDoc] T4 WITH (NOLOCK) ON T4.[TDocId] = T1.[TDocId]) WHERE (@AV10TDocId = 999 or T1.[TDocId] = @AV10TDocId) and (T4.[TDocVto] = 'S' or T4.[TDocVto] = 'A') and (T1.[DocVto] >= @AV12DocVtoDesde) and (T1.[DocVto] <= @AV13DocVtoHasta) and (T2.[FunActEgr] = 1) and (T1.[DocControl] = 'Master') and (T4.[TDocVto] = 'S' or T4.[TDocVto] = 'A') ORDER BY T1.[DocVto], T1.[DocControl], T2.[FunActEgr], T4.[TDocVto] ,T4.[TDocId], T2.[FunApeNom], T1.[DocId]  OPTION (LOOP JOIN)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP007U2,100, GxCacheFrequency.OFF ,true,false )
              ,new CursorDef("P007U3", "SELECT T2.[FunActEgr], T4.[TDocVto], T1.[DocControl], T1.[DocVto], T1.[TDocId], T4.[TDocDes], T1.[DocNro], T1.[DocCat], T2.[FunId], T2.[FunEmail], T2.[FunEmailIn], T2.[FunApeNom], T1.[DocId] FROM (([EmpDoc] T1 WITH (NOLOCK) INNER JOIN [Funcionario] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId]) INNER JOIN [TDoc] T4 WITH (NOLOCK) ON T4.[TDocId] = T1.[TDocId]) WHERE (@AV10TDocId = 999 or T1.[TDocId] = @AV10TDocId) and (T4.[TDocVto] = 'S' or T4.[TDocVto] = 'A') and (T1.[DocVto] >= @AV12DocVtoDesde) and (T1.[DocVto] <= @AV13DocVtoHasta) and (T2.[FunActEgr] = 1) and (T1.[DocControl] = 'Master') ORDER BY T1.[DocControl], T2.[FunActEgr], T4.[TDocVto] ,T4.[TDocId], T2.[FunApeNom], T1.[DocId]  OPTION (LOOP JOIN)",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP007U3,100, GxCacheFrequency.OFF ,true,false )
              ,new CursorDef("P007U4", "SELECT T1.[FunActEgr], T1.[FunId], COALESCE( T2.[conFecDesde], T4.[conFecDesde]) AS FunNacim FROM (([Funcionario] T1 WITH (NOLOCK) LEFT JOIN (SELECT MAX(T5.[ConFecDesde]) AS conFecDesde, MAX(T5.[FunId]) AS FunId FROM ([Contrato] T5 WITH (NOLOCK) LEFT JOIN [DocPer] T6 WITH (NOLOCK) ON T6.[CLFId] = T5.[Prefijo] AND T6.[FunId] = T5.[FunId] AND T6.[PerId] = T5.[Numero]) WHERE T6.[CLFId] is null and T6.[FunId] is null GROUP BY T5.[FunId] ) T2 ON T2.[FunId] = T1.[FunId]) LEFT JOIN (SELECT MAX(T7.[ConFecDesde]) AS conFecDesde, MAX(T7.[FunId]) AS FunId FROM [Contrato] T7 WITH (NOLOCK), [DocPer] T8 WITH (NOLOCK) WHERE T7.[Prefijo] = T8.[CLFId] AND T7.[FunId] = T8.[FunId] AND T7.[Numero] = T8.[PerId] GROUP BY T7.[FunId] ) T4 ON T4.[FunId] = T1.[FunId]) WHERE (T1.[FunActEgr] = 1) ORDER BY T1.[FunActEgr], MONTH(T2.[conFecDesde]) DESC ,MONTH(T4.[conFecDesde])  OPTION (LOOP JOIN)",true, GxErrorMask.GX_NOMASK, false, this,prmP007U4,100, GxCacheFrequency.OFF ,true,false )
-             ,new CursorDef("P007U5", "SELECT T1.[FunActEgr], T1.[FunEmail], T1.[FunEmailIn], T1.[FunApeNom], T1.[FunId] FROM [Funcionario] T1 WITH (NOLOCK) ORDER BY T1.[FunId] ",true, GxErrorMask.GX_NOMASK, false, this,prmP007U5,100, GxCacheFrequency.OFF ,true,true )
+             ,new CursorDef("P007U5", "SELECT T1.[FunActEgr], T1.[FunEmail], T1.[FunEmailIn], T1.[FunApeNom], T1.[FunId] FROM [Funcionario] T1 WITH (NOLOCK) WHERE (T1.[FunActEgr] = 1) ORDER BY T1.[FunId] ",true, GxErrorMask.GX_NOMASK, false, this,prmP007U5,100, GxCacheFrequency.OFF ,true,true )
              ,new CursorDef("P007U6", "SELECT T2.[TraId], T2.[FunFecBaja], T1.[FunId], T3.[TraDesc], T3.[FunAL] FROM ((SELECT MAX([FTRInicio]) AS FTRInicio, [FunId] FROM [FunTra] WITH (NOLOCK),  (SELECT MAX([FunAL]) AS FunAL FROM [Rango] WITH (NOLOCK) ) AS T3 WHERE ([FunAL] >= T3.[FunAL]) GROUP BY [FunId] ) T1 LEFT JOIN [FTR] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId] AND T2.[FTRInicio] = T1.[FTRInicio]) INNER JOIN [Trabajo] T3 WITH (NOLOCK) ON T3.[TraId] = T2.[TraId] WHERE T1.[FunId] = @AV41FunId OPTION (LOOP JOIN)",true, GxErrorMask.GX_NOMASK, false, this,prmP007U6,1, GxCacheFrequency.OFF ,false,true )
              ,new CursorDef("P007U7", "SELECT T1.[FunId], T1.[FunApeNom], COALESCE( T2.[conFecDesde], T4.[conFecDesde]) AS FunNacim FROM (([Funcionario] T1 WITH (NOLOCK) LEFT JOIN (SELECT MAX(T5.[ConFecDesde]) AS conFecDesde, MAX(T5.[FunId]) AS FunId FROM ([Contrato] T5 WITH (NOLOCK) LEFT JOIN [DocPer] T6 WITH (NOLOCK) ON T6.[CLFId] = T5.[Prefijo] AND T6.[FunId] = T5.[FunId] AND T6.[PerId] = T5.[Numero]) WHERE T6.[CLFId] is null and T6.[FunId] is null GROUP BY T5.[FunId] ) T2 ON T2.[FunId] = T1.[FunId]) LEFT JOIN (SELECT MAX(T7.[ConFecDesde]) AS conFecDesde, MAX(T7.[FunId]) AS FunId FROM [Contrato] T7 WITH (NOLOCK), [DocPer] T8 WITH (NOLOCK) WHERE T7.[Prefijo] = T8.[CLFId] AND T7.[FunId] = T8.[FunId] AND T7.[Numero] = T8.[PerId] GROUP BY T7.[FunId] ) T4 ON T4.[FunId] = T1.[FunId]) WHERE T1.[FunId] = @AV41FunId OPTION (LOOP JOIN)",true, GxErrorMask.GX_NOMASK, false, this,prmP007U7,1, GxCacheFrequency.OFF ,false,false )
           };
