@@ -45,15 +45,13 @@ namespace GeneXus.Programs {
          // The signed hash must be sent again with every change, or the next postback fails the
          // integrity check on this hidden value.
          GxWebStd.gx_hidden_field( context, "gxhash_vFUNIDANT", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV20FunIdAnt), "ZZZZZZZZ9"), context));
-         // A non-empty password means the password popup has just returned a value. It goes on to
-         // the confirmation step and is then cleared, so the next refresh does not ask for
-         // confirmation again.
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV39ServidorContrasenia)) )
+         // A non-empty password with no answer yet means the password popup has just returned a
+         // value. It goes on to the confirmation step and is kept until the answer comes back, so
+         // the send step can use it.
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV39ServidorContrasenia)) && String.IsNullOrEmpty(StringUtil.RTrim( AV51Respuesta)) )
          {
             S142 ();
             if (returnInSub) return;
-            AV39ServidorContrasenia = "";
-            AssignAttri("", false, "AV39ServidorContrasenia", AV39ServidorContrasenia);
          }
          // "S" is the answer returned by the confirmation window. Sending happens only after an
          // explicit yes, and the answer is cleared so a later refresh cannot send a second time.
@@ -63,6 +61,15 @@ namespace GeneXus.Programs {
             if (returnInSub) return;
             AV51Respuesta = "";
             AssignAttri("", false, "AV51Respuesta", AV51Respuesta);
+            AV39ServidorContrasenia = "";
+            AssignAttri("", false, "AV39ServidorContrasenia", AV39ServidorContrasenia);
+         }
+         else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV51Respuesta)) )
+         {
+            AV51Respuesta = "";
+            AssignAttri("", false, "AV51Respuesta", AV51Respuesta);
+            AV39ServidorContrasenia = "";
+            AssignAttri("", false, "AV39ServidorContrasenia", AV39ServidorContrasenia);
          }
          // The send popup returns 1 through AV38retNEnvio. The results page is opened once, and
          // the flag is set back to 0 so it does not reopen on the next refresh.
