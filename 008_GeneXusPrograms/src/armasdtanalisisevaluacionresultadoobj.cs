@@ -921,6 +921,8 @@ namespace GeneXus.Programs {
                {
                   S181( ) ;
                   if (returnInSub) { cleanup(); return; }
+                  AV51SerieItem2 = new SdtSDTAnalisisEvaluacionResultadoPrueba_SeriesItem(context);
+                  AV46haySerie2 = false;
                }
                AV75GXV9 = (int)(AV75GXV9+1);
             }
@@ -1186,7 +1188,7 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// Marks that the second series has content, so the callers store it after the row. The
-      /// one-appraisal branch sets the flag back to false after storing the second series.
+      /// callers start a new second series and set the flag back to false after storing it.
       /// </summary>
       protected void S201( )
       {
