@@ -518,7 +518,7 @@ namespace GeneXus.Programs {
                   AV60ValorItem = new SdtSDTAnalisisEvaluacionResultadoPrueba_SeriesItem_ValoresItem(context);
                   AV60ValorItem.gxTpr_Tipodato = "C";
                   GXt_char2 = "";
-                  new leecompromisodesarrollo(context ).execute(  "seguimiento",  ((SdtSDTAnalisisEvaluacion_EvaluacionesItem)AV30SDTAnalisisEvaluacion.gxTpr_Evaluaciones.Item(1)).gxTpr_Evid,  AV44FuncionarioItem.gxTpr_Funid,  AV44FuncionarioItem.gxTpr_Funcarid,  0, out  GXt_char2) ;
+                  new leecompromisodesarrollo(context ).execute(  "seguimiento",  AV40EvaluacionItem.gxTpr_Evid,  AV44FuncionarioItem.gxTpr_Funid,  AV44FuncionarioItem.gxTpr_Funcarid,  0, out  GXt_char2) ;
                   AV60ValorItem.gxTpr_Valorc = GXt_char2;
                   S161( ) ;
                   if (returnInSub) { cleanup(); return; }
