@@ -88,8 +88,8 @@ namespace GeneXus.Programs {
          }
          if ( ( StringUtil.StrCmp(AV7mal, "N") == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV20FunNacimValores)) ) )
          {
-            // "F" has valcondw parse the birth filter as dates. Only syntax errors are reported
-            // here; the parsed dates are not checked one by one.
+            // "F" has valcondw parse the birth filter as dates. Syntax errors and a range whose
+            // start is after its end are reported here; the parsed dates are not checked one by one.
             new valcondw( context).execute(  AV20FunNacimValores,  "F", out  AV11SdtValores, out  AV9retN, out  Gx_msg) ;
             if ( AV9retN == 1 )
             {

@@ -96,6 +96,7 @@ namespace GeneXus.Programs {
          /* GeneXus formulas. */
          AV8SdtValores.gxTpr_Valores.Clear();
          AV9retN = 0;
+         AV17mal = "N";
          AV12valor = "";
          AV11i = 1;
          AV13FechaDesde = DateTime.MinValue;
@@ -119,6 +120,7 @@ namespace GeneXus.Programs {
                   {
                      Gx_msg = "Fecha desde posterior a fecha hasta";
                      AV17mal = "S";
+                     AV9retN = 1;
                   }
                }
                AV13FechaDesde = DateTime.MinValue;
