@@ -136,6 +136,18 @@ namespace Tests
       }
 
       [Fact]
+      public void RefusesABirthDateRangeThatEndsBeforeItStarts()
+      {
+         Setup();
+         Browser browser = new Browser();
+
+         Page refused = ConfirmPersonalData(browser, "vFUNNOMAPEVALORES", "sosa", "vFUNNACIMVALORES", "01/01/90:31/12/80");
+
+         Assert.Contains("Nacimiento: Fecha desde posterior a fecha hasta", HttpUtility.HtmlDecode(refused.Html));
+         Assert.Empty(NewSearch(browser).RowValues("CTLDESCRIPCION_"));
+      }
+
+      [Fact]
       public void RefusesEachLocalityNameThatNoLocalityContains()
       {
          string folder = Setup();
