@@ -138,6 +138,24 @@ namespace Tests
             "3:1 Objetivos", "3:2 Nombre Objetivo", "3:3 Cumplimiento", "4:2 Ventas", "4:3 95.00" }, cells);
       }
 
+      [Fact]
+      public void ExportsASecondEvaluatorsGradeByObjectivesOnlyUnderItsEmployee()
+      {
+         string folder = Evaluations();
+         Db.Execute(folder, "INSERT INTO EvResult (EvId, EvOFunId, EvOCarId, EvRFunId, EVODcArId, EVODcDepId, EvCalifAEv, EvCalifREv) VALUES (2, 10, 1, 20, 0, 0, 6, 60), (2, 10, 1, 30, 0, 0, 7, 70)");
+         Browser browser = new Browser();
+         Dictionary<string, string> form = ThirdStep(browser, "CTLSELECC_0002").FormWith("E'EXPORTAREXCEL'.");
+         form["CTLCALIFFINALOBJ"] = "true";
+         Page export = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out _))).GetSheetAt(0);
+         List<string> grades = new List<string>();
+         for (int r = 1; r <= sheet.LastRowNum; r++)
+            if (sheet.GetRow(r)?.GetCell(0) != null && sheet.GetRow(r).GetCell(0).ToString() != "Funcionario")
+               grades.Add(sheet.GetRow(r).GetCell(0) + "|" + sheet.GetRow(r).GetCell(1).ToString().Trim());
+         // Ana's second evaluator's grade follows her own row, once; Beto has one evaluator.
+         Assert.Equal(new[] { "Alonso, Ana|60.00", "|70.00", "Bravo, Beto|80.00" }, grades);
+      }
+
       /// <summary>Both layouts of several evaluations (by required grade, and the compact one of the final grade) head each evaluation's evaluators.</summary>
       [Theory]
       [InlineData("CTLCALIFREQUERIDA", "Funcionario|Evaluador - Desempeño 2023|CoEvaluador - Desempeño 2023|Calif. (req) - Desempeño 2023|" +
