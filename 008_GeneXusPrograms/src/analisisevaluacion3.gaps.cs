@@ -1040,7 +1040,7 @@ namespace GeneXus.Programs {
                   gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", (int)(context.GetHttpSecure( )));
                }
                GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
-               GXEncryptionTmp = "adownload.aspx"+UrlEncode(StringUtil.RTrim("ExportacionAnalisisEvaluacion.xlsx")) + "," + UrlEncode(StringUtil.RTrim("")) + "," + UrlEncode(StringUtil.RTrim(AV17nomArchivo));
+               GXEncryptionTmp = "adownload.aspx"+UrlEncode(StringUtil.RTrim("ExportacionAnalisisEvaluacion."+((AV106modo==2) ? "xlsm" : "xlsx"))) + "," + UrlEncode(StringUtil.RTrim("")) + "," + UrlEncode(StringUtil.RTrim(AV17nomArchivo));
                CallWebObject(formatLink("adownload.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey));
                context.wjLocDisableFrm = 2;
             }
