@@ -253,6 +253,30 @@ namespace Tests
          Assert.Equal(new[] { headings, ana }, rows);
       }
 
+      /// <summary>"Exportar a Excel y graficar": the result on a copy of the chart template, plantilla_grafica.xlsm of the application's folder.</summary>
+      [Theory]
+      [InlineData("CTLSELECC_0001", "CTLCALIFFINAL", "ExportacionAnalisisEvaluacion.xlsm", "Desempeño 2023")]
+      [InlineData("CTLSELECC_0002", "CTLCALIFFINALOBJ", "Evaluados_Objetivos_Resultado_Exportacion.xlsx", "Objetivos 2023")]
+      public void ExportsOnTheChartTemplate(string evaluation, string grade, string name, string title)
+      {
+         Evaluations();
+         string template = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "plantilla_grafica.xlsm");
+         NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+         book.CreateSheet("Datos");
+         using (System.IO.FileStream file = System.IO.File.Create(template)) book.Write(file);
+         try
+         {
+            Browser browser = new Browser();
+            Dictionary<string, string> form = ThirdStep(browser, evaluation).FormWith("E'EXPORTAREXCELGRAFICA'.");
+            form[grade] = "true";
+            Page export = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+            byte[] file = browser.Download(() => new adownload(), export.Location, out string disposition);
+            Assert.Contains(name, disposition);
+            Assert.Equal(title, new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(file)).GetSheetAt(0).GetRow(0).GetCell(0).StringCellValue);
+         }
+         finally { System.IO.File.Delete(template); }
+      }
+
       /// <summary>The first evaluation chosen, its employees taken as they are: the third step's page.</summary>
       static Page ThirdStep(Browser browser, string evaluation = "CTLSELECC_0001")
       {
