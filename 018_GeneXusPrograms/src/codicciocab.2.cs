@@ -345,9 +345,9 @@ namespace GeneXus.Programs {
          chkCoCActiva.Caption = "Activa";
          AssignProp(sPrefix, false, chkCoCActiva_Internalname, "TitleCaption", chkCoCActiva.Caption, true);
          chkCoCActiva.CheckedValue = "false";
-         // A false or unset flag is forced to true, so a new record starts out active.
-         // CheckedValue "false" only sets the value posted for the box.
-         if ( ! ( A1259CoCActiva ) )
+         // In insert mode a false or unset flag is forced to true, so a new record starts out
+         // active. CheckedValue "false" only sets the value posted for the box.
+         if ( IsIns( ) && ! ( A1259CoCActiva ) )
          {
             A1259CoCActiva = true;
             AssignAttri(sPrefix, false, "A1259CoCActiva", A1259CoCActiva);
