@@ -338,7 +338,7 @@ namespace GeneXus.Programs
       // no line matches, and 1 when the file is missing.
       if ( context.FileExists( AV11ini) == 0 )
       {
-         AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "") ;
+         AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "") ;
          AV8retN = context.FileIOInstance.dfrnext( ) ;
          // dfrnext and dfrgtxt return nonzero at end of file or on a read error, which ends the
          // loop; lines are read up to 1024 characters.

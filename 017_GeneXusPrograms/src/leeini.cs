@@ -97,7 +97,7 @@ using GeneXus.Data.NTier;
 			// A nonzero result means the file exists.
 			if ( context.FileExists( AV11ini) != 0 )
 			{
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

@@ -100,9 +100,9 @@ namespace GeneXus.Programs {
          AV17pvalor = "" ;
          if ( context.FileExists(AV11ini) != 0 )
          {
-            // The file is opened with a comma delimiter, but each line is read whole as text, so
+            // The file is opened with a line break as delimiter, so each line is read whole as text and
             // commas stay in the value.
-            AV8retN = (short)(context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "")) ;
+            AV8retN = (short)(context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "")) ;
             AV8retN = (short)(context.FileIOInstance.dfrnext()) ;
             while ( AV8retN == 0 )
             {

@@ -97,7 +97,7 @@ namespace GeneXus.Programs {
          // FileExists returns 0 when the file is present; otherwise retN becomes 1.
          if ( context.FileExists( AV11ini) == 0 )
          {
-            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();
             while ( AV8retN == 0 )
             {

@@ -429,7 +429,7 @@ namespace GeneXus.Programs {
       else
       {
          // The file is read one whole line at a time with a limit of 1024 characters.
-         AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
+         AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", ""));
          AV8retN = (short)(context.FileIOInstance.dfrnext());
          // A nonzero code from dfrnext ends the loop, which happens at the end of the file or on a
          // read error.

@@ -108,7 +108,7 @@ namespace GeneXus.Programs {
 			AV17pvalor = "" ;
 			if ( context.FileExists( AV11ini) == 0 )
 			{
-				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "")) ;
+				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "")) ;
 				AV8retN = (short)(context.FileIOInstance.dfrnext()) ;
 				while ( AV8retN == 0 )
 				{

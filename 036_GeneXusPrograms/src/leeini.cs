@@ -106,7 +106,7 @@ namespace GeneXus.Programs
          {
             // The file is read one line at a time. dfrnext returns 0 while there are lines to
             // read.
-            AV8retN = (short)(context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", ""));
+            AV8retN = (short)(context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", ""));
             AV8retN = (short)(context.FileIOInstance.dfrnext());
             while ( AV8retN == 0 )
             {

@@ -90,7 +90,7 @@ namespace GeneXus.Programs {
 			if ( ! ( context.FileExists( AV11ini) == 0 ) )
 			{
 				// The file is read one line per record; 1024 caps the line length read.
-				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext( );
 				while ( AV8retN == 0 )
 				{

@@ -348,7 +348,7 @@ namespace GeneXus.Programs
 				// The handle is opened with a 1024-character line limit; the open status is
 				// overwritten at once by the first read, so only the read result controls the
 				// loop.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				// Status 0 means a line was read; any other value from the reader ends the loop.
 				while ( ( AV8retN == 0 ) )

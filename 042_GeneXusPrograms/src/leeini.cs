@@ -98,9 +98,9 @@ namespace GeneXus.Programs
 			AV17pvalor = "";
 			if ( context.FileExists(AV11ini) != 0 )
 			{
-				// The file is opened with a 1024 record length and "," as the separator, but each
-				// line is read whole as text, so commas stay inside the value.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				// The file is opened with a 1024 record length and a line break as the separator, so
+				// each line is read whole as text and commas stay inside the value.
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

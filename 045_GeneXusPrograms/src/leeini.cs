@@ -84,7 +84,7 @@ namespace GeneXus.Programs {
          {
             // Lines are read whole: delimiter and quote settings only matter for how the reader
             // splits the line, and one text field up to 1024 characters is taken.
-            AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
+            AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", ""));
             AV8retN = (short)(context.FileIOInstance.dfrnext());
             while ( AV8retN == 0 )
             {

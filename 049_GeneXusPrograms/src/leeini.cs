@@ -85,9 +85,9 @@ namespace GeneXus.Programs {
          AV17pvalor = "" ;
          if ( context.FileExists( AV11ini) != 0 )
          {
-            // The file is opened with a comma delimiter, but each line is read below as a single
+            // The file is opened with a line break as delimiter, so each line is read below as a single
             // text field of up to 1024 characters.
-            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();
             while ( AV8retN == 0 )
             {

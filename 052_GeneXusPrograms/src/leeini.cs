@@ -88,7 +88,7 @@ namespace GeneXus.Programs {
 			{
 				// Each record is read as text of up to 1024 characters, so longer lines are
 				// truncated.
-				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

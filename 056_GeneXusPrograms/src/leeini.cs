@@ -94,10 +94,10 @@ namespace GeneXus.Programs {
          AV17pvalor = "";
          if ( ! ( (0==context.FileExists(AV11ini)) ) )
          {
-            // Opened as a delimited file with ',' as the field separator and lines up to 1024
-            // characters. Each dfrgtxt below reads only the first field of a line, so text after a
-            // comma belongs to neither the key nor the value.
-            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+            // Opened as a delimited file with a line break as the field separator and lines up to 1024
+            // characters. Each dfrgtxt below reads a whole line, so text after a comma stays in the
+            // value.
+            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();
             // dfrnext returns 0 while another line is available.
             while ( AV8retN == 0 )

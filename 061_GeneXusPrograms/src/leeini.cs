@@ -86,7 +86,7 @@ namespace GeneXus.Programs
 			AV17pvalor = "" ;
 			if ( context.FileExists(AV11ini) != 0 )
 			{
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

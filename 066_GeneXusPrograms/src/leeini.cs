@@ -93,7 +93,7 @@ public class leeini : GXProcedure
 		if ( context.FileExists( AV11ini) != 0 )
 		{
 			// Each line is read as a single text field of up to 1024 characters.
-			AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
+			AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", ""));
 			AV8retN = (short)(context.FileIOInstance.dfrnext());
 			while ( AV8retN == 0 )
 			{

@@ -92,9 +92,9 @@ namespace GeneXus.Programs {
          // FileExists returning nonzero is the branch that opens and reads the file.
          if ( context.FileExists( AV11ini) != 0 )
          {
-            // The comma delimiter only feeds the reader; each line is read whole as text and split
+            // The line-break delimiter only feeds the reader; each line is read whole as text and split
             // on '=' below.
-            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();
             while ( AV8retN == 0 )
             {

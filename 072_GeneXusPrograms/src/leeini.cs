@@ -98,7 +98,7 @@ namespace GeneXus.Programs {
          // A nonzero return value from FileExists leads into the read branch.
          if ( context.FileExists( AV11ini) != 0 )
          {
-            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "") ;
+            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "") ;
             AV8retN = context.FileIOInstance.dfrnext() ;
             while ( AV8retN == 0 )
             {

@@ -413,7 +413,7 @@ namespace GeneXus.Programs
 			{
 				// The return code is reused for every file step. When the loop ends, it holds the
 				// last code from the reader.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

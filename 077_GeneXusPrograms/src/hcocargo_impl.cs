@@ -230,7 +230,7 @@ namespace GeneXus.Programs {
          AV17pvalor = "";
          if ( context.FileExists( AV11ini) != 0 )
          {
-            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext( );
             // dfrnext returns 0 while there is another line to read. Any other result ends the
             // scan.

@@ -94,7 +94,7 @@ namespace GeneXus.Programs
 			AV17pvalor = "";
 			if ( context.FileExists( AV11ini) == 1 )
 			{
-				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
+				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", ""));
 				AV8retN = (short)(context.FileIOInstance.dfrnext());
 				// dfrnext returns 0 while lines remain; any other value ends the loop.
 				while ( AV8retN == 0 )

@@ -82,10 +82,10 @@ namespace GeneXus.Programs {
 			AV17pvalor = "";
 			if ( context.FileExists( AV11ini) != 0 )
 			{
-				// Lines are read as delimited records of up to 1024 characters with "," as
-				// separator, but dfrgtxt then reads the whole line, so commas stay inside the
+				// Lines are read as delimited records of up to 1024 characters with a line break as
+				// separator, so dfrgtxt reads the whole line and commas stay inside the
 				// value.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( ( AV8retN == 0 ) )
 				{

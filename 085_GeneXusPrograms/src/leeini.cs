@@ -94,7 +94,7 @@ namespace GeneXus.Programs
 			AV17pvalor = "";
 			if ( context.FileExists( AV11ini) != 0 )
 			{
-				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", ""));
+				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", ""));
 				AV8retN = (short)(context.FileIOInstance.dfrnext());
 				// The loop stops on the first nonzero reader status, which covers end of file and
 				// read errors alike.

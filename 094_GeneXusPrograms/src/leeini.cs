@@ -93,9 +93,9 @@ namespace GeneXus.Programs {
          AV17pvalor = "";
          if ( context.FileExists( AV11ini) )
          {
-            // The file is read as delimited records of up to 1024 characters. A ',' inside a line
-            // splits it into fields, and only the first field reaches dfrgtxt.
-            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+            // The file is read as delimited records of up to 1024 characters. A line break is the
+            // field separator, so the whole line, commas included, reaches dfrgtxt.
+            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext( );
             while ( AV8retN == 0 )
             {

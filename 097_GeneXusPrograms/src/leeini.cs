@@ -98,7 +98,7 @@ namespace GeneXus.Programs
 			{
 				// The status of dfropen is overwritten by dfrnext at once, so an open failure
 				// shows only through dfrnext ending the loop.
-				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext( );
 				while ( AV8retN == 0 )
 				{

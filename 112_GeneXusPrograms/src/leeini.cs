@@ -111,7 +111,7 @@ namespace GeneXus.Programs {
 			{
 				// Lines are read with a 1024-character limit; longer text is cut before the search
 				// for '='.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

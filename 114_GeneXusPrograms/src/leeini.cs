@@ -101,7 +101,7 @@ namespace GeneXus.Programs
 			{
 				// The file is opened as delimited text only to fetch whole lines through dfrgtxt.
 				// The 1024 limit applies to each line.
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{

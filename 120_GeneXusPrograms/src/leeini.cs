@@ -88,7 +88,7 @@ namespace GeneXus.Programs {
          if ( context.FileExists( AV11ini) != 0 )
          {
             // Lines are read as delimited records of up to 1024 characters.
-            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();
             while ( AV8retN == 0 )
             {

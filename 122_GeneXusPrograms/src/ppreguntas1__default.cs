@@ -763,7 +763,7 @@ IGxDataStore dsDefault;
 			AV17pvalor = "" ;
 			if ( context.FileExists( AV11ini) != 0 )
 			{
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "") ;
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "") ;
 				// dfrnext returns 0 while there is another line to read. Any other code ends the
 				// scan.
 				AV8retN = context.FileIOInstance.dfrnext() ;

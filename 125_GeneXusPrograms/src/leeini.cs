@@ -85,9 +85,9 @@ namespace GeneXus.Programs {
          AV17pvalor = "";
          if ( context.FileExists( AV11ini) != 0 )
          {
-            // Reads the file as delimited text with comma separators, but whole lines are taken
-            // with dfrgtxt, so commas inside a value are kept.
-            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+            // Reads the file as delimited text with a line break as separator, so whole lines are
+            // taken with dfrgtxt and commas inside a value are kept.
+            AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();
             while ( AV8retN == 0 )
             {

@@ -105,9 +105,9 @@ namespace GeneXus.Programs
 			AV17pvalor = "" ;
 			if ( context.FileExists( AV11ini) != 0 )
 			{
-				// Reads up to 1024 characters per line; the comma and quote settings come from the
+				// Reads up to 1024 characters per line; the line-break and quote settings come from the
 				// delimited reader.
-				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "") ;
+				AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "") ;
 				AV8retN = (short)(context.FileIOInstance.dfrnext());
 				while ( AV8retN == 0 )
 				{

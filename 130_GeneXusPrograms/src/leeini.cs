@@ -92,7 +92,7 @@ namespace GeneXus.Programs {
          {
             // Opens the file with a 1024-character record limit. dfrgtxt then reads each line as
             // one text field, also capped at 1024.
-            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, ",", "\"", "");
+            AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext( );
             while ( AV8retN == 0 )
             {
