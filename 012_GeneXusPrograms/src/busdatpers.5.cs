@@ -334,9 +334,9 @@ namespace GeneXus.Programs
       // lowercased before StrCmp.
       AV18pclaveAux = StringUtil.Lower( AV16pclave);
       AV17pvalor = "";
-      // FileExists returns 0 when the ini file is present; retN then ends as 0 on a match, 2 when
+      // FileExists is nonzero when the ini file is present; retN then ends as 0 on a match, 2 when
       // no line matches, and 1 when the file is missing.
-      if ( context.FileExists( AV11ini) == 0 )
+      if ( context.FileExists( AV11ini) != 0 )
       {
          AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "") ;
          AV8retN = context.FileIOInstance.dfrnext( ) ;

@@ -94,8 +94,8 @@ namespace GeneXus.Programs {
          // lower-cased.
          AV18pclaveAux = StringUtil.Lower( AV16pclave);
          AV17pvalor = "";
-         // FileExists returns 0 when the file is present; otherwise retN becomes 1.
-         if ( context.FileExists( AV11ini) == 0 )
+         // FileExists returns nonzero when the file is present; otherwise retN becomes 1.
+         if ( context.FileExists( AV11ini) != 0 )
          {
             AV8retN = context.FileIOInstance.dfropen( AV11ini, 1024, "\n", "\"", "");
             AV8retN = context.FileIOInstance.dfrnext();

@@ -422,7 +422,7 @@ namespace GeneXus.Programs {
       // Keys are compared in lower case, so the lookup does not depend on letter case.
       AV18pclaveAux = StringUtil.Lower( AV16pclave);
       AV17pvalor = "";
-      if ( context.FileExists(AV11ini) == 0 )
+      if ( context.FileExists(AV11ini) != 0 )
       {
          AV8retN = 1;
       }

@@ -106,7 +106,7 @@ namespace GeneXus.Programs {
 			// file key are lower-cased.
 			AV18pclaveAux = StringUtil.Lower( AV16pclave) ;
 			AV17pvalor = "" ;
-			if ( context.FileExists( AV11ini) == 0 )
+			if ( context.FileExists( AV11ini) != 0 )
 			{
 				AV8retN = (short)(context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "")) ;
 				AV8retN = (short)(context.FileIOInstance.dfrnext()) ;

@@ -339,7 +339,7 @@ namespace GeneXus.Programs
 			AV8retN = 0;
 			AV18pclaveAux = StringUtil.Lower( AV16pclave);
 			AV17pvalor = "";
-			if ( context.FileExists(AV11ini) == 0 )
+			if ( context.FileExists(AV11ini) != 0 )
 			{
 				AV8retN = 1;
 			}

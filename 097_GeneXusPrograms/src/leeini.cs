@@ -90,7 +90,7 @@ namespace GeneXus.Programs
 			// Both sides are lowercased, so matching ignores case: "Server" finds "server=...".
 			AV18pclaveAux = StringUtil.Lower( AV16pclave);
 			AV17pvalor = "";
-			if ( context.FileExists( AV11ini) == 0 )
+			if ( context.FileExists( AV11ini) != 0 )
 			{
 				AV8retN = 1;
 			}
