@@ -47,7 +47,7 @@ namespace GeneXus.Programs {
 			objset_sdtglobal.context.SetSubmitInitialConfig(context);
 			objset_sdtglobal.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objset_sdtglobal);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
 		}
 
 		private void executePrivateCatch( object stateInfo )

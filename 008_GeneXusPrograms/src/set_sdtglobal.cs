@@ -51,9 +51,9 @@ namespace GeneXus.Programs {
          objset_sdtglobal.context.SetSubmitInitialConfig(context);
          objset_sdtglobal.initialize();
          // The work runs on a pool thread against the copy, so the caller's reference comes back
-         // from this object's own field and not from the queued run.
+         // as the object handed to the copy and not from the queued run.
          System.Threading.ThreadPool.QueueUserWorkItem( GeneXus.Procedure.GXProcedure.PropagateCulture( new System.Threading.WaitCallback(executePrivateCatch) ), objset_sdtglobal);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )

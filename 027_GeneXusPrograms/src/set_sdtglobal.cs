@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
          objset_sdtglobal.initialize();
          // The copy runs on a pool thread, and this method returns without waiting for it.
          ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objset_sdtglobal);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -53,9 +53,9 @@ namespace GeneXus.Programs {
 			objset_sdtglobal.context.SetSubmitInitialConfig(context);
 			objset_sdtglobal.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objset_sdtglobal);
-			// Runs on a pool thread; the ref argument is set to this instance's field, not to a
-			// result of that run.
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			// Runs on a pool thread; the ref argument is set to the object handed to the queued copy,
+			// not to a result of that run.
+			aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
 		}
 
 		private void executePrivateCatch( object stateInfo )

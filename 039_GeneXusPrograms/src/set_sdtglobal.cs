@@ -49,8 +49,8 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// Runs on a pool thread with a new instance, so the ref argument comes back unchanged from
-      /// this object's field, not from the queued run.
+      /// Runs on a pool thread with a new instance, so the ref argument comes back unchanged as
+      /// the object handed to it, not from the queued run.
       /// </summary>
       public void executeSubmit( ref SdtsdtGlobal aP0_SdtGlobal )
       {
@@ -60,7 +60,7 @@ namespace GeneXus.Programs
          objset_sdtglobal.context.SetSubmitInitialConfig(context);
          objset_sdtglobal.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objset_sdtglobal);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )

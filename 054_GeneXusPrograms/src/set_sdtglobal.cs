@@ -55,7 +55,7 @@ namespace GeneXus.Programs
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),
                                                         (Object)(objset_sdtglobal));
          // Returns the caller's value before the queued write has happened.
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -49,7 +49,7 @@ namespace GeneXus.Programs
 			objset_sdtglobal.context.SetSubmitInitialConfig(context);
 			objset_sdtglobal.initialize();
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objset_sdtglobal);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
 		}
 
 		void executePrivateCatch( object stateInfo )

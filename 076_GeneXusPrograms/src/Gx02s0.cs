@@ -280,7 +280,7 @@ namespace GeneXus.Programs
 			// The copy runs on a pool thread. The caller gets its own settings object back at once
 			// and does not wait for the session write to finish.
 			ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objset_sdtglobal);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -56,7 +56,7 @@ namespace GeneXus.Programs {
 			// The work runs on a separate instance on the thread pool, and this call returns
 			// without waiting for it.
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objset_sdtglobal);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -56,7 +56,7 @@ namespace GeneXus.Programs
 			// The session write happens later on a pool thread, so the value may not be stored yet
 			// when this returns.
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objset_sdtglobal);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
 		}
 
 		void executePrivateCatch( object stateInfo )

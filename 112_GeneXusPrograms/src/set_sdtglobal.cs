@@ -56,7 +56,7 @@ namespace GeneXus.Programs {
 			aa.context.SetSubmitInitialConfig(context);
 			aa.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), aa);
-			aP0_SdtGlobal=this.AV8SdtGlobal;
+			aP0_SdtGlobal=aa.AV8SdtGlobal;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -50,7 +50,7 @@ namespace GeneXus.Programs {
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objset_sdtglobal);
          // The session write runs on a pool thread, so this returns the object as it was passed
          // in.
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=objset_sdtglobal.AV8SdtGlobal;
       }
 
       private void executePrivateCatch( object stateInfo )
