@@ -40,7 +40,8 @@ namespace GeneXus.Programs
 
       public SdtsdtGlobal executeUdp( )
       {
-         // Passes an uninitialised field, so the session receives whatever that field holds.
+         // Passes a new empty object, so the session receives an empty settings object.
+         aP0_SdtGlobal = new SdtsdtGlobal(context);
          execute(ref aP0_SdtGlobal);
          return AV8SdtGlobal ;
       }

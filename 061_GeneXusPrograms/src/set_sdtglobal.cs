@@ -37,6 +37,7 @@ namespace GeneXus.Programs
 
 		public SdtsdtGlobal executeUdp( )
 		{
+			aP0_SdtGlobal = new SdtsdtGlobal(context);
 			execute(ref aP0_SdtGlobal);
 			return AV8SdtGlobal ;
 		}

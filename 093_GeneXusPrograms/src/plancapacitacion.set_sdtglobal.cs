@@ -63,8 +63,9 @@ namespace GeneXus.Programs {
 
       public SdtsdtGlobal executeUdp( )
       {
-         // Passes the private field, which is null unless set before, so AV8SdtGlobal becomes that
+         // Passes the private field, set to a new empty object, so AV8SdtGlobal becomes that
          // value before it is written to the session.
+         aP0_SdtGlobal = new SdtsdtGlobal(context);
          execute(ref aP0_SdtGlobal);
          return AV8SdtGlobal ;
       }
