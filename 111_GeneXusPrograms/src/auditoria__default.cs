@@ -44,10 +44,10 @@ public class auditoria__default : DataStoreHelperBase, IDataStoreHelper
 		 new ParDef("@TarCodigo",GXType.Int16,3,0){Nullable=true} ,
 		 new ParDef("@AudDescrip",GXType.NVarChar,200,0){Nullable=true}
 		 };
-		 // P004F2 reads only the row with the highest AudCorrela, and NOLOCK lets it see
-		 // uncommitted rows. Two callers may therefore read the same latest key.
+		 // P004F2 reads only the row with the highest AudCorrela, and UPDLOCK, HOLDLOCK keep
+		 // it locked until the commit, so two callers do not read the same latest key.
 		 def= new CursorDef[] {
-		     new CursorDef("P004F2", "SELECT TOP 1 [AudCorrela], [AudLinea] FROM [Auditori] WITH (NOLOCK) ORDER BY [AudCorrela] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004F2,1, GxCacheFrequency.OFF ,false,true )
+		     new CursorDef("P004F2", "SELECT TOP 1 [AudCorrela], [AudLinea] FROM [Auditori] WITH (UPDLOCK, HOLDLOCK) ORDER BY [AudCorrela] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP004F2,1, GxCacheFrequency.OFF ,false,true )
 			,new CursorDef("P004F3", "INSERT INTO [Auditori]([AudCorrela], [AudLinea], [AudFecha], [AudHora], [UsuNombre], [TarCodigo], [AudDescrip]) VALUES(@AudCorrela, @AudLinea, @AudFecha, @AudHora, @UsuNombre, @TarCodigo, @AudDescrip)", GxErrorMask.GX_NOMASK, prmP004F3)
 		 };
 	  }

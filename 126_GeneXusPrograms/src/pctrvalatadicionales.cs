@@ -498,8 +498,8 @@ namespace GeneXus.Programs
 			{
 				A75AudCorrela = P004F2_A75AudCorrela[0] ;
 				A76AudLinea = P004F2_A76AudLinea[0] ;
-				// The newest correlative is read once before the loop; two callers running
-				// together can read the same value and write rows under one correlative.
+				// The newest correlative is read once before the loop, with UPDLOCK, HOLDLOCK held
+				// until the commit, so two callers running together do not read the same value.
 				AV12AudCorrelativo = A75AudCorrela;
 				if (true) break;
 			}
@@ -652,7 +652,7 @@ namespace GeneXus.Programs
 				new ParDef("@AudDescrip",GXType.NVarChar,200,0){Nullable=true}
 				};
 				def= new CursorDef[] {
-					new CursorDef("P004F2", "SELECT TOP 1 [AudCorrela], [AudLinea] FROM [Auditori] WITH (NOLOCK) ORDER BY [AudCorrela] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP004F2, 1, GxCacheFrequency.OFF ,false,true )
+					new CursorDef("P004F2", "SELECT TOP 1 [AudCorrela], [AudLinea] FROM [Auditori] WITH (UPDLOCK, HOLDLOCK) ORDER BY [AudCorrela] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP004F2, 1, GxCacheFrequency.OFF ,false,true )
 					,new CursorDef("P004F3", "INSERT INTO [Auditori]([AudCorrela], [AudLinea], [AudFecha], [AudHora], [UsuNombre], [TarCodigo], [AudDescrip]) VALUES(@AudCorrela, @AudLinea, @AudFecha, @AudHora, @UsuNombre, @TarCodigo, @AudDescrip)", GxErrorMask.GX_NOMASK,prmP004F3)
 				};
 			}
