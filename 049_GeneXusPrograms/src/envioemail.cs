@@ -289,6 +289,7 @@ namespace GeneXus.Programs {
 				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%cuerpo%", AV31arch_cuerpo);
 				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%log%", AV38arch_log);
 				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%adjunto%", AV48adjunto);
+				short retNAnterior = AV10retN;
 				AV10retN = (short)(GXUtil.Shell( AV41comandoAux, 1, 0));
 				if ( AV10retN == 0 )
 				{
@@ -309,6 +310,10 @@ namespace GeneXus.Programs {
 				}
 				AV33File2.Source = AV31arch_cuerpo;
 				AV33File2.Delete();
+				if ( retNAnterior != 0 )
+				{
+					AV10retN = retNAnterior;
+				}
 				AV53GXV2 = (int)(AV53GXV2+1);
 			}
 		}
@@ -410,6 +415,8 @@ namespace GeneXus.Programs {
 				AV33File2.Close();
 				AV44ret = (short)(GXUtil.Shell( "\"" + AV29arch_cmd + "\"", 1, 0));
 				AV33File2.Source = AV29arch_cmd;
+				AV33File2.Delete();
+				AV33File2.Source = AV31arch_cuerpo;
 				AV33File2.Delete();
 				AV33File2.Source = AV32arch_err;
 				if ( AV33File2.Exists() )
