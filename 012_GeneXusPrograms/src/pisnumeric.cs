@@ -70,7 +70,8 @@ namespace GeneXus.Programs
 
 		private void executePrivate( )
 		{
-			// It starts as valid, so empty or all-space text returns "S".
+			// It starts as valid and is cleared after the loop when the text holds no digit, so
+			// empty or all-space text does not return "S".
 			AV9resultado = "S";
 			AV8expresionAux = StringUtil.Trim( AV11expresion);
 			AV13cantidadPuntos = 0;
@@ -88,7 +89,8 @@ namespace GeneXus.Programs
 				if ( StringUtil.StrCmp(AV10caracter, ".") == 0 )
 				{
 					AV13cantidadPuntos = (int)(AV13cantidadPuntos+1);
-					// A second dot makes the text invalid. A lone "." or "-" still returns "S".
+					// A second dot makes the text invalid. A lone "." or "-" holds no digit and is
+					// rejected after the loop.
 					if ( AV13cantidadPuntos > 1 )
 					{
 						AV9resultado = "";
@@ -96,6 +98,10 @@ namespace GeneXus.Programs
 					}
 				}
 				AV12i = (short)(AV12i+1);
+			}
+			if ( AV8expresionAux.IndexOfAny( "0123456789".ToCharArray()) < 0 )
+			{
+				AV9resultado = "";
 			}
 			cleanup();
 		}

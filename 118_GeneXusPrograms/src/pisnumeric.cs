@@ -72,7 +72,7 @@ namespace GeneXus.Programs {
 		private void executePrivate( )
 		{
 			// Result starts as "S" and is cleared to an empty string on the first rejected
-			// character, so an empty or all-blank entry stays "S".
+			// character, or after the loop when the text holds no digit (empty or all-blank).
 			AV9resultado = "S";
 			AV8expresionAux = StringUtil.Trim( AV11expresion);
 			AV13cantidadPuntos = 0;
@@ -83,7 +83,7 @@ namespace GeneXus.Programs {
 			{
 				AV10caracter = StringUtil.Substring( AV8expresionAux, AV12i, 1);
 				// A sign is allowed only in the first position, so "-1.5" gives "S" while "1-5"
-				// gives an empty result. A lone "+", "-" or "." is still accepted.
+				// gives an empty result. A lone "+", "-" or "." holds no digit and is rejected.
 				if ( ((AV12i==1)&&(StringUtil.StringSearch( "0123456789+-.", AV10caracter, 1)==0))||((AV12i>1)&&(StringUtil.StringSearch( "0123456789.", AV10caracter, 1)==0)) )
 				{
 					AV9resultado = "";
@@ -101,6 +101,10 @@ namespace GeneXus.Programs {
 					}
 				}
 				AV12i = (short)(AV12i+1);
+			}
+			if ( AV8expresionAux.IndexOfAny( "0123456789".ToCharArray()) < 0 )
+			{
+				AV9resultado = "";
 			}
 			cleanup();
 		}
