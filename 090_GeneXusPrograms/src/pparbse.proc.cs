@@ -52,7 +52,8 @@ dsDefault = context.GetDataStore("Default");
                                    ref int[] aP1_VecCarpBSE )
       {
          // The rate array reaches execute through the field aP2_VecPorcBSE, which this method
-         // never sets. On the read path the loop indexes into that array.
+         // sets to a new eight-slot array. On the read path the loop indexes into that array.
+         aP2_VecPorcBSE = new decimal[8];
          execute(aP0_Funcion, ref aP1_VecCarpBSE, ref aP2_VecPorcBSE);
          return AV9VecPorcBSE ;
       }
