@@ -100,6 +100,17 @@ namespace Tests
       }
 
       [Fact]
+      public void RefusesANumberWithoutADigitAndWritesNothing()
+      {
+         string folder = Setup();
+         Browser browser = new Browser();
+         Page refused = Confirm(browser, Open(browser, "UPD", "0"), new Dictionary<string, string> { ["CTLFUNAVALOR_0002"] = "-" });
+
+         Assert.Contains("Hijos a cargo no es un número válido.", HttpUtility.HtmlDecode(refused.Html));
+         Assert.Equal(new[] { "0 1 M", "0 2 2" }, Values(folder).ToArray());
+      }
+
+      [Fact]
       public void RefusesToSaveATableThatIsCopiedAutomatically()
       {
          string folder = Setup();
