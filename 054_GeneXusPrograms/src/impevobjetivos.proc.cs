@@ -388,6 +388,7 @@ namespace GeneXus.Programs {
                   new auditoria(context ).execute( ref  GXt_int2, ref  AV42AudDescripcion) ;
                }
             }
+            AV12ExcelDocument.Close();
             cleanup();
          }
       }
