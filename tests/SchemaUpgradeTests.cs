@@ -90,6 +90,19 @@ namespace Tests
          Assert.Equal(new[] { "9999/9999", "5/9999" }, Db.Column(folder, "SELECT DCArId || '/' || DCDepId FROM DCDepart WHERE DCDepId = 9999 ORDER BY DCArId DESC"));
          Assert.Equal("18", Version(folder));
       }
+      [Fact]
+      public void TheEducationRowsWithoutAnInstitutionGetTheNotIndicatedOne()
+      {
+         string folder = Start("DROP TABLE FunAdjun", "ALTER TABLE IdiNivel ADD COLUMN IDINDefini TEXT",
+            "INSERT INTO Educacio (EdId, FunId, NiId, EduInsDesc, EdCompl, EdUltAprTi) VALUES (1, 7, 1, '', 'S', 'A')");
+
+         new EducationSchemaMigration().execute();
+
+         Assert.Equal(new[] { "NO INDICADA" }, Db.Column(folder, "SELECT InsDesc FROM EduInsti WHERE InsId = 'NI'"));
+         Assert.Equal(new[] { "NI/NO INDICADA" }, Db.Column(folder, "SELECT InsId || '/' || EduInsDesc FROM Educacio"));
+         Assert.Equal("7", Version(folder));
+      }
+
       /// <summary>The personal-data criteria page of the employee search, as funbuscar opens it.</summary>
       static Page Criteria(Browser browser)
       {
