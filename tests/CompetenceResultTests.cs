@@ -77,6 +77,22 @@ namespace Tests
       }
 
       [Fact]
+      public void AFormWithoutTheObservationsThatItsEvaluationAsksForIsSavedIncomplete()
+      {
+         string folder = Evaluation();
+         Db.Execute(folder, "UPDATE Evaluaci SET EvIncObser = 1");
+         Browser browser = new Browser();
+         Page form = browser.Get(() => new resulevalcomp_u(), browser.Link("resulevalcomp_u.aspx", "UPD", "1", "100", "5", "200", "", "1", "2", ""));
+         Dictionary<string, string> post = form.FormWith("EENTER.");
+         post["vEVFEC"] = "15/07/2024";
+         post["CTLSELECC_C3_0001"] = "true";
+         post["CTLSELECC_C2_0002"] = "true";
+         Page saved = browser.Post(() => new resulevalcomp_u(), form.Action, post);
+         Assert.StartsWith("msgbox.aspx?", saved.Location);
+         Assert.Equal(new[] { "10|3", "11|2" }, Db.Column(folder, "SELECT CoCId || '|' || EvResul FROM EvResulC ORDER BY CoCId"));
+      }
+
+      [Fact]
       public void AFormWithoutItsDateGetsTheMessageAndWritesNothing()
       {
          string folder = Evaluation();
