@@ -91,6 +91,22 @@ namespace Tests
          Assert.Equal("18", Version(folder));
       }
       [Fact]
+      public void ADescriptionWithAnAreaButNoDepartmentIsKeptUnderTheAreasNoDepartment()
+      {
+         string folder = Start(
+            "DROP TABLE RelCarAr", "DROP TABLE DescCarg",
+            "CREATE TABLE DescCarg (CarId INTEGER NOT NULL, CoCaFecVig DATE NOT NULL, DCArId INTEGER, DCDepId INTEGER, DcObjetivo TEXT NOT NULL, DCNiId INTEGER, CarId3 INTEGER, " +
+            "DCIncEnIn TEXT, DCIncAIn TEXT, DCIncEnExt TEXT, DCIncAExt TEXT, DCEdFNotas TEXT, DCEdNFNota TEXT, DCReqIdNot TEXT)",
+            "INSERT INTO Cargos (CarId, CarDesc1) VALUES (2, 'Chofer')",
+            "INSERT INTO DCArea (DCArId, DCArDesc) VALUES (5, 'Ventas')",
+            "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo, DCEdFNotas, DCEdNFNota) VALUES (2, '2024-01-01', 5, NULL, 'Conducir', '', '')");
+
+         new CarRelationSetup().execute();
+
+         Assert.Equal(new[] { "2/5/9999/Conducir" }, Db.Column(folder, "SELECT CarId || '/' || DCArId || '/' || DCDepId || '/' || DcObjetivo FROM DescCarg"));
+      }
+
+      [Fact]
       public void TheEducationRowsWithoutAnInstitutionGetTheNotIndicatedOne()
       {
          string folder = Start("DROP TABLE FunAdjun", "ALTER TABLE IdiNivel ADD COLUMN IDINDefini TEXT",
