@@ -136,6 +136,15 @@ namespace Tests
          return browser.Post(() => new evresultwc(), page.Action, form);
       }
 
+      [Fact]
+      public void AUserWithoutTheRightToChangeSeesNoImportButton()
+      {
+         Evaluation(1);
+         Assert.DoesNotMatch("id=\"W0002IMGIMPORTAR\"[^>]*display:none", new Browser().Get(() => new evresultwc(), List).Html);
+         Program.LogIn(new string('S', 300));
+         Assert.Matches("id=\"W0002IMGIMPORTAR\"[^>]*display:none", new Browser().Get(() => new evresultwc(), List).Html);
+      }
+
       static readonly string[] Titles = { "EVALUADO", "EVALUADOR", "OBJETIVO", "ESCALA", "PONDERADOR" };
 
       [Fact]
