@@ -17,8 +17,8 @@ namespace GeneXus.Programs {
    public partial class resulevalcomp_u : GXDataArea, IRequiresSessionState
    {
       /// <summary>
-      /// Refresh event handler. The gx_refresh_fired guard makes it run only once per request, even
-      /// if several paths trigger a refresh.
+      /// Refresh event handler. The gx_refresh_fired guard makes it run only once per request, unless
+      /// an event that changes the page data clears the guard before requesting another refresh.
       /// </summary>
       protected void E144P2( )
       {
@@ -332,6 +332,7 @@ namespace GeneXus.Programs {
          AV81window.Width = 400;
          AV81window.Height = 350;
          context.NewWindow(AV81window);
+         gx_refresh_fired = false;
          context.DoAjaxRefresh();
          /*  Sending Event outputs  */
       }
