@@ -96,6 +96,7 @@ namespace GeneXus.Programs
 			AV17Avisos = true;
 			AV42correlativo = 0;
 			AV37SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV43WebSession.Set("SDTAvisosErrores", AV37SDTAvisosErrores.ToXml(false, true, "", ""));
 			// If the file cannot be opened, the reason is stored as an error and 1 is returned.
 			AV8ExcelDocument.Open(AV16Archivo);
 			if ( (AV8ExcelDocument.ErrCode != 0) )
@@ -696,9 +697,8 @@ namespace GeneXus.Programs
 			/* 'AGREGARERROR' Routine */
 			returnInSub = false;
 			// Reloads the list from the session before appending, so the item is added to what the
-			// session holds rather than to the in-memory copy. At the start of a run the in-memory
-			// list was emptied but the session was not, so errors still stored there from an
-			// earlier call come back.
+			// session holds rather than to the in-memory copy. At the start of a run both the in-memory
+			// list and the session copy are emptied, so errors from an earlier call do not come back.
 			AV37SDTAvisosErrores.FromXml(AV43WebSession.Get("SDTAvisosErrores"), null, "", "");
 			AV41ObservacionesItem = new SdtSDTAvisosErrores_ObservacionesItem(context);
 			AV41ObservacionesItem.gxTpr_Linea = (int)(AV36row);

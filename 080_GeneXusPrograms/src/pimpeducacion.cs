@@ -104,6 +104,7 @@ namespace GeneXus.Programs {
 			AV26Avisos = true;
 			AV59correlativo = 0;
 			AV58SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV60WebSession.Set("SDTAvisosErrores", AV58SDTAvisosErrores.ToXml(false, true, "", ""));
 			// On an open failure the error is recorded and retN is set to 1. Nothing else runs,
 			// and the document is never closed.
 			AV13ExcelDocument.Open(AV22Archivo);

@@ -120,6 +120,7 @@ namespace GeneXus.Programs.plancapacitacion {
          // Clears the observation list. AV25correlativo restarts at 0 for the same reason, so
          // numbering stays in order within a run.
          AV38SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV15WebSession.Set("SDTAvisosErrores", AV38SDTAvisosErrores.ToXml(false, true, "", ""));
          AV8ExcelDocument.Open(AV17Archivo);
          // If the file cannot be opened, the document's error text becomes the only observation
          // and nothing else runs.
