@@ -149,6 +149,18 @@ namespace Tests
       }
 
       [Fact]
+      public void ImportsADocumentWhoseTypeIsGivenByTheNumberOfATypeThatIsNotRequired()
+      {
+         string folder = Start();
+         string file = Sheet(folder, new object[] { "Número", "Tipo", "Nº", "País", "Vencimiento" }, new object[] { "7", "4", "C-9", "UY", new DateTime(2030, 5, 1) });
+
+         new pimpdocum().execute("N", file, "import.xlsx", out short retN);
+
+         Assert.Empty(Observations());
+         Assert.Equal(new[] { "7 4 C-9" }, Db.Column(folder, "SELECT FunId || ' ' || TDocId || ' ' || DocNro FROM Document"));
+      }
+
+      [Fact]
       public void ImportsEducation()
       {
          string folder = Start();
