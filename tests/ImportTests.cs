@@ -189,6 +189,20 @@ namespace Tests
       }
 
       [Fact]
+      public void ImportsANonFormalEducationWhoseStateIsWrittenInFull()
+      {
+         string folder = Start();
+         Db.Execute(folder, "INSERT INTO EduNivel (NiId, NiFormal, NiDesc, NiPideArea) VALUES (5, 'N', 'Curso', 'N')");
+         string file = Sheet(folder, new object[] { "Número", "Nivel", "Institución", "Estado" },
+            new object[] { "7", "Curso", "UDELAR", "Completo" });
+
+         new pimpeducacion().execute("N", file, "import.xlsx", out short retN);
+
+         Assert.Empty(Observations());
+         Assert.Equal(new[] { "7 5 C" }, Db.Column(folder, "SELECT FunId || ' ' || NiId || ' ' || EdCompl FROM Educacio"));
+      }
+
+      [Fact]
       public void ImportsGeneralDataIntoTheEmployee()
       {
          string folder = Start();
