@@ -307,6 +307,19 @@ namespace Tests
       }
 
       [Fact]
+      public void ARowWhoseValuesAreAllUnknownIsReportedAndNothingIsWritten()
+      {
+         string folder = Start();
+         string file = Sheet(folder, PositionHeader, new object[] { 7, 1, 5, 2 }, new object[] { 99, 9, 9, 9 }, new object[] { 8, 1, 5, 2 });
+
+         new GeneXus.Programs.plancapacitacion.impcarardep().execute(file, "import.xlsx", out short retN);
+
+         Assert.Contains(Observations(), o => o.StartsWith("3 1 No existe el funcionario nº 99"));
+         Assert.Equal(new[] { "" }, Db.Column(folder, "SELECT group_concat(AreaIdRel) FROM CargosFu").Select(s => s ?? "").ToArray());
+         Assert.Empty(Db.Column(folder, "SELECT RelCADId FROM RelCarAr"));
+      }
+
+      [Fact]
       public void TheMenusFamiliaresImportsFamilyMembers()
       {
          string folder = Start();
