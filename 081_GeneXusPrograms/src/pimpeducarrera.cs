@@ -225,8 +225,6 @@ namespace GeneXus.Programs {
 						GXt_char1 = AV8CarrId;
 						new edportype(context ).execute( AV9ExcelDocument.get_Cells(AV30row, AV18colCarrId, 1, 1).Text, AV9ExcelDocument.get_Cells(AV30row, AV18colCarrId, 1, 1).Type, out  GXt_char1) ;
 						AV8CarrId = GXt_char1;
-						// This branch runs for rows with an empty code, so the reserved-code and
-						// existing-code checks inside it compare against an empty value.
 						if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8CarrId)) )
 						{
 							S151 ();
@@ -247,44 +245,6 @@ namespace GeneXus.Programs {
 									if (true) return;
 								}
 							}
-							else
-							{
-								if ( StringUtil.StrCmp(AV8CarrId, "O") == 0 )
-								{
-									AV27mensaje = "No se permite crear carrera o curso con el código " + "'" + AV8CarrId + "' porque está reservado";
-									S111 ();
-									if ( returnInSub )
-									{
-										cleanup();
-										if (true) return;
-									}
-								}
-								else
-								{
-									if ( StringUtil.StrCmp(AV13Accion, "A") == 0 )
-									{
-										/* Using cursor P006A2 */
-										pr_default.execute(0, new Object[] {AV8CarrId});
-										// Only the first match is reported. The loop breaks after
-										// one error message per code.
-										while ( (pr_default.getStatus(0) != 101) )
-										{
-											A1171CarrId = P006A2_A1171CarrId[0];
-											n1171CarrId = P006A2_n1171CarrId[0];
-											AV27mensaje = "Ya existe una carrera o curso con el código '" + AV8CarrId + "'";
-											S111 ();
-											if ( returnInSub )
-											{
-												pr_default.close(0);
-												cleanup();
-												if (true) return;
-											}
-											if (true) break;
-										}
-										pr_default.close(0);
-									}
-								}
-							}
 							// Rows with a name but no code also advance the blank counter. Five of
 							// them in a row end validation early.
 							AV22EnBlanco = (short)(AV22EnBlanco+1);
@@ -292,6 +252,43 @@ namespace GeneXus.Programs {
 						else
 						{
 							AV22EnBlanco = 0;
+							// Filled codes are checked against the reserved code "O" and, when
+							// appending, against existing careers.
+							if ( StringUtil.StrCmp(AV8CarrId, "O") == 0 )
+							{
+								AV27mensaje = "No se permite crear carrera o curso con el código " + "'" + AV8CarrId + "' porque está reservado";
+								S111 ();
+								if ( returnInSub )
+								{
+									cleanup();
+									if (true) return;
+								}
+							}
+							else
+							{
+								if ( StringUtil.StrCmp(AV13Accion, "A") == 0 )
+								{
+									/* Using cursor P006A2 */
+									pr_default.execute(0, new Object[] {AV8CarrId});
+									// Only the first match is reported. The loop breaks after
+									// one error message per code.
+									while ( (pr_default.getStatus(0) != 101) )
+									{
+										A1171CarrId = P006A2_A1171CarrId[0];
+										n1171CarrId = P006A2_n1171CarrId[0];
+										AV27mensaje = "Ya existe una carrera o curso con el código '" + AV8CarrId + "'";
+										S111 ();
+										if ( returnInSub )
+										{
+											pr_default.close(0);
+											cleanup();
+											if (true) return;
+										}
+										if (true) break;
+									}
+									pr_default.close(0);
+								}
+							}
 							// A row with a code but a blank name is an error and is not checked
 							// against existing names.
 							if ( StringUtil.StrCmp(StringUtil.Trim( AV9ExcelDocument.get_Cells(AV30row, AV17colCarrDesc, 1, 1).Text), "") == 0 )
