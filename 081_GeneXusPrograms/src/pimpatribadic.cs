@@ -109,9 +109,10 @@ namespace GeneXus.Programs {
 			AV25Avisos = true ;
 			AV41correlativo = 0 ;
 			// Only the observation list is emptied here. The counters in AV53SDTAvisosErrores keep
-			// whatever value they already hold, and S131 and S141 reload the list from the
-			// session.
+			// whatever value they already hold; the list is saved to the session, from which S131
+			// and S141 reload it.
 			AV53SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV22WebSession.Set("SDTAvisosErrores", AV53SDTAvisosErrores.ToXml(false, true, "", ""));
 			// If the open fails, only the error message is recorded, and no rows are processed.
 			AV8ExcelDocument.Open(AV24Archivo);
 			if ( AV8ExcelDocument.ErrCode != 0 )

@@ -116,6 +116,7 @@ namespace GeneXus.Programs {
          AV16Avisos = true;
          AV21correlativo = 0;
          AV32SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV33WebSession.Set("SDTAvisosErrores", AV32SDTAvisosErrores.ToXml(false, true, "", ""));
          // Any open failure is recorded as one error, and the procedure returns 1 without scanning
          // the sheet.
          AV10ExcelDocument.Open(AV15Archivo);

@@ -104,9 +104,10 @@ namespace GeneXus.Programs {
 			AV26mal = "N";
 			AV15Avisos = true;
 			AV20correlativo = 0;
-			// The observation list is cleared locally only. S111 reloads it from the session
-			// before adding, so items stored by an earlier run come back.
+			// The observation list is cleared and saved to the session, from which S111 reloads
+			// it before adding, so items stored by an earlier run do not come back.
 			AV31SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV12WebSession.Set("SDTAvisosErrores", AV31SDTAvisosErrores.ToXml(false, true, "", ""));
 			AV9ExcelDocument.Open(AV14Archivo);
 			if ( AV9ExcelDocument.ErrCode != 0 )
 			{

@@ -156,9 +156,10 @@ namespace GeneXus.Programs {
          AV25mal = "N" ;
          AV14Avisos = true ;
          AV20correlativo = 0 ;
-         // Only the in-memory list is cleared here. S111 and S121 reload from the session before
-         // adding an item, so entries already in the session from an earlier run are kept.
+         // The list is cleared and saved to the session, from which S111 and S121 reload it
+         // before adding an item, so entries of an earlier run are not kept.
          AV30SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV11WebSession.Set("SDTAvisosErrores", AV30SDTAvisosErrores.ToXml(false, true, "", ""));
          AV8ExcelDocument.Open(AV13Archivo);
          if ( AV8ExcelDocument.ErrCode != 0 )
          {

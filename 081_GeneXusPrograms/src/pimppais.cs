@@ -90,6 +90,7 @@ namespace GeneXus.Programs {
 			AV15Avisos = true;
 			AV19correlativo = 0;
 			AV28SDTAvisosErrores.gxTpr_Observaciones.Clear();
+			AV29WebSession.Set("SDTAvisosErrores", AV28SDTAvisosErrores.ToXml(false, true, "", ""));
 			/*#####################################################
 			#	ABRE EL ARCHIVO DEL EXCEL
 			######################################################*/

@@ -114,9 +114,10 @@ namespace GeneXus.Programs {
          AV28mal = "N";
          AV16Avisos = true;
          AV35correlativo = 0;
-         // Clears observations so messages from an earlier run on this instance are not carried
-         // over; S134 and S141 still reload the object from the session before adding.
+         // Clears observations and saves the list to the session, from which S134 and S141
+         // reload it before adding, so messages from an earlier run are not carried over.
          AV33SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV36WebSession.Set("SDTAvisosErrores", AV33SDTAvisosErrores.ToXml(false, true, "", ""));
          // An open failure is reported as a single error, and the method returns without any row
          // work.
          AV9ExcelDocument.Open(AV15Archivo);
