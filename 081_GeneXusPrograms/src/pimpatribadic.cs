@@ -886,6 +886,10 @@ namespace GeneXus.Programs {
 						}
 					}
 				}
+				if ( StringUtil.StrCmp(AV46mal, "S") == 0 )
+				{
+					AV20retN = 1 ;
+				}
 				// The workbook is closed and the result list is stored in the session before
 				// cleanup, which commits the data stores.
 				AV8ExcelDocument.Unbind();

@@ -449,6 +449,10 @@ namespace GeneXus.Programs {
                      }
                   }
                }
+               if ( StringUtil.StrCmp(AV26mal, "S") == 0 )
+               {
+                  AV12retN = 1 ;
+               }
                AV10ExcelDocument.Unbind();
                AV10ExcelDocument.Close();
                // The report is saved to the session even when nothing was inserted, so the caller

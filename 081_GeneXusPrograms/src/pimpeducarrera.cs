@@ -405,6 +405,10 @@ namespace GeneXus.Programs {
 						}
 					}
 				}
+				if ( StringUtil.StrCmp(AV26mal, "S") == 0 )
+				{
+					AV10retN = 1;
+				}
 				AV9ExcelDocument.Unbind();
 				AV9ExcelDocument.Close();
 				AV12WebSession.Set("SDTAvisosErrores", AV31SDTAvisosErrores.ToXml(false, true, "", ""));

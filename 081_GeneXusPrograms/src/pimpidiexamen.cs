@@ -308,6 +308,10 @@ namespace GeneXus.Programs {
 					}
 				}
 			}
+			if ( StringUtil.StrCmp(AV26mal, "S") == 0 )
+			{
+				AV10retN = 1;
+			}
 			AV8ExcelDocument.Unbind();
 			AV8ExcelDocument.Close();
 			// Session is written last so the caller sees the final counts, including Cantregistros

@@ -513,6 +513,10 @@ namespace GeneXus.Programs {
                   }
                }
             }
+            if ( StringUtil.StrCmp(AV28mal, "S") == 0 )
+            {
+               AV12retN = 1;
+            }
             AV9ExcelDocument.Unbind();
             AV9ExcelDocument.Close();
             AV36WebSession.Set("SDTAvisosErrores", AV33SDTAvisosErrores.ToXml(false, true, "", ""));
