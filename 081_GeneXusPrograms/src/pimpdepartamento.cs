@@ -435,11 +435,20 @@ namespace GeneXus.Programs {
                         pr_default.close(1);
                         dsDefault.SmartCacheProvider.SetUpdated("Departam") ;
                         // Status 1 from the insert cursor is turned into the GXM_noupdate message
-                        // in Gx_err and Gx_emsg. The loop carries on with the next row.
+                        // in Gx_err and Gx_emsg, and reported as an existing code. The loop
+                        // carries on with the next row.
                         if ( (pr_default.getStatus(1) == 1) )
                         {
                            context.Gx_err = 1;
                            Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                           AV27mensaje = "Ya existe un departamento con el código '"+StringUtil.Str( (decimal)(AV9DptId), 3, 0)+"'";
+                           S134 ();
+                           if (returnInSub) 
+                           {
+                              returnInSub = true;
+                              cleanup();
+                              if (true) return;
+                           }
                         }
                         else
                         {

@@ -390,12 +390,19 @@ namespace GeneXus.Programs {
 							pr_default.execute(2, new Object[] {n1171CarrId, A1171CarrId, A1172CarrDesc});
 							pr_default.close(2);
 							dsDefault.SmartCacheProvider.SetUpdated("EduCarre");
-							// Status 1 after the insert is recorded only in Gx_err and Gx_emsg.
-							// The loop keeps going and no observation is added.
+							// Status 1 after the insert is recorded in Gx_err and Gx_emsg and
+							// reported as an existing code. The loop keeps going.
 							if ( (pr_default.getStatus(2) == 1) )
 							{
 								context.Gx_err = 1;
 								Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+								AV27mensaje = "Ya existe una carrera o curso con el código '" + AV8CarrId + "'";
+								S111 ();
+								if ( returnInSub )
+								{
+									cleanup();
+									if (true) return;
+								}
 							}
 							else
 							{

@@ -384,6 +384,13 @@ namespace GeneXus.Programs {
 						{
 							context.Gx_err = 1;
 							Gx_emsg = (String)(context.GetMessage( "GXM_noupdate", ""));
+							AV28mensaje = "Ya existe una institución con el código '" + AV10InsId + "'";
+							S111 ();
+							if ( returnInSub )
+							{
+								cleanup();
+								if (true) return;
+							}
 						}
 						else
 						{

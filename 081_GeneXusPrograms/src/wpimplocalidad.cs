@@ -504,6 +504,14 @@ namespace GeneXus.Programs {
                      {
                         context.Gx_err = 1;
                         Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+                        AV29mensaje = "Ya existe una localidad con el código '" + StringUtil.Str( (decimal)(AV10LclId), 6, 0) + "'";
+                        /* Execute user subroutine: 'CARGAR MENSAJES ERROR' */
+                        S134 ();
+                        if ( returnInSub )
+                        {
+                           cleanup();
+                           if (true) return;
+                        }
                      }
                      else
                      {
