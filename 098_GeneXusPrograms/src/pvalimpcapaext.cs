@@ -129,7 +129,10 @@ namespace GeneXus.Programs {
          AV23nroLinea = 2;
          // Line 1 is the header, so data starts at line 2. An empty file with headers only never
          // enters the loop.
-         AV20Linea = AV8Lineas.GetString(AV23nroLinea);
+         if ( AV23nroLinea <= AV8Lineas.Count )
+         {
+            AV20Linea = AV8Lineas.GetString(AV23nroLinea);
+         }
          while ( AV23nroLinea <= AV8Lineas.Count )
          {
             Gx_msg = "Validando tipos de datos fila " + StringUtil.Trim( StringUtil.Str( AV23nroLinea, 4, 0));
