@@ -174,7 +174,7 @@ namespace GeneXus.Programs {
                      AV25fila = 0;
                      AV22planilla.Close();
                      AV22planilla.ReadOnly = 1;
-                     AV22planilla.Open(AV10Archivo);
+                     AV22planilla.Open(StringUtil.Trim( AV10Archivo));
                   }
                   GXt_date2 = DateTimeUtil.ResetTime(AV22planilla.get_Cells(AV11row, AV12col, 1, 1).Date);
                   // Date cells with a real date are written through the pdtoc8b conversion; an
