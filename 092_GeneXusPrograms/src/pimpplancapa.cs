@@ -346,10 +346,9 @@ namespace GeneXus.Programs {
          {
             if ( AV35Puntero <= StringUtil.Len( AV31Linea) )
             {
-               // The header is always split with ";" and ".", whatever separators the caller
-               // passed. A file that uses other separators for its data must still use ";" in its
-               // header.
-               new campotxt(context ).execute(  AV31Linea, ref  AV35Puntero,  ";",  ".", out  AV11aux, out  AV39tipo) ;
+               // The header is split with the same separators, AV37sepcampo and AV38sepDeci, as
+               // the data rows below.
+               new campotxt(context ).execute(  AV31Linea, ref  AV35Puntero,  AV37sepcampo,  AV38sepDeci, out  AV11aux, out  AV39tipo) ;
                AV40VecCampos[AV26i-1][0] = AV11aux;
                // Both mandatory names must appear in the header. Each occurrence counts, so a
                // header that repeats one of them also reaches the count of 2.
