@@ -32,6 +32,17 @@ namespace Tests
       }
 
       [Fact]
+      public void ResumenavisosCountsNoLineWithoutTheMarkerWithTheOneBefore()
+      {
+         Program.NewDataFolder();
+         string file = Notices("Aviso: código**7", "Aviso: códigos repetidos");
+
+         new resumenavisos(new GxContext()).execute(file, out string summary, out short button);
+
+         Assert.Equal(new[] { "Aviso: código", "Aviso: códigos repetidos", "" }, File.ReadAllLines(GxFileIO.LocalPath(summary), Ansi));
+      }
+
+      [Fact]
       public void Rimpav1PrintsTheNoticesUnderTheTitleAndOnlyTheErrorsWhenAsked()
       {
          Program.NewDataFolder();
