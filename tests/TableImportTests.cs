@@ -96,7 +96,19 @@ namespace Tests
          Assert.Equal(new[] { "3: Falta indicar '" + missing + "'" }, messages);
          Assert.Empty(Db.Column(folder, rows));
       }
-         [Fact]
+         [Theory]
+      [InlineData("pimppais", "NOMBRE", "INSERT INTO Pais VALUES ('UY', 'Uruguay')", "Ya existe un país con el código 'UY'")]
+      [InlineData("pimpeducarrera", "NOMBRE", "INSERT INTO EduCarre VALUES ('UY', 'Uruguay')", "Ya existe una carrera o curso con el código 'UY'")]
+      [InlineData("pimpeduinstit", "DESCRIPCIÓN", "INSERT INTO EduInsti VALUES ('UY', 'Uruguay')", "Ya existe una institución con el código 'UY'")]
+      public void AddingRefusesACodeThatExists(string import, string name, string existing, string message)
+      {
+         string folder = Start();
+         Db.Execute(folder, existing);
+
+         Assert.Equal(new[] { "3: " + message }, Run(folder, import, "A", new object[] { "Código", name }, new object[] { "AR", "Argentina" }, new object[] { "UY", "Uruguay Este" }));
+      }
+
+      [Fact]
       public void ImportsDepartmentsOfACountryGivenByCodeOrName()
       {
          string folder = Start();
@@ -187,6 +199,15 @@ namespace Tests
 
          Assert.Empty(Run(folder, "pimpatribadic", "A", titles, new object[] { "F", "AN", "Talle", 10, "M" }, new object[] { "C", "Fecha", "Ingreso", null, "" }));
          Assert.Equal(new[] { "1 F AN 10 Talle M", "2 C FE 0 Ingreso " }, Db.Column(folder, "SELECT FunAId || ' ' || FunATabla || ' ' || FunATipo || ' ' || FunALongit || ' ' || FunADescri || ' ' || FunAValIni FROM FunAtrib ORDER BY FunAId"));
+      }
+
+      [Fact]
+      public void ImportsADateAttributeThatIsNotInUpperCase()
+      {
+         string folder = Start();
+
+         Assert.Empty(Run(folder, "pimpatribadic", "A", new object[] { "De", "Tipo", "Descripción", "Mayúsculas" }, new object[] { "F", "FE", "Ingreso", "N" }));
+         Assert.Equal(new[] { "FE Ingreso N" }, Db.Column(folder, "SELECT FunATipo || ' ' || FunADescri || ' ' || FunAMayusc FROM FunAtrib"));
       }
 
       /// <summary>atribadicionales' Importar opens imptabla (table 4) inside the master page; it posts the action and the spreadsheet.</summary>
