@@ -62,6 +62,16 @@ namespace Tests
       }
 
       [Fact]
+      public void AcceptsADocumentCodeAboveFour()
+      {
+         string folder = Start();
+         string cancela = Import(folder, out _, Header, new[] { "4", "Word", "si", "V", "20", "12", "Manual", "/docs" });
+
+         Assert.Equal("N", cancela);
+         Assert.Equal(new[] { "4 1 Manual /docs I" }, Documents(folder));
+      }
+
+      [Fact]
       public void AWrongFirstRowGetsItsErrorAndNothingIsWritten()
       {
          string folder = Start();
