@@ -62,6 +62,15 @@ namespace Tests
       }
 
       [Fact]
+      public void AFileWithOnlyItsHeaderImportsNothing()
+      {
+         string folder = Start();
+
+         Assert.Equal("N", Import(folder, out _, Header));
+         Assert.Equal(new[] { "4 Instituto Norte " }, Trainers(folder));
+      }
+
+      [Fact]
       public void RefusesAWrongHeaderAndWritesNothing()
       {
          string folder = Start();
