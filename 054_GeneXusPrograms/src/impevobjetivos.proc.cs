@@ -81,6 +81,7 @@ namespace GeneXus.Programs {
          AV13retN = 0;
          AV32mal = "N";
          AV37SDTAvisosErrores.gxTpr_Observaciones.Clear();
+         AV14WebSession.Set("SDTAvisosErrores", AV37SDTAvisosErrores.ToXml(false, true, "", ""));
          // The file path is opened as given; an open failure is reported as a single error and no
          // rows are read.
          AV12ExcelDocument.Open(AV15Archivo);
@@ -402,8 +403,8 @@ namespace GeneXus.Programs {
       {
          /* 'ERROR' Routine */
          returnInSub = false;
-         // This reload overwrites the list cleared at the start of executePrivate, so that clear
-         // has no effect once an error list is already in the session.
+         // This reload reads the list that executePrivate cleared and saved to the session at its
+         // start, with the errors added since.
          AV37SDTAvisosErrores.FromXml(AV14WebSession.Get("SDTAvisosErrores"), null, "", "");
          AV34ObservacionesItem = new SdtSDTAvisosErrores_ObservacionesItem(context);
          // Header errors are reported on row 1, because AV36row is still 1 during the header
