@@ -134,7 +134,10 @@ namespace GeneXus.Programs
 					// Copy comes before Delete so the original is removed only after a copy has
 					// been made.
 					AV26fileEliminado.Copy(AV8Archivo);
-					AV26fileEliminado.Delete();
+					if ( AV26fileEliminado.ErrCode == 0 )
+					{
+						AV26fileEliminado.Delete();
+					}
 				}
 				/* Using cursor P00EU3 */
 				pr_default.execute(1, new Object[] {A1512CapaCabId, A1502CurId, A1569CorrAdjCur});
