@@ -240,6 +240,7 @@ namespace GeneXus.Programs.plancapacitacion {
       protected void S122( )
       {
          returnInSub = false ;
+         AV18AudDescripcion = "";
          // Each field is compared with the value it had when loaded (the AV copies taken from the
          // O values); only fields that changed go into the text, separated by commas.
          if ( AV16ACurId != A1502CurId )
