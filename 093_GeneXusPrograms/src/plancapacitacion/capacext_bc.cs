@@ -148,11 +148,15 @@ namespace GeneXus.Programs.plancapacitacion {
       {
          /* 'CONTROL AUDITORIA' Routine */
          returnInSub = false;
-         // The description is replaced only when the name changed. Otherwise it keeps the value
-         // left from an earlier audit call, or "" from initialize.
+         // A changed name is described by the new name; otherwise by the document and name, as
+         // the add and delete entries are.
          if ( StringUtil.StrCmp(AV10ACapacExtNo, A1578CapacExtNo) != 0 )
          {
             AV11AudDescripcion = "Modifica capacitado externo " + StringUtil.Trim( A1578CapacExtNo);
+         }
+         else
+         {
+            AV11AudDescripcion = "Modifica capacitado externo " + StringUtil.Trim( A1577CapacExtDo) + "-" + StringUtil.Trim( A1578CapacExtNo);
          }
          GXt_int1 = 14;
          new GeneXus.Programs.auditoria(context ).execute(  ref  GXt_int1, ref  AV11AudDescripcion) ;
