@@ -79,6 +79,36 @@ namespace Tests
          Assert.True(File.Exists(Path.Combine(folder, "adjuntos", "Eliminados", "5_programa.txt")));
          Assert.Empty(after.RowValues("W0002vDOCADJCUR_"));
       }
+
+      [Fact]
+      public void AfterADeleteTheCoursesOtherAttachmentsStayListed()
+      {
+         string folder = Start();
+         Db.Execute(folder, "INSERT INTO FichaCur (CapaCabId, CurId, CorrAdjCur, DocAdjCur) VALUES (1, 5, 2, '5_temario.txt')");
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+         Page toConfirm = browser.Post(() => new wcadjcurso(), page.Action, page.FormWith("W0002E'ELIMINAR'.0001"));
+         Page confirm = browser.Get(() => new confirm(), toConfirm.Location);
+         Page back = browser.Post(() => new confirm(), confirm.Action, confirm.FormWith("E'SI'."));
+         Page after = browser.Post(() => new wcadjcurso(), back.Location, new Dictionary<string, string>());
+
+         Assert.Equal(new[] { "5 2 5_temario.txt", "6 1 6_otro.txt" }, Attachments(folder));
+         Assert.Equal(new[] { "5_temario.txt" }, after.RowValues("W0002vDOCADJCUR_"));
+      }
+
+      [Fact]
+      public void AnAttachmentThatCannotBeCopiedToEliminadosIsNotDeleted()
+      {
+         string folder = Start();
+         Directory.CreateDirectory(Path.Combine(folder, "adjuntos", "temas"));
+         File.WriteAllText(Path.Combine(folder, "adjuntos", "temas", "5_temario.txt"), "temario");
+         Db.Execute(folder, "INSERT INTO FichaCur (CapaCabId, CurId, CorrAdjCur, DocAdjCur) VALUES (1, 5, 2, 'temas\\5_temario.txt')");
+         long course = 5, plan = 1;
+         string document = "temas\\5_temario.txt", attachments = Path.Combine(folder, "adjuntos");
+         new pdeladjuntocurso(new GxContext()).execute(ref course, ref plan, ref document, ref attachments);
+
+         Assert.Equal("temario", File.ReadAllText(Path.Combine(folder, "adjuntos", "temas", "5_temario.txt")));
+      }
          [Fact]
       public void NamesATraineeAsTheEmployeeElseTheOutsideTrainer()
       {
