@@ -36,8 +36,7 @@ namespace RutinasNET {
             }
             else {
                 // Conexión mediante usuario y clave.
-                strConexion = "Server=" + servidor + ";Database=master;User Id=" +
-                    usuarioBD + ";Password=" + claveBD + ";";
+                strConexion = "Server=" + servidor + ";Database=master;" + A_VariosSQL.Credenciales(usuarioBD, claveBD) + ";";
             }
 
             // Conexión al master.
@@ -193,8 +192,7 @@ namespace RutinasNET {
             }
             else {
                 // Conexión mediante usuario y clave.
-                strConexion = "Server=" + servidor + ";Database=master;User Id=" +
-                    usuarioBD + ";Password=" + claveBD + ";";
+                strConexion = "Server=" + servidor + ";Database=master;" + A_VariosSQL.Credenciales(usuarioBD, claveBD) + ";";
             }
 
             A_VariosSQL misRutinasSQL = new A_VariosSQL();

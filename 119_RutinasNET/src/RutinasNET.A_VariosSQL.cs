@@ -8,7 +8,7 @@ namespace RutinasNET
 
     public class A_VariosSQL
     {
-        private static string Credenciales(string usuarioBD, string claveBD)
+        internal static string Credenciales(string usuarioBD, string claveBD)
         {
             SqlConnectionStringBuilder csb = new SqlConnectionStringBuilder();
             csb.UserID = usuarioBD ?? "";
