@@ -743,8 +743,8 @@ namespace GeneXus.Programs {
             if (true) return;
          }
          // The birthday block starts 9 characters after the "%Cumplen%" position, which is the
-         // length of that marker, and its length is the gap between the markers minus 11.
-         AV38bloqueDocumentos = StringUtil.Substring( AV46CuerpoMsgCumple, AV36inicioDocumentos+9, AV37finDocumentos-AV36inicioDocumentos-11);
+         // length of that marker, and its length is the gap between the markers minus 9.
+         AV38bloqueDocumentos = StringUtil.Substring( AV46CuerpoMsgCumple, AV36inicioDocumentos+9, AV37finDocumentos-AV36inicioDocumentos-9);
          AV39ECoCuerpoAux = "";
          AV78GXV7 = 1;
          while ( AV78GXV7 <= AV34SDTGrabaEnvCorreoPalClave.Count )
