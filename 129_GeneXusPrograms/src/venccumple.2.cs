@@ -253,23 +253,30 @@ namespace GeneXus.Programs
 			{
 				GX_msglist.addItem("La fecha desde debe ser menor que la fecha hasta");
 			}
-			// A password is present only after the password prompt returns one. S112 runs with it,
-			// and then the value is cleared and sent back empty, so it is used once per entry.
-			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV37ServidorContrasenia)) )
+			// A password with no answer yet means the password prompt has just returned one. S112 runs,
+			// and the password is kept until the answer comes back, so the send can use it.
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV37ServidorContrasenia)) && String.IsNullOrEmpty(StringUtil.RTrim( AV34Respuesta)) )
 			{
 				S112 ();
 				if (returnInSub) return;
-				AV37ServidorContrasenia = "";
-				AssignAttri("", false, "AV37ServidorContrasenia", AV37ServidorContrasenia);
 			}
-			// An answer of "S" runs S122 once. The answer is then cleared so the next refresh does
-			// not repeat it.
+			// An answer of "S" runs S122 once. The answer and the password are then cleared so the
+			// next refresh does not repeat it.
 			if ( StringUtil.StrCmp(AV34Respuesta, "S") == 0 )
 			{
 				S122 ();
 				if (returnInSub) return;
 				AV34Respuesta = "";
 				AssignAttri("", false, "AV34Respuesta", AV34Respuesta);
+				AV37ServidorContrasenia = "";
+				AssignAttri("", false, "AV37ServidorContrasenia", AV37ServidorContrasenia);
+			}
+			else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV34Respuesta)) )
+			{
+				AV34Respuesta = "";
+				AssignAttri("", false, "AV34Respuesta", AV34Respuesta);
+				AV37ServidorContrasenia = "";
+				AssignAttri("", false, "AV37ServidorContrasenia", AV37ServidorContrasenia);
 			}
 			// A value of 2 opens the results page for send AV18ECoIdEnvio. The value is then reset
 			// to 0 so the popup opens only once.
