@@ -129,6 +129,27 @@ namespace Tests
       }
 
       [Fact]
+      public void ThePasswordTypedGoesOnToTheSendAfterTheConfirmation()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa, ParValorNu) VALUES ('VencDocP', 'ServSMTP', 0, 'smtp.x.uy', 0), ('VencDocP', 'ServReqA', 0, '', 1)");
+         Browser browser = new Browser();
+         Page page = Documents(browser);
+         Page password = browser.Get(() => new envcorreopidecontrasenia(), browser.Post(() => new vencdoc(), page.Action, page.FormWith("E'ENVIARCORREO'.")).Location);
+         Dictionary<string, string> typed = password.FormWith("E'CONFIRMAR'.");
+         typed["vSERVIDORCONTRASENIA"] = "clave";
+         Page next = browser.Post(() => new vencdoc(), browser.Post(() => new envcorreopidecontrasenia(), password.Action, typed).Location, typed);
+         Page confirm = browser.Get(() => new confenvcorreo(), next.Location);
+         Dictionary<string, string> answer = confirm.FormWith("E'SI'.");
+         answer["vFUN"] = "S";
+
+         Page sent = browser.Post(() => new vencdoc(), browser.Post(() => new confenvcorreo(), confirm.Action, answer).Location, answer);
+
+         Assert.StartsWith("envioalertas.aspx?", sent.Location);
+         Assert.Equal("clave", browser.Get(() => new envioalertas(), sent.Location).Fields()["vSERVIDORCONTRASENIA"]);
+      }
+
+      [Fact]
       public void EnviosAnterioresListsTheBatchesAndABatchsResultItsRecipients()
       {
          string folder = Setup();
