@@ -210,6 +210,21 @@ namespace Tests
       }
 
       [Fact]
+      public void TheBirthdayBlockIsRepeatedWholeUpToItsEndMarker()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('VencDocP', 'CuerpoCump', 1, 'Cumplen: %Cumplen%[%Nombre%]%FinCumplen%')");
+         Browser browser = new Browser();
+         Page page = Birthdays(browser);
+         Dictionary<string, string> answer = page.FormWith("ERFR.");
+         answer["vRESPUESTA"] = "S";
+
+         browser.Post(() => new venccumple(), page.Action, answer);
+
+         Assert.Equal(new[] { "Cumplen: [Pérez, Ana]", "Cumplen: [Pérez, Ana]" }, Db.Column(folder, "SELECT ECoCuerpo FROM EnvCorr1"));
+      }
+
+      [Fact]
       public void AReversedBirthdayRangeGetsItsMessageAndSendsNothing()
       {
          string folder = Setup();
