@@ -80,6 +80,25 @@ namespace Tests
       }
 
       [Fact]
+      public void ASpreadsheetDateShowsAsADate()
+      {
+         string file = Path.Combine(Temp(), "f.xls");
+         A_Excel x = new A_Excel();
+         x.XLSCreaDoc(out int ret, out string msg);
+         x.XLSFila("");
+         x.XLSFecha("", new DateTime(2024, 3, 5), out ret, out msg);
+         x.XLSFecha("", new DateTime(2024, 3, 5, 14, 30, 0), out ret, out msg);
+         x.XLSFinDoc(file, out ret, out msg);
+
+         using (FileStream s = File.OpenRead(file))
+         {
+            var row = new HSSFWorkbook(s).GetSheetAt(0).GetRow(0);
+            Assert.Equal("dd/MM/yyyy", row.GetCell(0).CellStyle.GetDataFormatString());
+            Assert.Equal("dd/MM/yyyy HH:mm:ss", row.GetCell(1).CellStyle.GetDataFormatString());
+         }
+      }
+
+      [Fact]
       public void ALogEntryIsAppendedAndAnOpenFileIsInUse()
       {
          string log = Path.Combine(Temp(), "r.log");
