@@ -367,9 +367,9 @@ namespace GeneXus.Programs
 			// Keys are compared in lower case, so lookup is case-insensitive.
 			AV18pclaveAux = StringUtil.Lower( AV16pclave);
 			AV17pvalor = "";
-			if ( context.FileExists( AV11ini) == 0 )
+			if ( context.FileExists( AV11ini) != 0 )
 			{
-				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, ",", "\"", "");
+				AV8retN = context.FileIOInstance.dfropen(AV11ini, 1024, "\n", "\"", "");
 				AV8retN = context.FileIOInstance.dfrnext();
 				while ( AV8retN == 0 )
 				{
