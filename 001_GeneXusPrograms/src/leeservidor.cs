@@ -123,6 +123,7 @@ namespace GeneXus.Programs {
             if ( ( AV9retN == 0 ) )
             {
                new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -138,19 +139,27 @@ namespace GeneXus.Programs {
                // A port written as host:port becomes host,port, the form SQL Server connection
                // strings use: "srv:1433" becomes "srv,1433".
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               // The session keeps the credentials encrypted without the two-character prefix.
-               // That is why the cached branch below decrypts them and takes no substring.
-               GXt_char1 = "";
-               new pencryp64(context).execute( AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context).execute( AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // Saving the global makes the next call take the cached branch instead of reading
-               // the ini file again.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  // The session keeps the credentials encrypted without the two-character prefix.
+                  // That is why the cached branch below decrypts them and takes no substring.
+                  GXt_char1 = "";
+                  new pencryp64(context).execute( AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context).execute( AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // Saving the global makes the next call take the cached branch instead of reading
+                  // the ini file again.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -201,6 +210,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

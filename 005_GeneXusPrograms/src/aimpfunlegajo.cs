@@ -679,9 +679,9 @@ namespace GeneXus.Programs {
 	}
 
 	/// <summary>
-	/// Returns the database server, user and password. retN is 0 on success and 1 when the server
-	/// entry cannot be read. Values come from the session cache when present; otherwise they come
-	/// from the ini file and are then cached.
+	/// Returns the database server, user and password. retN is 0 on success and 1 when the server,
+	/// user or password entry cannot be read. Values come from the session cache when present;
+	/// otherwise they come from the ini file and are then cached.
 	/// </summary>
 	public class leeservidor : GeneXus.Procedure.GXProcedure
 	{
@@ -768,6 +768,7 @@ namespace GeneXus.Programs {
 				if ( AV9retN == 0 )
 				{
 					new GeneXus.Programs.leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new GeneXus.Programs.pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -783,20 +784,26 @@ namespace GeneXus.Programs {
 					// Converts host:port to host,port, the separator SQL Server connection strings
 					// expect.
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// Credentials are encrypted again before they are stored in the session, so
-					// the session never holds them in plain text.
-					new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					// Caches the results so later calls in this session skip the ini file.
-					new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					// retN is forced to 0 here, overriding any value left by the user and password
-					// reads.
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// Credentials are encrypted again before they are stored in the session, so
+						// the session never holds them in plain text.
+						new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						// Caches the results so later calls in this session skip the ini file.
+						new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -846,6 +853,7 @@ namespace GeneXus.Programs {
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private String AV11servidor ;
 		private String AV12UsuarioBD ;
 		private String AV8contraseniaBD ;

@@ -110,9 +110,10 @@ namespace GeneXus.Programs {
 				new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
 				if ( AV9retN == 0 )
 				{
-					// The status of this read and of the password read is overwritten without
-					// being checked. Only the server read decides between success and failure.
+					// The status of this read is kept and checked, with that of the password read,
+					// below: if either failed, nothing is cached and retN is 1.
 					new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new pdecryp64(context ).execute( AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -127,17 +128,25 @@ namespace GeneXus.Programs {
 					// A host:port value is rewritten as host,port. For example, "db01:1433"
 					// becomes "db01,1433".
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// The cache holds the stripped credentials re-encoded. The cached branch below
-					// therefore decodes them but does not strip the three-character prefix again.
-					new pencryp64(context ).execute( AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new pencryp64(context ).execute( AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// The cache holds the stripped credentials re-encoded. The cached branch below
+						// therefore decodes them but does not strip the three-character prefix again.
+						new pencryp64(context ).execute( AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new pencryp64(context ).execute( AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -188,6 +197,7 @@ namespace GeneXus.Programs {
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;

@@ -590,12 +590,12 @@ namespace GeneXus.Programs
 			if ( ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 ) )
 			{
 				new GeneXus.Programs.leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-				// Only the result of reading "servidor" decides success. Failures reading
-				// "usuario" or "contrasenia" are not checked, and retN is forced back to 0
-				// afterwards.
+				// A failure reading "servidor" gives the error below. Failures reading "usuario" or
+				// "contrasenia" are checked afterwards, where they cache nothing and set retN to 1.
 				if ( ( AV9retN == 0 ) )
 				{
 					new GeneXus.Programs.leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new GeneXus.Programs.pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -611,17 +611,25 @@ namespace GeneXus.Programs
 					// Colons become commas, so a "host:port" entry reaches SqlClient in its
 					// "host,port" form.
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// The session stores the credentials re-encrypted. The other branch decrypts
-					// them again, so both paths return plain text.
-					new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// The session stores the credentials re-encrypted. The other branch decrypts
+						// them again, so both paths return plain text.
+						new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -672,6 +680,7 @@ namespace GeneXus.Programs
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;

@@ -924,12 +924,13 @@ namespace GeneXus.Programs {
          // cached blank server would send every call back to the file.
          if ( GeneXus.Utils.StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
-            // Only the server lookup decides success. The user and password reads run only after
-            // the server was found.
+            // The user and password reads run only after the server was found, and success needs
+            // all three lookups to succeed; otherwise nothing is cached and retN is 1.
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                // The stored values are encrypted. The decrypted text is read from position 3 for
                // up to 100 characters and then trimmed, so its first two characters are never part
@@ -945,18 +946,26 @@ namespace GeneXus.Programs {
                // A colon between host and port is rewritten as a comma. Example: "db01:1433"
                // becomes "db01,1433". The cached server therefore already carries the comma form.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // The credentials are encrypted again before caching, so the session never holds
-               // them as plain text. The else branch decrypts them on later calls.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // Writing the object back to the session is what turns later calls into cache hits.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // The credentials are encrypted again before caching, so the session never holds
+                  // them as plain text. The else branch decrypts them on later calls.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // Writing the object back to the session is what turns later calls into cache hits.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -1008,6 +1017,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

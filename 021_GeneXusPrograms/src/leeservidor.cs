@@ -108,11 +108,12 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-            // Only the result of the "servidor" lookup is checked. A missing "usuario" or
-            // "contrasenia" key still leads to success, and retN is forced back to 0 further down.
+            // A missing "servidor" key gives the error below. A missing "usuario" or "contrasenia"
+            // key caches nothing and sets retN to 1 further down.
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN ;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -127,17 +128,25 @@ namespace GeneXus.Programs {
                // Turns host:port into host,port, the separator a SQL Server connection string
                // expects.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               // The cached credentials are encrypted again before being stored in the session
-               // global; the cached branch below decrypts them.
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
-               AV9retN = 0 ;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  // The cached credentials are encrypted again before being stored in the session
+                  // global; the cached branch below decrypts them.
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
+                  AV9retN = 0 ;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1 ;
+               }
             }
             else
             {
@@ -187,6 +196,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

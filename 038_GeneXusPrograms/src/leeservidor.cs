@@ -100,11 +100,12 @@ namespace GeneXus.Programs {
 			if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
 			{
 				new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-				// Only the "servidor" read is checked; the user and password reads overwrite
-				// AV9retN, and it is forced back to 0 afterwards.
+				// The "servidor" read is checked here; the user and password reads are checked
+				// afterwards, where a failure caches nothing and sets retN to 1.
 				if ( AV9retN == 0 )
 				{
 					new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -119,17 +120,25 @@ namespace GeneXus.Programs {
 					// A colon in "host:port" becomes a comma, so "db01:1433" is returned as
 					// "db01,1433".
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-					GXt_char1 = "";
-					// The session holds the user and password re-encrypted with pencryp64; the
-					// cached branch decrypts them again with pdecryp64.
-					new pencryp64(context).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1 ;
-					GXt_char1 = "";
-					new pencryp64(context).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1 ;
-					new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+						GXt_char1 = "";
+						// The session holds the user and password re-encrypted with pencryp64; the
+						// cached branch decrypts them again with pdecryp64.
+						new pencryp64(context).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1 ;
+						GXt_char1 = "";
+						new pencryp64(context).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1 ;
+						new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -179,6 +188,7 @@ namespace GeneXus.Programs {
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;

@@ -96,9 +96,10 @@ namespace GeneXus.Programs
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
             if ( AV9retN == 0 )
             {
-               // Only the server read result decides the error branch; later reads overwrite retN
-               // but it is reset to 0 at the end.
+               // The server read result decides the error branch; the later reads are checked at
+               // the end, where a failure caches nothing and sets retN to 1.
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -112,21 +113,29 @@ namespace GeneXus.Programs
                AV8contraseniaBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100));
                // Colons become commas so a host:port value takes the host,port form.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-               // Setting the server marks the session cache as filled, so later calls take the
-               // other branch.
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // User and password go into the session only in encrypted form; the branch below
-               // decrypts them again.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // The updated object must be written back, because get_sdtglobal returns a copy
-               // built from the session XML.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  // Setting the server marks the session cache as filled, so later calls take the
+                  // other branch.
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // User and password go into the session only in encrypted form; the branch below
+                  // decrypts them again.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // The updated object must be written back, because get_sdtglobal returns a copy
+                  // built from the session XML.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -176,6 +185,7 @@ namespace GeneXus.Programs
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

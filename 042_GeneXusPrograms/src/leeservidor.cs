@@ -20,7 +20,7 @@ namespace GeneXus.Programs
 	/// <summary>
 	/// Returns the server name and the database user and password. It reads them from the session
 	/// when they are cached there; otherwise it reads humano.ini and caches them. retN is 0 on
-	/// success and 1 when the first file read fails.
+	/// success and 1 when a file read fails.
 	/// </summary>
 	public class leeservidor : GXProcedure
 	{
@@ -105,9 +105,10 @@ namespace GeneXus.Programs
 				new leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
 				if ( AV9retN == 0 )
 				{
-					// The return codes from the "usuario" and "contrasenia" reads are not checked.
-					// The last one is overwritten by retN = 0 below.
+					// The return codes from the "usuario" and "contrasenia" reads are checked below; if
+					// either failed, nothing is cached and retN is 1.
 					new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -125,19 +126,27 @@ namespace GeneXus.Programs
 					// example, "srv:1433" becomes "srv,1433".
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","))
 					;
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// The session keeps only encrypted copies of the login. The else branch
-					// decrypts them on the way out.
-					new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					// Everything is cached only on this path, so later calls take the else branch
-					// and never touch the file.
-					new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// The session keeps only encrypted copies of the login. The else branch
+						// decrypts them on the way out.
+						new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						// Everything is cached only on this path, so later calls take the else branch
+						// and never touch the file.
+						new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -187,6 +196,7 @@ namespace GeneXus.Programs
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string GXt_char1 ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;

@@ -99,10 +99,11 @@ namespace GeneXus.Programs {
          {
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
             // Only the result of reading "servidor" gates this branch; failures reading "usuario"
-            // or "contrasenia" overwrite AV9retN, which is then forced back to 0 below.
+            // or "contrasenia" are checked below, where they cache nothing and set retN to 1.
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN ;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -117,17 +118,25 @@ namespace GeneXus.Programs {
                // A colon between host and port is rewritten as a comma, e.g. "db01:1433" becomes
                // "db01,1433", the same form used for cached values.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               GXt_char1 = "";
-               // The cache keeps the user and password encrypted again; the else branch decrypts
-               // them but does not drop the two leading characters.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0 ;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  GXt_char1 = "";
+                  // The cache keeps the user and password encrypted again; the else branch decrypts
+                  // them but does not drop the two leading characters.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0 ;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1 ;
+               }
             }
             else
             {
@@ -177,6 +186,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

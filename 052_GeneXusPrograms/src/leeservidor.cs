@@ -7,9 +7,9 @@ using GeneXus.Procedure;
 using GeneXus.XML;
 namespace GeneXus.Programs {
 	/// <summary>
-	/// Returns the database server, user and password. The first call reads them from humano.ini
-	/// and keeps them encrypted in the session. Later calls decrypt them from the session. retN is
-	/// 0 on success and 1 when the server key could not be read.
+	/// Returns the database server, user and password. The first call reads them from humano.ini and
+	/// keeps them encrypted in the session. Later calls decrypt them from the session. retN is 0 on
+	/// success and 1 when the server, user or password key could not be read.
 	/// </summary>
 	public class leeservidor : GXProcedure
 	{
@@ -95,11 +95,13 @@ namespace GeneXus.Programs {
 	Lee primero el ini
 				 */
 				new leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
-				// Only the result of reading the server decides success. The results of reading
-				// the user and the password are overwritten by the 0 below.
+				// The result of reading the server decides this branch. The results of reading the user
+				// and the password are checked below, where a failure caches nothing and sets retN to
+				// 1.
 				if ( AV9retN == 0 )
 				{
 					new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
 					// The decrypted value loses its first two characters and keeps at most 100
@@ -112,20 +114,28 @@ namespace GeneXus.Programs {
 					// Replaces ':' with ','. Example: "host:1433" becomes "host,1433". The cached
 					// branch does the same, so both paths return the same form.
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					// Clears the holder before each encryption so that no previous value carries
-					// over.
-					GXt_char1 = "";
-					new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					// The session now holds the user and password re-encrypted without their
-					// two-character prefix. That is why the branch below decrypts them without
-					// stripping anything.
-					new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						// Clears the holder before each encryption so that no previous value carries
+						// over.
+						GXt_char1 = "";
+						new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						// The session now holds the user and password re-encrypted without their
+						// two-character prefix. That is why the branch below decrypts them without
+						// stripping anything.
+						new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -175,6 +185,7 @@ namespace GeneXus.Programs {
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;

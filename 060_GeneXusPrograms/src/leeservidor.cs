@@ -104,6 +104,7 @@ namespace GeneXus.Programs {
             if ( AV9retN == 0 )
             {
                new GeneXus.Programs.leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN ;
                GXt_char1 = AV13valor;
                new GeneXus.Programs.pdecryp64(context ).execute( AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -118,21 +119,27 @@ namespace GeneXus.Programs {
                // A colon in the server entry becomes a comma, so "host:1433" is returned as
                // "host,1433"; the cached copy stores the converted form.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               GXt_char1 = "";
-               // The cache keeps user and password re-encrypted, never in plain text, and the
-               // cached branch below decrypts them again.
-               new GeneXus.Programs.pencryp64(context ).execute( AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new GeneXus.Programs.pencryp64(context ).execute( AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // Writing the object back fills the cache, so later calls in the same session take
-               // the cached branch and skip the file.
-               new GeneXus.Programs.set_sdtglobal(context ).execute(ref  AV10SdtGlobal) ;
-               // The return code is reset because the password read overwrote it and its result is
-               // not checked.
-               AV9retN = 0 ;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  GXt_char1 = "";
+                  // The cache keeps user and password re-encrypted, never in plain text, and the
+                  // cached branch below decrypts them again.
+                  new GeneXus.Programs.pencryp64(context ).execute( AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new GeneXus.Programs.pencryp64(context ).execute( AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // Writing the object back fills the cache, so later calls in the same session take
+                  // the cached branch and skip the file.
+                  new GeneXus.Programs.set_sdtglobal(context ).execute(ref  AV10SdtGlobal) ;
+                  AV9retN = 0 ;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1 ;
+               }
             }
             else
             {
@@ -172,6 +179,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

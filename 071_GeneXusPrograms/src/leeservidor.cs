@@ -96,11 +96,12 @@ namespace GeneXus.Programs
          if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-            // Only the status of the "servidor" read decides success. The later reads of "usuario"
-            // and "contrasenia" overwrite retN, and then retN is forced back to 0.
+            // The status of the "servidor" read is checked here. The later reads of "usuario" and
+            // "contrasenia" are checked below, where a failure caches nothing and sets retN to 1.
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -116,19 +117,27 @@ namespace GeneXus.Programs
                // The ':' becomes ',' to give the SQL Server host,port form, so "srv:1433" becomes
                // "srv,1433".
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // The session keeps the credentials encrypted again. The cached branch below
-               // decrypts them without removing the two-character prefix, which is fine because
-               // the prefix was already removed before they were stored.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // This writes the cache back so that later calls take the else branch.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // The session keeps the credentials encrypted again. The cached branch below
+                  // decrypts them without removing the two-character prefix, which is fine because
+                  // the prefix was already removed before they were stored.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // This writes the cache back so that later calls take the else branch.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -178,6 +187,7 @@ namespace GeneXus.Programs
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

@@ -87,13 +87,14 @@ namespace GeneXus.Programs {
          new GeneXus.Programs.get_sdtglobal(context ).execute( out  AV10SdtGlobal) ;
          if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
-            // Only the result code from reading "servidor" is checked. The codes from reading
-            // "usuario" and "contrasenia" are overwritten, and retN is set to 0 at the end
-            // whatever they were.
+            // The result code from reading "servidor" is checked here. The codes from reading
+            // "usuario" and "contrasenia" are checked at the end, where a failure caches nothing
+            // and sets retN to 1.
             new GeneXus.Programs.leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
             if ( AV9retN == 0 )
             {
                new GeneXus.Programs.leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new GeneXus.Programs.pdecryp64(context).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -108,19 +109,27 @@ namespace GeneXus.Programs {
                // Colons are turned into commas, so "host:1433" becomes "host,1433". This is the
                // server-and-port form used by SQL Server.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // The session holds the credentials re-encrypted, without the two-character prefix.
-               // So the later read from the session decrypts without stripping anything.
-               new GeneXus.Programs.pencryp64(context).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new GeneXus.Programs.pencryp64(context).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // Writes the values back so that later calls take the session branch and skip the
-               // ini file.
-               new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // The session holds the credentials re-encrypted, without the two-character prefix.
+                  // So the later read from the session decrypts without stripping anything.
+                  new GeneXus.Programs.pencryp64(context).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new GeneXus.Programs.pencryp64(context).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // Writes the values back so that later calls take the session branch and skip the
+                  // ini file.
+                  new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -173,6 +182,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

@@ -109,11 +109,13 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
             new leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
-            // Only the status of the "servidor" read is checked; status values from the user and
-            // password reads are overwritten without being tested.
+            // The status of the "servidor" read is checked here; the status values from the user
+            // and password reads are checked below, where a failure caches nothing and sets retN to
+            // 1.
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -128,17 +130,25 @@ namespace GeneXus.Programs {
                // A host:port value becomes host,port, the form SQL Server connection strings take.
                // For example "db1:1433" becomes "db1,1433".
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               GXt_char1 = "";
-               // The cache keeps the user and password encrypted again, and the cached branch
-               // below decrypts them without stripping any prefix.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  GXt_char1 = "";
+                  // The cache keeps the user and password encrypted again, and the cached branch
+                  // below decrypts them without stripping any prefix.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -187,6 +197,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private String AV11servidor ;
       private String AV12UsuarioBD ;
       private String AV8contraseniaBD ;

@@ -11,8 +11,8 @@ namespace GeneXus.Programs
    /// <summary>
    /// Returns the database server, user and password. The first call in a session reads them from
    /// the settings file, decrypts the user and password, and caches them in the session object.
-   /// Later calls decrypt that cached copy. retN 0 means success, and 1 means the server entry
-   /// could not be read.
+   /// Later calls decrypt that cached copy. retN 0 means success, and 1 means the server, user or
+   /// password entry could not be read.
    /// </summary>
    public class leeservidor : GXProcedure
    {
@@ -95,11 +95,12 @@ namespace GeneXus.Programs
          if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-            // Only the server read decides success. The results of the user and password reads are
-            // overwritten by the reset to 0 below.
+            // The server read is checked here. The results of the user and password reads are
+            // checked below, where a failure caches nothing and sets retN to 1.
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -114,17 +115,25 @@ namespace GeneXus.Programs
                // Colons become commas, so "db01:9000" becomes "db01,9000". The cached copy is
                // stored in this same form.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // Encrypted again before caching, so the session copy holds only encrypted
-               // credentials.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // Encrypted again before caching, so the session copy holds only encrypted
+                  // credentials.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -176,6 +185,7 @@ namespace GeneXus.Programs
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

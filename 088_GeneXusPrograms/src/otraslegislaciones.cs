@@ -550,11 +550,13 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
 			{
 				new GeneXus.Programs.leeini(context ).execute(  "servidor",  out  AV11servidor,  out  AV9retN) ;
-				// The result of the servidor read alone decides success. The retN values from the
-				// usuario and contrasenia reads are overwritten and never checked.
+				// The result of the servidor read is checked here. The retN values from the usuario and
+				// contrasenia reads are checked below, where a failure caches nothing and sets retN to
+				// 1.
 				if ( AV9retN == 0 )
 				{
 					new GeneXus.Programs.leeini(context ).execute(  "usuario",  out  AV13valor,  out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new GeneXus.Programs.pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -569,18 +571,26 @@ namespace GeneXus.Programs
 					// A host:port entry becomes host,port, the separator SQL Server connection
 					// strings use. Example: "db1:1433" becomes "db1,1433".
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// Credentials go back into the session encrypted, with the prefix already
-					// removed, so the cached branch only decrypts and applies no substring.
-					new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					// Saving the settings object makes later calls take the cached branch.
-					new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// Credentials go back into the session encrypted, with the prefix already
+						// removed, so the cached branch only decrypts and applies no substring.
+						new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						// Saving the settings object makes later calls take the cached branch.
+						new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -630,6 +640,7 @@ namespace GeneXus.Programs
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private String AV11servidor ;
 		private String AV12UsuarioBD ;
 		private String AV8contraseniaBD ;

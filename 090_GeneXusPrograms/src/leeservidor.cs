@@ -97,11 +97,12 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
 			{
 				new leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
-				// retN is checked only after the server read; a failed user or password read is
-				// not checked.
+				// retN is checked here after the server read; a failed user or password read is checked
+				// below, where it caches nothing and sets retN to 1.
 				if ( AV9retN == 0 )
 				{
 					new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -116,16 +117,24 @@ namespace GeneXus.Programs
 					// A colon in the server is replaced by a comma so that a host:port entry takes
 					// the host,port form.
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// The global settings hold the login re-encrypted, never in plain text.
-					new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// The global settings hold the login re-encrypted, never in plain text.
+						new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{
@@ -178,6 +187,7 @@ namespace GeneXus.Programs
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;

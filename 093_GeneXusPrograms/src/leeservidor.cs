@@ -9,8 +9,8 @@ using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Procedure that returns the database server, user and password, taken either from the session
-   /// cache or from the ini file. retN is 0 on success and 1 when the ini server entry cannot be
-   /// read.
+   /// cache or from the ini file. retN is 0 on success and 1 when the ini server, user or password
+   /// entry cannot be read.
    /// </summary>
    public class leeservidor : GXProcedure
    {
@@ -95,11 +95,13 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
          {
             new leeini(context ).execute(  "servidor", out  AV11servidor, out  AV9retN) ;
-            // Only the retN of the "servidor" read is checked. The retN values from the later
-            // "usuario" and "contrasenia" reads are overwritten by the final retN = 0.
+            // The retN of the "servidor" read is checked here. The retN values from the later
+            // "usuario" and "contrasenia" reads are checked below, where a failure caches nothing
+            // and sets retN to 1.
             if ( AV9retN == 0 )
             {
                new leeini(context ).execute(  "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -114,17 +116,25 @@ namespace GeneXus.Programs {
                // A ':' before the port becomes ',', the form the SQL Server connection string uses
                // for a port. For example, "db01:1433" becomes "db01,1433".
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               // The user and password are encrypted again before caching, so the session only
-               // ever stores the encrypted form.
-               GXt_char1 = "";
-               new pencryp64(context).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  // The user and password are encrypted again before caching, so the session only
+                  // ever stores the encrypted form.
+                  GXt_char1 = "";
+                  new pencryp64(context).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -180,6 +190,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

@@ -7,6 +7,7 @@ namespace GeneXus.Programs {
 	public class leeservidor : GXProcedure
 	{
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;
@@ -101,11 +102,12 @@ namespace GeneXus.Programs {
 			if ( StringUtil.StrCmp(AV10SdtGlobal.gxTpr_Servidor, "") == 0 )
 			{
 				new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-				// retN from the server read decides the branch; later reads of usuario and
-				// contrasenia overwrite retN but it is reset to 0 at the end.
+				// retN from the server read decides the branch; later reads of usuario and contrasenia
+				// are checked at the end, where a failure caches nothing and sets retN to 1.
 				if ( AV9retN == 0 )
 				{
 					new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+					AV14retNUsuario = AV9retN;
 					GXt_char1 = AV13valor;
 					new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 					AV13valor = GXt_char1;
@@ -120,17 +122,25 @@ namespace GeneXus.Programs {
 					// Colons become commas so "host:1433" reads as "host,1433", the server,port
 					// form SQL Server expects.
 					AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-					AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-					GXt_char1 = "";
-					// Credentials are stored in session encoded again, and decoded on later calls
-					// in the else branch.
-					new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
-					new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-					AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-					new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
-					AV9retN = 0;
+					if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+					{
+						AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+						GXt_char1 = "";
+						// Credentials are stored in session encoded again, and decoded on later calls
+						// in the else branch.
+						new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+						GXt_char1 = "";
+						new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+						AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+						new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
+						AV9retN = 0;
+					}
+					else
+					{
+						// When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+						AV9retN = 1;
+					}
 				}
 				else
 				{

@@ -93,11 +93,12 @@ namespace GeneXus.Programs {
             // An empty server in the session global is read as "not loaded yet", and only then is
             // the ini file consulted.
             new GeneXus.Programs.leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
-            // Only the servidor read is checked; failures reading usuario or contrasenia still
-            // overwrite retN but are then reset to 0 below.
+            // The servidor read is checked here; failures reading usuario or contrasenia are
+            // checked below, where they cache nothing and set retN to 1.
             if ( AV9retN == 0 )
             {
                new GeneXus.Programs.leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new GeneXus.Programs.pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -112,17 +113,25 @@ namespace GeneXus.Programs {
                // A "host:port" value is turned into "host,port", e.g. "srv:1433" becomes
                // "srv,1433".
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ","));
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // The session keeps user and password encrypted; they are decrypted again on each
-               // later call.
-               new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // The session keeps user and password encrypted; they are decrypted again on each
+                  // later call.
+                  new GeneXus.Programs.pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new GeneXus.Programs.pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  new GeneXus.Programs.set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -173,6 +182,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

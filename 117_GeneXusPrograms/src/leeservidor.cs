@@ -100,9 +100,10 @@ namespace GeneXus.Programs {
 		      new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
 		      if ( AV9retN == 0 )
 		      {
-		         // The result codes of the user and password reads overwrite AV9retN, but line 295
-		         // sets it back to 0 whatever they were.
+		         // The result codes of the user and password reads are checked below; if either
+		         // failed, nothing is cached and retN is 1.
 		         new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+		         AV14retNUsuario = AV9retN;
 		         GXt_char1 = AV13valor;
 		         new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
 		         AV13valor = GXt_char1;
@@ -116,17 +117,25 @@ namespace GeneXus.Programs {
 		         AV8contraseniaBD = StringUtil.Trim( StringUtil.Substring( AV13valor, 3, 100)) ;
 		         // Turns host:port into host,port, the form SQL Server connection strings use.
 		         AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-		         AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-		         GXt_char1 = "";
-		         // The cache stores the already-stripped credentials. That is why the cached
-		         // branch decrypts without dropping any prefix.
-		         new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-		         AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-		         GXt_char1 = "";
-		         new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-		         AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-		         new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
-		         AV9retN = 0;
+		         if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+		         {
+		            AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+		            GXt_char1 = "";
+		            // The cache stores the already-stripped credentials. That is why the cached
+		            // branch decrypts without dropping any prefix.
+		            new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+		            AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+		            GXt_char1 = "";
+		            new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+		            AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+		            new set_sdtglobal(context ).execute(  ref AV10SdtGlobal) ;
+		            AV9retN = 0;
+		         }
+		         else
+		         {
+		            // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+		            AV9retN = 1;
+		         }
 		      }
 		      else
 		      {
@@ -177,6 +186,7 @@ namespace GeneXus.Programs {
 		}
 
 		private short AV9retN ;
+		private short AV14retNUsuario ;
 		private string AV11servidor ;
 		private string AV12UsuarioBD ;
 		private string AV8contraseniaBD ;

@@ -98,9 +98,10 @@ namespace GeneXus.Programs {
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
             if ( AV9retN == 0 )
             {
-               // The retN values from reading usuario and contrasenia are overwritten later, so a
-               // missing key leaves an empty credential and no error.
+               // The retN values from reading usuario and contrasenia are checked below, so a
+               // missing key caches nothing and gives retN 1.
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -115,18 +116,26 @@ namespace GeneXus.Programs {
                // A colon in the server name becomes a comma, so "db01:1433" turns into
                // "db01,1433", the host,port form SQL Server connection strings use.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
-               GXt_char1 = "";
-               // User and password are cached only in encrypted form; the cached branch below
-               // decrypts them again on every call.
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // Written back to the session so that later calls take the cached branch.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor);
+                  GXt_char1 = "";
+                  // User and password are cached only in encrypted form; the cached branch below
+                  // decrypts them again on every call.
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // Written back to the session so that later calls take the cached branch.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -177,6 +186,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;

@@ -294,10 +294,10 @@ namespace GeneXus.Programs {
             new leeini(context ).execute( "servidor", out  AV11servidor, out  AV9retN) ;
             if ( AV9retN == 0 )
             {
-               // The retN from the server read is overwritten by each later read, so only the
-               // password read's status reaches the check below; a failed user or password read
-               // leaves an empty or partial value.
+               // The user read's status is kept in AV14retNUsuario and the password read's in retN;
+               // the check below caches nothing and sets retN to 1 when either failed.
                new leeini(context ).execute( "usuario", out  AV13valor, out  AV9retN) ;
+               AV14retNUsuario = AV9retN;
                GXt_char1 = AV13valor;
                new pdecryp64(context ).execute(  AV13valor, out  GXt_char1) ;
                AV13valor = GXt_char1;
@@ -313,20 +313,27 @@ namespace GeneXus.Programs {
                // A "host:port" value becomes "host,port", so "db1:1433" turns into "db1,1433"; the
                // session branch applies the same conversion.
                AV11servidor = StringUtil.Trim( StringUtil.StringReplace( AV11servidor, ":", ",")) ;
-               // The server is stored in plain text, while the user and password are re-encrypted
-               // before saving, so later calls decrypt them in the else branch.
-               AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
-               GXt_char1 = "";
-               new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
-               AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
-               // Saving the session copy lets later calls skip the file; if this step fails, every
-               // call reads the file again.
-               new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
-               // Success is forced here, whatever the password read returned.
-               AV9retN = 0;
+               if ( ( AV14retNUsuario == 0 ) && ( AV9retN == 0 ) )
+               {
+                  // The server is stored in plain text, while the user and password are re-encrypted
+                  // before saving, so later calls decrypt them in the else branch.
+                  AV10SdtGlobal.gxTpr_Servidor = StringUtil.Trim( AV11servidor) ;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV12UsuarioBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Usuariobd = GXt_char1;
+                  GXt_char1 = "";
+                  new pencryp64(context ).execute(  AV8contraseniaBD, out  GXt_char1) ;
+                  AV10SdtGlobal.gxTpr_Contraseniabd = GXt_char1;
+                  // Saving the session copy lets later calls skip the file; if this step fails, every
+                  // call reads the file again.
+                  new set_sdtglobal(context ).execute( ref  AV10SdtGlobal) ;
+                  AV9retN = 0;
+               }
+               else
+               {
+                  // When "usuario" or "contrasenia" cannot be read, nothing is cached and retN is 1.
+                  AV9retN = 1;
+               }
             }
             else
             {
@@ -380,6 +387,7 @@ namespace GeneXus.Programs {
       }
 
       private short AV9retN ;
+      private short AV14retNUsuario ;
       private string AV11servidor ;
       private string AV12UsuarioBD ;
       private string AV8contraseniaBD ;
