@@ -43,6 +43,7 @@ namespace GeneXus.Programs {
 
       public SdtsdtGlobal executeUdp( )
       {
+         aP0_SdtGlobal = new SdtsdtGlobal(context);
          execute(ref aP0_SdtGlobal);
          return AV8SdtGlobal ;
       }
@@ -58,7 +59,7 @@ namespace GeneXus.Programs {
          worker.context.SetSubmitInitialConfig(context);
          worker.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(GeneXus.Procedure.GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), worker);
-         aP0_SdtGlobal=this.AV8SdtGlobal;
+         aP0_SdtGlobal=worker.AV8SdtGlobal;
       }
 
       /// <summary>
