@@ -26,6 +26,26 @@ namespace Tests
       }
 
       [Fact]
+      public void LeeservidorReportsAMissingUserAndCachesNothing()
+      {
+         Program.NewDataFolder();
+         Program.LogIn("", "empresa1");
+         string ini = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "humano.ini");
+         string saved = File.ReadAllText(ini);
+         try
+         {
+            // The server and the password are there, the user is not.
+            File.WriteAllText(ini, string.Join("\n", System.Array.FindAll(saved.Split('\n'), l => !l.StartsWith("usuario="))));
+            GxContext context = new GxContext();
+            new leeservidor(context).execute(out string server, out string user, out string password, out short retN);
+            Assert.Equal(1, retN);
+            new get_sdtglobal(context).execute(out SdtsdtGlobal global);
+            Assert.Equal("", global.gxTpr_Servidor);
+         }
+         finally { File.WriteAllText(ini, saved); }
+      }
+
+      [Fact]
       public void AnEmptyBaseIsReportedByName()
       {
          Program.NewDataFolder();
