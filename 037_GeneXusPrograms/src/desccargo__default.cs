@@ -6,7 +6,7 @@ namespace GeneXus.Programs {
    /// <summary>
    /// The SQL of desccargo (the description of a position for a validity date, area and
    /// department, table DescCarg): one cursor per use in the component, in the order of its
-   /// buffers (desccargo.9.cs): the row by key (locked and not), the lookups of the position, the
+   /// buffers (desccargo.initialize.cs): the row by key (locked and not), the lookups of the position, the
    /// position it reports to, the area, the department and the level, the row with its
    /// descriptions, the key alone, the next and previous keys, insert, update and delete, the
    /// lookups again for the delete controls, the rows of other tables that hang on the description,
