@@ -6,7 +6,7 @@ namespace GeneXus.Programs {
    /// <summary>
    /// The SQL of fundatpers (an employee's personal data, table Funciona, with the localities of
    /// birth and of the home, Localida, their countries, Pais, and departments, Departam): one
-   /// cursor per use in the component, in the order of its buffers (fundatpers.12.cs, initialize):
+   /// cursor per use in the component, in the order of its buffers (fundatpers.initialize.cs, initialize):
    /// the row by key (locked and not), each locality with its country and department, the row
    /// with all its names, a locality by its name, the key alone, the next and previous employee,
    /// insert, update and delete, the localities again for the delete, and the localities' name
