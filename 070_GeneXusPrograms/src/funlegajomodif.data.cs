@@ -12,7 +12,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.WebControls;
 using GeneXus.Http;
 using GeneXus.Encryption;
-// Copied out of funlegajomodif.7.cs (which also holds pnumera9 with its helper, built from 111, and
+// Copied out of funlegajomodif.dataprocedures.cs (which also holds pnumera9 with its helper, built from 111, and
 // getpathapplication, built from 003): the page's SQL helper and its cleanup and initialize.
 namespace GeneXus.Programs {
    public class funlegajomodif__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
