@@ -4,7 +4,7 @@ using GeneXus.Http;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    /// <summary>
-   /// The piece of the user list that its file calls and that no part holds (as perfiles.gaps.cs
+   /// The piece of the user list that its file calls and that no part holds (as perfiles.dyncall.cs
    /// for the profile list).
    /// </summary>
    public partial class usuarios
