@@ -16,7 +16,7 @@ using GeneXus.Search;
 namespace GeneXus.Programs.plancapacitacion {
    /// <summary>
    /// The members of seldestinatarios.cs (left out of the build: it repeats cleanup, initialize and
-   /// define_styles, which seldestinatarios.5.cs and .4.cs hold fuller) that no other file holds,
+   /// define_styles, which seldestinatarios.initialize.cs and .controls.cs hold fuller) that no other file holds,
    /// copied out as they are: constructors, execute, INITWEB, webExecute, the form's start and end,
    /// WB9Y0 and the fields. Its setparameters and wb_table1_2_9Y2e are called by nothing here.
    /// </summary>
