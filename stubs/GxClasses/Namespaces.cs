@@ -264,6 +264,6 @@ namespace GeneXus.Http.GXValueMaps { internal class NamespaceAnchor {} }
 namespace GeneXus.Db.Rules { internal class NamespaceAnchor {} }
 namespace GeneXus.Mail.MailConstants { internal class NamespaceAnchor {} }
 namespace GeneXus.Data.Csv { internal class NamespaceAnchor {} }
-// Types that a using alias names (108's wccapal_c.3.cs) and nothing calls.
+// Types that a using alias names (108's wccapal_c.properties.cs) and nothing calls.
 namespace GeneXus.Utils { public class GxString {} }
 namespace com.xslproject.api.transformer { public class XTransformer {} }

@@ -21,7 +21,7 @@ using GeneXus.Http.Client;
 namespace GeneXus.Programs.plancapacitacion {
    /// <summary>
    /// The pieces of wccapal_r that no file of part 110 holds, written from their callers in the
-   /// other files (as 109's wccapal_d.gaps.cs): constructors, execute, the request and event cycle
+   /// other files (as 109's wccapal_d.requestcycle.cs): constructors, execute, the request and event cycle
    /// (PA/WS/WE/WB), the form, the grid's rows, the tables' ends, the parameters' entry points,
    /// initialize and the fields.
    /// </summary>

@@ -24,7 +24,7 @@ using System.Drawing.Design;
 using GeneXus.XML;
 namespace GeneXus.Programs.plancapacitacion {
     public partial class wccapal_d : GXWebComponent, IRequiresSessionState {
-        // The members of wccapal_d.2.cs (which stays out: it repeats the field declarations of wccapal_d.cs).
+        // The members of wccapal_d.gridfields.cs (which stays out: it repeats the field declarations of wccapal_d.cs).
         /// <summary>
         /// Every field in the grid is disabled on each refresh, so the list stays read-only. Each
         /// change is also pushed to the client through AssignProp.
