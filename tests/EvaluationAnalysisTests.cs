@@ -156,6 +156,27 @@ namespace Tests
          Assert.Equal(new[] { "Alonso, Ana|60.00", "|70.00", "Bravo, Beto|80.00" }, grades);
       }
 
+      [Fact]
+      public void ExportsEachEmployeeOnceForSeveralEvaluationsByObjectives()
+      {
+         string folder = Evaluations();
+         Db.Execute(folder, "INSERT INTO Evaluaci (EvId, EvNom, EvFecIni, EvFecFin, EvMetodo, EEGId) VALUES (4, 'Objetivos 2024', '2024-01-01', '2024-12-31', 1, 0)");
+         Db.Execute(folder, "INSERT INTO EvResult (EvId, EvOFunId, EvOCarId, EvRFunId, EVODcArId, EVODcDepId, EvCalifAEv, EvCalifREv) VALUES (2, 10, 1, 30, 0, 0, 7, 70), (4, 20, 2, 30, 0, 0, 6, 60)");
+         Browser browser = new Browser();
+         Dictionary<string, string> form = browser.Get(() => new analisisevaluacion1(), "analisisevaluacion1.aspx").FormWith("E'EVALUADOS'.");
+         form["CTLSELECC_0002"] = form["CTLSELECC_0004"] = "1";
+         browser.Post(() => new analisisevaluacion1(), "analisisevaluacion1.aspx", form);
+         browser.Post(() => new analisisevaluacion2(), "analisisevaluacion2.aspx", browser.Get(() => new analisisevaluacion2(), "analisisevaluacion2.aspx").FormWith("E'DATOS'."));
+         form = browser.Get(() => new analisisevaluacion3(), "analisisevaluacion3.aspx").FormWith("E'EXPORTAREXCEL'.");
+         form["CTLCALIFFINALOBJ"] = "true";
+         Page export = browser.Post(() => new analisisevaluacion3(), "analisisevaluacion3.aspx", form);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out _))).GetSheetAt(0);
+         List<string> names = new List<string>();
+         for (int r = 1; r <= sheet.LastRowNum; r++)
+            if (sheet.GetRow(r)?.GetCell(0) != null && sheet.GetRow(r).GetCell(0).ToString() != "") names.Add(sheet.GetRow(r).GetCell(0).ToString());
+         Assert.Equal(new[] { "Alonso, Ana", "Bravo, Beto" }, names);
+      }
+
       /// <summary>Both layouts of several evaluations (by required grade, and the compact one of the final grade) head each evaluation's evaluators.</summary>
       [Theory]
       [InlineData("CTLCALIFREQUERIDA", "Funcionario|Evaluador - Desempeño 2023|CoEvaluador - Desempeño 2023|Calif. (req) - Desempeño 2023|" +

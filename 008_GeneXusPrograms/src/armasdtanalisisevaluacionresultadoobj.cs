@@ -926,10 +926,6 @@ namespace GeneXus.Programs {
                }
                AV75GXV9 = (int)(AV75GXV9+1);
             }
-            // Stores the last built series a second time after the loop. With the cap on, this
-            // also counts toward the 50.
-            S171( ) ;
-            if (returnInSub) { cleanup(); return; }
          }
          cleanup();
       }
