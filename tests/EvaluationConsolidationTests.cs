@@ -126,6 +126,26 @@ namespace Tests
       }
 
       [Fact]
+      public void ExportsEachCommitmentOfAFormOnItsOwnRowBeforeTheNextForm()
+      {
+         string folder = Evaluations();
+         Db.Execute(folder, "INSERT INTO TipCompN (CompNecCod, CompNecDes) VALUES (1, 'Curso'), (2, 'Mentoría')");
+         Db.Execute(folder, "INSERT INTO EvComNec (EvId, EvOFunId, EvOCarId, EvRFunId, EvCNId, EvCNFecha, CompNecCod, EvCNDesc, EVvCNPlazo, EvCNReqCom) VALUES " +
+            "(1, 10, 1, 20, 1, '2023-04-10', 1, 'Ventas', '2023-06-30', 'Aula'), (1, 10, 1, 20, 2, '2023-04-10', 2, 'Clientes', '2023-09-30', 'Tutor')");
+         Chosen(1);
+         Browser browser = new Browser();
+         Page step2 = browser.Get(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx");
+         Dictionary<string, string> form = step2.FormWith("E'DATOS'.");
+         form[step2.Button("CTLSELECC_", "CTLEVOFUNID_", "10")] = "1";
+         form[step2.Button("CTLSELECC_", "CTLEVOFUNID_", "11")] = "1";
+         Assert.Equal("consolidadoevaluaciones3.aspx", browser.Post(() => new consolidadoevaluaciones2(), "consolidadoevaluaciones2.aspx", form).Location);
+         List<string> cells = Export(browser, browser.Get(() => new consolidadoevaluaciones3(), "consolidadoevaluaciones3.aspx"), "CTLCOMPROMISODESARROLLO");
+         // Ana's two commitments take rows 1 and 2; Bruno's form goes on below them.
+         Assert.Equal(new[] { "1:1 Pérez, Ana", "1:4 Curso", "2:4 Mentoría", "3:1 Díaz Sosa, Bruno" },
+            cells.Where(c => Regex.IsMatch(c, "^\\d+:[14] ") && !c.StartsWith("0:")));
+      }
+
+      [Fact]
       public void PrintsTheTwoFormsChosenThroughRedireccion()
       {
          Evaluations();

@@ -114,7 +114,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Main export body. Writes row 1 as headers, then one data row per form starting at row 2.
+      /// Main export body. Writes row 1 as headers, then one data row per form starting at row 2
+      /// (a form's further commitments or follow-ups take the rows under it).
       /// The header block and the data block must test the same flags in the same order. If they
       /// don't, values drift under the wrong headings.
       /// </summary>
@@ -344,8 +345,9 @@ namespace GeneXus.Programs {
                AV49I = (short)(AV49I+1);
             }
          }
-         // Data starts on row 2, under the header row. AV16row moves down exactly one row per
-         // form, whether or not P00DC3 found a matching evaluation. A form with no match therefore
+         // Data starts on row 2, under the header row. AV16row moves down one row per form, or
+         // past the form's last commitment or follow-up row (AV23rowMaximo) when it has more than
+         // one, whether or not P00DC3 found a matching evaluation. A form with no match therefore
          // leaves a blank row.
          AV16row = 2;
          AV50GXV3 = 1;
@@ -751,6 +753,10 @@ namespace GeneXus.Programs {
             }
             pr_default.close(1);
             AV16row = (int)(AV16row+1);
+            if ( AV23rowMaximo > AV16row )
+            {
+               AV16row = AV23rowMaximo;
+            }
             AV50GXV3 = (int)(AV50GXV3+1);
          }
          // The workbook is saved only when every form was processed. Early exits above return
