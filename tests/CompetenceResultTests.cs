@@ -144,6 +144,16 @@ namespace Tests
       }
 
       [Fact]
+      public void TheExternalFormsCompetenceAndGradeNumbersAreReadOnly()
+      {
+         EvaluationWithBehaviours();
+         Browser browser = new Browser();
+         Page form = browser.Get(() => new resulevalext_u(), browser.Link("resulevalext_u.aspx", "UPD", "1", "100", "5", "200", "", "1", "2", ""));
+         Assert.Matches("<input [^>]*name=\"CTLCOCID_0001\"[^>]* readonly", form.Html);
+         Assert.Matches("<input [^>]*name=\"CTLCOEID1_00010001\"[^>]* readonly", form.Html);
+      }
+
+      [Fact]
       public void TwoGradesChosenInOneCompetenceGetTheMessageAndWriteNothing()
       {
          string folder = EvaluationWithBehaviours();
