@@ -99,6 +99,26 @@ namespace Tests
       }
 
       [Fact]
+      public void AGridIsExportedWithoutItsIdColumnAndWithTheColumnsAfterIt()
+      {
+         Assert.True(Display.Value);
+         string file = Path.Combine(Temp(), "g.xls");
+         DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+         grid.Columns.Add("Nombre", "Nombre");
+         grid.Columns.Add("ID", "ID");
+         grid.Columns.Add("Edad", "Edad");
+         grid.Rows.Add("Ana", 7, 30);
+         new A_Excel().ExportarInforme("Personal", "", "Todos", new[] { "C", "N", "N" }, grid, file);
+
+         using (FileStream s = File.OpenRead(file))
+         {
+            var sh = new HSSFWorkbook(s).GetSheetAt(0);
+            Assert.Equal(("Nombre", "Edad"), (sh.GetRow(2).GetCell(0).StringCellValue, sh.GetRow(2).GetCell(1)?.StringCellValue));
+            Assert.Equal(("Ana", 30.0), (sh.GetRow(3).GetCell(0).StringCellValue, sh.GetRow(3).GetCell(1)?.NumericCellValue));
+         }
+      }
+
+      [Fact]
       public void ALogEntryIsAppendedAndAnOpenFileIsInUse()
       {
          string log = Path.Combine(Temp(), "r.log");

@@ -226,18 +226,21 @@ namespace RutinasNET {
 
             int numCampos = 0;
             int colTotales = 0;
+            // The grid column of each exported column; a column headed ID is not exported.
+            int[] colGrid = new int[grid.ColumnCount];
             // Columnas de la primera hoja del Excel.
             foreach (DataGridViewColumn column in grid.Columns) {
-                if (grid.Columns[numCampos].HeaderText.ToUpper() != "ID") {
+                if (column.HeaderText.ToUpper() != "ID") {
                     // A column headed "*" marks total rows; without one, column 0 is checked.
-                    if (grid.Columns[numCampos].HeaderText == "*") {
-                        colTotales = numCampos;
+                    if (column.HeaderText == "*") {
+                        colTotales = column.Index;
                     }
+                    colGrid[numCampos] = column.Index;
                     if (sh.GetRow(filaSalida) == null) {
                         sh.CreateRow(filaSalida);
                     }
                     sh.GetRow(filaSalida).CreateCell(numCampos);
-                    sh.GetRow(filaSalida).GetCell(numCampos).SetCellValue(grid.Columns[numCampos].HeaderText); // encabezado
+                    sh.GetRow(filaSalida).GetCell(numCampos).SetCellValue(column.HeaderText); // encabezado
                     sh.GetRow(filaSalida).GetCell(numCampos).CellStyle = styleEncabezado;
                     numCampos++;
                 }
@@ -254,21 +257,21 @@ namespace RutinasNET {
                 if (cadTotal.Length > 0 && cadTotal.Substring(0, 1) == "*") {
                     esTotal = true;
                 }
-                // camTipo needs an entry for every exported column: "C" is text, "N" is a number,
-                // and any other code is treated as a date.
+                // camTipo is read by grid column and needs an entry for every exported one: "C" is
+                // text, "N" is a number, and any other code is treated as a date.
                 for (int j = 0; j < numCampos; j++) {
                     sh.GetRow(filaSalida).CreateCell(j);
                     if (esTotal) {
                         sh.GetRow(filaSalida).GetCell(j).CellStyle = styleTotal;
                     }
                     // Null cells stay empty but still carry the total style on total rows.
-                    if (grid[j, i].Value != null) {
-                        if (camTipo[j] == "C") { // datos
-                            sh.GetRow(filaSalida).GetCell(j).SetCellValue(grid[j, i].Value.ToString().Trim());
+                    if (grid[colGrid[j], i].Value != null) {
+                        if (camTipo[colGrid[j]] == "C") { // datos
+                            sh.GetRow(filaSalida).GetCell(j).SetCellValue(grid[colGrid[j], i].Value.ToString().Trim());
                         }
-                        else if (camTipo[j] == "N") {
+                        else if (camTipo[colGrid[j]] == "N") {
                             try {
-                                double val = Convert.ToDouble(grid[j, i].Value);
+                                double val = Convert.ToDouble(grid[colGrid[j], i].Value);
                                 sh.GetRow(filaSalida).GetCell(j).SetCellValue(val); // datos
                                 // Numbers on total rows keep styleTotal, which always shows at
                                 // least two decimals.
@@ -289,7 +292,7 @@ namespace RutinasNET {
                         }
                         else { // Fecha
                             try {
-                                DateTime val = Convert.ToDateTime(grid[j, i].Value);
+                                DateTime val = Convert.ToDateTime(grid[colGrid[j], i].Value);
                                 sh.GetRow(filaSalida).GetCell(j).SetCellValue(val); // datos
                                 // A time of exactly 00:00:00 is taken as a plain date; any other
                                 // time also shows HH:mm:ss.
