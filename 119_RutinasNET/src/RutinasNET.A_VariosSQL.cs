@@ -198,9 +198,9 @@ namespace RutinasNET
                     if (!string.IsNullOrEmpty(dr["dbname"].ToString()) && !string.IsNullOrEmpty(dr["loginame"].ToString()) && !string.IsNullOrEmpty(dr["HostName"].ToString()))
                     {
                         string TmpDB = (string)dr["dbname"]; string TmpHostName = (string)dr["HostName"];
-                        // An empty host never marks the database in use. The host assigned next is
-                        // a by-value parameter, so the caller never sees it.
-                        if (TmpDB.Trim().ToUpper() == baseDatos.Trim().ToUpper() && TmpHostName.Trim().ToUpper() != host.Trim().ToUpper() && !string.IsNullOrEmpty(host))
+                        // An empty host excludes no host, so any session on the database marks it in
+                        // use. The host assigned next is a by-value parameter, so the caller never sees it.
+                        if (TmpDB.Trim().ToUpper() == baseDatos.Trim().ToUpper() && (string.IsNullOrEmpty(host) || TmpHostName.Trim().ToUpper() != host.Trim().ToUpper()))
                         {
                             enUso = "S"; host = TmpHostName.Trim();
                             // Returns on the first session from another host. The finally still
