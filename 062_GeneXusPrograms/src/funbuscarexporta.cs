@@ -1498,7 +1498,7 @@ namespace GeneXus.Programs
 
 		/// <summary>
 		/// Writes file annotations that match the three code filters and the start date. At most
-		/// AV55UltimasAnotaciones lines are written, and a limit of 0 writes none.
+		/// AV55UltimasAnotaciones lines are written, and a limit of 0 (the field left blank) writes them all.
 		/// </summary>
 		protected void S181( )
 		{
@@ -1535,9 +1535,9 @@ namespace GeneXus.Programs
 					returnInSub = true;
 					return;
 				}
-				// The row cursor advances in S147 for every fetched record, including ones that
-				// are not written. Only records within the limit are placed in cells.
-				if ( AV56ContadorLineas <= AV55UltimasAnotaciones && 0 != AV55UltimasAnotaciones )
+				// The row cursor advances in S147 for every fetched record, and each one is placed
+				// in cells: the loop stops once a limit other than 0 is reached.
+				if ( AV56ContadorLineas <= AV55UltimasAnotaciones || 0 == AV55UltimasAnotaciones )
 				{
 					AV13col = (short)(AV16colAux+2);
 					GXt_dtime3 = DateTimeUtil.ResetTime( A477FicFec ) ;
