@@ -535,7 +535,8 @@ namespace GeneXus.Programs {
 					AV55Compara = (int)(AV31FunDatCargoItem.gxTpr_Compara);
 					if ( StringUtil.StrCmp(AV31FunDatCargoItem.gxTpr_Atributo, "CargosActBaja") == 0 )
 					{
-						AV19whereAux = AV19whereAux + AV31FunDatCargoItem.gxTpr_Valores;
+						// The value only chooses active or removed, read as busdatcargo reads it back; its text stays out of the SQL.
+						AV19whereAux = AV19whereAux + ((StringUtil.StringSearch( AV31FunDatCargoItem.gxTpr_Valores, "<>", 1) > 0) ? " AND CargosFu.FunFecBaja <> '01/01/1753'" : " AND CargosFu.FunFecBaja = '01/01/1753'");
 					}
 					else
 					{
