@@ -81,6 +81,21 @@ namespace Tests
       }
 
       [Fact]
+      public void TheMailCommandTakesTheSubjectAsWritten()
+      {
+         string folder = Alerts();
+         File.WriteAllText(Path.Combine(folder, "envia.sh"), "printf '%s\\n' \"$@\" > \"$(dirname \"$0\")/argumentos.txt\"\n");
+         Db.Execute(folder, "UPDATE EnvCorre SET ECoAsunto = 'Reintegro de $500'");
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa) VALUES ('VencDocP', 'MetEnvio', 0, 'CMDL'), ('VencDocP', 'ComEnvio', 1, @comando)",
+            ("@comando", "/bin/sh \"" + folder + "/envia.sh\" -t \"%destinatario%\" -u \"%asunto%\""));
+         Browser browser = new Browser();
+
+         browser.Get(() => new envioalertas(), browser.Link("envioalertas.aspx", "1", "1", "", "0"));
+
+         Assert.Equal(new[] { "-t", "ana@empresa.uy", "-u", "Reintegro de $500" }, File.ReadAllLines(Path.Combine(folder, "argumentos.txt")));
+      }
+
+      [Fact]
       public void TheSettingsPageShowsTheStoredSettingsAndTheDefaultBodies()
       {
          string folder = Settings();

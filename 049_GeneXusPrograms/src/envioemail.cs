@@ -1,5 +1,8 @@
 using GeneXus.Mail;
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Text;
 using System.Threading;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -267,30 +270,37 @@ namespace GeneXus.Programs {
 					AV33File2.WriteLine(AV15HTML);
 				}
 				AV33File2.Close();
-				AV41comandoAux = AV40comando;
+				// The command line is parted into its words first and each word gets its values, so a value
+				// (a subject, an address, a file name) stays one argument of the program, which runs without a shell.
+				AV56argumentos = Palabras( AV40comando);
 				new getpathapplication(context ).execute( out  GXt_char1) ;
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%carpeta_webapp%", GXt_char1);
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%remitente%", StringUtil.Trim( AV23CorreoRemitente));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%usuario%", StringUtil.Trim( AV19ServidorUsuario));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%contrasenia%", StringUtil.Trim( AV16ServidorContrasenia));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%servidor%", StringUtil.Trim( AV21ServidorSMTP));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%puerto%", StringUtil.Trim( StringUtil.Str( (decimal)(AV26PuertoSMTP), 4, 0)));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%autenticacion%", StringUtil.Str( (decimal)(AV20ServidorReqAut), 1, 0));
-				if ( AV27SSL_TLS == 1 )
+				for ( int i = 0; i < AV56argumentos.Count; i++ )
 				{
-					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%tls%", "yes");
+					AV41comandoAux = AV56argumentos[i];
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%carpeta_webapp%", GXt_char1);
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%remitente%", StringUtil.Trim( AV23CorreoRemitente));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%usuario%", StringUtil.Trim( AV19ServidorUsuario));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%contrasenia%", StringUtil.Trim( AV16ServidorContrasenia));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%servidor%", StringUtil.Trim( AV21ServidorSMTP));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%puerto%", StringUtil.Trim( StringUtil.Str( (decimal)(AV26PuertoSMTP), 4, 0)));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%autenticacion%", StringUtil.Str( (decimal)(AV20ServidorReqAut), 1, 0));
+					if ( AV27SSL_TLS == 1 )
+					{
+						AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%tls%", "yes");
+					}
+					else
+					{
+						AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%tls%", "no");
+					}
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%destinatario%", StringUtil.Trim( AV14DestinatariosItem.gxTpr_Correo));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%asunto%", StringUtil.Trim( AV13Asunto));
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%cuerpo%", AV31arch_cuerpo);
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%log%", AV38arch_log);
+					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%adjunto%", AV48adjunto);
+					AV56argumentos[i] = AV41comandoAux;
 				}
-				else
-				{
-					AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%tls%", "no");
-				}
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%destinatario%", StringUtil.Trim( AV14DestinatariosItem.gxTpr_Correo));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%asunto%", StringUtil.Trim( AV13Asunto));
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%cuerpo%", AV31arch_cuerpo);
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%log%", AV38arch_log);
-				AV41comandoAux = StringUtil.StringReplace( AV41comandoAux, "%adjunto%", AV48adjunto);
 				short retNAnterior = AV10retN;
-				AV10retN = (short)(GXUtil.Shell( AV41comandoAux, 1, 0));
+				AV10retN = (short)(Ejecutar( AV56argumentos));
 				if ( AV10retN == 0 )
 				{
 					/* Execute user subroutine: 'INTERPRETARRESPUESTADELLOG' */
@@ -429,6 +439,90 @@ namespace GeneXus.Programs {
 			}
 		}
 
+		/// <summary>
+		/// The words of a command line: blanks part them, and double quotes, which are dropped, keep the
+		/// blanks inside a word ("%carpeta_webapp%sendEmail.exe", message-file="%cuerpo%"); a pair of
+		/// quotes with nothing between them is an empty word.
+		/// </summary>
+		private static List<string> Palabras( string linea )
+		{
+			List<string> palabras = new List<string>();
+			StringBuilder palabra = new StringBuilder();
+			bool hayPalabra = false;
+			bool entreComillas = false;
+			foreach ( char c in linea ?? "" )
+			{
+				if ( c == '"' )
+				{
+					entreComillas = ! entreComillas;
+					hayPalabra = true;
+				}
+				else if ( char.IsWhiteSpace( c) && ! entreComillas )
+				{
+					if ( hayPalabra )
+					{
+						palabras.Add( palabra.ToString());
+					}
+					palabra.Clear();
+					hayPalabra = false;
+				}
+				else
+				{
+					palabra.Append( c);
+					hayPalabra = true;
+				}
+			}
+			if ( hayPalabra )
+			{
+				palabras.Add( palabra.ToString());
+			}
+			return palabras;
+		}
+
+		/// <summary>
+		/// Runs the first word as the program with the others as its arguments, without a shell, and
+		/// waits for it: each argument goes in double quotes, a quote in it and the backslashes before
+		/// a quote escaped, so the program reads it back as one argument. Its exit code, or -1 when it
+		/// can't be started.
+		/// </summary>
+		private static int Ejecutar( List<string> argumentos )
+		{
+			StringBuilder linea = new StringBuilder();
+			for ( int i = 1; i < argumentos.Count; i++ )
+			{
+				linea.Append( i > 1 ? " \"" : "\"");
+				int barras = 0;
+				foreach ( char c in argumentos[i] )
+				{
+					if ( c == '\\' )
+					{
+						barras++;
+						continue;
+					}
+					linea.Append( '\\', c == '"' ? barras * 2 + 1 : barras);
+					linea.Append( c);
+					barras = 0;
+				}
+				linea.Append( '\\', barras * 2);
+				linea.Append( '"');
+			}
+			try
+			{
+				ProcessStartInfo inicio = new ProcessStartInfo( argumentos.Count > 0 ? argumentos[0] : "", linea.ToString());
+				inicio.UseShellExecute = false;
+				inicio.CreateNoWindow = true;
+				using ( Process proceso = Process.Start( inicio) )
+				{
+					proceso.WaitForExit();
+					return proceso.ExitCode;
+				}
+			}
+			catch ( Exception e ) when ( e is System.ComponentModel.Win32Exception || e is InvalidOperationException )
+			{
+				return -1;
+			}
+		}
+
 		public override void cleanup( )
 		{
 			CloseOpenCursors();
@@ -509,6 +603,7 @@ namespace GeneXus.Programs {
 		private GeneXus.Mail.GXMailRecipient AV9MailRecipient ;
 		private GeneXus.Mail.GXSMTPSession AV12SMTPSession ;
 		private GxSimpleCollection<string> AV46lineas ;
+		private List<string> AV56argumentos ;
 		private GxFile AV33File2 ;
 		private GxFile AV28File ;
 		private GxFile AV36File3 ;
