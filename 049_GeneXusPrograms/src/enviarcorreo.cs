@@ -143,19 +143,23 @@ namespace GeneXus.Programs {
 			AV10smtp.UserName = AV17usuario;
 			AV10smtp.Password = AV19pwd;
 			// Send and logout happen only when login reports error code 0; otherwise the login
-			// error is what is returned.
+			// error is what is returned. Logout resets the session's error, so the send's code and
+			// description are kept before it.
 			AV10smtp.Login();
-			if ( AV10smtp.ErrCode == 0 )
+			AV15error = AV10smtp.ErrCode;
+			AV21errDescripcion = AV10smtp.ErrDescription;
+			if ( AV15error == 0 )
 			{
 				AV10smtp.Send(AV9mensaje);
+				AV15error = AV10smtp.ErrCode;
+				AV21errDescripcion = AV10smtp.ErrDescription;
 				AV10smtp.Logout();
 			}
-			AV15error = AV10smtp.ErrCode;
 			// A nonzero code adds the session's description to the message list; when submitted in
 			// the background no caller reads it.
 			if ( AV15error != 0 )
 			{
-				GX_msglist.addItem(AV10smtp.ErrDescription);
+				GX_msglist.addItem(AV21errDescripcion);
 			}
 			this.cleanup();
 		}
@@ -179,6 +183,7 @@ namespace GeneXus.Programs {
 			AV8destinatario = new GeneXus.Mail.GXMailRecipient();
 			AV9mensaje = new GeneXus.Mail.GXMailMessage();
 			AV10smtp = new GeneXus.Mail.GXSMTPSession(context.GetPhysicalPath());
+			AV21errDescripcion = "";
 			context.Gx_err = 0;
 		}
 
@@ -192,6 +197,7 @@ namespace GeneXus.Programs {
 		private String AV11asunto ;
 		private String AV13cuerpo ;
 		private String AV14cuerpoHTML ;
+		private String AV21errDescripcion ;
 		private long aP9_error ;
 		private GeneXus.Mail.GXMailMessage AV9mensaje ;
 		private GeneXus.Mail.GXMailRecipient AV8destinatario ;

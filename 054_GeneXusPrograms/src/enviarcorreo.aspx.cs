@@ -147,19 +147,22 @@ namespace GeneXus.Programs {
 			AV10smtp.UserName = AV17usuario;
 			AV10smtp.Password = AV19pwd;
 			AV10smtp.Login();
+			AV15error = AV10smtp.ErrCode;
+			AV21errDescripcion = AV10smtp.ErrDescription;
 			// Send is only attempted after a successful login, and Logout only follows Send. A
 			// failed login skips both and leaves its error code in place.
-			if ( AV10smtp.ErrCode == 0 )
+			if ( AV15error == 0 )
 			{
 				AV10smtp.Send(AV9mensaje);
+				// Logout resets the session's error, so the send's code and description are read
+				// before it: a failed send is reported even when logout succeeds.
+				AV15error = AV10smtp.ErrCode;
+				AV21errDescripcion = AV10smtp.ErrDescription;
 				AV10smtp.Logout();
 			}
-			// ErrCode is read after the last session call, so it reports whichever step failed
-			// last, or 0 when login, send and logout all succeeded.
-			AV15error = AV10smtp.ErrCode;
 			if ( AV15error != 0 )
 			{
-				GX_msglist.addItem(AV10smtp.ErrDescription);
+				GX_msglist.addItem(AV21errDescripcion);
 			}
 			cleanup();
 		}
@@ -185,6 +188,7 @@ namespace GeneXus.Programs {
 			AV8destinatario = new GeneXus.Mail.GXMailRecipient();
 			AV9mensaje = new GeneXus.Mail.GXMailMessage();
 			AV10smtp = new GeneXus.Mail.GXSMTPSession(context.GetPhysicalPath()) ;
+			AV21errDescripcion = "";
 			context.Gx_err = 0;
 		}
 
@@ -198,6 +202,7 @@ namespace GeneXus.Programs {
 		private string AV11asunto ;
 		private string AV13cuerpo ;
 		private string AV14cuerpoHTML ;
+		private string AV21errDescripcion ;
 		private long aP9_error ;
 		private GeneXus.Mail.GXMailMessage AV9mensaje ;
 		private GeneXus.Mail.GXMailRecipient AV8destinatario ;
