@@ -118,6 +118,27 @@ namespace Tests
       }
 
       [Fact]
+      public void TheMailServersUserPasswordAndHostStayOutOfThePageAfterASend()
+      {
+         string folder = Setup();
+         Db.Execute(folder, "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorCa, ParValorNu) VALUES ('LegajoP', 'ServSMTP', 0, 'smtp.empresa.uy', 0), ('LegajoP', 'ServUsu', 0, 'usuario.correo', 0), ('LegajoP', 'ServContr', 0, 'clave-del-correo', 0)");
+         Browser browser = new Browser();
+         Page tab = FileTab(browser);
+         // The address that the window of "Enviar por correo" gives back, and the refresh that sends the file.
+         Dictionary<string, string> send = tab.FormWith("W0091ERFR.");
+         send["W0091vEMAIL"] = "jefe@empresa.uy";
+         Page box = browser.Get(() => new msgbox(), browser.Post(() => new ficfuncional(), tab.Action, send).Location);
+         Page closed = browser.Post(() => new msgbox(), box.Action, box.FormWith("E'ACEPTAR'."));
+
+         Page back = browser.Post(() => new ficfuncional(), closed.Location, send);
+
+         Assert.Contains("W0091vSERVIDORCONTRASENIA", back.Html);
+         Assert.DoesNotContain("clave-del-correo", back.Html);
+         Assert.DoesNotContain("usuario.correo", back.Html);
+         Assert.DoesNotContain("smtp.empresa.uy", back.Html);
+      }
+
+      [Fact]
       public void ChangesAnEntry()
       {
          string folder = Setup();

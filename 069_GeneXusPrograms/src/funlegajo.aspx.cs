@@ -218,9 +218,11 @@ namespace GeneXus.Programs
 			GxWebStd.gx_hidden_field( context, sPrefix+"vCOMANDO", StringUtil.RTrim( AV49comando));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vNOMBREREMITENTE", StringUtil.RTrim( AV56NombreRemitente));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vCORREOREMITENTE", StringUtil.RTrim( AV50CorreoRemitente));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORUSUARIO", StringUtil.RTrim( AV61ServidorUsuario));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORCONTRASENIA", StringUtil.RTrim( AV58ServidorContrasenia));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORSMTP", StringUtil.RTrim( AV60ServidorSMTP));
+			// The mail server's user, password and host stay on the server: S122 reads them again from
+			// the settings before each send, so their fields go to the browser empty.
+			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORUSUARIO", "");
+			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORCONTRASENIA", "");
+			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORSMTP", "");
 			GxWebStd.gx_hidden_field( context, sPrefix+"vSERVIDORREQAUT", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV59ServidorReqAut), 1, 0, ",", "")));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vPUERTOSMTP", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV57PuertoSMTP), 4, 0, ",", "")));
 			GxWebStd.gx_hidden_field( context, sPrefix+"vSSL_TLS", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV62SSL_TLS), 1, 0, ",", "")));
