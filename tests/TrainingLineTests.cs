@@ -64,6 +64,23 @@ namespace Tests
       }
 
       [Fact]
+      public void ARefreshTakesTheUploadFromTheUploadFolderOnly()
+      {
+         string folder = Start();
+         File.WriteAllText(Path.Combine(folder, "notas.txt"), "notas");
+         Browser browser = new Browser();
+         Page page = browser.Get(() => new wcadjcurso(), "plancapacitacion.wcadjcurso.aspx?5,1");
+         Dictionary<string, string> form = page.Fields();
+         form["_EventName"] = "W0002ERFR.";
+         form["W0002vARCHUPLOAD"] = Path.Combine(folder, "notas.txt");
+         form["W0002vSELECT"] = "notas.txt";
+         browser.Post(() => new wcadjcurso(), page.Action, form);
+
+         Assert.Equal("notas", File.ReadAllText(Path.Combine(folder, "notas.txt")));
+         Assert.Equal(new[] { "5 1 5_programa.txt", "6 1 6_otro.txt" }, Attachments(folder));
+      }
+
+      [Fact]
       public void DeletesAnAttachmentAfterConfirming()
       {
          string folder = Start();

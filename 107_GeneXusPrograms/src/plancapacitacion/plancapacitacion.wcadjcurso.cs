@@ -1431,6 +1431,10 @@ namespace GeneXus.Programs.plancapacitacion {
       {
          /* 'SUBARCHIVODESDESELECT' Routine */
          returnInSub = false;
+         GXt_char1 = "";
+         new gettemp(context ).execute( out  GXt_char1) ;
+         AV7ArchUpload = GXt_char1+"\\"+System.IO.Path.GetFileName( StringUtil.Trim( AV7ArchUpload).Replace('\\', '/'));
+         AV21select = System.IO.Path.GetFileName( StringUtil.Trim( AV21select).Replace('\\', '/'));
          AV17Modo = 1;
          new parchivo(context ).execute( ref  AV21select, ref  AV18NombreArchivo) ;
          AssignAttri(sPrefix, false, "AV21select", AV21select);
