@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using GeneXus.Application;
 using GeneXus.Data.ADO;
 using GeneXus.Programs;
@@ -6,9 +8,10 @@ using Xunit;
 namespace Tests
 {
    /// <summary>
-   /// The company tools of parts 044 and 046, which no built page starts: the check of a new
-   /// company's name (pvalempresa), the deletion of the employees outside a range (elimfuncionario)
-   /// and the restore of a backup (pemprestaura), each run as its main procedure.
+   /// The company tools of parts 044, 046 and 079, which no built page starts: the check of a new
+   /// company's name (pvalempresa), the deletion of the employees outside a range (elimfuncionario),
+   /// the restore of a backup (pemprestaura) and the run of a script (pejecutascript), each run as
+   /// its main procedure.
    /// </summary>
    public class CompanyToolsTests
    {
@@ -85,6 +88,22 @@ namespace Tests
          new pemprestaura().execute("/tmp/respaldo.zip", "humano", "", "E", out short retN, out string retMsg);
          Assert.Equal(1, retN);
          Assert.Equal("Falta el archivo 7z.exe para poder descomprimir el respaldo", retMsg);
+      }
+
+      [Fact]
+      public void AScriptWhoseToolFailsIsReportedAsFailed()
+      {
+         string folder = Start();
+         string script = Path.Combine(folder, "script.sql"), tool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "osql.exe");
+         File.WriteAllText(script, "SELECT 1");
+         // The tool's file is there, but no osql command is on this machine, so the shell fails.
+         File.WriteAllText(tool, "");
+         try
+         {
+            new pejecutascript().execute("humano", script, "N", "", out short ret);
+            Assert.NotEqual(0, ret);
+         }
+         finally { File.Delete(tool); }
       }
    }
 }

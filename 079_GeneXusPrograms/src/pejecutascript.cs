@@ -151,7 +151,6 @@ namespace GeneXus.Programs
                   CallWebObject(formatLink("download.aspx") + "?" + UriEncrypt64( GXEncryptionTmp+Crypto.CheckSum( GXEncryptionTmp, 6), GXKey) );
                   context.wjLocDisableFrm = 2;
                }
-               AV15ret = 0;
             }
             else
             {
