@@ -139,6 +139,23 @@ namespace Tests
       }
 
       [Fact]
+      public void ARefreshTakesTheUploadFromTheUploadFolderOnly()
+      {
+         string folder = Setup();
+         File.WriteAllText(Path.Combine(folder, "notas.txt"), "notas");
+         Browser browser = new Browser();
+         Page entry = browser.Get(() => new funlegajomodif(), browser.Link("funlegajomodif", "INS", "7", "0"));
+         Dictionary<string, string> form = entry.Fields();
+         form["_EventName"] = "ERFR.";
+         form["vARCHUPLOAD"] = Path.Combine(folder, "notas.txt");
+         form["vSELECT"] = "notas.txt";
+         browser.Post(() => new funlegajomodif(), entry.Action, form);
+
+         Assert.Equal("notas", File.ReadAllText(Path.Combine(folder, "notas.txt")));
+         Assert.Equal(new[] { "7_acta.txt" }, Db.Column(folder, "SELECT FicDocAdju FROM Ficha1"));
+      }
+
+      [Fact]
       public void ChangesAnEntry()
       {
          string folder = Setup();

@@ -107,6 +107,9 @@ namespace GeneXus.Programs {
       {
          /* 'SUBRUTINA BUSCA ARCHIVO' Routine */
          returnInSub = false;
+         GXt_char1 = "";
+         new gettemp(context ).execute( out  GXt_char1) ;
+         AV10ArchUpload = GXt_char1+"\\"+System.IO.Path.GetFileName( StringUtil.Trim( AV10ArchUpload).Replace('\\', '/'));
          // Error flag and mode are reset on each call. Modo 1 means no existing file was found.
          AV8Mal = "N";
          AV41Largo = 0;
