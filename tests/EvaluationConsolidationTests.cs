@@ -126,6 +126,17 @@ namespace Tests
       }
 
       [Fact]
+      public void ExportsTheObjectivesDescriptionsAloneWhenOnlyTheyAreChosen()
+      {
+         string folder = Evaluations();
+         Db.Execute(folder, "UPDATE EVOBJRES SET EvObDesc = EvObNom || ' del mes'");
+         Browser browser = new Browser();
+         List<string> cells = Export(browser, StepThree(browser, "1"), "CTLDESCRIPCIONOBJ");
+         Assert.Equal(new[] { "0:0 Evaluación", "0:1 Evaluado", "0:2 Fecha evaluación", "0:3 Descripcion Objetivo",
+            "1:0 Desempeño 2023", "1:1 Pérez, Ana", "1:2 10-Apr-2023", "1:3 Ventas del mes\nClientes del mes" }, cells);
+      }
+
+      [Fact]
       public void ExportsEachCommitmentOfAFormOnItsOwnRowBeforeTheNextForm()
       {
          string folder = Evaluations();

@@ -175,8 +175,9 @@ namespace GeneXus.Programs {
          AV8ExcelDocument.get_Cells(1, AV15col, 1, 1).Bold = 1;
          // The objective columns are shared by every row, so they appear when at least one
          // selected form has EvMetodo 1. AV24HayObjetivos counts such forms; one is enough. With
-         // no such form, both objective columns are left out even when requested.
-         if ( AV12SdtConsolidarFormularios.gxTpr_Nombreobj )
+         // no such form, both objective columns are left out even when requested. The count is
+         // taken when either objective column is requested.
+         if ( AV12SdtConsolidarFormularios.gxTpr_Nombreobj || AV12SdtConsolidarFormularios.gxTpr_Descripcionobj )
          {
             AV46GXV1 = 1;
             while ( AV46GXV1 <= AV12SdtConsolidarFormularios.gxTpr_Formularios.Count )
@@ -201,7 +202,7 @@ namespace GeneXus.Programs {
             }
             // This uses the same count as the description header below. Rows test it again so
             // their cells line up with these headers.
-            if ( ! ( AV24HayObjetivos < 1 ) )
+            if ( AV12SdtConsolidarFormularios.gxTpr_Nombreobj && ! ( AV24HayObjetivos < 1 ) )
             {
                AV15col = (short)(AV15col+1);
                AV8ExcelDocument.get_Cells(1, AV15col, 1, 1).Text = "Nombre Objetivo";
