@@ -126,6 +126,24 @@ namespace Tests
       }
 
       [Fact]
+      public void ExportsACompetenceByScaleWithItsOwnGradeAfterOneByBehaviours()
+      {
+         string folder = Evaluations();
+         Db.Execute(folder, "INSERT INTO DescCarg (CarId, CoCaFecVig, DCArId, DCDepId, DcObjetivo) VALUES (1, '2023-01-01', 0, 0, 'Vender')");
+         Db.Execute(folder, "INSERT INTO CoCargo (CoCId, CarId, CoCaFecVig, DCArId, DCDepId, CoCaOrden) VALUES (5, 1, '2023-01-01', 0, 0, 1), (6, 1, '2023-01-01', 0, 0, 2)");
+         Db.Execute(folder, "INSERT INTO CoDiccio (CoCId, CoCNom, CoCCompTip, ConEId, CoEId) VALUES (5, 'Liderazgo', 2, 1, NULL), (6, 'Trabajo en equipo', 1, NULL, 7)");
+         Db.Execute(folder, "INSERT INTO CoDicci1 (CoCId, CoEId1, CoCGDes) VALUES (5, 1, 'Guía al equipo'), (6, 1, 'Colabora poco'), (6, 2, 'Colabora siempre')");
+         Db.Execute(folder, "INSERT INTO CondEsc1 (ConEId, ConEId1, ConEGrado) VALUES (1, 3, 'Siempre')");
+         Db.Execute(folder, "INSERT INTO CoEscal1 (CoEId, CoEId1, CoEGrado) VALUES (7, 1, 'Bajo'), (7, 2, 'Alto')");
+         Db.Execute(folder, "INSERT INTO EVRESCND (EvId, EvOFunId, EvOCarId, EvRFunId, CoCId1, EvRCId, EvConEId1) VALUES (2, 10, 1, 20, 5, 1, 3)");
+         Db.Execute(folder, "INSERT INTO EVRESULC (EvId, EvOFunId, EvOCarId, EvRFunId, CoCId, EvResul) VALUES (2, 10, 1, 20, 6, 2)");
+         Browser browser = new Browser();
+         List<string> cells = Export(browser, StepThree(browser, "2"), "CTLCOMPETENCIAS");
+         // The second competence is rated on its scale: its grade is the scale's level chosen, not the first one's.
+         Assert.Equal(new[] { "1:3 Liderazgo", "1:4 Siempre", "1:5 Trabajo en equipo", "1:6 Alto" }, cells.Where(c => Regex.IsMatch(c, "^1:[3-6] ")));
+      }
+
+      [Fact]
       public void ExportsTheObjectivesDescriptionsAloneWhenOnlyTheyAreChosen()
       {
          string folder = Evaluations();

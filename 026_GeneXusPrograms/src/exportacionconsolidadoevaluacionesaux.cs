@@ -860,15 +860,16 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Resolves the grade text of competency AV33CoCId by its type. Type 1 walks the grade scale
-      /// and marks "X" where CoEId1 equals AV37EvResul. Only the last row's values stay in the
-      /// variables. Type 2 looks up each scale entry's recorded EvConEId1 and turns it into
-      /// AV27ConEGrado through pgetconegrado. AV27ConEGrado is assigned only in the type 2 branch,
-      /// and it keeps the value from the last scale row.
+      /// Resolves the grade text of competency AV33CoCId by its type into AV27ConEGrado, which
+      /// starts empty for each competency. Type 1 walks the grade scale and marks "X" where CoEId1
+      /// equals AV37EvResul; AV27ConEGrado takes that row's CoEGrado. The other variables keep only
+      /// the last row's values. Type 2 looks up each scale entry's recorded EvConEId1 and turns it
+      /// into AV27ConEGrado through pgetconegrado, keeping the value from the last scale row.
       /// </summary>
       protected void S131( )
       {
          returnInSub = false;
+         AV27ConEGrado = "";
          if ( AV31CoCCompTipo == 1 )
          {
             /* Using cursor P00DC9 */
@@ -891,6 +892,7 @@ namespace GeneXus.Programs {
                if ( (decimal)(Convert.ToDecimal(A1408CoEId1)) == AV37EvResul )
                {
                   AV58Gradomarcado = "X";
+                  AV27ConEGrado = StringUtil.Trim( A1411CoEGrado);
                }
                else
                {
