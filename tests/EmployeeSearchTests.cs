@@ -19,10 +19,10 @@ namespace Tests
       static readonly string AllPermissions = new string('M', 300);
 
       /// <summary>Three employees, two positions and places of work; the session's identifier as a login gives it.</summary>
-      static string Setup()
+      static string Setup(string permissions = null)
       {
          string folder = Program.NewDataFolder();
-         Program.LogIn(AllPermissions);
+         Program.LogIn(permissions ?? AllPermissions);
          GxContext context = new GxContext();
          SdtsdtGlobal global;
          new get_sdtglobal(context).execute(out global);
@@ -315,6 +315,37 @@ namespace Tests
             if (row.RowNum > 0 && (cell.ToString() == "Llegó tarde" || cell.ToString() == "Matutino")) headings[cell.ToString()] = sheet.GetRow(0).GetCell(cell.ColumnIndex).ToString();
          Assert.Equal("Anotación", headings.ContainsKey("Llegó tarde") ? headings["Llegó tarde"] : null);
          Assert.Equal("Horario trab.", headings["Matutino"]);
+      }
+
+      /// <summary>Exports the found employees with the sections given and tells the heading of the column that holds each value asked.</summary>
+      static Dictionary<string, string> ExportHeadings(Browser browser, string[] sections, params string[] values)
+      {
+         Page found = Search(browser, NewSearch(browser));
+         Page form = browser.Get(() => new funbuscarexportar(), browser.Post(() => new funbuscar(), found.Action, found.FormWith("E'EXPORTAR'.")).Location);
+         Dictionary<string, string> post = form.FormWith("E'EXPORTAR'.");
+         foreach (string section in sections) post["vPIDE" + section] = "S";
+         Page export = browser.Post(() => new funbuscarexportar(), form.Action, post);
+         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out string disposition))).GetSheetAt(0);
+         Dictionary<string, string> headings = new Dictionary<string, string>();
+         foreach (NPOI.SS.UserModel.IRow row in sheet) foreach (NPOI.SS.UserModel.ICell cell in row)
+            if (row.RowNum > 0 && Array.IndexOf(values, cell.ToString()) >= 0) headings[cell.ToString()] = sheet.GetRow(0).GetCell(cell.ColumnIndex)?.ToString();
+         return headings;
+      }
+
+      [Fact]
+      public void ExportsTheMedicalDataUnderTheirHeadingsAfterAnEmployeeWithNoPosition()
+      {
+         // Permission 110 "S": the search keeps the employees that have no position.
+         string folder = Setup(AllPermissions.Remove(109, 1).Insert(109, "S"));
+         foreach (string sql in new[] {
+            "DELETE FROM CargosFu WHERE FunId = 7", "INSERT INTO FunAtrib (FunAId, FunADescri, FunATabla) VALUES (1, 'Turno noche', 'C')",
+            "INSERT INTO MedIns (MedIId, MedIDesc) VALUES (41, 'CASMU')", "INSERT INTO MEDAFIL (FunId, MedIId, MedANroAfi) VALUES (7, 41, 'N-55')" })
+            Db.Execute(folder, sql);
+
+         Dictionary<string, string> headings = ExportHeadings(new Browser(), new[] { "CARGO", "DATOSMEDICOS" }, "CASMU", "N-55");
+
+         Assert.Equal("Prest. servicios de salud", headings["CASMU"]);
+         Assert.Equal("Nro afiliado", headings["N-55"]);
       }
 
       [Fact]

@@ -1776,6 +1776,12 @@ namespace GeneXus.Programs
 					pr_default.readNext(11);
 				}
 				pr_default.close(11);
+				// With no job record the column still steps past the job record's columns and
+				// the extra attributes, so later sections stay under their headers.
+				if ( AV43primero2 )
+				{
+					AV13col = (short)(AV17colAux2+9+AV12cantAtrCargo);
+				}
 				/* Exit For each command. Update data (if necessary), close cursors & exit. */
 				if (true) break;
 			}
@@ -1784,7 +1790,7 @@ namespace GeneXus.Programs
 			{
 				// For an employee with no position record, the column jumps by the fixed width
 				// plus one column per extra attribute.
-				AV13col = (short)(AV13col+14+AV12cantAtrCargo);
+				AV13col = (short)(AV13col+15+AV12cantAtrCargo);
 			}
 			if ( AV45rowAux > AV44row )
 			{
