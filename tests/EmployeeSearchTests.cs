@@ -349,6 +349,20 @@ namespace Tests
       }
 
       [Fact]
+      public void ExportsTheMedicalDataUnderTheirHeadingsAfterAForm3100WithNoSpouse()
+      {
+         string folder = Setup();
+         foreach (string sql in new[] {
+            "INSERT INTO MedIns (MedIId, MedIDesc) VALUES (41, 'CASMU')", "INSERT INTO MEDAFIL (FunId, MedIId, MedANroAfi) VALUES (7, 41, 'N-55')" })
+            Db.Execute(folder, sql);
+
+         Dictionary<string, string> headings = ExportHeadings(new Browser(), new[] { "FORM3100", "DATOSMEDICOS" }, "CASMU", "N-55");
+
+         Assert.Equal("Prest. servicios de salud", headings["CASMU"]);
+         Assert.Equal("Nro afiliado", headings["N-55"]);
+      }
+
+      [Fact]
       public void RefusesAnEducationParenthesisLeftOpen()
       {
          string folder = Setup();

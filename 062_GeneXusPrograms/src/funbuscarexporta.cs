@@ -2059,7 +2059,7 @@ namespace GeneXus.Programs
 			pr_default.close(16);
 			if ( AV78GXLvl1018 == 0 )
 			{
-				AV13col = (short)(AV13col+8);
+				AV13col = (short)(AV13col+7);
 			}
 			if ( AV45rowAux > AV44row )
 			{
