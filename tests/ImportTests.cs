@@ -228,6 +228,7 @@ namespace Tests
 
          Assert.Contains("2 1 No existe una localidad 'Paysandú'", Observations());
          Assert.Equal(new[] { "Ana" }, Db.Column(folder, "SELECT FunNom1 FROM Funciona WHERE FunId = 7"));
+         Assert.Equal(1, retN);
       }
 
       static readonly object[] MedicalHeader = { "Número", "Prest. servicios de salud", "Nro afiliado", "Grupo sanguíneo", "Fecha", "Descripción" };

@@ -1045,6 +1045,10 @@ namespace GeneXus.Programs {
                }
             }
          }
+         else
+         {
+            AV13retN = 1;
+         }
          // The document is closed only on the normal path; the early returns above leave it open.
          AV9ExcelDocument.Unbind();
          AV9ExcelDocument.Close();
