@@ -89,10 +89,9 @@ namespace GeneXus.Programs {
 			}
 			catch ( Exception e )
 			{
+				// The failure is logged and ends here: an exception left to a thread-pool callback
+				// would end the whole process.
 				GXUtil.SaveToEventLog( "Design", e);
-				// Rethrowing here ends a thread-pool callback with an unhandled exception, after
-				// it has been logged.
-				throw;
 			}
 		}
 
