@@ -260,5 +260,20 @@ namespace Tests
          Assert.Empty(Run(folder, "pimppais", "S", titles, new object[] { "AR", "Argentina" }));
          Assert.Equal(new[] { "AR" }, Db.Column(folder, "SELECT PaiId FROM Pais"));
       }
+
+      [Fact]
+      public void ACareerCodeThatUpperCasedRepeatsAnotherGetsItsErrorAndReturns1()
+      {
+         string folder = Start();
+         new GxContext().GetSession().Remove("SDTAvisosErrores");
+         string file = Spreadsheet(folder, new object[] { "Código", "Nombre" }, new object[] { "UY", "Uruguay" }, new object[] { "uy", "Uruguay Este" });
+
+         short retN = Program.NewPage(() => { new pimpeducarrera().execute("A", file, "tabla.xlsx", out short n); return n; });
+
+         SdtSDTAvisosErrores messages = new SdtSDTAvisosErrores(new GxContext());
+         messages.FromXml(new GxContext().GetSession().Get("SDTAvisosErrores"), null, "", "");
+         Assert.Equal(new[] { "3: Ya existe una carrera o curso con el código 'uy'" }, messages.gxTpr_Observaciones.Select(o => o.gxTpr_Linea + ": " + o.gxTpr_Observacion));
+         Assert.Equal(1, retN);
+      }
    }
 }

@@ -10,8 +10,8 @@ using System;
 namespace GeneXus.Programs {
 	/// <summary>
 	/// Imports study programs and courses from a spreadsheet into EduCarre. Errors and warnings are
-	/// collected in the "SDTAvisosErrores" session value, and retN is 1 when the header check finds
-	/// an error.
+	/// collected in the "SDTAvisosErrores" session value, and retN is 1 when an error is recorded
+	/// (in the headers, a row or a refused insert).
 	/// </summary>
 	public class pimpeducarrera : GXProcedure {
 		public pimpeducarrera( )
