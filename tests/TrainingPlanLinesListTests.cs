@@ -177,6 +177,25 @@ namespace Tests
       }
 
       [Fact]
+      public void ImportarLeavesARowsEmptyCellsEmptyInsteadOfTakingThoseOfTheRowBefore()
+      {
+         string folder = Start();
+         Browser browser = new Browser();
+         Page plan = Plan(browser);
+         Page toFile = browser.Post(() => new capacab(), plan.Action, plan.FormWith("W0061E'IMPORTAR'."));
+         Page file = browser.Get(() => new GeneXus.Programs.selfile(), toFile.Location);
+         byte[] book = Spreadsheet(
+            new[] { "Codigo capacitacion", "Codigo curso", "Planificado", "Codigo area", "Codigo departamento", "Orden", "Fecha realizado", "Observaciones", "Identificador linea", "Identificador persona", "Tipo registro", "Indica asistencia" },
+            new[] { "3", "7", "SI", "1", "2", "1", "20/05/2024", "Grupo A", "1", "20", "D", "SI" },
+            new[] { "4", "8", "NO", "1", "2", "1", "", "", "", "", "", "" });
+         Page back = browser.PostFile(() => new GeneXus.Programs.selfile(), file.Action, file.FormWith("E'CONFIRMAR'."), "vARCHIVO", "cursos.xlsx", book);
+         browser.Post(() => new capacab(), back.Location, new Dictionary<string, string>());
+
+         Assert.Equal(new[] { "3 7 2024-05-20 Grupo A", "4 8  " }, Db.Column(folder, "SELECT CapaLinId || ' ' || CurId || ' ' || REPLACE(IFNULL(SUBSTR(CapaLinFF, 1, 10), ''), '1753-01-01', '') || ' ' || IFNULL(CapaLinObs, '') FROM CapaLin WHERE CapaLinId IN (3, 4) ORDER BY CapaLinId"));
+         Assert.Equal(new[] { "3 1 20 D 1" }, Db.Column(folder, "SELECT CapaLinId || ' ' || CapaIdRCD || ' ' || CapaLinGen || ' ' || CapaLinTip || ' ' || CapaLinAsi FROM CapaLi2 WHERE CapaLinId IN (3, 4)"));
+      }
+
+      [Fact]
       public void ALineSavedInItsPageShowsItsAttendanceAndBudgetOnThePlan()
       {
          string folder = Start();

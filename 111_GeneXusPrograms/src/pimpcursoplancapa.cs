@@ -234,13 +234,34 @@ namespace GeneXus.Programs {
             }
             AV41k = 1;
             AV48Puntero = 1;
+            // Each row starts from empty fields, so a cell left empty is empty for this row.
+            AV26CapaLinId = 0;
+            AV34CurId = 0;
+            AV29CapaLinPla = false;
+            AV20CapaLinCarId = 0;
+            AV19CapaLinArId = 0;
+            AV21CapaLinDepId = 0;
+            AV28CapaLinPE = 0;
+            AV30CapaLinPR = 0;
+            AV58CapaLinFPD = (DateTime)(DateTime.MinValue);
+            AV60CapaLinFPH = (DateTime)(DateTime.MinValue);
+            AV59CapaLinFRD = (DateTime)(DateTime.MinValue);
+            AV61CapaLinFRH = (DateTime)(DateTime.MinValue);
+            AV27CapaLinObs = "";
+            AV37EstadoOrden = 0;
+            AV22CapaLinFF = (DateTime)(DateTime.MinValue);
+            AV18CapaLinAlcance = 0;
+            AV31CapaLinPresup = 0;
+            AV16CapaIdRCD = 0;
+            AV25CapaLinGen = 0;
+            AV57CapaLinTipo = "";
+            AV56CapaLinAsist = false;
             // Only the mapped header column count is read from each row. Trailing cells beyond it
             // are ignored, and a short row just yields empty fields.
             while ( AV41k <= AV14cantCol )
             {
                new campotxt(context ).execute(  AV44Linea, ref  AV48Puntero,  AV50sepcampo,  AV51sepDeci, out  AV11aux, out  AV52tipo) ;
-               // An empty cell is not validated. Its field keeps the value from the previous row,
-               // because these variables are never cleared between rows.
+               // An empty cell is not validated. Its field stays empty, as cleared above.
                if ( StringUtil.StrCmp(AV11aux, "") != 0 )
                {
                   /* Execute user subroutine: 'VALIDATECAMPOS' */
@@ -266,7 +287,7 @@ namespace GeneXus.Programs {
             if ( StringUtil.StrCmp(AV13Cancela, "N") == 0 )
             {
                // The trainer or attendee record is written only when both the person record id and
-               // the person code are non-zero. Those values may carry over from an earlier row.
+               // the person code of this row are non-zero.
                if ( ( AV16CapaIdRCD != 0 ) && ( AV25CapaLinGen != 0 ) )
                {
                   /* Execute user subroutine: 'UPDATE2' */
@@ -347,7 +368,7 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// Upserts one plan line keyed by the header id, the line id and the course id, using the
-      /// values accumulated so far.
+      /// values of the current row.
       /// </summary>
       protected void S131( )
       {
@@ -428,7 +449,7 @@ namespace GeneXus.Programs {
          {
             GXt_char1 = "";
             // The lookup takes the code by reference and may change it. The returned value is
-            // written back before later rows reuse it.
+            // written back.
             GXt_int2 = (int)(AV25CapaLinGen);
             new GeneXus.Programs.plancapacitacion.getnomcapacitadorext(context ).execute( ref  GXt_int2, ref  GXt_char1) ;
             AV25CapaLinGen = GXt_int2;
