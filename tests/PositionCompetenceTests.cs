@@ -85,6 +85,21 @@ namespace Tests
       }
 
       [Fact]
+      public void MovesACompetenceDownPastTheOneAfterItInAGroupOfThree()
+      {
+         string folder = Position();
+         Db.Execute(folder, "INSERT INTO CoCargo (CarId, CoCId, CoCaFecVig, DCArId, DCDepId, CoCaPonder, CoCaEId1, CoCaOrden) VALUES (5, 12, '2024-01-01', 1, 2, 0, 1, 7)");
+         Browser browser = new Browser();
+         Page list = browser.Get(() => new cocargos(), List);
+         Page after = browser.Post(() => new cocargos(), "cocargos.aspx", list.FormWith(list.Button("W0002E'BAJA'.", "W0002COCID_", "11")));
+
+         // The middle one and the one after it change places; the first keeps its order.
+         Assert.Equal(new[] { "Liderazgo", "Negociación", "Trabajo en equipo" }, after.RowValues("W0002COCNOM_"));
+         Assert.Equal(new[] { "10", "12", "11" }, Rows(folder, "CoCId"));
+         Assert.Equal(new[] { "0", "4", "7" }, Rows(folder, "CoCaOrden"));
+      }
+
+      [Fact]
       public void AddsACompetenceWithItsWeightingAndRequiredGradeAfterTheLast()
       {
          string folder = Position();
