@@ -36,7 +36,7 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// archivoZIP stays empty unless the zip step is reached. An empty destino makes the
+		/// archivoZIP stays empty unless the zip is made. An empty destino makes the
 		/// archive go to a unique name in the temp folder.
 		/// </summary>
 		public void execute( string aP0_destino ,
@@ -262,11 +262,17 @@ namespace GeneXus.Programs
 					AV50ret = (short)(GeneXus.Utils.GXUtil.Shell( AV32comando, 1, 0));
 					AV9file.Source = AV19archivoZIP;
 					// The work folder is deleted only when the zip exists. If the zip is missing,
-					// the backups are left in place and no error is returned.
+					// the backups are left in place and retN 1 is returned with its message.
 					if ( AV9file.Exists() )
 					{
 						new dir(context ).execute(  3,  AV26carpetaClienteAux, out  AV50ret) ;
 						AV50ret = 0;
+					}
+					else
+					{
+						AV51retMsg = "No se pudo comprimir el respaldo en \"" + AV19archivoZIP + "\" (salida de 7z.exe: " + StringUtil.Trim( StringUtil.Str( (decimal)(AV50ret), 4, 0)) + ")";
+						AV19archivoZIP = "";
+						AV11retN = 1;
 					}
 				}
 				else
