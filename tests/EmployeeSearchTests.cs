@@ -300,19 +300,7 @@ namespace Tests
             "INSERT INTO FicCod (FicCod, FicDesc) VALUES ('AM', 'Amonestación')",
             "INSERT INTO Ficha (FunId, FicCorrel, FicFec, FicCod, FicAnot, FicNumero) VALUES (7, 1, '2024-03-05', 'AM', 'Llegó tarde', 1)" })
             Db.Execute(folder, sql);
-         Browser browser = new Browser();
-         Page found = Search(browser, NewSearch(browser));
-         Page form = browser.Get(() => new funbuscarexportar(), browser.Post(() => new funbuscar(), found.Action, found.FormWith("E'EXPORTAR'.")).Location);
-         Dictionary<string, string> post = form.FormWith("E'EXPORTAR'.");
-         post["vPIDELEGAJO"] = "S";
-         post["vPIDECARGO"] = "S";
-
-         Page export = browser.Post(() => new funbuscarexportar(), form.Action, post);
-
-         NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(new System.IO.MemoryStream(browser.Download(() => new adownload(), export.Location, out string disposition))).GetSheetAt(0);
-         Dictionary<string, string> headings = new Dictionary<string, string>();
-         foreach (NPOI.SS.UserModel.IRow row in sheet) foreach (NPOI.SS.UserModel.ICell cell in row)
-            if (row.RowNum > 0 && (cell.ToString() == "Llegó tarde" || cell.ToString() == "Matutino")) headings[cell.ToString()] = sheet.GetRow(0).GetCell(cell.ColumnIndex).ToString();
+         Dictionary<string, string> headings = ExportHeadings(new Browser(), new[] { "LEGAJO", "CARGO" }, "Llegó tarde", "Matutino");
          Assert.Equal("Anotación", headings.ContainsKey("Llegó tarde") ? headings["Llegó tarde"] : null);
          Assert.Equal("Horario trab.", headings["Matutino"]);
       }
